@@ -1,0 +1,7 @@
+namespace MELVIFEN
+{
+    public enum eSabrParams
+    {
+        Alpha = 0, Beta, Rho, Shift
+    }
+}

@@ -1,0 +1,18 @@
+namespace MELVIFEN
+{
+    public static class eFamilyExtensions
+    {
+        public static bool IsLeg(this eFamily family)
+            => family is eFamily.PRODUCT_LEG or eFamily.PREMIUM_LEG or eFamily.SPREAD_LEG or eFamily.Payment;
+
+        public static bool IsCredit(this eFamily family)
+            => family is eFamily.INTERNAL_CDS_PROTECTION or eFamily.CDS_PROTECTION or eFamily.INTERNAL_CDS_INDEX_PROTECTION or eFamily.CDS_INDEX_PROTECTION;
+        
+        /// <summary>
+        /// CDS_OPTION counts only when includeCdsOption is true; SWAPTION and BOND_OPTION always
+        /// count.
+        /// </summary>
+        public static bool IsSwaption(this eFamily family, bool includeCdsOption = false) 
+            => family is eFamily.SWAPTION or eFamily.BOND_OPTION || family == eFamily.CDS_OPTION && includeCdsOption;
+    }
+}

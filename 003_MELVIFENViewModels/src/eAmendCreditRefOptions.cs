@@ -1,0 +1,16 @@
+using System;
+using MELVIFEN.Shared.Utils;
+
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// Flags; All = 1|2 = 3.
+/// </summary>
+[Flags]
+public enum eAmendCreditRefOptions
+{
+    None = 0,
+    Basic = 1,
+    CheckCreditFromBloomberg = 2,
+    All = Basic | CheckCreditFromBloomberg,
+}

@@ -1,0 +1,13 @@
+using MELVIFEN;
+namespace MELVIFEN.ViewModels
+{
+    /// <summary>
+    /// Where generated script text goes.
+    /// </summary>
+    public enum eScriptOutput
+    {
+      Clipboard,
+      NewFile,
+      RecordingFile
+    }
+}

@@ -1,0 +1,13 @@
+using MELVIFEN;
+
+namespace MELVIFEN.ViewModels
+{
+  /// <summary>
+  /// Difference subtracts one leg from the other, Ratio divides them.
+  /// </summary>
+  public enum eSpreadType
+  {
+    Difference,
+    Ratio
+  };
+}

@@ -1,0 +1,13 @@
+using MELVIFEN;
+
+namespace MELVIFEN.ViewModels
+{
+  /// <summary>
+  /// How values are combined.
+  /// </summary>
+  public enum eSumProduct
+  {
+    Sum,
+    Product
+  };
+}

@@ -1,0 +1,571 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media.Animation;
+using MELVIFEN;
+using MELVIFEN.Data;
+using MELVIFEN.Data.Properties;
+using MELVIFEN.ViewModels;
+using IXLATRA.Deal;
+using IXLATRA.Tools;
+using ExerciseView = IXLATRA.Deal.ExerciseView;
+
+namespace IXLATRA
+{
+    /// <summary>
+    /// Interaction logic for DealView.xaml
+    /// </summary>
+    public partial class DealView : UserControl
+    {
+        /// <summary>
+        /// Set only when the DataContext changes. Until a DealViewModel is assigned, the handlers
+        /// below see null here.
+        /// </summary>
+        public DealViewModel DealViewModel { get; private set; }
+
+        public DealView()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// A DataContext that is not a DealViewModel fails the cast, so the exception is traced and
+        /// no tabs are built. A null DataContext passes the cast and fails at InitProperties
+        /// instead.
+        /// </summary>
+        private void UserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            try
+            {
+                DealViewModel = (DealViewModel)DataContext;
+
+                // Runs before BuildForm, whose tab choice reads Type, Status, Legs and ETO.
+                DealViewModel.InitProperties();
+
+                BuildForm();
+            }
+            catch (Exception ex)
+            {
+                MELVIFENTrace.Write(ex);
+            }
+        }
+
+        /// <summary>
+        /// Tabs are inserted by index, so each later insert at 0 pushes earlier tabs right. Tabs
+        /// inserted at 0 therefore appear in the reverse of their call order. For an active Swap
+        /// the calls are BreakClauses at 0, Fees at 0, Main at 0, Fixed at 2 and Float at 3. The
+        /// result is Main, Fees, Fixed_Schedule, Float_Schedule, BreakClauses, followed by any tabs
+        /// already in the control.
+        /// </summary>
+        private void BuildForm()
+        {
+            
+
+            // Break clauses are bound to the ETO sub-model and appear for every type except
+            // securities, repos and collateral.
+            if (!(DealViewModel.Type.IsSecurity() || DealViewModel.Type == eDealType.Repo || DealViewModel.Type == eDealType.Collateral))
+            {
+                ConfigView configView = new ConfigView()
+                {
+                    DataContext = DealViewModel.ETO,
+                    GridHorizontalAlignment = HorizontalAlignment.Left
+                };
+                AddTab(configView, Resources.BreakClauses, 0);
+            }
+            // Collateral is the only type without the fees tab. The leg schedule tabs inserted at
+            // 2 and 3 rely on Main and this tab holding positions 0 and 1.
+            if (DealViewModel.Type != eDealType.Collateral)
+            {
+                DealCashFlows keyDatesView = new DealCashFlows(DealViewModel);
+                AddTab(keyDatesView, Resources.Fees, 0);
+            }
+
+            
+            // Security view models always get SecurityView, whatever their status. Other deals get
+            // a type-specific Main tab only when their status is active. An inactive deal, or a
+            // type the switch does not list, shows only the shared tabs.
+            var sec = DealViewModel as ISecurityViewModel;
+            if (sec != null)
+            {
+                SecurityView securityView = new SecurityView(sec);
+                AddTab(securityView, Resources.Main, 0);
+            }
+            else if (DealViewModel.Status.Value.IsActive())
+            {
+                // Bilateral deals
+                switch (DealViewModel.Type)
+                {
+                    // Most cases below cast DealViewModel to the view model their view needs. A
+                    // mismatch throws InvalidCastException, which the DataContextChanged handler
+                    // traces, and any tabs already inserted stay in place.
+                    case eDealType.Script:
+                        {
+                            ScriptView view = new ScriptView() { DataContext = DealViewModel };
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+
+                    case eDealType.ScriptBased:
+                        {
+                            ScriptBasedDealTemplateView view = new ScriptBasedDealTemplateView() { DataContext = DealViewModel };
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.Swap:
+                        {
+                            Swap swapView = new Swap() { DataContext = DealViewModel };
+                            AddTab(swapView, Resources.Main, 0);
+
+                            // For swaps, Legs[1] is the fixed leg and Legs[0] the float leg.
+                            // Inserting at 2 and then at 3 keeps the fixed schedule to the left of
+                            // the float one.
+                            LegDetails legDetailsFixed = new LegDetails(DealViewModel.Legs[1]);
+                            AddTab(legDetailsFixed, Resources.Fixed_Schedule, 2);
+
+                            LegDetails legDetailsFloat = new LegDetails(DealViewModel.Legs[0]);
+                            AddTab(legDetailsFloat, Resources.Float_Schedule, 3);
+                        }
+                        break;
+                    case eDealType.BasisSwap:
+                        {
+                            BasisSwap basisSwapView = new BasisSwap() { DataContext = DealViewModel };
+                            AddTab(basisSwapView, Resources.Main, 0);
+
+                            // Basis swap legs are shown in stored order, as leg 1 and leg 2.
+                            LegDetails legDetailsFixed = new LegDetails(DealViewModel.Legs[0]);
+                            AddTab(legDetailsFixed, Resources.Leg_1_Schedule, 2);
+
+                            LegDetails legDetailsFloat = new LegDetails(DealViewModel.Legs[1]);
+                            AddTab(legDetailsFloat, Resources.Leg_2_Schedule, 3);
+                        }
+                        break;
+                    case eDealType.Loan:
+                        {
+                            LoanFixed loanView = new LoanFixed() { DataContext = DealViewModel };
+                            AddTab(loanView, Resources.Main, 0);
+
+                            LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
+                            AddTab(legDetails, Resources.Schedule, 2);
+                        }
+                        break;
+                    case eDealType.LoanFloat:
+                        {
+                            LoanFloat loanView = new LoanFloat() { DataContext = DealViewModel };
+                            AddTab(loanView, Resources.Main, 0);
+
+                            LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
+                            AddTab(legDetails, Resources.Schedule, 2);
+                        }
+                        break;
+                    case eDealType.MultiLeg:
+                        {
+                            MultiLegDeal view = new MultiLegDeal((DealMultiLegViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.Callable:
+                        {
+                            MultiLegDeal view = new MultiLegDeal((CallableViewModel)DealViewModel);
+
+
+                            // Exercise is inserted at 0 before Main is, so Main ends up first and
+                            // Exercise second.
+                            ExerciseView exerciseViewView = new ExerciseView() { DataContext = ((CallableViewModel)DealViewModel).Exercise };
+                            AddTab(exerciseViewView, Resources.Exercise, 0);
+
+                            AddTab(view, Resources.Main, 0);
+
+                        }
+                        break;
+                    case eDealType.Autocallable:
+                    case eDealType.Memory:
+                    case eDealType.Napoleon:
+                    case eDealType.Reverse:
+                    case eDealType.ReverseMemory:
+                        {
+                            // All five autocall variants share AutoCallableViewModel.
+                            MultiLegDeal view = new MultiLegDeal((AutoCallableViewModel)DealViewModel);
+
+
+                            // The clause tab goes in first, so Main, inserted later at 0, lands
+                            // ahead of it.
+                            ConfigView configView = new ConfigView() { DataContext = ((AutoCallableViewModel)DealViewModel).Clause, GridHorizontalAlignment = HorizontalAlignment.Left };
+                            AddTab(configView, Resources.Clause, 0);
+
+                            AddTab(view, Resources.Main, 0);
+
+                        }
+                        break;
+                    case eDealType.Phoenix:
+                        {
+                            MultiLegDeal view = new MultiLegDeal((PhoenixDealViewModel)DealViewModel);
+
+                            ConfigView configView = new ConfigView() { DataContext = ((PhoenixDealViewModel)DealViewModel).Clause, GridHorizontalAlignment = HorizontalAlignment.Left };
+                            AddTab(configView, Resources.Clause, 0);
+
+                            AddTab(view, Resources.Main, 0);
+
+                        }
+                        break;
+                    case eDealType.ConvertibleBond:
+                        {
+                            Deal.ConvertibleBondView convertView = new Deal.ConvertibleBondView() { DataContext = DealViewModel };
+                            // This view goes under the Clause header, and no separate Main tab is
+                            // added for this type.
+                            AddTab(convertView, Resources.Clause, 0);
+                        }
+                        break;
+                    case eDealType.AssetOutright:
+                    case eDealType.Forward:
+                    case eDealType.ExoticAssetOutright:
+                    case eDealType.UpAndInFwd:
+                        {
+                            
+                            AssetOutrightView surface3DView = new AssetOutrightView((AssetOutrightViewModel)DealViewModel);
+                            AddTab(surface3DView, Resources.Main, 0);
+                            
+                        }
+                        break;
+                    case eDealType.FxSwap:
+                        {
+
+                            FxSwapView surface3DView = new FxSwapView((FxSwapViewModel)DealViewModel);
+                            AddTab(surface3DView, Resources.Main, 0);
+
+                        }
+                        break;
+                    case eDealType.CommoditySwap:
+                        {
+
+                            CommoditySwapView view = new CommoditySwapView((CommoditySwapViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+
+                        }
+                        break;
+                    case eDealType.CommoditySwaption:
+                        {
+
+                            CommoditySwaptionView view = new CommoditySwaptionView((CommoditySwaptionViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+
+                        }
+                        break;
+                    case eDealType.CommodityDailySwing:
+                        {
+                            CommoditySwingView view = new CommoditySwingView((CommoditySwingViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.FxWindowFwd:
+                        {
+                            FxWindowForwardView view = new FxWindowForwardView((FxWindowForwardViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.AssetOption:
+                    case eDealType.ExoticAssetOption:
+                    case eDealType.AssetDiscreteLookback:
+                    case eDealType.UpAndInOption:
+                        {
+                            AssetOptionView surface3DView = new AssetOptionView((AssetOptionViewModel)DealViewModel);
+                            AddTab(surface3DView, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.AssetPerformanceOption:
+                    case eDealType.ExoticAssetPerfOption:
+                    case eDealType.AssetCliquet:
+                    case eDealType.AssetPendulum:
+                        {
+                            AssetPerformanceOptionView surface3DView = new AssetPerformanceOptionView((AssetPerformanceOptionViewModel)DealViewModel);
+                            AddTab(surface3DView, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.AssetVarianceSwap:
+                    case eDealType.ExoticAssetVariance:
+                    case eDealType.AssetCapFloorVarianceSwap:
+                    case eDealType.AssetCLV:
+                        {
+                            AssetVarianceSwapView surface3DView = new AssetVarianceSwapView((AssetVarianceSwapViewModel)DealViewModel);
+                            AddTab(surface3DView, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.AssetCorrelationSwap:
+                        {
+                            AssetCorrelationSwapView surface3DView = new AssetCorrelationSwapView((AssetCorrelationSwapViewModel)DealViewModel);
+                            AddTab(surface3DView, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.AssetDigital:
+                    case eDealType.ExoticAssetDigital:
+                    case eDealType.AssetHindsight:
+                    case eDealType.AssetTaRF:
+                        {
+                            AssetFVAView surface3DView = new AssetFVAView((AssetFVAViewModel)DealViewModel);
+                            AddTab(surface3DView, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.AssetBestOfPerfOption:
+                    case eDealType.AssetDiffPerfOption:
+                        {
+                            AssetBestOfView surface3DView = new AssetBestOfView((AssetBestOfViewModel)DealViewModel);
+                            AddTab(surface3DView, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.Repo:
+                        {
+                            RepoView view = new RepoView(DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.ZCInflationSwap:
+                        {
+                            ZCInflationSwapView view = new ZCInflationSwapView((ZCInflationSwapViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+
+                    case eDealType.CDS:
+                    case eDealType.CDSOption:
+                    case eDealType.MiddleMarket:
+                        {
+                            CDSView view = new CDSView((CDSViewModelBase)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                            // These credit types show a single schedule tab, taken from Legs[0].
+                            LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
+                            AddTab(legDetails, Resources.Schedule, 2);
+                        }
+                        break;
+                    case eDealType.DefaultSwaption:
+                        {
+                            DefaultSwaptionView view = new DefaultSwaptionView((DefaultSwaptionViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.RecoverySwap:
+                        {
+                            RecoverySwapView view = new RecoverySwapView((RecoverySwapViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+
+                    case eDealType.Swaption:
+                        {
+                            SwaptionView view = new SwaptionView((SwaptionViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.CapFloor:
+                        {
+                            CapFloorView view = new CapFloorView((CapFloorViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+
+                            LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
+                            AddTab(legDetails, Resources.Schedule, 2);
+                        }
+                        break;
+                    case eDealType.SLSO:
+                        {
+                            SingleLookSpreadOptionView view = new SingleLookSpreadOptionView((SingleLookSpreadOptionViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.ForwardSwaption:
+                        {
+                            ForwardSwaptionView view = new ForwardSwaptionView((ForwardSwaptionViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+
+                    case eDealType.FRA:
+                        {
+                            FRAView view = new FRAView((FRAViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.BondLock:
+                        {
+                            BondLockView view = new BondLockView((BondLockViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.BondOption:
+                        {
+                            BondOptionView view = new BondOptionView((BondOptionViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+                        }
+                        break;
+                    case eDealType.XccySwap:
+                        {
+                            XccySwapView view = new XccySwapView((XccySwapViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+
+                            // Leg tabs at 2 and 3 sit right after Main and Fees. The
+                            // non-deliverable swap cases below follow the same pattern.
+                            LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
+                            AddTab(legDetails0, Resources.Leg_1_Schedule, 2);
+
+                            LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
+                            AddTab(legDetails1, Resources.Leg_2_Schedule, 3);
+                        }
+                        break;
+                    case eDealType.NDSwap:
+                        {
+                            NDSwapView view = new NDSwapView((NDSwapViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+
+                            LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
+                            AddTab(legDetails0, Resources.Leg_1_Schedule, 2);
+
+                            LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
+                            AddTab(legDetails1, Resources.Leg_2_Schedule, 3);
+                        }
+                        break;
+                    case eDealType.NDXCCY:
+                        {
+                            NDXccySwapView view = new NDXccySwapView((NDXccySwapViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+
+                            LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
+                            AddTab(legDetails0, Resources.Leg_1_Schedule, 2);
+
+                            LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
+                            AddTab(legDetails1, Resources.Leg_2_Schedule, 3);
+                        }
+                        break;
+
+                    case eDealType.EquitySwap:
+                        {
+                            
+
+                            EquitySwapView view = new EquitySwapView((EquitySwapViewModel)DealViewModel);
+                            AddTab(view, Resources.Main, 0);
+
+                            // Legs[0] is the return leg and Legs[1] the rate leg.
+                            LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
+                            AddTab(legDetails0, Resources.Return_Leg_Schedule, 2);
+
+                            LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
+                            AddTab(legDetails1, Resources.IR_Leg_Schedule, 3);
+                        }
+                        break;
+
+                    case eDealType.Generic:
+                    // Collateral has no break clause or fees tab, so Main is the only tab added
+                    // for it here.
+                    case eDealType.Collateral:
+                        {
+                            GenericDeal genericDeal = new GenericDeal(DealViewModel);
+                            AddTab(genericDeal, Resources.Main, 0);
+                        }
+                        break;
+                }
+            }
+
+            // The first tab is Main whenever one was added. Otherwise the fees tab comes first if
+            // it was added.
+            tabControl.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// insertIndex must lie between 0 and the current item count. Tabs already in the control
+        /// count towards that index.
+        /// </summary>
+        public void AddTab(object o, string header, int insertIndex)
+        {
+            var tab = new TabItem()
+            {
+                Content = o,
+                Header = header,
+            };
+
+            tabControl.Items.Insert(insertIndex, tab);
+        }
+
+        /// <summary>
+        /// SelectionChanged bubbles up from selectors inside the tabs as well. Only a newly
+        /// selected TabItem is handled, and a cleared selection has no added items.
+        /// </summary>
+        private void tabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            try
+            {
+                if (e.AddedItems.Count == 0 || !(e.AddedItems[0] is TabItem tab))
+                    return;
+
+                // Flows are recomputed on every visit to a leg schedule tab, and only when its
+                // DataContext is a LegViewModel.
+                if (tab.Content is LegDetails)
+                {
+                    if ((tab.Content as LegDetails).DataContext is LegViewModel legViewModel)
+                        legViewModel.UpdateFlowCollection();
+                }
+
+                // The envelope tab's data is refreshed each time that tab is selected.
+                if (e.AddedItems[0] == envelope)
+                {
+                    DealViewModel.UpdateEnvelope();
+                }
+            }
+            catch (Exception ex)
+            {
+                MELVIFENTrace.Write(ex);
+            }
+        }
+
+        /// <summary>
+        /// Without a counterparty the button does nothing.
+        /// </summary>
+        private void bSelectBook(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (DealViewModel.Party.Value == null)
+                    return;
+
+                // The dialog is fixed to the deal's counterparty. The list falls back to all
+                // counterparties only when ReadAccessParties is null; an empty list is passed as
+                // is.
+                PortfolioSelector view = new PortfolioSelector()
+                {
+                    Counterparty = DealViewModel.Party.Value,
+                    Counterparties = UserViewModel.Instance.ReadAccessParties ?? StaticData.GetAllCounterparties(),
+                    ShowCheckBoxes = false,
+                    ShowCounterpartySelector = false
+                };
+
+                var res = view.ShowDialog();
+                // ShowDialog returns null or false when the dialog is cancelled, and the book is
+                // then left unchanged.
+                if (res.HasValue && res.Value)
+                {
+                    // Only a selected portfolio updates the book, which stores its Name. Any other
+                    // selected tree item leaves the book unchanged.
+                    if (view.tv.SelectedItem is MELVIFENPortfolio selection)
+                        DealViewModel.Book.Value = selection.Name;
+                }
+            }
+            catch (Exception ex)
+            {
+                MELVIFENTrace.Write(ex);
+            }
+        }
+
+        /// <summary>
+        /// Preview events tunnel down through this control, so this runs on every mouse press
+        /// inside the deal view, even one a child handles. The deal is registered again on each
+        /// press.
+        /// </summary>
+        private void UserControl_PreviewMouseDown(object sender, MouseButtonEventArgs e)
+        {
+            try
+            {
+                CodeRecording.Instance.AddDockable(DealViewModel);
+            }
+            catch (Exception ex)
+            {
+                MELVIFENTrace.Write(ex);
+            }
+        }
+    }
+}

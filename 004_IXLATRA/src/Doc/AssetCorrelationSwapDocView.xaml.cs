@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+using MELVIFEN.ViewModels;
+using DevExpress.Xpf.Charts;
+using MELVIFEN.Core;
+using Microsoft.Win32;
+
+namespace IXLATRA.Doc
+{
+    /// <summary>
+    /// Interaction logic for AssetCorrelationSwapDocView.xaml
+    /// </summary>
+    public partial class AssetCorrelationSwapDocView : UserControl
+    {
+        public AssetCorrelationSwapDocView()
+        {
+            // Help page for this deal type; its content is defined entirely in the XAML.
+            this.InitializeComponent();
+        }
+        
+    }
+}

@@ -1,0 +1,236 @@
+using MELVIFEN.ViewModels;
+using IXLATRA.Tools;
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Input;
+using System.Windows.Markup;
+
+namespace IXLATRA
+{
+    /// <summary>
+    /// Resource dictionary holding the main menu. It also implements IStyleConnector so a style in
+    /// the markup can attach a recording handler.
+    /// </summary>
+    public class MenuResources : ResourceDictionary, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+    {
+        internal System.Windows.Controls.MenuItem safeMode;
+        internal System.Windows.Controls.MenuItem ptfSafeMode;
+        internal System.Windows.Controls.MenuItem macrosMenu;
+        internal System.Windows.Controls.MenuItem helpMenu;
+        internal System.Windows.Controls.MenuItem statusMenu;
+        private bool _contentLoaded;
+
+        public MenuResources()
+        {
+            InitializeComponent();
+        }
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Supprimer le paramètre inutilisé", Justification = "<En attente>")]
+        private void bOpenMacroManagerView(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                // The clicked item's DataContext must be a ContainerViewModel. The macro manager
+                // gets that same container and blocks until it is closed.
+                var container = (ContainerViewModel)((FrameworkElement)sender).DataContext;
+                new MacroManagerView() { DataContext = container }.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MELVIFEN.MELVIFENTrace.Write(ex);
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the macro entries under the "macrosMenu" item of the container's window.
+        /// Returns without change if there is no window, no Menu, or no item by that name.
+        /// </summary>
+        public static void CreateMacrosMenu(ContainerViewModel cvm)
+        {
+            try
+            {
+                // retrieve MacrosMenu if it exists
+                var window = cvm.GetView<Window>();
+                var menu = window?.LogicalDescendents().OfType<Menu>().FirstOrDefault();
+                // Only top-level items of the first Menu found are searched, matched by element
+                // name.
+                var mm = menu?.Items.OfType<MenuItem>().FirstOrDefault(mi => mi.Name == "macrosMenu");
+                if (mm is null)
+                {
+                    return;
+                }
+                else
+                {
+                    // remove menu items created previously
+                    foreach (var item in mm.Items.OfType<MenuItem>().Where(mi => mi.Tag is null).ToList())
+                        mm.Items.Remove(item);
+                }
+
+                // create menu items based macros
+                foreach (var jvm in cvm.Macros)
+                {
+                    // Items built here get no Tag, so the next rebuild removes them and calling
+                    // this again never duplicates entries.
+                    var mi = new MacroMenuItemWithCodeRecording() { DataContext = jvm };
+                    mi.SetBinding(MenuItem.HeaderProperty, new Binding("Name"));
+                    mi.SetBinding(MenuItem.CommandProperty, new Binding("ExecuteCommand"));
+
+                    // Appended after the tagged fixed items, in cvm.Macros order.
+                    mm.Items.Add(mi);
+                }
+            }
+            catch (Exception ex)
+            {
+                MELVIFEN.MELVIFENTrace.Write(ex);
+            }
+        }
+
+        private void MenuItem_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        {
+            try
+            {
+                // Only command sources that carry a non-null parameter are recorded.
+                var mi = sender as ICommandSource;
+                if (mi is not null && mi.CommandParameter is not null)
+                {
+                    // When the command is not a CommandViewModel, as passes null to AddCommand.
+                    CodeRecording.Instance.AddCommand(mi.Command as CommandViewModel, mi.CommandParameter);
+                }
+            }
+            catch (Exception ex)
+            {
+                MELVIFEN.MELVIFENTrace.Write(ex);
+            }
+        }
+
+        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0")]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+
+            _contentLoaded = true;
+            var resourceLocater = new System.Uri("/MELVIFEN.UI;V25.0.8.0;component/menuresources.xaml", System.UriKind.Relative);
+
+#line 1 "..\..\MenuResources.xaml"
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+
+#line default
+#line hidden
+        }
+
+        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0")]
+        internal global::System.Delegate _CreateDelegate(global::System.Type delegateType, string handler)
+        {
+            return global::System.Delegate.CreateDelegate(delegateType, this, handler);
+        }
+
+        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0"), global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+        {
+            switch (connectionId)
+            {
+                case 1:
+                    {
+                        this.safeMode = (System.Windows.Controls.MenuItem)(target);
+                        break;
+                    }
+
+                case 2:
+                    {
+                        this.ptfSafeMode = (System.Windows.Controls.MenuItem)(target);
+                        break;
+                    }
+
+                case 4:
+                    {
+                        this.macrosMenu = (System.Windows.Controls.MenuItem)(target);
+                        break;
+                    }
+
+                case 5:
+                    {
+
+#line 13 "..\..\MenuResources.xaml"
+                        ((System.Windows.Controls.MenuItem)(target)).Click += new System.Windows.RoutedEventHandler(this.bOpenMacroManagerView);
+
+#line default
+#line hidden
+                        break;
+                    }
+
+                case 6:
+                    {
+                        this.helpMenu = (System.Windows.Controls.MenuItem)(target);
+                        break;
+                    }
+
+                case 7:
+                    {
+                        this.statusMenu = (System.Windows.Controls.MenuItem)(target);
+                        break;
+                    }
+
+                default:
+                    {
+                        this._contentLoaded = true;
+                        break;
+                    }
+            }
+        }
+
+        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0"), global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        void System.Windows.Markup.IStyleConnector.Connect(int connectionId, object target)
+        {
+            // Id 3 is a style in the markup, which is why the other Connect skips it. The
+            // EventSetter makes every item using that style record its command on mouse up.
+            if (connectionId == 3)
+            {
+                var eventSetter = new EventSetter
+                {
+                    Event = UIElement.PreviewMouseUpEvent,
+                    Handler = new MouseButtonEventHandler(this.MenuItem_PreviewMouseUp)
+                };
+                ((Style)target).Setters.Add(eventSetter);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Macro entry built in code. It hooks its own recording handler because it does not receive
+    /// the style's event setter.
+    /// </summary>
+    public class MacroMenuItemWithCodeRecording : MenuItem
+    {
+        public MacroMenuItemWithCodeRecording()
+        {
+            PreviewMouseUp += MenuItem_PreviewMouseUp;
+        }
+
+        private void MenuItem_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        {
+            try
+            {
+                // Only items bound to a JobViewModel record anything. The job is recorded as the
+                // dockable before its command.
+                if (((MacroMenuItemWithCodeRecording)sender).DataContext is JobViewModel jvm)
+                {
+                    CodeRecording.Instance.AddDockable(jvm);
+                    // be careful with the dependency, we want to record the AddMacroCommand but there is the MenuItem itself calling the command too.
+                    CodeRecording.Instance.AddCommand(this.Command as CommandViewModel, this.CommandParameter);
+                }
+            }
+            catch (Exception ex)
+            {
+                MELVIFEN.MELVIFENTrace.Write(ex);
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using MELVIFEN;
+using MELVIFEN.ViewModels;
+using IXLATRA.Tools;
+using System;
+using System.Collections.Frozen;
+using System.Windows;
+
+namespace IXLATRA;
+public partial class JobSchedulerContainerView
+{
+    private readonly JobSchedulerContainer _vm;
+    /// <summary>
+    /// Only these columns are generated. Use and Comment are pinned first and second; the rest keep
+    /// their generated order.
+    /// </summary>
+    private static readonly FrozenSet<string> props = MELVIFEN.FrozenSet.Create("Use", "Comment", nameof(JobSchedulerViewModel.NextTrigger), nameof(JobSchedulerViewModel.Last_Run), nameof(JobSchedulerViewModel.Last_Calculation_Time), nameof(JobSchedulerViewModel.Last_Status));
+    public JobSchedulerContainerView(JobSchedulerContainer vm) //with ViewModel
+    {
+        InitializeComponent();
+        // The view model is kept so that Closed can dispose it and unhook ChildAdded.
+        _vm = vm;
+        DataContext = vm;
+       _vm.ChildAdded += ChildAdded;
+        this.InitializeWindow();
+    }
+    void ChildAdded(object? sender, EventArgs e)
+    {
+    }
+
+    private void Grid_AutoGeneratingColumn(object sender, Tools.MELVIFENAutoGeneratingColumnEventArgs e)
+    {
+        try
+        {
+            e.Cancel = !props.Contains(e.Column.FieldName);
+            if (e.Column.FieldName == "Use") e.Column.VisibleIndex = 0;
+            else if (e.Column.FieldName == "Comment") e.Column.VisibleIndex = 1;
+        }
+        catch (Exception ex)
+        {
+            MELVIFENTrace.Write(ex);
+        }
+
+
+
+    }
+
+    /// <summary>
+    /// Disposes the view model, removes it from the main container list, then unhooks. All three
+    /// steps share one try, so an exception stops the remaining steps and is only logged.
+    /// </summary>
+    private void this_Closed(object sender, EventArgs e)
+    {
+        try
+        {
+            _vm.Dispose();
+            MainViewModel.Instance.Containers.Remove(_vm);
+            _vm.ChildAdded -= ChildAdded;
+        }catch(Exception ex)
+        {
+            MELVIFENTrace.Write(ex);
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace FpML
+{
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.fpml.org/FpML-5/confirmation")]
+    [System.SerializableAttribute()]
+    public enum QuotationStyleEnum
+    {
+        PointsUpFront,
+
+        TradedSpread,
+
+        Price,
+    }
+}

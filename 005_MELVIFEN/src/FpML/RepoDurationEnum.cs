@@ -1,0 +1,11 @@
+namespace FpML
+{
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.fpml.org/FpML-5/confirmation")]
+    [System.SerializableAttribute()]
+    public enum RepoDurationEnum
+    {
+        Overnight,
+
+        Term,
+    }
+}

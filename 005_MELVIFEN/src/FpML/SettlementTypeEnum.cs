@@ -1,0 +1,15 @@
+namespace FpML
+{
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.fpml.org/FpML-5/confirmation")]
+    [System.SerializableAttribute()]
+    public enum SettlementTypeEnum
+    {
+        Cash,
+
+        Physical,
+
+        Election,
+
+        CashOrPhysical,
+    }
+}

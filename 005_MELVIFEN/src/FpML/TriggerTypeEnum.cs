@@ -1,0 +1,17 @@
+namespace FpML
+{
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.fpml.org/FpML-5/confirmation")]
+    [System.SerializableAttribute()]
+    public enum TriggerTypeEnum
+    {
+        EqualOrLess,
+
+        EqualOrGreater,
+
+        Equal,
+
+        Less,
+
+        Greater,
+    }
+}

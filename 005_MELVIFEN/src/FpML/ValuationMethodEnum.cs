@@ -1,0 +1,23 @@
+namespace FpML
+{
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.fpml.org/FpML-5/confirmation")]
+    [System.SerializableAttribute()]
+    public enum ValuationMethodEnum
+    {
+        Market,
+
+        Highest,
+
+        AverageMarket,
+
+        AverageHighest,
+
+        BlendedMarket,
+
+        BlendedHighest,
+
+        AverageBlendedMarket,
+
+        AverageBlendedHighest,
+    }
+}

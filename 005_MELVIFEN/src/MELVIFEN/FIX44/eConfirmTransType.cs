@@ -1,0 +1,12 @@
+namespace MELVIFEN.FIX44
+{
+    /// <summary>
+    /// New is 0, so an unset field reads as New.
+    /// </summary>
+    public enum eConfirmTransType : int
+    {
+        New = 0,
+        Replace = 1,
+        Cancel = 2,
+    }
+}

@@ -1,0 +1,12 @@
+namespace MELVIFEN.FIX44
+{
+    /// <summary>
+    /// Received is 0, so an unset field reads as Received.
+    /// </summary>
+    public enum eExecAckStatus : int
+    {
+        Received = 0,
+        Accepted = 1,
+        Don = 2,
+    }
+}

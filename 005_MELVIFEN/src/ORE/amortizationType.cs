@@ -1,0 +1,14 @@
+namespace ORE
+{
+    [System.SerializableAttribute()]
+    public enum amortizationType
+    {
+        FixedAmount,
+
+        RelativeToInitialNotional,
+
+        RelativeToPreviousNotional,
+
+        Annuity,
+    }
+}

@@ -1,0 +1,14 @@
+namespace ORE
+{
+    [System.SerializableAttribute()]
+    public enum compounding
+    {
+        Simple,
+
+        Compounded,
+
+        Continuous,
+
+        SimpleThenCompounded,
+    }
+}

@@ -1,0 +1,10 @@
+namespace ORE
+{
+    [System.SerializableAttribute()]
+    public enum longShort
+    {
+        Long,
+
+        Short,
+    }
+}

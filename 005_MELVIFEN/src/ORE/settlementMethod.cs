@@ -1,0 +1,14 @@
+namespace ORE
+{
+    [System.SerializableAttribute()]
+    public enum settlementMethod
+    {
+        PhysicalOTC,
+
+        PhysicalCleared,
+
+        CollateralizedCashPrice,
+
+        ParYieldCurve,
+    }
+}

@@ -1,0 +1,10 @@
+namespace ORE
+{
+    [System.SerializableAttribute()]
+    public enum subPeriodsCouponType
+    {
+        Compounding,
+
+        Averaging,
+    }
+}

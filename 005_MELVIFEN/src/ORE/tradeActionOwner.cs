@@ -1,0 +1,13 @@
+namespace ORE
+{
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+    [System.SerializableAttribute()]
+    public enum tradeActionOwner
+    {
+        Mutual,
+
+        Sold,
+
+        Bought,
+    }
+}
