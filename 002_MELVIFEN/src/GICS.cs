@@ -3,53 +3,6 @@ using System.Text.Json.Serialization;
 namespace MELVIFEN
 {
     /// <summary>
-    /// Marks an eGicsSector member with its official numeric code and display name. The enum's own
-    /// integer is only an ordinal (Energy = 0, Materials = 1, ...), so any lookup by published code
-    /// has to read Code from this attribute, not cast the enum.
-    /// </summary>
-    [System.AttributeUsage(System.AttributeTargets.All, Inherited = false, AllowMultiple = false)]
-    public class GicsAttribute : System.Attribute
-    {
-        public int Code { get; set; }
-        public string? FullName { get; set; }
-        /// <summary>
-        /// Nullable, and no sector member sets it, so it is always null on the sector list. The
-        /// sector is the top level and has no parent.
-        /// </summary>
-        public eGicsIndustryGroup? Parent { get; set; }
-    }
-    /// <summary>
-    /// Marks an eGicsIndustryGroup member. Parent is required here because every group belongs to
-    /// exactly one sector.
-    /// </summary>
-    [System.AttributeUsage(System.AttributeTargets.All, Inherited = false, AllowMultiple = false)]
-    public class GicsIndustryGroupAttribute : System.Attribute
-    {
-        /// <summary>
-        /// A group code is its parent sector's code times 100 plus a two-digit step. For example,
-        /// Capital Goods is 20 * 100 + 10 = 2010 under Industrials (20), and Transportation is 20 *
-        /// 100 + 30 = 2030.
-        /// </summary>
-        public int Code { get; set; }
-        public string? FullName { get; set; }
-        public eGicsSector Parent { get; set; }
-    }
-    /// <summary>
-    /// Marks an eGicsIndustry member. Parent points to the industry group, so the sector is reached
-    /// through the group's own attribute.
-    /// </summary>
-    [System.AttributeUsage(System.AttributeTargets.All, Inherited = false, AllowMultiple = false)]
-    public class GicsIndustryAttribute : System.Attribute
-    {
-        /// <summary>
-        /// An industry code is its parent group's code times 100 plus a two-digit step. For
-        /// example, Software is 4510 * 100 + 30 = 451030 under Software &amp; Services (4510).
-        /// </summary>
-        public int Code { get; set; }
-        public string? FullName { get; set; }
-        public eGicsIndustryGroup Parent { get; set; }
-    }
-    /// <summary>
     /// Top level of the hierarchy. Member integers run 0 to 14 in declaration order and are
     /// independent of Code. Inserting or reordering members changes those integers for anything
     /// that stores the enum as a number.

@@ -4,19 +4,6 @@ namespace MELVIFEN
 {
     #region period
 
-    /// <summary>
-    /// Values mirror Prl.EPeriod so the two enums convert by cast.
-    /// </summary>
-    public enum ePeriod
-    {
-        B = Prl.EPeriod.EPeriod_B,
-        D = Prl.EPeriod.EPeriod_D,
-        W = Prl.EPeriod.EPeriod_W,
-        M = Prl.EPeriod.EPeriod_M,
-        Y = Prl.EPeriod.EPeriod_Y,
-        T = Prl.EPeriod.EPeriod_T
-    }
-
     public static class ePeriodExtensions
     {
         /// <summary>

@@ -3,17 +3,6 @@ namespace MELVIFEN
     #region priceType
 
     /// <summary>
-    /// Values mirror Prl.EPriceType so the two enums convert by cast.
-    /// </summary>
-    public enum ePriceType
-    {
-        NominalClean = Prl.EPriceType.EPriceType_NominalClean,
-        NominalDirty = Prl.EPriceType.EPriceType_NominalDirty,
-        RealClean = Prl.EPriceType.EPriceType_RealClean,
-        RealDirty = Prl.EPriceType.EPriceType_RealDirty
-    }
-
-    /// <summary>
     /// Each price type is exactly one of clean or dirty, and exactly one of nominal or real.
     /// </summary>
     public static class ePriceTypeExtensions
