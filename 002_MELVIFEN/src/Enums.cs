@@ -55,7 +55,8 @@ namespace MELVIFEN
         /// </summary>
         Extension,
         Detailed,
-        Filter
+        Filter,
+        Action
     }
 
     [HasDescription]
@@ -211,7 +212,17 @@ namespace MELVIFEN
         CDS,
         CDS_TRANCHE,
         CDS_BASKET,
-        CDS_OPTION
+        CDS_OPTION,
+        PRODUCT_LEG,
+        PREMIUM_LEG,
+        SPREAD_LEG,
+        Payment,
+        INTERNAL_CDS_PROTECTION,
+        CDS_PROTECTION,
+        INTERNAL_CDS_INDEX_PROTECTION,
+        CDS_INDEX_PROTECTION,
+        BOND_OPTION,
+        UNDERLYING
     }
 
     public enum eForwardFuture
@@ -281,7 +292,11 @@ namespace MELVIFEN
         Quarter,
         [Description("TT_Winter")] Winter,
         [Description("TT_Summer")] Summer,
-        [Description("TT_Cal")] Cal
+        [Description("TT_Cal")] Cal,
+        none,
+        Daily,
+        P0,
+        OTC_Daily
     }
 
     /// <summary>
@@ -474,6 +489,19 @@ namespace MELVIFEN
         [Description("TT_AssetPerformanceOption")] [eDealType(Parent = eDealType.Generic, AssetClass = eAssetClass.CC, Complexity = eDealComplexity.Option)] Crypto_Performance_Option,
         [Description("TT_AssetVarianceSwap")] [eDealType(Parent = eDealType.Generic, AssetClass = eAssetClass.CC, Complexity = eDealComplexity.Option)] Crypto_Variance_Swap,
         [Description("TT_AssetFVA")] [eDealType(Parent = eDealType.Generic, AssetClass = eAssetClass.CC, Complexity = eDealComplexity.Exotic)] Crypto_FVA,
+        Free_Format,
+        Swap_Forward_Cross_Currency,
+        Swap_Fx_Cross_Currency,
+        Swap_Cross_Currency,
+        Partial_Early_Termination,
+        CDO_Tranche,
+        CDO_Tranche_Callable,
+        Snowball,
+        Snowball_Callable,
+        Memory_Snowball,
+        Memory_Snowball_Callable,
+        Loan_Equity_Swap,
+        Equity_OTM_Loan
     }
 
     public enum eEntityProperties

@@ -14,7 +14,7 @@ namespace MELVIFEN
     public enum eAdditiveMultiplicative { Additive, Multiplicative }
 
     [JsonConverter(typeof(EnumToStringJsonConverter<eAgreement>))]
-    public enum eAgreement { Bilateral_CSA, Cleared, Unsecured, Unsecured_Loan, Unsecured_Investment }
+    public enum eAgreement { Bilateral_CSA, Cleared, Unsecured, Unsecured_Loan, Unsecured_Investment, ReverseOrder }
     public enum eAlwaysNever { WhenRelevant, Always, Never }
     /// <summary>
     /// The Description texts here look like resource keys rather than display text.
@@ -127,7 +127,7 @@ namespace MELVIFEN
     public enum eCryptoFutureType { Linear, Inverse, Quanto }
 
     public enum eCurveType
-    { Yield_Curve, Spread_Curve, XCCY_Curve, NDXCCY_Curve, FX_Curve, NDF_Curve }
+    { Yield_Curve, Spread_Curve, XCCY_Curve, NDXCCY_Curve, FX_Curve, NDF_Curve, Undefined }
     public enum eDataProviderContext { Server, Client }
     public enum eDatabaseProvider { SqlServer, SqLite }
     public enum eDealComplexity { Linear, Option, Exotic }
@@ -136,5 +136,5 @@ namespace MELVIFEN
     /// </summary>
     [JsonConverter(typeof(EnumToStringJsonConverter<eDealStatus>))]
     [HasDescription]
-    public enum eDealStatus { [Description("TT_DealStatusSimulation")] Simulation, [Description("TT_DealStatusLive")] Live, Cancelled, [Description("TT_DealStatusTerminated")] Terminated, Expired, Aggregate, [Description("TT_SecurityDefinition")] SecurityDefinition }
+    public enum eDealStatus { [Description("TT_DealStatusSimulation")] Simulation, [Description("TT_DealStatusLive")] Live, Cancelled, [Description("TT_DealStatusTerminated")] Terminated, Expired, Aggregate, [Description("TT_SecurityDefinition")] SecurityDefinition, New }
 }

@@ -1,4 +1,3 @@
-using MELVIFEN.Qpx;
 using System.Xml.Serialization;
 
 namespace MELVIFEN

@@ -627,7 +627,25 @@ namespace MELVIFEN
         [Scope(eScope.Portfolio)]
         KVA_ccr,
         [Scope(eScope.Portfolio)]
-        KVA_cva
+        KVA_cva,
+        KVA,
+        EPFE,
+        FairValue,
+        ExpectedPositiveExposure,
+        ExpectedNegativeExposure,
+        SNAP,
+        Present,
+        PresentValue,
+        OldPresentValue,
+        Cash_Ending_Balance,
+        Ending,
+        Cash_Beginning_Balance,
+        Beginning,
+        Bop,
+        Cash_Flow,
+        Cashflow,
+        Cash_Remaining_Balance,
+        Remaining
     }
 
     /// <summary>
@@ -1053,7 +1071,8 @@ namespace MELVIFEN
         IMM_LastFriday,
         [Description("TT_CDS")]
         CDS,
-        CO // Commodities
+        CO, // Commodities
+        NONE
     }
 
     /// <summary>
@@ -1065,7 +1084,8 @@ namespace MELVIFEN
         Flow,
         Leg,
         Deal,
-        Portfolio
+        Portfolio,
+        _
     }
 
     public enum eScript

@@ -1,7 +1,6 @@
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using MELVIFEN.Utils;
 using System.Text.Json.Serialization;
 using System.Collections.Concurrent;
 using System.Collections.Frozen;

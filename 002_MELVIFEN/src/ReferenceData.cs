@@ -198,7 +198,8 @@ namespace MELVIFEN
         [Description("TT_DoubleStub")]
         DoubleShortEnd,
         [Description("TT_DoubleStub")]
-        DoubleLongEnd
+        DoubleLongEnd,
+        NONE
     }
 
     /// <summary>
@@ -410,6 +411,7 @@ namespace MELVIFEN
         [Description("TT_CDS_PROTECTION")] PROTECTION,
 
         SWING,
+        SPOT
     }
 
     [Serializable]

@@ -1,0 +1,11 @@
+namespace MELVIFEN;
+
+/// <summary>A set that equals another set holding the same items, whatever their order.</summary>
+public sealed class EquatableSet<T> : HashSet<T>, IEquatable<EquatableSet<T>>
+{
+    public bool Equals(EquatableSet<T>? other) => other is not null && SetEquals(other);
+
+    public override bool Equals(object? obj) => Equals(obj as EquatableSet<T>);
+
+    public override int GetHashCode() => this.Aggregate(Count, (h, item) => h ^ (item?.GetHashCode() ?? 0));
+}
