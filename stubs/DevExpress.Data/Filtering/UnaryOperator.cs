@@ -1,0 +1,17 @@
+// Stand-in for DevExpress.Data: "Not a" or "a Is Null".
+namespace DevExpress.Data.Filtering;
+
+public sealed class UnaryOperator : CriteriaOperator
+{
+    public UnaryOperatorType OperatorType { get; }
+
+    public CriteriaOperator Operand { get; }
+
+    public UnaryOperator(UnaryOperatorType type, CriteriaOperator operand)
+    {
+        OperatorType = type;
+        Operand = operand;
+    }
+
+    public override string ToString() => OperatorType == UnaryOperatorType.Not ? $"Not {ToOperandString(Operand)}" : $"{ToOperandString(Operand)} Is Null";
+}
