@@ -1,6 +1,5 @@
 using MELVIFEN;
 using MELVIFEN.Data;
-using DevExpress.Data;
 using LinqKit;
 using MathNet.Numerics.Interpolation;
 using System;

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Data.Filtering;
-using DevExpress.Data.Filtering.Exceptions;
-using DevExpress.Data.Linq;
-using DevExpress.Data.Linq.Helpers;
 
 namespace MELVIFEN;
 

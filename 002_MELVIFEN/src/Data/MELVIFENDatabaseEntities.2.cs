@@ -1,6 +1,5 @@
 using MELVIFEN.Data.Entities;
 using MELVIFEN.Utils;
-using DevExpress.Utils.Extensions;
 using Microsoft.Data.SqlClient;
 using Microsoft.Data.SqlClient.Server;
 using Microsoft.EntityFrameworkCore;
