@@ -327,6 +327,11 @@ public static class Extensions_
 
     public static string ToXmlString(this DateTime date) => date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
 
+    /// <summary>
+    /// The date as a literal of the filter criteria text, written as the criteria operators write it.
+    /// </summary>
+    public static string ToDXString(this DateTime date) => new DevExpress.Data.Filtering.OperandValue(date).ToString();
+
     #region RunDelayed
 
     public static Task<T> RunDelayed<T>(TimeSpan time, Func<T> func)
