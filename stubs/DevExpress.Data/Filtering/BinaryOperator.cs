@@ -32,5 +32,5 @@ public sealed class BinaryOperator : CriteriaOperator
         _ => throw new ArgumentOutOfRangeException(nameof(type))
     };
 
-    public override string ToString() => $"{ToOperandString(LeftOperand)} {Symbol(OperatorType)} {ToOperandString(RightOperand)}";
+    public override string ToString() => $"{ToValueString(LeftOperand)} {Symbol(OperatorType)} {ToValueString(RightOperand)}";
 }

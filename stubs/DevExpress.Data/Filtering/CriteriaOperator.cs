@@ -47,6 +47,9 @@ public abstract class CriteriaOperator
 
     public abstract override string ToString();
 
-    /// <summary>The text of an operand inside a larger criteria: groups are put in parentheses.</summary>
+    /// <summary>The text of a condition inside And, Or or Not: a group is put in parentheses.</summary>
     internal static string ToOperandString(CriteriaOperator operand) => operand is GroupOperator ? $"({operand})" : operand.ToString();
+
+    /// <summary>The text of a compared value or a function's argument: all but properties, constants and calls in parentheses.</summary>
+    internal static string ToValueString(CriteriaOperator operand) => operand is OperandProperty or OperandValue or FunctionOperator ? operand.ToString() : $"({operand})";
 }

@@ -13,5 +13,5 @@ public sealed class FunctionOperator : CriteriaOperator
         Operands = operands;
     }
 
-    public override string ToString() => $"{Name}({string.Join(", ", Operands.Select(ToOperandString))})";
+    public override string ToString() => $"{Name}({string.Join(", ", Operands.Select(ToValueString))})";
 }

@@ -19,5 +19,5 @@ public sealed class InOperator : CriteriaOperator
         Operands = operands.ToArray();
     }
 
-    public override string ToString() => $"{ToOperandString(LeftOperand)} In ({string.Join(", ", Operands.Select(ToOperandString))})";
+    public override string ToString() => $"{ToValueString(LeftOperand)} In ({string.Join(", ", Operands.Select(ToValueString))})";
 }

@@ -13,5 +13,5 @@ public sealed class UnaryOperator : CriteriaOperator
         Operand = operand;
     }
 
-    public override string ToString() => OperatorType == UnaryOperatorType.Not ? $"Not {ToOperandString(Operand)}" : $"{ToOperandString(Operand)} Is Null";
+    public override string ToString() => OperatorType == UnaryOperatorType.Not ? $"Not {ToOperandString(Operand)}" : $"{ToValueString(Operand)} Is Null";
 }
