@@ -1,0 +1,56 @@
+using MELVIFEN;
+
+namespace MELVIFEN.Tests;
+
+public class CalendarTests
+{
+    public CalendarTests() => TestCalendars.Install();
+
+    [Fact]
+    public void Adjusts_dates_and_adds_business_days_on_a_named_calendar()
+    {
+        var target = Calendar.Get("TARGET");
+        var goodFriday = new DateTime(2024, 3, 29);
+        Assert.True(target.IsHoliday(goodFriday));
+        Assert.False(Calendar.WE.IsHoliday(goodFriday));
+        Assert.True(Calendar.WE.IsHoliday(new DateTime(2024, 3, 30)));
+        Assert.False(Calendar.NONE.IsHoliday(new DateTime(2024, 3, 30)));
+
+        // Easter: Friday 29 March to Monday 1 April are closed
+        Assert.Equal(new DateTime(2024, 4, 2), target.DateAdjust(goodFriday, eRoll.Following));
+        Assert.Equal(new DateTime(2024, 3, 28), target.DateAdjust(goodFriday, eRoll.Preceding));
+        Assert.Equal(goodFriday, target.DateAdjust(goodFriday, eRoll.None));
+        // month end: following would leave March, so modified following goes back
+        Assert.Equal(new DateTime(2024, 3, 28), target.DateAdjust(new DateTime(2024, 3, 30), eRoll.ModFoll));
+        Assert.Equal(new DateTime(2024, 4, 2), target.DateAdjust(new DateTime(2024, 3, 31), eRoll.Nearest));
+
+        // as Schedule pays: end date plus a 2B gap
+        Assert.Equal(new DateTime(2024, 4, 3), target.AddTenor(new DateTime(2024, 3, 28), Period._2B, eRoll.Following));
+        Assert.Equal(new DateTime(2024, 3, 27), target.SubtractGap(new DateTime(2024, 4, 2), Period._2B));
+        Assert.Equal(new DateTime(2024, 4, 2), target.GetNextBusinessDay(new DateTime(2024, 3, 28)));
+        Assert.Equal(18, target.CountBusinessDays(new DateTime(2024, 3, 1), new DateTime(2024, 3, 27), false));
+        Assert.Null(Calendar.TryParse("UNKNOWN"));
+    }
+
+    [Fact]
+    public void Union_holds_the_holidays_of_both()
+    {
+        var union = Calendar.Union(Calendar.Get("TARGET"), Calendar.BRBD);
+        Assert.True(union.IsHoliday(new DateTime(2024, 2, 12)));
+        Assert.True(union.IsHoliday(new DateTime(2024, 5, 1)));
+        Assert.Equal(union, Calendar.Get(union.Name));
+    }
+
+    [Fact]
+    public void Period_ends_move_back_to_business_days()
+    {
+        var target = Calendar.Get("TARGET");
+        // as ePeriodicity.GetEndOfPeriodDates steps them
+        Assert.Equal(
+            [new(2024, 1, 31), new(2024, 2, 29), new(2024, 3, 28), new(2024, 4, 30)],
+            ePeriodicity.Monthly.GetEndOfPeriodDates(new(2024, 1, 1), new(2024, 4, 30), target).ToArray());
+        Assert.Equal(
+            [new(2024, 12, 24), new(2024, 12, 27), new(2024, 12, 30)],
+            ePeriodicity.Daily.GetEndOfPeriodDates(new(2024, 12, 24), new(2024, 12, 30), target).ToArray());
+    }
+}
