@@ -1546,5 +1546,149 @@ namespace MELVIFEN.Data.Properties {
                 return ResourceManager.GetString("Yield_Vol", resourceCulture);
             }
         }
+
+        public static string Cash {
+            get {
+                return ResourceManager.GetString("Cash", resourceCulture);
+            }
+        }
+
+        public static string dependencies_closed {
+            get {
+                return ResourceManager.GetString("dependencies_closed", resourceCulture);
+            }
+        }
+
+        public static string Do_you_really_want_to_close {
+            get {
+                return ResourceManager.GetString("Do_you_really_want_to_close", resourceCulture);
+            }
+        }
+
+        public static string Duplicate_row_or_column {
+            get {
+                return ResourceManager.GetString("Duplicate_row_or_column", resourceCulture);
+            }
+        }
+
+        public static string err_not_connected {
+            get {
+                return ResourceManager.GetString("err_not_connected", resourceCulture);
+            }
+        }
+
+        public static string err_old_version {
+            get {
+                return ResourceManager.GetString("err_old_version", resourceCulture);
+            }
+        }
+
+        public static string err_value_too_high {
+            get {
+                return ResourceManager.GetString("err_value_too_high", resourceCulture);
+            }
+        }
+
+        public static string err_value_too_low {
+            get {
+                return ResourceManager.GetString("err_value_too_low", resourceCulture);
+            }
+        }
+
+        public static string Error {
+            get {
+                return ResourceManager.GetString("Error", resourceCulture);
+            }
+        }
+
+        public static string FarLeg {
+            get {
+                return ResourceManager.GetString("FarLeg", resourceCulture);
+            }
+        }
+
+        public static string Fixed_Leg {
+            get {
+                return ResourceManager.GetString("Fixed_Leg", resourceCulture);
+            }
+        }
+
+        public static string FixedRecoveryProtectionLeg {
+            get {
+                return ResourceManager.GetString("FixedRecoveryProtectionLeg", resourceCulture);
+            }
+        }
+
+        public static string Float_Leg {
+            get {
+                return ResourceManager.GetString("Float_Leg", resourceCulture);
+            }
+        }
+
+        public static string Principal {
+            get {
+                return ResourceManager.GetString("Principal", resourceCulture);
+            }
+        }
+
+        public static string Product {
+            get {
+                return ResourceManager.GetString("Product", resourceCulture);
+            }
+        }
+
+        public static string ProtectionLeg {
+            get {
+                return ResourceManager.GetString("ProtectionLeg", resourceCulture);
+            }
+        }
+
+        public static string Question {
+            get {
+                return ResourceManager.GetString("Question", resourceCulture);
+            }
+        }
+
+        public static string Return_Leg {
+            get {
+                return ResourceManager.GetString("Return_Leg", resourceCulture);
+            }
+        }
+
+        public static string Rows_are_not_ordered {
+            get {
+                return ResourceManager.GetString("Rows_are_not_ordered", resourceCulture);
+            }
+        }
+
+        public static string TenorHasExpired {
+            get {
+                return ResourceManager.GetString("TenorHasExpired", resourceCulture);
+            }
+        }
+
+        public static string TenorMustBeAFuture {
+            get {
+                return ResourceManager.GetString("TenorMustBeAFuture", resourceCulture);
+            }
+        }
+
+        public static string TradeDate {
+            get {
+                return ResourceManager.GetString("TradeDate", resourceCulture);
+            }
+        }
+
+        public static string TradingVenue {
+            get {
+                return ResourceManager.GetString("TradingVenue", resourceCulture);
+            }
+        }
+
+        public static string TT_ActualPaymentDate {
+            get {
+                return ResourceManager.GetString("TT_ActualPaymentDate", resourceCulture);
+            }
+        }
     }
 }
