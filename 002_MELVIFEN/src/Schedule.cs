@@ -1,4 +1,3 @@
-using MELVIFEN.Serialization;
 using System;
 using System.Collections;
 using System.Collections.Generic;

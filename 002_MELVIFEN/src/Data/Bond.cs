@@ -1,4 +1,3 @@
-using MELVIFEN.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
