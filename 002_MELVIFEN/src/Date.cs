@@ -100,6 +100,32 @@ public static class Date
     public static bool IsIMMDate(DateTime date, bool allMonths, eSchedule type) =>
         (allMonths || date.Month % 3 == 0) && date.Date == GetRollDate(date, type.IsIMM() ? type : eSchedule.IMM);
 
+    /// <summary>
+    /// Applies a date rule, such as a futures expiry or delivery rule, to a date: its steps,
+    /// separated by spaces or commas, are applied in turn. A step is a period added to the date
+    /// ("-2B", "+9D", "1M"; B and F count business days of the calendar), a schedule's roll date
+    /// of the month ("IMM", "EOM", "IMM_3rdFriday", ...), or a roll convention adjusting the date
+    /// on the calendar ("Following", "Preceding", "ModFoll", ...). An empty rule gives the date.
+    /// </summary>
+    public static DateTime ParseRule(DateTime date, string rule, Calendar calendar)
+    {
+        foreach (var step in rule.Split([' ', ',', ';'], StringSplitOptions.RemoveEmptyEntries))
+        {
+            if (Enum<eSchedule>.TryParse(step) is eSchedule schedule)
+                date = GetRollDate(date, schedule);
+            else if (Enum<eRoll>.TryParse(step) is eRoll roll)
+                date = calendar.DateAdjust(date, roll);
+            else if (Period.TryParse(step.TrimStart('+')) is Period period)
+                date = period.Multiplier is ePeriod.B or ePeriod.F ? calendar.AddGap(date, period) : AddTenor(date, period);
+            else
+                throw new FormatException($"Invalid step '{step}' in date rule '{rule}'");
+        }
+        return date;
+    }
+
+    /// <summary>The standard settlement of a CDS trade: three business days later.</summary>
+    public static DateTime GetCDSSettlementDate(DateTime tradeDate) => Calendar.WE.AddGap(tradeDate, Period._3B);
+
     public static DateTime ToUtcDate(DateTime date) => DateTime.SpecifyKind(date.Date, DateTimeKind.Utc);
 
     public static DateTime ToUtcTime(DateTime time) => time.Kind == DateTimeKind.Utc ? time : time.ToUniversalTime();

@@ -53,4 +53,19 @@ public class CalendarTests
             [new(2024, 12, 24), new(2024, 12, 27), new(2024, 12, 30)],
             ePeriodicity.Daily.GetEndOfPeriodDates(new(2024, 12, 24), new(2024, 12, 30), target).ToArray());
     }
+
+    [Fact]
+    public void Date_rules_step_through_periods_roll_dates_and_adjustments()
+    {
+        var target = Calendar.Get("TARGET");
+        var march = new FutureTenor(2024, eFutureMonth.H);
+        Assert.Equal(new DateTime(2024, 3, 20), march.ParseRule("IMM", target));
+        // 10 March 2024 is a Sunday: delivery moves to Monday, trading stops two business days before
+        var delivery = march.ParseRule("+9D Following", target);
+        Assert.Equal(new DateTime(2024, 3, 11), delivery);
+        Assert.Equal(new DateTime(2024, 3, 7), Date.ParseRule(delivery, "-2B", target));
+        // the last business day of the month before
+        Assert.Equal(new DateTime(2024, 3, 28), new FutureTenor(2024, eFutureMonth.J).ParseRule("-1D Preceding", target));
+        Assert.Throws<FormatException>(() => march.ParseRule("2X", target));
+    }
 }
