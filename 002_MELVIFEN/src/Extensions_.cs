@@ -53,7 +53,7 @@ public static class Extensions_
         return attributes.Length != 0 ? attributes[0].Format : eFormat.None;
     }
 
-    public static eScope ScopeAttr<T>(this T source, eScope defaultValue)
+    public static eScope ScopeAttr<T>(this T source, eScope defaultValue = eScope._)
         where T : Enum
     {
         var fi = source.GetType().GetField(source.ToString())!;

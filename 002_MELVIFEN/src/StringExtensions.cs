@@ -1,3 +1,6 @@
+using System.Globalization;
+using System.Reflection;
+
 namespace MELVIFEN;
 
 public static class StringExtensions
@@ -14,5 +17,30 @@ public static class StringExtensions
         while (suffix.Length > 0 && str.EndsWith(suffix, comparison))
             str = str[..^suffix.Length];
         return str;
+    }
+
+    /// <summary>
+    /// Reads a value of the given type from its text: enums by name, types with a static
+    /// Parse(string) through it, others by conversion in the invariant or the current culture. An
+    /// empty text gives null for a nullable type.
+    /// </summary>
+    public static object? Parse(this string str, Type type, bool invariantCulture)
+    {
+        if (Nullable.GetUnderlyingType(type) is Type underlying)
+        {
+            if (string.IsNullOrEmpty(str))
+                return null;
+            type = underlying;
+        }
+        if (type == typeof(string))
+            return str;
+        if (type.IsEnum)
+            return Enum.Parse(type, str);
+        var culture = invariantCulture ? CultureInfo.InvariantCulture : CultureInfo.CurrentCulture;
+        if (type.IsPrimitive || type == typeof(decimal) || type == typeof(DateTime))
+            return Convert.ChangeType(str, type, culture);
+        if (type.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, [typeof(string)]) is MethodInfo parse)
+            return parse.Invoke(null, [str]);
+        return Convert.ChangeType(str, type, culture);
     }
 }
