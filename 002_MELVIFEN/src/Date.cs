@@ -73,12 +73,10 @@ public static class Date
             case eSchedule.EOM:
                 return date.GetLastDayOfMonth();
             case eSchedule.IMM:
+            case eSchedule.IMMCAD:
                 return NthWeekday(first, DayOfWeek.Wednesday, 3);
             case eSchedule.IMMAUD:
                 return NthWeekday(first, DayOfWeek.Friday, 2);
-            case eSchedule.IMMCAD:
-                // the Monday that follows the third Wednesday
-                return NthWeekday(first, DayOfWeek.Wednesday, 3).AddDays(5);
             case eSchedule.IMMNZD:
                 // the first Wednesday after the ninth
                 return new DateTime(date.Year, date.Month, 9).GetNext(DayOfWeek.Wednesday);
