@@ -8,6 +8,23 @@ public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<Futur
 
     public eFutureMonth Month { get; } = month;
 
+    /// <summary>Reads the text that ToString writes: the month code and the year ("H24", "Z2025").</summary>
+    public static FutureTenor? TryParse(string? text)
+    {
+        if (string.IsNullOrWhiteSpace(text) || text.Length < 3 || Enum<eFutureMonth>.TryParse(text[..1].ToUpperInvariant()) is not eFutureMonth month
+            || !int.TryParse(text[1..], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out var year))
+            return null;
+        return text.Length switch
+        {
+            3 => new(2000 + year, month),
+            5 => new(year, month),
+            _ => null,
+        };
+    }
+
+    public static FutureTenor Parse(string text) =>
+        TryParse(text) ?? throw new FormatException($"'{text}' is not a contract month");
+
     public DateTime GetFirstDayOfMonth() => new(Year, (int)Month, 1);
 
     /// <summary>A date of the contract month by a rule (see Date.ParseRule), from its first day.</summary>

@@ -59,6 +59,8 @@ public class CalendarTests
     {
         var target = Calendar.Get("TARGET");
         var march = new FutureTenor(2024, eFutureMonth.H);
+        Assert.Equal(march, new Tenor(march.ToString()).FutureTenor);
+        Assert.Equal(Period._3M, new Tenor("3M").Period);
         Assert.Equal(new DateTime(2024, 3, 20), march.ParseRule("IMM", target));
         // 10 March 2024 is a Sunday: delivery moves to Monday, trading stops two business days before
         var delivery = march.ParseRule("+9D Following", target);
