@@ -8,4 +8,8 @@ public sealed class EquatableSet<T> : HashSet<T>, IEquatable<EquatableSet<T>>
     public override bool Equals(object? obj) => Equals(obj as EquatableSet<T>);
 
     public override int GetHashCode() => this.Aggregate(Count, (h, item) => h ^ (item?.GetHashCode() ?? 0));
+
+    public static bool operator ==(EquatableSet<T>? left, EquatableSet<T>? right) => Equals(left, right);
+
+    public static bool operator !=(EquatableSet<T>? left, EquatableSet<T>? right) => !Equals(left, right);
 }

@@ -6,7 +6,13 @@ public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<Futur
 {
     public int Year { get; } = year;
 
-    public eFutureMonth Month { get; } = month;
+    public eFutureMonth FutureMonth { get; } = month;
+
+    /// <summary>The month number, 1 (F) to 12 (Z).</summary>
+    public int Month => (int)FutureMonth;
+
+    /// <summary>The day of a contract that expires on a given day of its month, else null.</summary>
+    public int? Day { get; init; }
 
     /// <summary>Reads the text that ToString writes: the month code and the year ("H24", "Z2025").</summary>
     public static FutureTenor? TryParse(string? text)
@@ -25,13 +31,16 @@ public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<Futur
     public static FutureTenor Parse(string text) =>
         TryParse(text) ?? throw new FormatException($"'{text}' is not a contract month");
 
-    public DateTime GetFirstDayOfMonth() => new(Year, (int)Month, 1);
+    public DateTime GetFirstDayOfMonth() => new(Year, Month, 1);
 
     /// <summary>A date of the contract month by a rule (see Date.ParseRule), from its first day.</summary>
     public DateTime ParseRule(string rule, Calendar calendar) => Date.ParseRule(GetFirstDayOfMonth(), rule, calendar);
 
     /// <summary>The CDS roll date (the 20th) of the month.</summary>
     public DateTime GetCDSDate() => Date.GetRollDate(GetFirstDayOfMonth(), eSchedule.CDS);
+
+    /// <summary>The roll date of the month by the schedule's rule (the third Wednesday for IMM).</summary>
+    public DateTime GetIMMDateOfTheMonth(eSchedule schedule) => Date.GetRollDate(GetFirstDayOfMonth(), schedule);
 
     public bool Equals(FutureTenor? other) => other is not null && Year == other.Year && Month == other.Month;
 
@@ -41,5 +50,5 @@ public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<Futur
 
     public int CompareTo(FutureTenor? other) => other is null ? 1 : GetFirstDayOfMonth().CompareTo(other.GetFirstDayOfMonth());
 
-    public override string ToString() => $"{Month}{Year % 100:00}";
+    public override string ToString() => $"{FutureMonth}{Year % 100:00}";
 }

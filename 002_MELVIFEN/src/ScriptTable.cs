@@ -80,7 +80,7 @@ namespace MELVIFEN
 
         /// <summary>
         /// Builds the bracketed, pluralised table name, with a [dbo]. prefix on SQL Server.
-        /// Prefixes are stripped by fixed lengths of 3 and 5 characters.
+        /// The MELVIFEN or Local prefix of the type name is stripped.
         /// </summary>
         public static string GetTableName(eDatabaseProvider provider)
         {
@@ -91,9 +91,7 @@ namespace MELVIFEN
 
             if (typeName.StartsWith(nameof(MELVIFEN), StringComparison.Ordinal))
             {
-                // The slice length is fixed at 3 and does not follow the length of the matched
-                // prefix, so changing the namespace name changes the table names.
-                name = typeName[3..];
+                name = typeName[nameof(MELVIFEN).Length..];
             }
             else if (typeName.StartsWith(nameof(Local), StringComparison.Ordinal))
             {

@@ -38,4 +38,11 @@ public static class eStubExtensions
         return firstRegularDate == startDate || firstRegularDate == regular ? eStub.FullCoupon
             : firstRegularDate < regular ? eStub.ShortStart : eStub.LongStart;
     }
+
+    /// <summary>
+    /// As above; without a first regular date (a bond with no first coupon date) the periods are
+    /// regular from the start.
+    /// </summary>
+    public static eStub GetInitialStub(this DateTime startDate, Period period, DateTime? firstRegularDate) =>
+        firstRegularDate is DateTime date ? startDate.GetInitialStub(period, date) : eStub.FullCoupon;
 }

@@ -1,4 +1,3 @@
-using MELVIFEN.Data.Standings;
 using Microsoft.EntityFrameworkCore;
 
 namespace MELVIFEN.Data

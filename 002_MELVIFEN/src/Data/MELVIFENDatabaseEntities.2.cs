@@ -1,5 +1,3 @@
-using MELVIFEN.Data.Entities;
-using MELVIFEN.Utils;
 using Microsoft.Data.SqlClient;
 using Microsoft.Data.SqlClient.Server;
 using Microsoft.EntityFrameworkCore;

@@ -4,6 +4,100 @@ using System.Collections.Generic;
 namespace MELVIFEN.Data
 {
     /// <summary>
+    /// One leg of a deal definition (a swap leg, an option, a single flow...), stored inside the
+    /// definition's XML. Its payoff is given by Family, Type and SubType; its schedule by
+    /// ScheduleParams, Calendar, Payment_Gap and Roll_Convention; the other parameter groups are set
+    /// only for the payoffs that need them.
+    /// </summary>
+    public sealed class MELVIFENLeg : MELVIFENSerializableBase
+    {
+        public eFamily Family { get; set; }
+
+        public eType Type { get; set; }
+
+        public eSubType SubType { get; set; }
+
+        public string Underlying { get; set; }
+
+        public decimal Notional { get; set; }
+
+        public decimal Leverage { get; set; } = 1m;
+
+        public decimal? Strike { get; set; }
+
+        public decimal? Margin { get; set; }
+
+        public eOptionStyle? Option_Style { get; set; }
+
+        public eBarrierType? Barrier_Type { get; set; }
+
+        public eOptionStyle? Barrier_Style { get; set; }
+
+        public eBarrierObservation? Barrier_Observation { get; set; }
+
+        public decimal? Barrier { get; set; }
+
+        public decimal? Barrier2 { get; set; }
+
+        public eNotionalExchange? Notional_Exchange { get; set; }
+
+        public eSettlement? Settlement { get; set; }
+
+        public string Notional_CCY { get; set; }
+
+        public string Denomination_CCY { get; set; }
+
+        public string Pay_CCY { get; set; }
+
+        public eUnit? Unit { get; set; }
+
+        public DateTime? Expiry_Date { get; set; }
+
+        public DateTime? Flow_Start_Date { get; set; }
+
+        public DateTime? Flow_End_Date { get; set; }
+
+        public eBasis? Flow_Basis { get; set; }
+
+        public Calendar Calendar { get; set; }
+
+        public Period Payment_Gap { get; set; }
+
+        public eRoll? Roll_Convention { get; set; }
+
+        public string Fixing_Ref { get; set; }
+
+        public Calendar Fixing_Calendar { get; set; }
+
+        public Period Fixing_Gap { get; set; }
+
+        public string Interpolated_Fixing { get; set; }
+
+        public eRestructuring? Restructuring { get; set; }
+
+        public MELVIFENScheduleParams ScheduleParams { get; set; }
+
+        public MELVIFENAmortization AmortParams { get; set; }
+
+        public MELVIFENNotionalFixingParams NotionalFixingParams { get; set; }
+
+        public MELVIFENCommodityParams CommodityParams { get; set; }
+
+        public MELVIFENSwingParams SwingParams { get; set; }
+
+        public MELVIFENCreditContingentParams CreditContingentParams { get; set; }
+
+        public MELVIFENEquityParams EquityParams { get; set; }
+
+        public MELVIFENForwardStartingParams ForwardStartingParams { get; set; }
+
+        /// <summary>
+        /// Flows given one by one, which override the flows the schedule would generate.
+        /// </summary>
+        public EquatableSet<MELVIFENFlow> Flows { get; set; } = [];
+    }
+
+    /// <summary>
     /// Equality used to merge legs that may differ only in Strike, Margin and Leverage. Every other
     /// payoff, schedule and fixing field must match, and the hash covers exactly the same fields.
     /// </summary>

@@ -1,0 +1,14 @@
+namespace MELVIFEN.Data;
+
+/// <summary>
+/// The exercise feature of an exotic deal: the holder (LongOption, true when we hold it) may
+/// exercise on Dates, receiving a Rebate.
+/// </summary>
+public sealed class MELVIFENExercise : MELVIFENSerializableBase
+{
+    public bool LongOption { get; set; }
+
+    public decimal Rebate { get; set; }
+
+    public List<MELVIFENExerciseDate> Dates { get; set; } = [];
+}
