@@ -4,7 +4,7 @@ namespace MELVIFEN.FIX44 {
   /// <summary>
   /// This message type comprises a means by which sell-side institutions can provide buy-side institutions advance information containing account and related details to be used subsequently on messages conveying trade allocations. It may be used in those instances wherein the sell-side institution collects such details.
   /// </summary>
-  public class RegistrationInstructions : MELVIFEN.FIX.Message {
+  public class RegistrationInstructions : Message {
     /// <summary>
     /// This string is declared non-nullable but has no initializer, so it stays null until a caller
     /// assigns it.
@@ -32,7 +32,7 @@ namespace MELVIFEN.FIX44 {
   /// <summary>
   /// This message comprises a means by which a sell-side broker-dealer or an investment company may indicate that pending account or trade allocation details have been accepted or rejected by itself or a third party.
   /// </summary>
-  public class RegistrationInstructionsResponse : MELVIFEN.FIX.Message {
+  public class RegistrationInstructionsResponse : Message {
     public string RegistID { get; set; }
     public eRegistTransType RegistTransType { get; set; }
     public string RegistRefID { get; set; }
@@ -57,7 +57,7 @@ namespace MELVIFEN.FIX44 {
   /// Properties serialize in declaration order, so moving a property changes the element order in
   /// the XML this class writes and reads.
   /// </summary>
-  public class OrderMassCancelRequest : MELVIFEN.FIX.Message {
+  public class OrderMassCancelRequest : Message {
     public string? ClOrdID { get; set; }
     public string? SecondaryClOrdID { get; set; }
     /// <summary>
@@ -84,7 +84,7 @@ namespace MELVIFEN.FIX44 {
   /// <summary>
   /// This message is used to respond to an Order Mass Cancel Request.
   /// </summary>
-  public class OrderMassCancelReport : MELVIFEN.FIX.Message {
+  public class OrderMassCancelReport : Message {
     public string? ClOrdID { get; set; }
     public string? SecondaryClOrdID { get; set; }
     public string? OrderID { get; set; }
@@ -111,7 +111,7 @@ namespace MELVIFEN.FIX44 {
     public int? EncodedTextLen { get; set; }
     public string? EncodedText { get; set; }
   }
-  public class NewOrderCross : MELVIFEN.FIX.Message {
+  public class NewOrderCross : Message {
     public string CrossID { get; set; }
     public eCrossType CrossType { get; set; }
     public eCrossPrioritization CrossPrioritization { get; set; }
@@ -185,7 +185,7 @@ namespace MELVIFEN.FIX44 {
     public string? RegistID { get; set; }
     public string? Designation { get; set; }
   }
-  public class CrossOrderCancelReplaceRequest : MELVIFEN.FIX.Message {
+  public class CrossOrderCancelReplaceRequest : Message {
     public string? OrderID { get; set; }
     /// <summary>
     /// CrossID identifies this request. OrigCrossID and HostCrossID are optional references to an
@@ -258,7 +258,7 @@ namespace MELVIFEN.FIX44 {
     public string? RegistID { get; set; }
     public string? Designation { get; set; }
   }
-  public class CrossOrderCancelRequest : MELVIFEN.FIX.Message {
+  public class CrossOrderCancelRequest : Message {
     public string? OrderID { get; set; }
     public string CrossID { get; set; }
     public string? OrigCrossID { get; set; }
@@ -283,7 +283,7 @@ namespace MELVIFEN.FIX44 {
   /// <summary>
   /// This message is used to provide a means to request all the security types listed within an exchange or market.
   /// </summary>
-  public class SecurityTypeRequest : MELVIFEN.FIX.Message {
+  public class SecurityTypeRequest : Message {
     /// <summary>
     /// The request ID is the value a SecurityTypes response echoes back in its own SecurityReqID.
     /// </summary>
@@ -300,7 +300,7 @@ namespace MELVIFEN.FIX44 {
   /// <summary>
   /// This message is used by markets to forward the types of securities carried on its system. It is used to respond to the request to list security types.
   /// </summary>
-  public class SecurityTypes : MELVIFEN.FIX.Message {
+  public class SecurityTypes : Message {
     public string SecurityReqID { get; set; }
     [System.Xml.Serialization.XmlElement(ElementName = "SecT")]
     public List<SecTypes> NoSecurityTypes { get; set; } = new List<SecTypes>();
@@ -315,7 +315,7 @@ namespace MELVIFEN.FIX44 {
     public eTradingSessionSubID? TradingSessionSubID { get; set; }
     public eSubscriptionRequestType? SubscriptionRequestType { get; set; }
   }
-  public class SecurityListRequest : MELVIFEN.FIX.Message {
+  public class SecurityListRequest : Message {
     public string SecurityReqID { get; set; }
     /// <summary>
     /// The list request type is non-nullable, so it is always written. The optional Instrument,
@@ -340,7 +340,7 @@ namespace MELVIFEN.FIX44 {
   /// <summary>
   /// This message is used by markets to provide a list of securities/instruments available at a market, or to provide a list of updates to the securities. It is used to respond to the request for a list of instruments.
   /// </summary>
-  public class SecurityList : MELVIFEN.FIX.Message {
+  public class SecurityList : Message {
     public string SecurityReqID { get; set; }
     public string? SecurityResponseID { get; set; }
     public eSecurityRequestResult? SecurityRequestResult { get; set; }
@@ -362,7 +362,7 @@ namespace MELVIFEN.FIX44 {
   /// <summary>
   /// This message is used to request the list of securities for a market that match the criteria included in the request.
   /// </summary>
-  public class DerivativeSecurityListRequest : MELVIFEN.FIX.Message {
+  public class DerivativeSecurityListRequest : Message {
     public string SecurityReqID { get; set; }
     public eSecurityListRequestType SecurityListRequestType { get; set; }
     public UnderlyingInstrument? UnderlyingInstrument { get; set; }
@@ -378,7 +378,7 @@ namespace MELVIFEN.FIX44 {
   /// <summary>
   /// This message is used by the broker to identify securities that match the Derivative Security List Request criteria.
   /// </summary>
-  public class DerivativeSecurityList : MELVIFEN.FIX.Message {
+  public class DerivativeSecurityList : Message {
     public string SecurityReqID { get; set; }
     public string? SecurityResponseID { get; set; }
     public eSecurityRequestResult? SecurityRequestResult { get; set; }
@@ -391,7 +391,7 @@ namespace MELVIFEN.FIX44 {
   /// <summary>
   /// To submit a new multileg order into a market, order book or trading system.
   /// </summary>
-  public class NewOrderMultileg : MELVIFEN.FIX.Message {
+  public class NewOrderMultileg : Message {
     /// <summary>
     /// ClOrdID is the one required identifier on a multileg order. It has no initializer, so it
     /// starts as null until assigned.

@@ -5,7 +5,6 @@ using System.Dynamic;
 using MELVIFEN.FIX;
 
 using System.Xml.Serialization;
-using MELVIFEN.FIX.Serialization;
 
 namespace MELVIFEN.FIX44
 {

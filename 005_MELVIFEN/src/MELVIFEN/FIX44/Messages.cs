@@ -1,14 +1,12 @@
 // FIX Version: 4.4
 
-using MELVIFEN.FIX.Common;
-
 namespace MELVIFEN.FIX44;
 
 /// <summary>
 /// Reject notice for a trade report. DKReason and Side are plain value types, not nullable, so an
 /// instance always carries them; if they are never set they hold the enum's zero value.
 /// </summary>
-public class DontKnowTrade : MELVIFEN.FIX.Message
+public class DontKnowTrade : Message
 {
   public string? OrderID { get; set; }
 
@@ -56,7 +54,7 @@ public class DontKnowTrade : MELVIFEN.FIX.Message
 
 }
 
-public class QuoteRequest : MELVIFEN.FIX.Message
+public class QuoteRequest : Message
 {
   public string? QuoteReqID { get; set; }
 
@@ -83,7 +81,7 @@ public class QuoteRequest : MELVIFEN.FIX.Message
 /// <summary>
 /// Quote carries almost every field as nullable, so only the values that are set appear in the XML.
 /// </summary>
-public class Quote : MELVIFEN.FIX.Message
+public class Quote : Message
 {
   public string? QuoteReqID { get; set; }
 
@@ -230,7 +228,7 @@ public class Quote : MELVIFEN.FIX.Message
 
 }
 
-public class SettlementInstructions : MELVIFEN.FIX.Message
+public class SettlementInstructions : Message
 {
   public string? SettlInstMsgID { get; set; }
 
@@ -262,7 +260,7 @@ public class SettlementInstructions : MELVIFEN.FIX.Message
 
 }
 
-public class MarketDataRequest : MELVIFEN.FIX.Message
+public class MarketDataRequest : Message
 {
   public string? MDReqID { get; set; }
 
@@ -313,7 +311,7 @@ public class MarketDataRequest : MELVIFEN.FIX.Message
 
 }
 
-public class MarketDataSnapshotFullRefresh : MELVIFEN.FIX.Message
+public class MarketDataSnapshotFullRefresh : Message
 {
   /// <summary>
   /// Numeric here, while most identifiers in these messages are strings.
@@ -368,7 +366,7 @@ public class MarketDataSnapshotFullRefresh : MELVIFEN.FIX.Message
 
 }
 
-public class MarketDataIncrementalRefresh : MELVIFEN.FIX.Message
+public class MarketDataIncrementalRefresh : Message
 {
   public eMDBookType? MDBookType { get; set; }
 
@@ -396,7 +394,7 @@ public class MarketDataIncrementalRefresh : MELVIFEN.FIX.Message
 
 }
 
-public class MarketDataRequestReject : MELVIFEN.FIX.Message
+public class MarketDataRequestReject : Message
 {
   public string? MDReqID { get; set; }
 
@@ -416,7 +414,7 @@ public class MarketDataRequestReject : MELVIFEN.FIX.Message
 
 }
 
-public class QuoteCancel : MELVIFEN.FIX.Message
+public class QuoteCancel : Message
 {
   public string? QuoteReqID { get; set; }
 
@@ -453,7 +451,7 @@ public class QuoteCancel : MELVIFEN.FIX.Message
 
 }
 
-public class QuoteStatusRequest : MELVIFEN.FIX.Message
+public class QuoteStatusRequest : Message
 {
   public string? QuoteStatusReqID { get; set; }
 
@@ -495,7 +493,7 @@ public class QuoteStatusRequest : MELVIFEN.FIX.Message
 
 }
 
-public class MassQuoteAck : MELVIFEN.FIX.Message
+public class MassQuoteAck : Message
 {
   public string? QuoteReqID { get; set; }
 
@@ -538,7 +536,7 @@ public class MassQuoteAck : MELVIFEN.FIX.Message
 
 }
 
-public class SecurityDefinitionRequest : MELVIFEN.FIX.Message
+public class SecurityDefinitionRequest : Message
 {
   public string? SecurityReqID { get; set; }
 
@@ -581,7 +579,7 @@ public class SecurityDefinitionRequest : MELVIFEN.FIX.Message
 
 }
 
-public class SecurityDefinition : MELVIFEN.FIX.Message
+public class SecurityDefinition : Message
 {
   /// <summary>
   /// An integer report id, unlike the string SecurityReqID and SecurityResponseID beside it.
@@ -622,7 +620,7 @@ public class SecurityDefinition : MELVIFEN.FIX.Message
 
 }
 
-public class SecurityStatusRequest : MELVIFEN.FIX.Message
+public class SecurityStatusRequest : Message
 {
   public string? SecurityStatusReqID { get; set; }
 
@@ -655,7 +653,7 @@ public class SecurityStatusRequest : MELVIFEN.FIX.Message
 
 }
 
-public class SecurityStatus : MELVIFEN.FIX.Message
+public class SecurityStatus : Message
 {
   public string? SecurityStatusReqID { get; set; }
 
@@ -719,7 +717,7 @@ public class SecurityStatus : MELVIFEN.FIX.Message
 
 }
 
-public class TradingSessionStatusRequest : MELVIFEN.FIX.Message
+public class TradingSessionStatusRequest : Message
 {
   public string? TradSesReqID { get; set; }
 
@@ -740,7 +738,7 @@ public class TradingSessionStatusRequest : MELVIFEN.FIX.Message
 
 }
 
-public class TradingSessionStatus : MELVIFEN.FIX.Message
+public class TradingSessionStatus : Message
 {
   public string? TradSesReqID { get; set; }
 
@@ -787,7 +785,7 @@ public class TradingSessionStatus : MELVIFEN.FIX.Message
 
 }
 
-public class MassQuote : MELVIFEN.FIX.Message
+public class MassQuote : Message
 {
   public string? QuoteReqID { get; set; }
 
@@ -821,7 +819,7 @@ public class MassQuote : MELVIFEN.FIX.Message
 
 }
 
-public class BusinessMessageReject : MELVIFEN.FIX.Message
+public class BusinessMessageReject : Message
 {
   /// <summary>
   /// Nullable, so a reject that refers to no sequence number leaves it out.
@@ -845,7 +843,7 @@ public class BusinessMessageReject : MELVIFEN.FIX.Message
 
 }
 
-public class BidRequest : MELVIFEN.FIX.Message
+public class BidRequest : Message
 {
   public string? BidID { get; set; }
 
@@ -925,7 +923,7 @@ public class BidRequest : MELVIFEN.FIX.Message
 
 }
 
-public class BidResponse : MELVIFEN.FIX.Message
+public class BidResponse : Message
 {
   public string? BidID { get; set; }
 
@@ -939,7 +937,7 @@ public class BidResponse : MELVIFEN.FIX.Message
 
 }
 
-public class ListStrikePrice : MELVIFEN.FIX.Message
+public class ListStrikePrice : Message
 {
   public string? ListID { get; set; }
 
@@ -966,5 +964,5 @@ public class ListStrikePrice : MELVIFEN.FIX.Message
 /// Has no members of its own. Everything it carries comes from the base message and the marker
 /// interface.
 /// </summary>
-public class XMLnonFIX : MELVIFEN.FIX.Message, MELVIFEN.FIX.IXMLnonFIX
+public class XMLnonFIX : Message, MELVIFEN.FIX.IXMLnonFIX
 {}

@@ -1,7 +1,6 @@
 using MELVIFEN.FIX;
 
 using System.Xml.Serialization;
-using MELVIFEN.FIX.Serialization;
 
 namespace MELVIFEN.FIX44
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using MELVIFEN.FIX;
 
 using System.Xml.Serialization;
-using MELVIFEN.FIX.Serialization;
 
 namespace MELVIFEN.FIX44
 {

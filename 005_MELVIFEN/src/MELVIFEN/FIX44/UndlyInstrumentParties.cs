@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using MELVIFEN.FIX;
 
 using System.Xml.Serialization;
-using MELVIFEN.FIX.Serialization;
 
 namespace MELVIFEN.FIX44
 {

@@ -1,0 +1,9 @@
+namespace MELVIFEN.FIX
+{
+    /// <summary>
+    /// Marks the message that carries XML content that is not FIX.
+    /// </summary>
+    public interface IXMLnonFIX : IMessage
+    {
+    }
+}
