@@ -89,7 +89,7 @@ namespace ORE {
         [System.Xml.Serialization.XmlElementAttribute("IsInArrears", typeof(bool))]
         [System.Xml.Serialization.XmlElementAttribute("IsNotResettingXCCY", typeof(bool))]
         [System.Xml.Serialization.XmlElementAttribute("NakedOption", typeof(bool))]
-        [System.Xml.Serialization.XmlElementAttribute("Spreads", typeof(spreads))]
+        [System.Xml.Serialization.XmlElementAttribute("Spreads", typeof(values))]
         public object[] Items {
             get {
                 return this.itemsField;
