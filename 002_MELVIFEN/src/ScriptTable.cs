@@ -80,7 +80,7 @@ namespace MELVIFEN
 
         /// <summary>
         /// Builds the bracketed, pluralised table name, with a [dbo]. prefix on SQL Server.
-        /// The MELVIFEN or Local prefix of the type name is stripped.
+        /// The MELVIFEN, CRZ or Local prefix of the type name is stripped.
         /// </summary>
         public static string GetTableName(eDatabaseProvider provider)
         {
@@ -92,6 +92,10 @@ namespace MELVIFEN
             if (typeName.StartsWith(nameof(MELVIFEN), StringComparison.Ordinal))
             {
                 name = typeName[nameof(MELVIFEN).Length..];
+            }
+            else if (typeName.StartsWith("CRZ", StringComparison.Ordinal))
+            {
+                name = typeName[3..];
             }
             else if (typeName.StartsWith(nameof(Local), StringComparison.Ordinal))
             {

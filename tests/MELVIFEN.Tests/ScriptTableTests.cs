@@ -1,4 +1,5 @@
 using MELVIFEN.Data;
+using Microsoft.EntityFrameworkCore;
 
 namespace MELVIFEN.Tests;
 
@@ -34,13 +35,16 @@ public class ScriptTableTests
     }
 
     [Fact]
-    public void Table_names_drop_the_prefix_and_follow_the_plural_of_the_database()
+    public void Table_names_are_those_of_the_database_model()
     {
-        // the same names as the EF model's tables
+        var options = new DbContextOptionsBuilder<MELVIFENDatabaseEntities>().UseSqlServer("Server=none").Options;
+        using var context = new MELVIFENDatabaseEntities(options);
+
+        // the prefix goes and the name is pluralised as the database names its tables
+        Assert.All(context.Model.GetEntityTypes(), entity => Assert.Equal(
+            $"[dbo].[{entity.GetTableName()}]",
+            typeof(ScriptTable<>).MakeGenericType(entity.ClrType).GetMethod("GetTableName", [typeof(eDatabaseProvider)])!.Invoke(null, [eDatabaseProvider.SqlServer])));
         Assert.Equal("[dbo].[Deals]", ScriptTable<MELVIFENDeal>.GetTableName(eDatabaseProvider.SqlServer));
-        Assert.Equal("[dbo].[MarketData]", ScriptTable<MELVIFENMarketData>.GetTableName(eDatabaseProvider.SqlServer));
-        Assert.Equal("[dbo].[Log]", ScriptTable<MELVIFENLog>.GetTableName(eDatabaseProvider.SqlServer));
-        Assert.Equal("[dbo].[Counterparties]", ScriptTable<MELVIFENCounterparty>.GetTableName(eDatabaseProvider.SqlServer));
         Assert.Equal("[Deals]", ScriptTable<MELVIFENDeal>.GetTableName(eDatabaseProvider.SqLite));
     }
 
