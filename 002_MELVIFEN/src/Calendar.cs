@@ -145,8 +145,14 @@ public sealed class Calendar : IEquatable<Calendar>
         return DateAdjust(Date.AddTenor(date, gap), eRoll.Following);
     }
 
+    /// <summary>
+    /// Goes back by a gap: B and F count business days back (0B adjusts to the previous business
+    /// day), other units take calendar time off and then move to the preceding business day.
+    /// </summary>
     public DateTime SubtractGap(DateTime date, Period gap) =>
-        gap.Multiplier is ePeriod.B or ePeriod.F && gap.Nb == 0 ? DateAdjust(date, eRoll.Preceding) : AddGap(date, gap.Multiply(-1));
+        gap.Multiplier is ePeriod.B or ePeriod.F
+            ? (gap.Nb == 0 ? DateAdjust(date, eRoll.Preceding) : AddGap(date, gap.Multiply(-1)))
+            : DateAdjust(Date.AddTenor(date, gap.Multiply(-1)), eRoll.Preceding);
 
     /// <summary>Adds a tenor (business days for B and F) and adjusts the result by the roll.</summary>
     public DateTime AddTenor(DateTime date, Period tenor, eRoll roll = eRoll.Following) =>
