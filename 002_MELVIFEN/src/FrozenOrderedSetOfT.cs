@@ -27,8 +27,6 @@ public sealed class FrozenOrderedSet<T> : IReadOnlyList<T>, IReadOnlySet<T>
 
     public int Count => _items.Length;
 
-    public int IndexOf(T item) => _items.IndexOf(item);
-
     public bool Contains(T item) => _set.Contains(item);
 
     public bool IsProperSubsetOf(IEnumerable<T> other) => _set.IsProperSubsetOf(other);
