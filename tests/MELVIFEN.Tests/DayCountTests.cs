@@ -9,7 +9,9 @@ public class DayCountTests
     {
         DateTime start = new(2024, 1, 31), end = new(2024, 3, 31);
         Assert.Equal(60 / 360.0, eBasis.BB.BasisValue(start, end), 12);
-        Assert.Equal(60 / 360.0, eBasis._30E.BasisValue(new(2024, 1, 31), new(2024, 3, 31)), 12);
+        // a 31st end stays under 30/360 unless the start is the 30th, 30E always cuts it
+        Assert.Equal(76 / 360.0, eBasis.BB.BasisValue(new(2024, 1, 15), end), 12);
+        Assert.Equal(75 / 360.0, eBasis._30E.BasisValue(new(2024, 1, 15), end), 12);
         Assert.Equal(30 / 360.0, eBasis._30E_ISDA.BasisValue(new(2023, 1, 31), new(2023, 2, 28)), 12);
         Assert.Equal(60 / 360.0, eBasis.MM.BasisValue(start, end), 12);
         Assert.Equal(60 / 365.0, eBasis.A5.BasisValue(start, end), 12);
