@@ -1,0 +1,45 @@
+namespace MELVIFEN;
+
+/// <summary>A futures contract month: a year and a month code (F = January ... Z = December).</summary>
+[Immutable]
+public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<FutureTenor>, IComparable<FutureTenor>
+{
+    public int Year { get; } = year;
+
+    public eFutureMonth Month { get; } = month;
+
+    /// <summary>Reads the text that ToString writes: the month code and the year ("H24", "Z2025").</summary>
+    public static FutureTenor? TryParse(string? text)
+    {
+        if (string.IsNullOrWhiteSpace(text) || text.Length < 3 || Enum<eFutureMonth>.TryParse(text[..1].ToUpperInvariant()) is not eFutureMonth month
+            || !int.TryParse(text[1..], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out var year))
+            return null;
+        return text.Length switch
+        {
+            3 => new(2000 + year, month),
+            5 => new(year, month),
+            _ => null,
+        };
+    }
+
+    public static FutureTenor Parse(string text) =>
+        TryParse(text) ?? throw new FormatException($"'{text}' is not a contract month");
+
+    public DateTime GetFirstDayOfMonth() => new(Year, (int)Month, 1);
+
+    /// <summary>A date of the contract month by a rule (see Date.ParseRule), from its first day.</summary>
+    public DateTime ParseRule(string rule, Calendar calendar) => Date.ParseRule(GetFirstDayOfMonth(), rule, calendar);
+
+    /// <summary>The CDS roll date (the 20th) of the month.</summary>
+    public DateTime GetCDSDate() => Date.GetRollDate(GetFirstDayOfMonth(), eSchedule.CDS);
+
+    public bool Equals(FutureTenor? other) => other is not null && Year == other.Year && Month == other.Month;
+
+    public override bool Equals(object? obj) => Equals(obj as FutureTenor);
+
+    public override int GetHashCode() => HashCode.Combine(Year, Month);
+
+    public int CompareTo(FutureTenor? other) => other is null ? 1 : GetFirstDayOfMonth().CompareTo(other.GetFirstDayOfMonth());
+
+    public override string ToString() => $"{Month}{Year % 100:00}";
+}
