@@ -13,4 +13,7 @@ public static class EnumerableExtensions
     public static bool None<T>(this IEnumerable<T> source) => !source.Any();
 
     public static int IndexOf<T>(this T[] array, T item) => Array.IndexOf(array, item);
+
+    /// <summary>The items of the array but the one at the index.</summary>
+    public static IEnumerable<T> RemoveAt<T>(this T[] array, int index) => array.Where((_, i) => i != index);
 }

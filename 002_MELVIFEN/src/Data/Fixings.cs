@@ -1,4 +1,3 @@
-using MELVIFEN.Utils;
 
 namespace MELVIFEN.Data
 {
