@@ -14,10 +14,11 @@ namespace MELVIFEN;
 public sealed class Calendar : IEquatable<Calendar>
 {
     /// <summary>
-    /// Reads the static data of a named calendar; the data provider sets it. A name it does not
-    /// know gives null or throws.
+    /// Reads the static data of a named calendar: by default from the program's data provider. A
+    /// name it does not know gives null or throws.
     /// </summary>
-    public static Func<string, ImmutableDataSet?>? StaticDataSource { get; set; }
+    public static Func<string, ImmutableDataSet?>? StaticDataSource { get; set; } =
+        name => DataProvider.Provider?.GetStaticData(eStaticDataType.Calendar, name);
 
     static readonly ConcurrentDictionary<string, Calendar> _named = new(StringComparer.OrdinalIgnoreCase);
 
