@@ -1,4 +1,5 @@
 using DevExpress.Data.Filtering;
+using MELVIFEN.Data;
 
 namespace MELVIFEN.Tests;
 
@@ -30,6 +31,21 @@ public class FilterCriteriaTests
         Assert.True(filter == CriteriaOperatorTools.Empty);
         Assert.Equal("[Name] = 'O''Brien'", CriteriaOperatorTools.And(filter, name).ToString());
         Assert.Equal("[Name] = 'O''Brien'", CriteriaOperatorTools.And(name, filter).ToString());
+    }
+
+    [Fact]
+    public void ScriptTable_identifies_a_selection_by_its_shortest_filter()
+    {
+        MELVIFENXmlFile[] files =
+        [
+            new() { Name = "a", Type = eXmlFileType.Market, FolderId = 1, Saved_By = "alice" },
+            new() { Name = "b", Type = eXmlFileType.Market, FolderId = 2, Saved_By = "alice" },
+            new() { Name = "c", Type = eXmlFileType.Market, FolderId = 1, Saved_By = "bob" },
+        ];
+        ScriptTable<MELVIFENXmlFile> table = new();
+
+        Assert.Equal("[Saved_By] = 'alice'", table.IdentifySelectionAsFilter(files[..2], files).ToString());
+        Assert.Equal("[Name] = 'c' And [Type] = 'Market' And [FolderId] = 1", table.IdentifySelectionAsFilter(files[2..], files).ToString());
     }
 
     [Fact]
