@@ -1085,7 +1085,10 @@ namespace MELVIFEN
         Leg,
         Deal,
         Portfolio,
-        _
+        _,
+        Node,
+        Scalar,
+        Surface
     }
 
     public enum eScript
