@@ -10,6 +10,10 @@ public static class CollectionExtensions
         throw new InvalidOperationException(message);
     }
 
+    /// <summary>An immutable copy of the dictionary, for fast look-ups.</summary>
+    public static System.Collections.Frozen.FrozenDictionary<K, V> Freeze<K, V>(this Dictionary<K, V> source) where K : notnull
+        => System.Collections.Frozen.FrozenDictionary.ToFrozenDictionary(source, source.Comparer);
+
     public static R[] SelectToArray<T, R>(this IReadOnlyCollection<T> source, Func<T, R> selector)
     {
         var result = new R[source.Count];
