@@ -1,0 +1,9 @@
+namespace MELVIFEN
+{
+    /// <summary>
+    /// The user's settings that Env holds.
+    /// </summary>
+    public class UserSettings
+    {
+    }
+}
