@@ -24,14 +24,14 @@ namespace MELVIFEN
         public FrozenOrderedSet<string> SuperSets { get; set; } = FrozenOrderedSet.Create("MELVIFEN");
 
         /// <summary>
-        /// Source selects the backend: DataBase gives a remote client, Local an in-memory store,
+        /// Source selects the backend: DataBase or WebAPI gives a remote client, Local an in-memory store,
         /// both flags combined a remote client backed by memory, and any other value a dummy
         /// service.
         /// </summary>
         public DataService(eDataSource source = eDataSource.DataBase, bool autoRefreshMarketData = false, bool allowMarketDataFromBase = true)
         {
             DataSource = source;
-            if (source == eDataSource.DataBase)
+            if (source is eDataSource.DataBase or eDataSource.WebAPI)
             {
                 _service = new RPCClient();
             }
@@ -53,7 +53,7 @@ namespace MELVIFEN
         public DataService(string userName, string password, eDataSource source = eDataSource.DataBase, bool autoRefreshMarketData = false, bool allowMarketDataFromBase = true)
         {
             DataSource = source;
-            if (source == eDataSource.DataBase)
+            if (source is eDataSource.DataBase or eDataSource.WebAPI)
             {
                 _service = new RPCClient(userName, password);
             }

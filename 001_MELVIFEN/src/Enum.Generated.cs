@@ -600,7 +600,8 @@ public enum eDataSource
 {
 	None = 0,
 	DataBase = 1,
-	Local = 2
+	Local = 2,
+	WebAPI = 4
 }[Flags]
 public enum eDateCalibration
 {

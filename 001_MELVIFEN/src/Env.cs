@@ -41,7 +41,7 @@ namespace MELVIFEN
         /// Should be populated during application startup from persistent storage.
         /// Changes to settings should be persisted appropriately.
         /// </remarks>
-        public static UserSettings UserSettings { get; set; } = null!;
+        public static UserSettings UserSettings { get; set; } = UserSettings.Load();
 
         /// <summary>
         /// Gets or sets the implementation of the GUI interface (IGUI).
