@@ -15,5 +15,20 @@ public sealed record MarketDataId(eMarketDataType Type, string Name)
         return new MarketDataId(Enum<eMarketDataType>.Parse(text[..separator]), text[(separator + 1)..]);
     }
 
+    /// <summary>
+    /// The date of a pillar from a reference date: a period is added to it, a contract month
+    /// gives its day (the IMM date when it has none), an absolute date is itself.
+    /// </summary>
+    public DateTime GetTenorDate(Tenor tenor, DateTime referenceDate)
+    {
+        if (tenor.Period is Period period)
+            return referenceDate.AddTenor(period);
+
+        if (tenor.FutureTenor is FutureTenor future)
+            return future.Day is int day ? new DateTime(future.Year, future.Month, day) : future.GetIMMDateOfTheMonth(eSchedule.IMM);
+
+        return tenor.AbsoluteDate!.Value;
+    }
+
     public override string ToString() => $"{Type}:{Name}";
 }
