@@ -16,4 +16,15 @@ public static class EnumerableExtensions
 
     /// <summary>The items of the array but the one at the index.</summary>
     public static IEnumerable<T> RemoveAt<T>(this T[] array, int index) => array.Where((_, i) => i != index);
+
+    /// <summary>True when no two items are equal.</summary>
+    public static bool AreAllDistinct<T>(this IEnumerable<T> source)
+    {
+        var seen = new HashSet<T>();
+        return source.All(seen.Add);
+    }
+
+    /// <summary>True when each item is at least the one before it.</summary>
+    public static bool IsOrdered<T>(this IEnumerable<T> source) where T : IComparable<T> =>
+        source.Zip(source.Skip(1)).All(p => p.First.CompareTo(p.Second) <= 0);
 }

@@ -35,4 +35,8 @@ public sealed class ImmutableDataRow(object[] itemArray, ImmutableDataRow.Info t
     }
 
     public T Field<T>(string column) => GetField<T>(TableInfo.IndexOf(column));
+
+    public T Field<T>(int index) => GetField<T>(index);
+
+    public T GetField<T>(string column) => GetField<T>(TableInfo.IndexOf(column));
 }

@@ -1,0 +1,69 @@
+using System.Collections.Concurrent;
+
+namespace MELVIFEN;
+
+/// <summary>
+/// The market data of a market: a market data set on a date. Each raw market data is read from
+/// Env.DataService on first use, looked for in the set and then in the sets it inherits from, and
+/// kept; market data are built from them on demand and kept too.
+/// </summary>
+public class Market
+{
+    private readonly ConcurrentDictionary<MarketDataId, RawMarketData?> _rawMarketData = new();
+    private readonly ConcurrentDictionary<MarketDataId, MarketData> _marketData = new();
+
+    public MarketId Id { get; }
+
+    public DateTime PricingDate => Id.Date;
+
+    public Market(MarketId id)
+    {
+        Id = id;
+    }
+
+    /// <summary>
+    /// The raw market data of the id, or null when neither the set nor its ancestors hold it.
+    /// </summary>
+    public virtual RawMarketData? TryGetRawMarketData(MarketDataId id) =>
+        _rawMarketData.GetOrAdd(id, i => Env.DataService.QueryMarketData(Id, i, eMarketDataInheritance.LookInAncestors) is { } md ? new RawMarketData(Id, md) : null);
+
+    public RawMarketData GetRawMarketData(MarketDataId id) =>
+        TryGetRawMarketData(id) ?? throw new KeyNotFoundException($"{Id.Set}, {Id.Date:yyyy-MM-dd}: no {id}");
+
+    /// <summary>
+    /// Every raw market data of the market, those of the inherited sets included.
+    /// </summary>
+    public IEnumerable<RawMarketData> GetAllRawMarketData()
+    {
+        PreloadRawMarketData(Env.DataService.QueryMarketDataList(Id, string.Empty, true));
+        return _rawMarketData.Values.OfType<RawMarketData>();
+    }
+
+    /// <summary>
+    /// Reads the raw market data of all ids not yet read in one query.
+    /// </summary>
+    public void PreloadRawMarketData(IEnumerable<MarketDataId> ids)
+    {
+        var missing = ids.Where(id => !_rawMarketData.ContainsKey(id)).ToArray();
+        if (missing.Length == 0)
+            return;
+
+        foreach (var md in Env.DataService.QueryMultiMarketData(Id, missing, eMarketDataInheritance.LookInAncestors))
+            AddRawMarketData(new RawMarketData(Id, md));
+    }
+
+    internal void AddRawMarketData(RawMarketData rmd) => _rawMarketData[rmd.Id] = rmd;
+
+    /// <summary>
+    /// The market data of the id, built on first use from its raw market data.
+    /// </summary>
+    public MarketData GetMarketData(MarketDataId id) => _marketData.GetOrAdd(id, i => new RiskyMarketData(GetRawMarketData(i), this));
+
+    /// <summary>
+    /// The date from which the tenors of a market data run, and the days by which its dates are
+    /// shifted: the pricing date, unshifted.
+    /// </summary>
+    public virtual (DateTime refDate, int shiftInDays) GetRefDateAndOffset(MarketDataId id) => (PricingDate, 0);
+
+    public override string ToString() => $"{Id.Set}, {Id.Date:yyyy-MM-dd}";
+}
