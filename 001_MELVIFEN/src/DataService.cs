@@ -15,7 +15,7 @@ namespace MELVIFEN
     /// NotSupportedException.
     /// </summary>
     [NotImmutable]
-    public class DataService : IDisposable
+    public class DataService : IDisposable, IDataProvider
     {
         readonly IDataService _service;
 
@@ -202,6 +202,41 @@ namespace MELVIFEN
         public string GetMinimalVersion() => _service is not RPCClient client ? PricerVersion.Current.ToServerString() : client.GetMinimalVersion();
         public string GetVersion() => _service is not RPCClient client ? PricerVersion.Current.ToServerString() : client.GetVersion();
 
+
+        #region IDataProvider: the static data of the program, as the client reads it
+        public eDataProviderContext Context => eDataProviderContext.Client;
+        public IGUI GUI => Env.GUI;
+
+        /// <summary>
+        /// The MELVIFENStaticData of that type and name, its text read as lines joined by '|' of
+        /// cells split by ';'. Throws when the data holds no such item.
+        /// </summary>
+        public ImmutableDataSet GetStaticData(eStaticDataType type, string name) =>
+            GetOneData<MELVIFENStaticData>(CriteriaOperator.And(new BinaryOperator("Type", type.ToString()), new BinaryOperator("Name", name)).ToString()).Data.ToImmutableDataSet();
+
+        IEnumerable<T> IDataProvider.GetFilteredData<T>(string filter, params string[] includes) => GetFilteredData<T>(filter, includes);
+        IEnumerable<MELVIFENPortfolio> IDataProvider.GetPortfolioHierarchy(string partyId) => GetPortfolioHierarchy(partyId);
+
+        public MELVIFENBond GetBond(string name) => TryGetBond(name) ?? throw new InconsistentUserInputException($"Unknown bond {name}");
+        public MELVIFENBond TryGetBond(string name) => TryGetOneData<MELVIFENBond>(new BinaryOperator("Name", name), "BondType");
+        public MELVIFENBondFutureType GetBondFutureType(string name) => GetOne<MELVIFENBondFutureType>("Name", name);
+        public MELVIFENBondType GetBondType(string name) => GetOne<MELVIFENBondType>("Name", name);
+        /// <summary>
+        /// The name is the index followed by its version id, as "ITRAXX S40:V1".
+        /// </summary>
+        public CRZCDSIndexType GetCDSIndexType(string name) =>
+            GetAllData<CRZCDSIndexType>().FirstOrDefault(t => $"{t.Index} {t.GetVersionId()}" == name) ?? throw new InconsistentUserInputException($"Unknown CDS index {name}");
+        public MELVIFENCounterparty GetCounterparty(string name) => GetOne<MELVIFENCounterparty>("ID", name);
+        public MELVIFENTradingVenue GetTradingVenue(string name) => GetOne<MELVIFENTradingVenue>("MIC", name);
+        public CRZCSA GetCSA(string name) => GetOne<CRZCSA>("Id", name);
+        public MELVIFENErisSwapFuture GetErisSwapFutureFromShortName(string name) => GetOne<MELVIFENErisSwapFuture>("ShortName", name);
+        public MELVIFENMarketDataSet GetSet(string superset, string set) =>
+            TryGetOneData<MELVIFENMarketDataSet>(CriteriaOperator.And(new BinaryOperator("SuperSet", superset), new BinaryOperator("Set_", set))) ?? throw new InconsistentUserInputException($"Unknown market data set {superset}:{set}");
+        public MELVIFENShortFutureType GetShortFutureType(string name) => GetOne<MELVIFENShortFutureType>("Name", name);
+
+        T GetOne<T>(string key, string name) where T : class, new() =>
+            TryGetOneData<T>(new BinaryOperator(key, name)) ?? throw new InconsistentUserInputException($"Unknown {typeof(T).Name} {name}");
+        #endregion
 
         public void Dispose()
         {

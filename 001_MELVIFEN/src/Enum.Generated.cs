@@ -690,7 +690,9 @@ public enum eDealGranularity
 }public enum eDeliverability {
 	Deliverable,
 	Offshore,
-	Onshore
+	Onshore,
+	NonDeliverable,
+	None
 }public enum eDeltaType {
 	BlackScholes,
 	PremiumIncluded

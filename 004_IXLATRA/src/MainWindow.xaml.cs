@@ -83,6 +83,7 @@ namespace IXLATRA
                 try
                 {
                     Env.DataService = new DataService(eDataSource.WebAPI, false, true);
+                    DataProvider.Provider = Env.DataService;
                 }
                 catch (Grpc.Core.RpcException e) when (e.StatusCode == Grpc.Core.StatusCode.Unauthenticated)
                 {

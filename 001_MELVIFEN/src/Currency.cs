@@ -1,0 +1,82 @@
+using MELVIFEN.Data;
+
+namespace MELVIFEN;
+
+/// <summary>
+/// A currency of the static data (eStaticDataType.Currencies, "CurrencyDefaults": the code, then
+/// its Calendar, Deliverability, Offshore currency, HasCurve, HasVolatility and IsPreciousMetal).
+/// One instance per code, so currencies compare by reference.
+/// </summary>
+[Immutable]
+public sealed class Currency : ICurrency, IAsset
+{
+    public string Name { get; }
+    public Calendar Calendar => Calendar.Get(_calendar);
+    public eDeliverability Deliverability { get; }
+    public bool HasCurve { get; }
+    public bool HasVolatility { get; }
+    public bool IsPreciousMetal { get; }
+    /// <summary>
+    /// The deliverable currency of an onshore one (CNY gives CNH), else the currency itself.
+    /// </summary>
+    public Currency OffshoreCurrency => _offshore is null or "" ? this : Get(_offshore);
+    public Currency Ccy => this;
+    public eAssetClass AssetClass => eAssetClass.IR;
+    /// <summary>
+    /// The market data of its rate volatilities, named after the currency.
+    /// </summary>
+    public MarketDataId IRVolatilityId => new(eMarketDataType.IR_Volatility, Name);
+
+    readonly string _calendar;
+    readonly string? _offshore;
+
+    Currency(ImmutableDataRow row)
+    {
+        Name = (string)row[0];
+        _calendar = row.Field<string>("Calendar");
+        Deliverability = Enum<eDeliverability>.Parse(row.Field<string>("Deliverability"));
+        _offshore = row.Field<string>("Offshore");
+        HasCurve = row.Field<bool>("HasCurve");
+        HasVolatility = row.Field<bool>("HasVolatility");
+        IsPreciousMetal = row.Field<bool>("IsPreciousMetal");
+    }
+
+    static Currency[] Currencies => StaticData.GetCached(() =>
+        StaticData.GetTable(eStaticDataType.Currencies, "CurrencyDefaults").Rows.Select(r => new Currency(r)).ToArray());
+
+    public static FrozenOrderedSet<Currency> All => Currencies.ToFrozenOrderedSet();
+    public static FrozenOrderedSet<string> AllNames => Currencies.Select(c => c.Name).ToFrozenOrderedSet();
+    public static FrozenOrderedSet<string> AllDeliverableNames => Currencies.Where(c => c.Deliverability == eDeliverability.Deliverable).Select(c => c.Name).ToFrozenOrderedSet();
+    public static FrozenOrderedSet<string> AllDeliverablePlusOnshoreCurrencyNames => Currencies.Where(c => c.Deliverability is eDeliverability.Deliverable or eDeliverability.Onshore).Select(c => c.Name).ToFrozenOrderedSet();
+    public static FrozenOrderedSet<Currency> AllWithVolatility => Currencies.Where(c => c.HasVolatility).ToFrozenOrderedSet();
+    public static FrozenOrderedSet<string> AllNamesWithVolatility => Currencies.Where(c => c.HasVolatility).Select(c => c.Name).ToFrozenOrderedSet();
+
+    public static Currency USD => Get(nameof(USD));
+    public static Currency EUR => Get(nameof(EUR));
+    public static Currency GBP => Get(nameof(GBP));
+    public static Currency CHF => Get(nameof(CHF));
+    public static Currency BRL => Get(nameof(BRL));
+
+    public static Currency? TryGet(string? name) => Currencies.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
+    public static Currency Get(string name) => TryGet(name) ?? throw new InconsistentUserInputException($"Unknown currency {name}");
+    public static bool Exists(string? name) => TryGet(name) is not null;
+
+    /// <summary>
+    /// A deal on this currency may pay in c when c is this currency, or a deliverable currency
+    /// with a curve whose FX pair with this one has volatilities (for the quanto correlation).
+    /// </summary>
+    public bool IsValidQuantoCurrency(Currency c) =>
+        c == this || (c.Deliverability == eDeliverability.Deliverable && c.HasCurve && FX.TryGet(this, c)?.HasVolatility == true);
+
+    /// <summary>
+    /// CDS trade in this currency settle on its calendar, JPY ones on Tokyo's.
+    /// </summary>
+    public Calendar GetCDSCalendar(DateTime date) => Name == "JPY" ? Calendar.JPTO : Calendar.WE;
+
+    /// <summary>
+    /// A CDS settles three business days after the trade.
+    /// </summary>
+    public DateTime GetCDSSettlementDate(DateTime today) => GetCDSCalendar(today).AddGap(today, Period.Get("3B"));
+
+    public override string ToString() => Name;
+}

@@ -1,0 +1,11 @@
+namespace MELVIFEN;
+
+/// <summary>
+/// What a payment can be made in: a currency or a crypto currency, with the calendar of its
+/// settlements.
+/// </summary>
+public interface ICurrency : IHasCurrency
+{
+    string Name { get; }
+    Calendar Calendar { get; }
+}

@@ -1,0 +1,95 @@
+using DevExpress.Data.Filtering;
+using MELVIFEN.Data;
+
+namespace MELVIFEN;
+
+/// <summary>
+/// The static lookups of the program (securities, counterparties, venues, sets, future types...),
+/// answered through DataProvider.Provider, the data provider that the program registers at start.
+/// A Get member throws on an unknown name, a TryGet member gives null.
+/// </summary>
+public static class StaticData
+{
+    static IDataProvider Provider => DataProvider.Provider;
+
+    static class Cache<T> where T : class
+    {
+        public static readonly ConditionalWeakTable<IDataProvider, T[]> Items = new();
+    }
+
+    /// <summary>
+    /// Static data built once per data provider: a new provider reads it again.
+    /// </summary>
+    internal static T[] GetCached<T>(Func<T[]> load) where T : class => Cache<T>.Items.GetValue(Provider, _ => load());
+
+    internal static ImmutableDataTable GetTable(eStaticDataType type, string name) => Provider.GetStaticData(type, name).Tables[0];
+
+    static T[] All<T>() where T : class, new() => Provider.GetFilteredData<T>(null!).ToArray();
+
+    static T? TryGetOne<T>(string key, string? value) where T : class, new() =>
+        value is null ? null : Provider.GetFilteredData<T>(new BinaryOperator(key, value).ToString()).FirstOrDefault();
+
+    public static MELVIFENMarketDataSet GetSet(string superSet, string set) => Provider.GetSet(superSet, set);
+
+    public static MELVIFENBond GetBond(string name) => Provider.GetBond(name);
+
+    /// <summary>
+    /// With includeBondType, the bond comes with its BondType loaded.
+    /// </summary>
+    public static MELVIFENBond? TryGetBond(string name, bool includeBondType = false) =>
+        includeBondType ? Provider.GetFilteredData<MELVIFENBond>(new BinaryOperator("Name", name).ToString(), "BondType").FirstOrDefault() : Provider.TryGetBond(name);
+
+    public static MELVIFENCounterparty GetCounterparty(string id) => Provider.GetCounterparty(id);
+    public static MELVIFENCounterparty? TryGetCounterparty(string? id) => TryGetOne<MELVIFENCounterparty>("ID", id);
+    public static MELVIFENCounterparty? TryGetCounterpartyFromLEI(string? lei) => TryGetOne<MELVIFENCounterparty>("LEI", lei);
+    public static MELVIFENCounterparty[] GetAllCounterparties() => All<MELVIFENCounterparty>();
+
+    public static MELVIFENCreditRef GetCreditRef(MELVIFENCounterparty counterparty) =>
+        TryGetOne<MELVIFENCreditRef>("CreditRefId", counterparty.CreditRefId) ?? throw new InconsistentUserInputException($"No credit reference for {counterparty.ID}");
+
+    public static MELVIFENTradingVenue GetTradingVenue(string mic) => Provider.GetTradingVenue(mic);
+    public static MELVIFENTradingVenue? TryGetTradingVenue(string? mic) => TryGetOne<MELVIFENTradingVenue>("MIC", mic);
+    public static MELVIFENTradingVenue[] GetAllTradingVenues() => All<MELVIFENTradingVenue>();
+
+    public static CRZCSA GetCSA(string id) => Provider.GetCSA(id);
+    public static MELVIFENErisSwapFuture GetErisSwapFutureFromShortName(string shortName) => Provider.GetErisSwapFutureFromShortName(shortName);
+    public static IEnumerable<MELVIFENPortfolio> GetPortfolioHierarchy(string partyId) => Provider.GetPortfolioHierarchy(partyId);
+
+    /// <summary>
+    /// The calendar name of a Bloomberg calendar name, from the Bloomberg static data "Calendars"
+    /// (Bloomberg name, then calendar name); null for a name it does not hold.
+    /// </summary>
+    public static string? GetCalendarFromBloombergName(string? bloombergName) =>
+        bloombergName is null ? null : Provider.GetStaticData(eStaticDataType.Bloomberg, "Calendars").Tables[0].Rows
+            .FirstOrDefault(r => string.Equals((string)r[0], bloombergName, StringComparison.OrdinalIgnoreCase))?.Field<string>("Calendar");
+
+    public static MELVIFENShortFutureType[] GetAllShortFutureTypes() => All<MELVIFENShortFutureType>();
+    public static MELVIFENBondFutureType[] GetAllBondFutureTypes() => All<MELVIFENBondFutureType>();
+    public static MELVIFENFxFutureType[] GetAllFxFutureTypes() => All<MELVIFENFxFutureType>();
+    public static MELVIFENEquityFutureType[] GetAllEquityFutureTypes() => All<MELVIFENEquityFutureType>();
+    public static MELVIFENCommodityFutureType[] GetAllCommodityFutureTypes() => All<MELVIFENCommodityFutureType>();
+    public static MELVIFENCryptoFutureType[] GetAllCryptoFutureTypes() => All<MELVIFENCryptoFutureType>();
+    public static MELVIFENDeliverableSwapFutureType[] GetAllDeliverableSwapFutureTypes() => All<MELVIFENDeliverableSwapFutureType>();
+
+    static IEnumerable<IFutureType> GetAllFutureTypes() =>
+        GetAllShortFutureTypes().Concat<IFutureType>(GetAllBondFutureTypes()).Concat(GetAllFxFutureTypes()).Concat(GetAllEquityFutureTypes())
+            .Concat(GetAllCommodityFutureTypes()).Concat(GetAllCryptoFutureTypes()).Concat(GetAllDeliverableSwapFutureTypes());
+
+    /// <summary>
+    /// The future type listed on the venue (its Exchange is the MIC) under that SPAN code.
+    /// </summary>
+    public static IFutureType? TryGetFutureTypeFromMICAndSpanCode(string mic, string spanCode) =>
+        GetAllFutureTypes().FirstOrDefault(f => f.Exchange == mic && f.SpanCode == spanCode);
+
+    /// <summary>
+    /// The future type whose Bloomberg code is the ticker's root, as "TY" of "TYZ4 Comdty".
+    /// </summary>
+    public static IFutureType? TryGetFutureTypeFromBloombergTicker(string ticker) =>
+        GetAllFutureTypes().FirstOrDefault(f => !string.IsNullOrEmpty(f.BloombergCode) && f.BloombergCode == ticker);
+
+    public static CRZCDSIndexType[] GetAllCDSIndexTypes() => All<CRZCDSIndexType>();
+    public static CRZCDSIndexFamily[] GetAllCDSIndexFamilies() => All<CRZCDSIndexFamily>();
+    public static CRZCDSIndexFamily? TryGetCDSIndexFamily(string? index) => TryGetOne<CRZCDSIndexFamily>("Index", index);
+
+    public static IEnumerable<string> GetAllFXBaskets() => FXBasket.All.Select(b => b.Name);
+}
