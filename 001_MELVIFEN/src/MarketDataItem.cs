@@ -40,6 +40,16 @@ public class MarketDataItem : IEquatable<MarketDataItem>
     {
     }
 
+    public MarketDataItem(RiskMatrixBase matrix)
+        : this(matrix.Parent.Id, matrix.Header, string.Empty, null)
+    {
+    }
+
+    public MarketDataItem(RiskMatrixBase matrix, string row, string column)
+        : this(matrix.Parent.Id, matrix.Header, row, column)
+    {
+    }
+
     /// <summary>
     /// The same item, its rows ordered from the given date.
     /// </summary>

@@ -91,7 +91,7 @@ public sealed class SpreadMatrix : RiskMatrixTenor
         var p = new Point(periodSpread.Period1.ToNbMonths(), periodSpread.Period2.ToNbMonths());
         // Interpolates a = (1 − s) / (Y / X) and maps back with s = 1 − a·Y/X. For node (12, 60)
         // the ratio is 5, so s = 0.8 gives a = 0.04.
-        var a = _triangleInterpolator.Interpolate(p, p => { var s = GetValue(new(p), expiryDate); return (1 - s) / (p.Y / p.X); });
+        var a = _triangleInterpolator.Interpolate(p, p => { var s = GetValue(new PeriodSpread(p), expiryDate); return (1 - s) / (p.Y / p.X); });
         return 1 - a * (p.Y / p.X);
     }
 }

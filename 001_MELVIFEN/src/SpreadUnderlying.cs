@@ -36,4 +36,9 @@ public sealed class SpreadUnderlying : UnderlyingBase, IHasCurrency
         All.FirstOrDefault(s => s.Ccy == ccy && s.Und1.Tenor == tenor1 && s.Und2.Tenor == tenor2);
 
     public override Currency GetCurrency() => Ccy;
+
+    /// <summary>
+    /// The spread of the tenors of its two rates (10Y 2Y for CMS10Y-CMS2Y).
+    /// </summary>
+    public PeriodSpread ToPeriodSpread() => new(Und1.Tenor, Und2.Tenor);
 }
