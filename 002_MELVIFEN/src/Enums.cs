@@ -186,7 +186,9 @@ namespace MELVIFEN
         [Description("pip6")] pip6,
         [Description("pip7")] pip7,
         [Description("pip8")] pip8,
-        [Description("G")] G
+        [Description("G")] G,
+        /// <summary>Amounts such as initial margins, in whole units with group separators.</summary>
+        [Description("N0")] Years4_0
     }
 
     public enum eFXSwapBuySell

@@ -35,6 +35,9 @@ public sealed class Tenor : IEquatable<Tenor>
 
     public DateTime? AbsoluteDate { get; }
 
+    /// <summary>The date the tenor stands for from a date: the date given, the date plus the period, or the first day of the contract month.</summary>
+    public DateTime GetDate(DateTime from) => AbsoluteDate ?? (Period is not null ? from.AddTenor(Period) : FutureTenor!.GetFirstDayOfMonth());
+
     public bool Equals(Tenor? other) => other is not null && Period == other.Period && Equals(FutureTenor, other.FutureTenor) && AbsoluteDate == other.AbsoluteDate;
 
     public override bool Equals(object? obj) => Equals(obj as Tenor);
