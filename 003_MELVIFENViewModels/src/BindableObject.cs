@@ -1,0 +1,217 @@
+using System.Xml.Linq;
+using MELVIFEN.Data.Properties;
+
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// A bindable value, the field every screen is made of. Until it is set, it holds its default, given as a value
+/// or as a function; a default function is computed again each time a bindable value that it reads changes,
+/// and so are the eligible values (a FrozenOrderedSet, also given as a function) when they read any. A value
+/// that is not eligible, or that the validation refuses, is refused: the value stays and Error tells why.
+/// With refreshOnLoad, a value read back from XML gets its eligible values computed again.
+/// </summary>
+public class BindableObject<T> : PropertyViewModel, IBindableObject
+{
+    readonly Func<T>? _defaultFunc;
+    readonly Func<FrozenOrderedSet<T>>? _eligibleFunc;
+    readonly Func<T, bool>? _validation;
+    readonly HashSet<IPropertyViewModel> _sources = [];
+    T _value;
+    FrozenOrderedSet<T>? _eligibleItems;
+    bool _eligibleComputed;
+
+    /// <summary>
+    /// A value that starts as the default of T.
+    /// </summary>
+    public BindableObject() : this(default(T)!) { }
+
+    /// <summary>
+    /// A value with a fixed default, chosen among eligibleItems when given.
+    /// </summary>
+    public BindableObject(T value, FrozenOrderedSet<T>? eligibleItems = null, Func<T, bool>? validation = null)
+    {
+        _value = value;
+        _eligibleItems = eligibleItems;
+        _eligibleComputed = true;
+        _validation = validation;
+        IsDefault = true;
+    }
+
+    /// <summary>
+    /// A value whose default (and eligible values, when given) are computed by functions.
+    /// </summary>
+    public BindableObject(Func<T> defaultValue, Func<FrozenOrderedSet<T>>? eligibleItems = null, bool refreshOnLoad = true, Func<T, bool>? validation = null)
+    {
+        _defaultFunc = defaultValue;
+        _eligibleFunc = eligibleItems;
+        _validation = validation;
+        RefreshOnLoad = refreshOnLoad;
+        IsDefault = true;
+        _value = Track(defaultValue);
+    }
+
+    /// <summary>
+    /// A value with a fixed default, chosen among the given eligible values.
+    /// </summary>
+    public BindableObject(T value, IEnumerable<T> eligibleItems) : this(value, eligibleItems.ToFrozenOrderedSet()) { }
+
+    /// <summary>
+    /// True while the value is the default, not one set.
+    /// </summary>
+    public bool IsDefault { get; private set; }
+
+    /// <summary>
+    /// Whether a value read back from XML gets its eligible values computed again.
+    /// </summary>
+    public bool RefreshOnLoad { get; }
+
+    /// <inheritdoc/>
+    public bool IsEditing { get; set; }
+
+    /// <inheritdoc/>
+    public virtual bool AllowMultipleChoice => false;
+
+    /// <summary>
+    /// The value. Setting one that is refused leaves it as it was, with Error saying why.
+    /// </summary>
+    public T Value
+    {
+        get => Read(_value);
+        set
+        {
+            Error = GetError(value);
+            if (Error is not null)
+            {
+                OnPropertyChanged();
+                return;
+            }
+            IsDefault = false;
+            if (SetValue(ref _value, value))
+                OnValueChanged();
+        }
+    }
+
+    /// <summary>
+    /// The eligible values, or null when any value goes.
+    /// </summary>
+    public FrozenOrderedSet<T>? EligibleItems
+    {
+        get
+        {
+            if (!_eligibleComputed)
+                RefreshEligibleItems();
+            return Read(_eligibleItems);
+        }
+    }
+
+    /// <summary>
+    /// Computes the eligible values again.
+    /// </summary>
+    public void RefreshEligibleItems()
+    {
+        _eligibleComputed = true;
+        if (_eligibleFunc is not null)
+        {
+            _eligibleItems = Track(_eligibleFunc);
+            OnPropertyChanged(nameof(EligibleItems));
+        }
+    }
+
+    /// <summary>
+    /// The error that value would give, or null when it is accepted.
+    /// </summary>
+    protected virtual string? GetError(T value)
+    {
+        if (EligibleItems is { } items && value is not null && !items.Contains(value)
+            || _validation is not null && !_validation(value))
+            return $"{value} {Resources.is_not_valid}";
+        return null;
+    }
+
+    /// <summary>
+    /// Computes the eligible values and, while the value is the default, the default again; then hands the
+    /// change on unless onlyThis.
+    /// </summary>
+    public override void Refresh(bool onlyThis = false)
+    {
+        RefreshEligibleItems();
+        if (IsDefault && _defaultFunc is not null && SetValue(ref _value, Track(_defaultFunc), nameof(Value)))
+            Error = null;
+        base.Refresh(onlyThis);
+    }
+
+    /// <inheritdoc/>
+    public void ResetDefaults()
+    {
+        IsDefault = true;
+        Error = null;
+        if (_defaultFunc is not null)
+            Refresh();
+    }
+
+    /// <summary>
+    /// The value, so that a bindable value reads as its value.
+    /// </summary>
+    public static implicit operator T(BindableObject<T> bindable) => bindable.Value;
+
+    /// <inheritdoc/>
+    public override string? ToString() => Value?.ToString();
+
+    #region Dependencies
+    [ThreadStatic]
+    static HashSet<IPropertyViewModel>? _reading;
+
+    /// <summary>
+    /// Notes that this value was read, while a default or eligible function is computed.
+    /// </summary>
+    TValue Read<TValue>(TValue value)
+    {
+        _reading?.Add(this);
+        return value;
+    }
+
+    /// <summary>
+    /// Runs a default or eligible function, and listens to the bindable values that it reads.
+    /// </summary>
+    TValue Track<TValue>(Func<TValue> func)
+    {
+        var outer = _reading;
+        _reading = [];
+        try
+        {
+            return func();
+        }
+        finally
+        {
+            foreach (var source in _reading)
+                if (source != this && _sources.Add(source))
+                    source.ValueChanged += (_, _) => OnSourceChanged();
+            _reading = outer;
+        }
+    }
+    /// <summary>
+    /// A value that the default or eligible function reads has changed: both are computed again, and a new
+    /// default is handed on as a change of this value.
+    /// </summary>
+    void OnSourceChanged()
+    {
+        RefreshEligibleItems();
+        if (IsDefault && _defaultFunc is not null && SetValue(ref _value, Track(_defaultFunc), nameof(Value)))
+            OnValueChanged();
+    }
+    #endregion Dependencies
+
+    #region Serialization
+    /// <inheritdoc/>
+    public override XElement Serialize(string propertyName, eSerializationLevel level) =>
+        new(propertyName, Value is null ? null : Value.Serialize(typeof(T)));
+
+    /// <inheritdoc/>
+    public override void Deserialize(XElement xml)
+    {
+        if (RefreshOnLoad)
+            RefreshEligibleItems();
+        Value = (T)xml.Value.Parse(typeof(T), invariantCulture: true)!;
+    }
+    #endregion Serialization
+}

@@ -1,0 +1,28 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// A bindable value, whatever its type: the editors set IsEditing while they have the focus, and a cancelled
+/// edit puts the value back to its default.
+/// </summary>
+public interface IBindableObject
+{
+    /// <summary>
+    /// True while an editor has the focus.
+    /// </summary>
+    bool IsEditing { get; set; }
+
+    /// <summary>
+    /// True when several eligible values can be chosen at once.
+    /// </summary>
+    bool AllowMultipleChoice { get; }
+
+    /// <summary>
+    /// The error of the last value given, or null.
+    /// </summary>
+    string? Error { get; }
+
+    /// <summary>
+    /// Puts the value back to its default.
+    /// </summary>
+    void ResetDefaults();
+}

@@ -1,0 +1,56 @@
+using System.Reflection;
+
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// A view model shown as a form: its fields are the public properties marked [Property] or [Command] that hold
+/// a bindable value or a command, in their order, grouped by category. Its title and tooltip come from its
+/// [ViewModel] attribute, read through the project's resources.
+/// </summary>
+public abstract class StructuredViewModel : ViewModelBase
+{
+    /// <summary>
+    /// The title: the [ViewModel] title, else the class name.
+    /// </summary>
+    public virtual string? Title => GetText(GetType().GetCustomAttribute<ViewModelAttribute>()?.Title ?? GetType().Name);
+
+    /// <summary>
+    /// The tooltip of the [ViewModel] attribute, or null.
+    /// </summary>
+    public virtual string? ToolTip => GetText(GetType().GetCustomAttribute<ViewModelAttribute>()?.ToolTip);
+
+    /// <summary>
+    /// The fields of the form.
+    /// </summary>
+    public ICollection<PropertyViewModel> Properties => GetProperties();
+
+    /// <summary>
+    /// The fields of the form, by category.
+    /// </summary>
+    public ICollection<CategoryViewModel> Categories => GetCategories();
+
+    /// <summary>
+    /// The fields, each told the name and attribute of its property, in the attributes' order.
+    /// </summary>
+    protected virtual ICollection<PropertyViewModel> GetProperties()
+    {
+        var list = new List<PropertyViewModel>();
+        foreach (var p in GetType().GetInstanceProperties())
+        {
+            if (p.GetCustomAttribute<PropertyAttribute>(true) is { } attribute && p.GetValue(this) is PropertyViewModel pvm)
+            {
+                pvm.PropertyName = p.Name;
+                pvm.Attribute = attribute;
+                pvm.Parent ??= this;
+                list.Add(pvm);
+            }
+        }
+        return list.OrderBy(p => p.Attribute!.Order).ToList();
+    }
+
+    /// <summary>
+    /// The fields grouped by category, in the order the categories first come.
+    /// </summary>
+    protected virtual ICollection<CategoryViewModel> GetCategories() =>
+        GetProperties().GroupBy(p => p.Attribute!.Category ?? string.Empty).Select(g => new CategoryViewModel(g.Key, g.ToList())).ToList();
+}
