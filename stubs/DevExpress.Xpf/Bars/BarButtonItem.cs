@@ -1,0 +1,7 @@
+// Stand-in for DevExpress WPF: a menu button.
+
+namespace DevExpress.Xpf.Bars;
+
+public class BarButtonItem : BarItem
+{
+}

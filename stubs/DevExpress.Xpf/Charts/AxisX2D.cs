@@ -1,0 +1,7 @@
+// Stand-in for DevExpress WPF: the horizontal axis.
+
+namespace DevExpress.Xpf.Charts;
+
+public class AxisX2D : Axis2D
+{
+}

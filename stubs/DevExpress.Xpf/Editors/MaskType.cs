@@ -1,0 +1,16 @@
+// Stand-in for DevExpress WPF: the kinds of input mask.
+
+namespace DevExpress.Xpf.Editors;
+
+public enum MaskType
+{
+    None,
+    Simple,
+    Regular,
+    RegEx,
+    Numeric,
+    DateTime,
+    DateTimeAdvancingCaret,
+    DateOnly,
+    TimeSpan,
+}

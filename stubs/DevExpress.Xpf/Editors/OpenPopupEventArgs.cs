@@ -1,0 +1,9 @@
+// Stand-in for DevExpress WPF: what an opening drop-down hands on.
+using System.Windows;
+
+namespace DevExpress.Xpf.Editors;
+
+public class OpenPopupEventArgs : RoutedEventArgs
+{
+    public bool Cancel { get; set; }
+}

@@ -1,0 +1,14 @@
+// Stand-in for DevExpress WPF: the editor with a drop-down; the popup events are never raised, as nothing drops down.
+using System.Windows;
+
+namespace DevExpress.Xpf.Editors;
+
+public class PopupBaseEdit : ButtonEdit
+{
+    public static readonly DependencyProperty PopupMaximumWidthProperty = DependencyProperty.Register(nameof(PopupMaximumWidth), typeof(double), typeof(PopupBaseEdit), new PropertyMetadata(double.PositiveInfinity));
+
+    public double PopupMaximumWidth { get => (double)GetValue(PopupMaximumWidthProperty); set => SetValue(PopupMaximumWidthProperty, value); }
+
+    public event ClosePopupEventHandler PopupClosed;
+    public event OpenPopupEventHandler PopupOpening;
+}

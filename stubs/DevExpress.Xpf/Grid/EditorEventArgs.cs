@@ -1,0 +1,12 @@
+// Stand-in for DevExpress WPF: the cell editor just shown.
+using System.Windows;
+using DevExpress.Xpf.Editors;
+
+namespace DevExpress.Xpf.Grid;
+
+public class EditorEventArgs : RoutedEventArgs
+{
+    public BaseEdit Editor { get; set; }
+    public ColumnBase Column { get; set; }
+    public int RowHandle { get; set; }
+}

@@ -1,0 +1,11 @@
+// Stand-in for DevExpress WPF: the tree list.
+using System.Windows;
+
+namespace DevExpress.Xpf.Grid;
+
+public class TreeListControl : DataControlBase
+{
+    public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(TreeListView), typeof(TreeListControl));
+
+    public TreeListView View { get => (TreeListView)GetValue(ViewProperty); set => SetValue(ViewProperty, value); }
+}
