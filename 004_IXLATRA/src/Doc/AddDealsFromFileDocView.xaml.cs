@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using MELVIFEN.ViewModels;
 using DevExpress.Xpf.Charts;
-using MELVIFEN.Core;
 using Microsoft.Win32;
 
 namespace IXLATRA.Doc

@@ -17,7 +17,7 @@ namespace IXLATRA.Doc
         {
             try
             {
-                Tools.StartProcess(e.Uri.AbsoluteUri);
+                MELVIFEN.Tools.StartProcess(e.Uri.AbsoluteUri);
                 // Marked handled only after the launch succeeds; a failure is traced and the click
                 // left unhandled.
                 e.Handled = true;

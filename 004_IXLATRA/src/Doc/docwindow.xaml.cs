@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using DevExpress.Xpf.Docking;
 using MELVIFEN.ViewModels;
-using MELVIFEN.Core;
 using MELVIFEN;
 using IXLATRA;
 using DevExpress.Xpf.Docking.Base;
