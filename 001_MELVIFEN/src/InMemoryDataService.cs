@@ -11,8 +11,9 @@ namespace MELVIFEN;
 /// The local store (eDataSource.Local): one in-memory collection per entity type. Filters are
 /// criteria text, evaluated against each item's properties; items are saved and deleted by their
 /// key properties ([Key]), or as whole objects when the type has none. Items are stored as given,
-/// so the navigations they hold are what an include would load. What only the data server does
-/// (market data, deals, ratings, history) throws NotSupportedException.
+/// so the navigations they hold are what an include would load. Market data is read through
+/// a set's parent chain, deals are kept by version. What only the data server does (portfolio
+/// contents, history) throws NotSupportedException.
 /// </summary>
 [NotImmutable]
 public class InMemoryDataService : IDataService
@@ -232,19 +233,173 @@ public class InMemoryDataService : IDataService
 
     static bool IsNumber(object value) => value is Enum or sbyte or byte or short or ushort or int or uint or long or ulong or float or double or decimal;
 
-    public string[] GetMarketDataNodes(string superSet, string set, string type, string name) => throw new NotSupportedException();
-    public MELVIFENMarketData QueryMarketData(MarketId mid, MarketDataId id, eMarketDataInheritance inheritance) => throw new NotSupportedException();
-    public MELVIFENMarketData[] QueryMultiMarketData(MELVIFENMarketDataSet set, DateTime date, MarketDataId[] mds, eMarketDataInheritance inheritance) => throw new NotSupportedException();
-    public MELVIFENMarketData[] QueryMultiMarketDataRange(MELVIFENMarketDataSet set, DateTime firstDate, DateTime lastDate, Calendar calendar, MarketDataId[] mds, eMarketDataInheritance inheritance) => throw new NotSupportedException();
-    public MELVIFENMarketData[] QueryMarketDataUpdates(string superSet, MarketDataId[] mds) => throw new NotSupportedException();
-    public MarketDataId[] QueryMarketDataList(MarketId mid, string ccyOrFilter, bool includeInheritedSets) => throw new NotSupportedException();
-    public MELVIFENFixing[] QueryLastFixings() => throw new NotSupportedException();
-    public MELVIFENDeal SaveDeal(MELVIFENDeal deal) => throw new NotSupportedException();
-    public bool RevertToVersion(string dealIdSet, int dealId, int versionToRevertTo) => throw new NotSupportedException();
-    public int[] SaveNewDeals(MELVIFENDeal[] newDeals, bool isLive) => throw new NotSupportedException();
-    public MELVIFENDeal LoadDeal(string dealIdSet, int dealId, string alternateId, int? version, DateTime? date) => throw new NotSupportedException();
-    public bool DeleteDeal(string dealIdSet, int dealId, int version) => throw new NotSupportedException();
+    /// <summary>
+    /// The set of the given superset and name as stored (with its parent), else a new one of
+    /// that superset and name.
+    /// </summary>
+    MELVIFENMarketDataSet StoredSet(string superSet, string set) =>
+        Items<MELVIFENMarketDataSet>().FirstOrDefault(s => s.SuperSet == superSet && s.Set_ == set) ?? new MELVIFENMarketDataSet { SuperSet = superSet, Set_ = set };
+
+    /// <summary>
+    /// The set, then its parent, its parent's parent... up to a root, which names itself (or
+    /// nothing) as its parent.
+    /// </summary>
+    List<MELVIFENMarketDataSet> Ancestry(MELVIFENMarketDataSet set)
+    {
+        var chain = new List<MELVIFENMarketDataSet> { StoredSet(set.SuperSet, set.Set_) };
+        for (var current = chain[0]; !string.IsNullOrEmpty(current.Parent) && chain.All(s => s.Set_ != current.Parent);)
+            chain.Add(current = StoredSet(set.SuperSet, current.Parent));
+        return chain;
+    }
+
+    /// <summary>
+    /// The item of the id in the set on the date. LookInAncestors also looks in the set's
+    /// ancestors, the nearest first; LookInAncestorsAndPastDates then takes the latest item dated
+    /// before the date, the nearest set first on the same date. Null when none is found.
+    /// </summary>
+    public MELVIFENMarketData QueryMarketData(MarketId mid, MarketDataId id, eMarketDataInheritance inheritance)
+    {
+        var sets = inheritance == eMarketDataInheritance.None ? [mid.Set.Set_] : Ancestry(mid.Set).Select(s => s.Set_).ToList();
+        return Items<MELVIFENMarketData>()
+            .Where(md => md.SuperSet == mid.Set.SuperSet && md.Type == id.Type && md.Name == id.Name && sets.Contains(md.Set_)
+                && (inheritance == eMarketDataInheritance.LookInAncestorsAndPastDates ? md.Date <= mid.Date : md.Date == mid.Date))
+            .OrderByDescending(md => md.Date).ThenBy(md => sets.IndexOf(md.Set_))
+            .FirstOrDefault();
+    }
+
+    /// <summary>
+    /// The items found of the ids; an id found nowhere gives nothing.
+    /// </summary>
+    public MELVIFENMarketData[] QueryMultiMarketData(MELVIFENMarketDataSet set, DateTime date, MarketDataId[] mds, eMarketDataInheritance inheritance) =>
+        mds.Select(id => QueryMarketData(new MarketId(set, date), id, inheritance)).OfType<MELVIFENMarketData>().ToArray();
+
+    /// <summary>
+    /// The items found of the ids on each business day of the calendar from the first date to
+    /// the last, each item once.
+    /// </summary>
+    public MELVIFENMarketData[] QueryMultiMarketDataRange(MELVIFENMarketDataSet set, DateTime firstDate, DateTime lastDate, Calendar calendar, MarketDataId[] mds, eMarketDataInheritance inheritance) =>
+        calendar.GetBusinessDays(firstDate, lastDate).SelectMany(date => QueryMultiMarketData(set, date, mds, inheritance)).Distinct().ToArray();
+
+    /// <summary>
+    /// For each id, the last updated item of the superset's live sets.
+    /// </summary>
+    public MELVIFENMarketData[] QueryMarketDataUpdates(string superSet, MarketDataId[] mds)
+    {
+        var live = Items<MELVIFENMarketDataSet>().Where(s => s.SuperSet == superSet && s.IsLive).Select(s => s.Set_).ToHashSet();
+        return mds.Select(id => Items<MELVIFENMarketData>()
+                .Where(md => md.SuperSet == superSet && live.Contains(md.Set_) && md.Type == id.Type && md.Name == id.Name)
+                .MaxBy(md => md.Last_Update))
+            .OfType<MELVIFENMarketData>().ToArray();
+    }
+
+    /// <summary>
+    /// The ids of the items in the set on the date (and in its ancestors when asked), of a
+    /// currency (three letters) or matching a criteria text; all of them when it is empty.
+    /// </summary>
+    public MarketDataId[] QueryMarketDataList(MarketId mid, string ccyOrFilter, bool includeInheritedSets)
+    {
+        var sets = includeInheritedSets ? Ancestry(mid.Set).Select(s => s.Set_).ToList() : [mid.Set.Set_];
+        var isCcy = ccyOrFilter is { Length: 3 } && ccyOrFilter.All(char.IsLetter);
+        var filter = string.IsNullOrEmpty(ccyOrFilter) || isCcy ? null : CriteriaOperator.Parse(ccyOrFilter);
+        return Items<MELVIFENMarketData>()
+            .Where(md => md.SuperSet == mid.Set.SuperSet && sets.Contains(md.Set_) && md.Date == mid.Date
+                && (isCcy ? md.CCY == ccyOrFilter : filter is null || Evaluate(filter, md) is true))
+            .Select(md => new MarketDataId(md.Type, md.Name)).Distinct().ToArray();
+    }
+
+    /// <summary>
+    /// The nodes under the given path of the market data tree (superset, set, type, name): the
+    /// sets of the superset, the types of a set, the names of a type, the dates (yyyy-MM-dd) of a
+    /// name.
+    /// </summary>
+    public string[] GetMarketDataNodes(string superSet, string set, string type, string name)
+    {
+        var items = Items<MELVIFENMarketData>().Where(md => md.SuperSet == superSet
+            && (string.IsNullOrEmpty(set) || md.Set_ == set)
+            && (string.IsNullOrEmpty(type) || md.Type.ToString() == type)
+            && (string.IsNullOrEmpty(name) || md.Name == name));
+        Func<MELVIFENMarketData, string> node = string.IsNullOrEmpty(set) ? md => md.Set_
+            : string.IsNullOrEmpty(type) ? md => md.Type.ToString()
+            : string.IsNullOrEmpty(name) ? md => md.Name
+            : md => md.Date.ToXmlString();
+        return items.Select(node).Distinct().Order(StringComparer.Ordinal).ToArray();
+    }
+
+    /// <summary>
+    /// The latest fixing of each underlying.
+    /// </summary>
+    public MELVIFENFixing[] QueryLastFixings() => Items<MELVIFENFixing>().GroupBy(f => f.Underlying).Select(g => g.MaxBy(f => f.Date)!).ToArray();
+
+    MELVIFENDeal[] Versions(string dealIdSet, int dealId) => Items<MELVIFENDeal>().Where(d => d.DealIdSet == dealIdSet && d.DealId == dealId).OrderBy(d => d.Version).ToArray();
+
+    /// <summary>
+    /// Saves the deal as its next version (version 1 and the next id of its set for a new deal,
+    /// id 0), committed now by this store's user; returns the saved deal, a copy of the one given.
+    /// </summary>
+    public MELVIFENDeal SaveDeal(MELVIFENDeal deal)
+    {
+        deal = (MELVIFENDeal)deal.DataContractClone();
+        lock (Collection(typeof(MELVIFENDeal)))
+        {
+            if (deal.DealId == 0)
+                deal.DealId = Items<MELVIFENDeal>().Where(d => d.DealIdSet == deal.DealIdSet).Select(d => d.DealId).DefaultIfEmpty().Max() + 1;
+            deal.Version = Versions(deal.DealIdSet, deal.DealId).Select(d => d.Version).DefaultIfEmpty().Max() + 1;
+            deal.Commit_Date = deal.Last_Update = DateTime.Now;
+            deal.Saved_By = User.UserId;
+            SaveData([deal]);
+        }
+
+        return deal;
+    }
+
+    /// <summary>
+    /// Saves the version to revert to again, as the deal's next version; false when it does not
+    /// exist.
+    /// </summary>
+    public bool RevertToVersion(string dealIdSet, int dealId, int versionToRevertTo)
+    {
+        var version = Versions(dealIdSet, dealId).FirstOrDefault(d => d.Version == versionToRevertTo);
+        if (version is null)
+            return false;
+
+        SaveDeal(version);
+        return true;
+    }
+
+    /// <summary>
+    /// Saves each deal as a new deal; returns their ids.
+    /// </summary>
+    public int[] SaveNewDeals(MELVIFENDeal[] newDeals, bool isLive) => newDeals.Select(deal =>
+    {
+        var copy = (MELVIFENDeal)deal.DataContractClone();
+        copy.DealId = 0;
+        return SaveDeal(copy).DealId;
+    }).ToArray();
+
+    /// <summary>
+    /// The deal of the id (or of the alternate id when given), in the version asked, else the
+    /// last version committed on or before the date, else its last version; null when none.
+    /// </summary>
+    public MELVIFENDeal LoadDeal(string dealIdSet, int dealId, string alternateId, int? version, DateTime? date) =>
+        Items<MELVIFENDeal>()
+            .Where(d => d.DealIdSet == dealIdSet && (string.IsNullOrEmpty(alternateId) ? d.DealId == dealId : d.AlternateId == alternateId)
+                && (version is null || d.Version == version) && (date is null || d.Commit_Date <= date))
+            .MaxBy(d => d.Version);
+
+    /// <summary>
+    /// Deletes the version of the deal; false when it does not exist.
+    /// </summary>
+    public bool DeleteDeal(string dealIdSet, int dealId, int version)
+    {
+        var deal = Versions(dealIdSet, dealId).FirstOrDefault(d => d.Version == version);
+        return deal is not null && DeleteData([deal]);
+    }
+
     public MELVIFENDeal[] LoadPortfolioContent(DateTime loadDate, DateTime loadUntil, string filter, bool groupSecurities) => throw new NotSupportedException();
     public MELVIFENDeal[] RefreshPortfolioContent(string filter) => throw new NotSupportedException();
-    public string GetRating(string ratingID, DateTime date) => throw new NotSupportedException();
+
+    /// <summary>
+    /// The rating of the id given last on or before the date; null when none.
+    /// </summary>
+    public string GetRating(string ratingID, DateTime date) => Items<MELVIFENRating>().Where(r => r.ID == ratingID && r.Date <= date).MaxBy(r => r.Date)?.Rating;
 }
