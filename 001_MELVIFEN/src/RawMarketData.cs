@@ -2,20 +2,25 @@ namespace MELVIFEN;
 
 /// <summary>
 /// The stored content of a market data in a market: its tables, as the data service holds them
-/// (see ImmutableDataSet.Serialize for the text).
+/// (see ImmutableDataSet.Serialize for the text), and its currency when it has one.
 /// </summary>
 [Immutable]
 public class RawMarketData
 {
+    private readonly string? _ccy;
+
     public MarketId MarketId { get; }
     public MarketDataId Id { get; }
     public ImmutableDataSet Data { get; }
 
-    public RawMarketData(MarketId mid, MarketDataId id, ImmutableDataSet data)
+    /// <summary>
+    /// Null for a market data of no single currency (stored as "XCCY").
+    /// </summary>
+    public Currency? Ccy => Currency.TryGet(_ccy);
+
+    public RawMarketData(MarketId mid, MarketDataId id, ImmutableDataSet data, Currency? ccy = null)
+        : this(mid, id, data, ccy?.Name)
     {
-        MarketId = mid;
-        Id = id;
-        Data = data;
     }
 
     /// <summary>
@@ -23,9 +28,34 @@ public class RawMarketData
     /// set it was found in.
     /// </summary>
     public RawMarketData(MarketId mid, MELVIFENMarketData md)
-        : this(mid, new MarketDataId(md.Type, md.Name), md.Data.ToImmutableDataSet())
+        : this(mid, new MarketDataId(md.Type, md.Name), md.Data.ToImmutableDataSet(), md.CCY)
     {
     }
+
+    private RawMarketData(MarketId mid, MarketDataId id, ImmutableDataSet data, string? ccy)
+    {
+        MarketId = mid;
+        Id = id;
+        Data = data;
+        _ccy = ccy;
+    }
+
+    /// <summary>
+    /// The entity that stores this market data in its market's set and date; with
+    /// setValuesToMELVIFENObjects, its set entity too.
+    /// </summary>
+    public MELVIFENMarketData ToMELVIFENMarketData(bool setValuesToMELVIFENObjects) => new()
+    {
+        SuperSet = MarketId.Set.SuperSet,
+        Set_ = MarketId.Set.Set_,
+        Date = MarketId.Date,
+        Type = Id.Type,
+        Name = Id.Name,
+        CCY = _ccy ?? "XCCY",
+        Data = Data.Serialize(),
+        Last_Update = DateTime.UtcNow,
+        MarketDataSet = setValuesToMELVIFENObjects ? MarketId.Set : null
+    };
 
     public override string ToString() => $"{MarketId.Set}, {MarketId.Date:yyyy-MM-dd}, {Id}";
 }
