@@ -25,6 +25,12 @@ public class MarketDataItem : IEquatable<MarketDataItem>
     public string? Column { get; }
 
     /// <summary>
+    /// The currency that the item's risk is counted in, when it is not the market data's own.
+    /// </summary>
+    [Column(Width = 50, Order = 7)]
+    public Currency? Ccy { get; }
+
+    /// <summary>
     /// The sort key of the table: its name.
     /// </summary>
     public string TableOrder => Table ?? string.Empty;
@@ -35,8 +41,18 @@ public class MarketDataItem : IEquatable<MarketDataItem>
     /// </summary>
     public string RowOrder { get; }
 
-    public MarketDataItem(MarketDataId id, string? table, string row, string? column)
-        : this(id, table, row, column, DateTime.Today)
+    public MarketDataItem(MarketDataId id, string? table, string row, string? column = null, Currency? ccy = null)
+        : this(id, table, row, column, ccy, DateTime.Today)
+    {
+    }
+
+    public MarketDataItem(MarketDataId id, string? table, Period row, Period? column = null, Currency? ccy = null)
+        : this(id, table, row.AsString(), column?.AsString(), ccy)
+    {
+    }
+
+    public MarketDataItem(eMarketDataType type, string name, string? table, string row)
+        : this(new MarketDataId(type, name), table, row)
     {
     }
 
@@ -54,12 +70,13 @@ public class MarketDataItem : IEquatable<MarketDataItem>
     /// The same item, its rows ordered from the given date.
     /// </summary>
     protected MarketDataItem(MarketDataItem item, DateTime date)
-        : this(item.Id, item.Table, item.Row, item.Column, date)
+        : this(item.Id, item.Table, item.Row, item.Column, item.Ccy, date)
     {
     }
 
-    private MarketDataItem(MarketDataId id, string? table, string row, string? column, DateTime date)
+    private MarketDataItem(MarketDataId id, string? table, string row, string? column, Currency? ccy, DateTime date)
     {
+        Ccy = ccy;
         Id = id;
         Table = table;
         Row = row;
