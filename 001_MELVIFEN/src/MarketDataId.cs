@@ -30,5 +30,18 @@ public sealed record MarketDataId(eMarketDataType Type, string Name)
         return tenor.AbsoluteDate!.Value;
     }
 
+    /// <summary>
+    /// The currency of the market data: the currency it is named after, or that of the rate,
+    /// inflation index, equity or commodity it is named after; null for none (an FX pair...).
+    /// </summary>
+    public Currency? TryGetCurrency() =>
+        Currency.TryGet(Name) ?? RateUnderlying.TryGet(Name)?.Ccy ?? InflationIndex.TryGet(Name)?.Ccy ?? Equity.TryGet(Name)?.Ccy ?? Commodity.TryGet(Name)?.Ccy;
+
+    /// <summary>
+    /// The header of the first column of a table, the one that keys its rows: the dates of a
+    /// calendar, the tenors of any other table.
+    /// </summary>
+    public string GetFirstColumnHeader(string table) => Type == eMarketDataType.Calendar ? "Date" : "Tenor";
+
     public override string ToString() => $"{Type}:{Name}";
 }

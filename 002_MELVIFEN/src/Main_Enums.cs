@@ -51,7 +51,8 @@ namespace MELVIFEN
         EQ_MartingaleVolatility,
         EQ_BasketVolatility,
         FX_BasketVolatility,
-        CompositeAsset_Volatility
+        CompositeAsset_Volatility,
+        Calendar
     }
 
     /// <summary>
