@@ -5,16 +5,19 @@ namespace MELVIFEN.Tests;
 /// <summary>
 /// Risk matrices built from a market data's table in a market, and read.
 /// </summary>
+[Collection("DataProvider")]
 public class RiskMatrixTests
 {
     private static readonly MarketId Mid = new(new MELVIFENMarketDataSet { Set_ = "EOD" }, new DateTime(2025, 1, 10));
     private static readonly MarketDataId VolId = new(eMarketDataType.IR_Volatility, "EUR");
 
+    private static RiskyMarketData CreateParent(string data) =>
+        new(new RawMarketData(Mid, VolId, data.ToImmutableDataSet()), new Market(Mid));
+
     private static RiskMatrixTenor CreateMatrix(string data, double? minValue = null)
     {
-        var raw = new RawMarketData(Mid, VolId, data.ToImmutableDataSet());
-        var parent = new RiskyMarketData(raw, new Market(Mid));
-        return new RiskMatrixTenor(raw.Data.Tables[0], 0.01, 0.01, minValue, null, parent);
+        var parent = CreateParent(data);
+        return new RiskMatrixTenor(parent.RawMarketData.Data.Tables[0], 0.01, 0.01, minValue, null, parent);
     }
 
     [Fact]
@@ -54,5 +57,23 @@ public class RiskMatrixTests
         var issues = CreateMatrix("Table;ATM|Tenor;_1Y|2Y;0.2|1Y;0.1|1Y;0.1").CheckConsistency(eSeverity.Error).Select(i => i.Message);
 
         Assert.Equal([MELVIFEN.Data.Properties.Resources.Duplicate_row_or_column, MELVIFEN.Data.Properties.Resources.Rows_are_not_ordered], issues);
+    }
+
+    [Fact]
+    public void A_spread_matrix_reads_a_listed_spread_and_interpolates_an_unlisted_one()
+    {
+        // no listed spread underlyings: the columns read as period spreads
+        var service = new DataService(eDataSource.Local);
+        service.SaveData([new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Spreads", Data = "Name;Und1;Und2" }]);
+        DataProvider.Provider = service;
+        var parent = CreateParent("Table;Correlation|Tenor;_1Y_2Y;_1Y_5Y|1Y;0.9;0.8|2Y;0.7;0.6");
+        var matrix = new SpreadMatrix(parent.RawMarketData.Data.Tables[0], 0.01, 0.01, null, null, parent);
+        var oneYear = new DateTime(2026, 1, 10);
+
+        Assert.Equal(0.8, matrix.GetValue(PeriodSpread.Parse("1Y 5Y"), oneYear));
+        Assert.Equal(1.0, matrix.GetValue(PeriodSpread.Parse("2Y 2Y"), oneYear));
+        // (24, 60) lies between the nodes (12, 60), worth (1 - 0.8) / 5, and (60, 60), worth 0:
+        // a = 0.75 * 0.04 and the spread is 1 - a * 60 / 24
+        Assert.Equal(0.925, matrix.GetValue(PeriodSpread.Parse("2Y 5Y"), oneYear), 12);
     }
 }
