@@ -87,20 +87,11 @@ public class MarketDataItem : IEquatable<MarketDataItem>
     /// <summary>
     /// The tenor that a row or column header reads as, or null.
     /// </summary>
-    internal static Tenor? TryGetTenor(string? text)
-    {
-        if (string.IsNullOrEmpty(text))
-            return null;
-
-        try
-        {
-            return new Tenor(text);
-        }
-        catch (FormatException)
-        {
-            return null;
-        }
-    }
+    internal static Tenor? TryGetTenor(string? text) =>
+        Period.TryParse(text) is not null || FutureTenor.TryParse(text) is not null
+        || DateTime.TryParse(text, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out _)
+            ? new Tenor(text!)
+            : null;
 
     public bool Equals(MarketDataItem? other) => other is not null && Id == other.Id && Table == other.Table && Row == other.Row && Column == other.Column;
 
