@@ -5,5 +5,6 @@ namespace MELVIFEN
     /// </summary>
     public class UserSettings
     {
+        public CMEDataMineSettings CMEDataMine { get; set; } = new();
     }
 }

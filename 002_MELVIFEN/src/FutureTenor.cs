@@ -51,4 +51,7 @@ public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<Futur
     public int CompareTo(FutureTenor? other) => other is null ? 1 : GetFirstDayOfMonth().CompareTo(other.GetFirstDayOfMonth());
 
     public override string ToString() => $"{FutureMonth}{Year % 100:00}";
+
+    /// <summary>The month code and the four-digit year ("Z2025"), which TryParse reads back.</summary>
+    public string LongName => $"{FutureMonth}{Year}";
 }

@@ -17,6 +17,8 @@ public class FlatFileTests
     {
         var service = new DataService(eDataSource.Local);
         service.SaveData([_base, _child]);
+        service.SaveData([new MELVIFENShortFutureType { Name = "SOFR3M", Exchange = "XCME", SpanCode = "SR3" }]);
+        service.SaveData([new MELVIFENFxFutureType { Name = "EURUSD", Exchange = "XCME", SpanCode = "EC", Scaling = 100 }]);
         DataProvider.Provider = service;
     }
 
@@ -60,5 +62,26 @@ public class FlatFileTests
 
         Assert.Equal((_child, new DateTime(2024, 3, 29), new MarketDataId(eMarketDataType.FX_Spot, "EURUSD")), (item.Set, item.Date, item.Id));
         Assert.Equal(("Spot", (object)1.0812), (item.Row, item.Value));
+    }
+
+    [Fact]
+    public void The_future_settlements_of_a_CME_close_file_are_read_by_their_header_names()
+    {
+        var file = Path.GetTempFileName();
+        File.WriteAllLines(file,
+        [
+            "BizDt,Sym,ID,SecTyp,MMY,Exch,OpeningPrice,DHighPrice,DLowPrice,SettlePrice,LastPrice",
+            "2024-03-28,SR3,SR3,FUT,202406,CME,94.80,94.85,94.78,94.82,94.81",
+            "2024-03-28,SR3,SR3,OOF,202406,CME,,,,0.1,",
+            "2024-03-28,6E,EC,FUT,20240617,CME,\"1.0810\",,,1.0815,",
+            "2024-03-28,ZZ,ZZ,FUT,202406,ICE,1,1,1,1,1",
+        ]);
+
+        var fixings = CMEDataMine.ParseFutureFixings(file).ToArray();
+        File.Delete(file);
+
+        Assert.Equal([("SOFR3M", "M2024", 94.80m, 94.82m), ("EURUSD", "M2024", 108.10m, 108.15m)],
+            fixings.Select(f => (f.Security, f.Ref, f.Open!.Value, f.Close!.Value)));
+        Assert.Equal((new DateTime(2024, 3, 28), null), (fixings[1].Date, fixings[1].High));
     }
 }

@@ -1,0 +1,11 @@
+namespace MELVIFEN
+{
+    /// <summary>
+    /// The user's account at CME DataMine.
+    /// </summary>
+    public class CMEDataMineSettings
+    {
+        public string Login { get; set; } = string.Empty;
+        public string Password { get; set; } = string.Empty;
+    }
+}
