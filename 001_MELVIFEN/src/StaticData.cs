@@ -76,6 +76,12 @@ public static class StaticData
             .Concat(GetAllCommodityFutureTypes()).Concat(GetAllCryptoFutureTypes()).Concat(GetAllDeliverableSwapFutureTypes());
 
     /// <summary>
+    /// The future of that type name for the contract month.
+    /// </summary>
+    public static FutureBase CreateFuture(string futureType, FutureTenor tenor) =>
+        new(GetAllFutureTypes().FirstOrDefault(f => f.Name == futureType) ?? throw new InconsistentUserInputException($"Unknown future type {futureType}"), tenor);
+
+    /// <summary>
     /// The future type listed on the venue (its Exchange is the MIC) under that SPAN code.
     /// </summary>
     public static IFutureType? TryGetFutureTypeFromMICAndSpanCode(string mic, string spanCode) =>
