@@ -208,8 +208,8 @@ namespace MELVIFEN
         public IGUI GUI => Env.GUI;
 
         /// <summary>
-        /// The MELVIFENStaticData of that type and name, its text read as lines joined by '|' of
-        /// cells split by ';'. Throws when the data holds no such item.
+        /// The MELVIFENStaticData of that type and name, its text read as ToImmutableDataSet reads
+        /// it (lines joined by '|', cells by ';'). Throws when the data holds no such item.
         /// </summary>
         public ImmutableDataSet GetStaticData(eStaticDataType type, string name) =>
             GetOneData<MELVIFENStaticData>(CriteriaOperator.And(new BinaryOperator("Type", type.ToString()), new BinaryOperator("Name", name)).ToString()).Data.ToImmutableDataSet();
@@ -222,10 +222,10 @@ namespace MELVIFEN
         public MELVIFENBondFutureType GetBondFutureType(string name) => GetOne<MELVIFENBondFutureType>("Name", name);
         public MELVIFENBondType GetBondType(string name) => GetOne<MELVIFENBondType>("Name", name);
         /// <summary>
-        /// The name is the index followed by its version id, as "ITRAXX S40:V1".
+        /// The name is the one the index type writes: index, series and version ("ITRAXX:S40:V1").
         /// </summary>
         public CRZCDSIndexType GetCDSIndexType(string name) =>
-            GetAllData<CRZCDSIndexType>().FirstOrDefault(t => $"{t.Index} {t.GetVersionId()}" == name) ?? throw new InconsistentUserInputException($"Unknown CDS index {name}");
+            GetAllData<CRZCDSIndexType>().FirstOrDefault(t => t.ToString() == name) ?? throw new InconsistentUserInputException($"Unknown CDS index {name}");
         public MELVIFENCounterparty GetCounterparty(string name) => GetOne<MELVIFENCounterparty>("ID", name);
         public MELVIFENTradingVenue GetTradingVenue(string name) => GetOne<MELVIFENTradingVenue>("MIC", name);
         public CRZCSA GetCSA(string name) => GetOne<CRZCSA>("Id", name);
