@@ -49,7 +49,6 @@ public sealed class Currency : ICurrency, IAsset
     public static FrozenOrderedSet<string> AllDeliverableNames => Currencies.Where(c => c.Deliverability == eDeliverability.Deliverable).Select(c => c.Name).ToFrozenOrderedSet();
     public static FrozenOrderedSet<string> AllDeliverablePlusOnshoreCurrencyNames => Currencies.Where(c => c.Deliverability is eDeliverability.Deliverable or eDeliverability.Onshore).Select(c => c.Name).ToFrozenOrderedSet();
     public static FrozenOrderedSet<Currency> AllWithVolatility => Currencies.Where(c => c.HasVolatility).ToFrozenOrderedSet();
-    public static FrozenOrderedSet<string> AllNamesWithVolatility => Currencies.Where(c => c.HasVolatility).Select(c => c.Name).ToFrozenOrderedSet();
 
     public static Currency USD => Get(nameof(USD));
     public static Currency EUR => Get(nameof(EUR));

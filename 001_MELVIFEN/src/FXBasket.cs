@@ -13,7 +13,6 @@ public sealed class FXBasket : AssetUnderlyingBase, IAssetBasket
     public override Calendar Calendar => Pairs.Select(p => p.Calendar).Aggregate(Calendar.Union);
     public override bool HasVolatility => Pairs.All(p => p.HasVolatility);
     public IReadOnlyList<FX> Pairs { get; }
-    public IReadOnlyList<AssetUnderlyingBase> Assets => Pairs;
 
     FXBasket(ImmutableDataRow row) : base((string)row[0])
     {

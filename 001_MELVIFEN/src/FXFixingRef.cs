@@ -4,22 +4,19 @@ namespace MELVIFEN;
 
 /// <summary>
 /// A published FX fixing ("WMR 16:00", "ECB 14:15"...), from the static data
-/// (eStaticDataType.Underlyings, "FXFixingRefs": Name, Calendar, Currencies: the codes it fixes
-/// joined by ',', empty for every currency).
+/// (eStaticDataType.Underlyings, "FXFixingRefs": Name, Currencies: the codes it fixes joined by
+/// ',', empty for every currency).
 /// </summary>
-[Immutable]
+[Immutable(AcceptArrays = true)]
 public sealed class FXFixingRef
 {
     public string Name { get; }
-    public Calendar Calendar => Calendar.Get(_calendar);
 
-    readonly string _calendar;
     readonly string[] _currencies;
 
     FXFixingRef(ImmutableDataRow row)
     {
         Name = (string)row[0];
-        _calendar = row.Field<string>("Calendar");
         _currencies = (row.Field<string>("Currencies") ?? string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
     }
 
@@ -27,7 +24,7 @@ public sealed class FXFixingRef
 
     public static FXFixingRef Get(string name) => All.FirstOrDefault(f => f.Name == name) ?? throw new InconsistentUserInputException($"Unknown FX fixing {name}");
 
-    public bool Fixes(Currency ccy) => _currencies.Length == 0 || _currencies.Contains(ccy.Name);
+    bool Fixes(Currency ccy) => _currencies.Length == 0 || _currencies.Contains(ccy.Name);
 
     /// <summary>
     /// The fixings that publish both currencies of the pair, so fix it directly or as a cross.

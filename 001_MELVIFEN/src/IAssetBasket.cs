@@ -3,7 +3,4 @@ namespace MELVIFEN;
 /// <summary>
 /// An underlying made of several assets (an FX or an equity basket).
 /// </summary>
-public interface IAssetBasket
-{
-    IReadOnlyList<AssetUnderlyingBase> Assets { get; }
-}
+public interface IAssetBasket;

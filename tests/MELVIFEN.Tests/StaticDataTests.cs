@@ -19,7 +19,7 @@ public class StaticDataTests
                 "BRL;BRBD;NonDeliverable;;true;false;false|CNY;WE;Onshore;CNH;true;false;false|CNH;WE;Deliverable;;true;true;false" },
             new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "FX", Data =
                 "Name;SpotGap;FixingRef;HasVolatility|EURUSD;2B;WMR 16:00;true|USDBRL;2B;PTAX;false|USDCNY;2B;SAEC;false|USDCNH;2B;WMR 16:00;true" },
-            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "FXFixingRefs", Data = "Name;Calendar;Currencies|WMR 16:00;WE;|PTAX;BRBD;USD,BRL|SAEC;WE;USD,CNY" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "FXFixingRefs", Data = "Name;Currencies|WMR 16:00;|PTAX;USD,BRL|SAEC;USD,CNY" },
             new MELVIFENStaticData { Type = nameof(eStaticDataType.Bloomberg), Name = "Calendars", Data = "Bloomberg;Calendar|TE;TARGET|BZ;BRBD" },
         ]);
         service.SaveData([new MELVIFENCounterparty { ID = "ACME", LEI = "5493001KJTIIGC8Y1R12" }, new MELVIFENCounterparty { ID = "BETA" }]);
