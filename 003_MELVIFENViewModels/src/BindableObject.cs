@@ -158,15 +158,12 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     public override string? ToString() => Value?.ToString();
 
     #region Dependencies
-    [ThreadStatic]
-    static HashSet<IPropertyViewModel>? _reading;
-
     /// <summary>
     /// Notes that this value was read, while a default or eligible function is computed.
     /// </summary>
     TValue Read<TValue>(TValue value)
     {
-        _reading?.Add(this);
+        Reading?.Add(this);
         return value;
     }
 
@@ -175,18 +172,18 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     /// </summary>
     TValue Track<TValue>(Func<TValue> func)
     {
-        var outer = _reading;
-        _reading = [];
+        var outer = Reading;
+        Reading = [];
         try
         {
             return func();
         }
         finally
         {
-            foreach (var source in _reading)
+            foreach (var source in Reading)
                 if (source != this && _sources.Add(source))
                     source.ValueChanged += (_, _) => OnSourceChanged();
-            _reading = outer;
+            Reading = outer;
         }
     }
     /// <summary>

@@ -41,6 +41,12 @@ public abstract class PropertyViewModel : ViewModelBase, IPropertyViewModel
         set => SetValue(ref _ToolTip, value);
     }
 
+    /// <summary>
+    /// The values read on this thread while a default or eligible function is computed, or null when none is.
+    /// </summary>
+    [ThreadStatic]
+    protected static HashSet<IPropertyViewModel>? Reading;
+
     /// <inheritdoc/>
     public IPropertyViewModel? Next { get; set; }
 
