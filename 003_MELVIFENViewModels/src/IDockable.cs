@@ -1,4 +1,3 @@
-using MELVIFEN.ViewModels._History;
 
 namespace MELVIFEN.ViewModels;
 

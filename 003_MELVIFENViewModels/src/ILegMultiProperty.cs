@@ -1,4 +1,3 @@
-using MELVIFEN.ViewModels._Bind;
 using System;
 
 namespace MELVIFEN.ViewModels;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using MELVIFEN.ViewModels._History;
-using MELVIFEN.Shared.Utils;
 using static MELVIFEN.ViewModels.PtfViewAggregationViewModel;
 
 

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using MELVIFEN.Shared.Utils;
 using System.Xml.Linq;
 
 namespace MELVIFEN.ViewModels;

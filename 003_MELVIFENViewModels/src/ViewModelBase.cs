@@ -8,9 +8,9 @@ namespace MELVIFEN.ViewModels;
 
 /// <summary>
 /// Base of every view model: change notification, the errors that a screen shows (IDataErrorInfo) and
-/// checks before it runs (IValidate), the parent that holds it, and its save to XML: each public property
-/// marked [Property] or [SerializeIf] is written as an element named after it, unless its
-/// SerializeIf condition leaves it out at that level; Deserialize reads the elements back.
+/// checks before it runs (IValidate), the parent that holds it, and its save to XML: its bindable values and
+/// the properties marked [Property] or [SerializeIf] are written as elements named after them, unless a
+/// SerializeIf condition leaves them out at that level (see GetSerializedProperties); Deserialize reads them back.
 /// </summary>
 public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IValidate, ICRZSerializable
 {
@@ -44,6 +44,7 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     /// <summary>
     /// The view model that holds this one, or null for a root.
     /// </summary>
+    [Parent]
     public ViewModelBase? Parent
     {
         get => _Parent;
@@ -116,12 +117,14 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
 
     #region Serialization
     /// <summary>
-    /// The properties that are saved: those marked [Property] or [SerializeIf]; at a given level, but
-    /// for the ones whose condition leaves them out.
+    /// The properties that are saved: the bindable values and lists (commands aside), and the properties
+    /// marked [Property] or [SerializeIf]; never those marked [Parent]; at a given level, but for those whose
+    /// SerializeIf condition leaves them out.
     /// </summary>
     protected IEnumerable<PropertyInfo> GetSerializedProperties(eSerializationLevel? level) =>
-        GetType().GetInstanceProperties().Where(p => p.GetIndexParameters().Length == 0
-            && (p.IsDefined(typeof(PropertyAttribute), true) || p.IsDefined(typeof(SerializeIfAttribute), true))
+        GetType().GetInstanceProperties().Where(p => !p.IsDefined(typeof(ParentAttribute), true)
+            && (typeof(PropertyViewModel).IsAssignableFrom(p.PropertyType) && !typeof(CommandViewModel).IsAssignableFrom(p.PropertyType)
+                || p.IsDefined(typeof(PropertyAttribute), true) || p.IsDefined(typeof(SerializeIfAttribute), true))
             && (level is null || (p.GetCustomAttribute<SerializeIfAttribute>(true)?.IsWritten(level.Value) ?? true)));
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using MELVIFEN.Shared.Utils;
 
 namespace MELVIFEN.ViewModels;
 

@@ -1,4 +1,3 @@
-using MELVIFEN.Shared.Utils;
 using System;
 
 namespace MELVIFEN.ViewModels;

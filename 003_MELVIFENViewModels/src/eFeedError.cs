@@ -1,4 +1,3 @@
-using MELVIFEN.Shared.Utils;
 using System;
 using System.Linq;
 

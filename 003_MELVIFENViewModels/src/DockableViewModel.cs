@@ -1,0 +1,50 @@
+using System.Collections.ObjectModel;
+
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// A view model shown as a panel of its container: its caption, the status lines it reports, and the event
+/// that tells its view to redraw.
+/// </summary>
+public abstract class DockableViewModel : StructuredViewModel, IDockable
+{
+    /// <summary>
+    /// A panel of the given container.
+    /// </summary>
+    protected DockableViewModel(ContainerViewModel parent) => base.Parent = parent;
+
+    /// <summary>
+    /// The container the panel is in.
+    /// </summary>
+    [Parent]
+    public new ContainerViewModel? Parent => base.Parent as ContainerViewModel;
+
+    private string? _Caption;
+    /// <summary>
+    /// The caption of the panel: its title unless one is set.
+    /// </summary>
+    public string Caption
+    {
+        get => _Caption ?? Title ?? string.Empty;
+        set => SetValue(ref _Caption, value);
+    }
+
+    /// <summary>
+    /// A status line of the panel.
+    /// </summary>
+    public sealed record Status(eSeverity Severity, string Message);
+
+    /// <summary>
+    /// The status lines, oldest first.
+    /// </summary>
+    public ObservableCollection<Status> StatusItems { get; } = [];
+
+    /// <inheritdoc/>
+    public void AddStatus(eSeverity severity, string message) => StatusItems.Add(new Status(severity, message));
+
+    /// <inheritdoc/>
+    public event EventHandler? ViewRefreshed;
+
+    /// <inheritdoc/>
+    public void NotifyViewRefreshed() => ViewRefreshed?.Invoke(this, EventArgs.Empty);
+}
