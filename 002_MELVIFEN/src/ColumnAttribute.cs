@@ -10,6 +10,7 @@ public sealed class ColumnAttribute : Attribute
     public bool IsBrowsable { get; set; } = true;
     public bool IsReadOnly { get; set; }
     public bool Translate { get; set; }
+    public bool NegativeInRed { get; set; }
     public string? ToolTip { get; set; }
     public string? DateFormat { get; set; }
 

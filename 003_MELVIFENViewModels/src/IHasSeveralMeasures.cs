@@ -36,4 +36,11 @@ namespace MELVIFEN.ViewModels
         /// </param>
         double CalculateCell(T measure, object? row, string? column, Market market, PricingParams pricingParams, object? param);
     }
+
+    /// <summary>
+    /// A view model whose cells show one of several measures, whatever their enum.
+    /// </summary>
+    public interface IHasSeveralMeasures
+    {
+    }
 }

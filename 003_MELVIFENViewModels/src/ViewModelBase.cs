@@ -97,6 +97,12 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     }
 
     /// <summary>
+    /// Shows the view model in the given window (a dialog box when isDialogBox) through the program's GUI;
+    /// returns how the window was closed.
+    /// </summary>
+    public bool ShowWindow(bool isDialogBox, eWindow window, string? caption = null) => Env.GUI.ShowWindow(this, isDialogBox, window, caption);
+
+    /// <summary>
     /// A command on the given action, executable when canExecute (if given) says so.
     /// </summary>
     protected AsyncRelayCommand CreateCommand(Action execute, Func<bool>? canExecute = null) =>
