@@ -62,7 +62,7 @@ public sealed class ColumnDescriptor
 
     public string Name { get; }
     public string DisplayName { get; set; }
-    public Type PropertyType { get; }
+    public Type PropertyType { get; set; }
     public double Width { get; set; }
     public double MinWidth { get; set; }
 
