@@ -81,6 +81,7 @@ namespace MELVIFEN
         Manual,
         IfResults,
         IfLayout,
+        ExceptPreferences,
     }
     /// <summary>
     /// Levels combine as bits; Defaults is zero and so means that no optional content is included.
@@ -93,6 +94,7 @@ namespace MELVIFEN
         Results = 0x1,
         Layout = 0x2,
         AbsoluteDates = 0x4,
+        Preferences = 0x8,
     }
     /// <summary>
     /// Written to JSON by member name, so these names act as stored keys and must stay stable.

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using MELVIFEN.Resources;
 
 namespace MELVIFEN.ViewModels; 

@@ -21,6 +21,9 @@ public class ViewModelFrameworkTests
 
         [Property, SerializeIf(eSerializationCondition.Never)]
         public BindableObject<string> Password { get; } = new(string.Empty);
+
+        [SerializeIf(eSerializationCondition.ExceptPreferences)]
+        public BindableObject<string> Name { get; } = new("Chart");
     }
 
     sealed class Container : ContainerViewModel<SettingsViewModel>
@@ -74,6 +77,7 @@ public class ViewModelFrameworkTests
         vm.NbYears.Value = 7;
         vm.Level.Value = eSerializationLevel.Layout;
         vm.Password.Value = "secret";
+        vm.Name.Value = "Mine";
 
         var xml = vm.Serialize("Settings", eSerializationLevel.Results);
         Assert.Equal("7", xml.Element("NbYears")!.Value);
@@ -84,6 +88,12 @@ public class ViewModelFrameworkTests
         Assert.Equal(7, read.NbYears.Value);
         Assert.Equal(eSerializationLevel.Layout, read.Level.Value);
         Assert.Equal(string.Empty, read.Password.Value);
+        Assert.Equal("Mine", read.Name.Value);
+
+        // copied as the user's preferences, the inputs come without what is marked ExceptPreferences
+        var preferences = vm.Serialize("Settings", eSerializationLevel.Preferences);
+        Assert.NotNull(preferences.Element("NbYears"));
+        Assert.Null(preferences.Element("Name"));
 
         // the form shows the fields by category, named after their properties
         Assert.Equal(["Output", ""], read.Categories.Select(c => c.Category));
