@@ -27,4 +27,13 @@ public static class EnumerableExtensions
     /// <summary>True when each item is at least the one before it.</summary>
     public static bool IsOrdered<T>(this IEnumerable<T> source) where T : IComparable<T> =>
         source.Zip(source.Skip(1)).All(p => p.First.CompareTo(p.Second) <= 0);
+
+    /// <summary>Removes the items that match; returns how many it removed.</summary>
+    public static int RemoveAll<T>(this ICollection<T> source, Func<T, bool> match)
+    {
+        var removed = source.Where(match).ToList();
+        foreach (var item in removed)
+            source.Remove(item);
+        return removed.Count;
+    }
 }

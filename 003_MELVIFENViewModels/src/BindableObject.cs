@@ -58,7 +58,7 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     /// <summary>
     /// True while the value is the default, not one set.
     /// </summary>
-    public bool IsDefault { get; private set; }
+    public bool IsDefault { get; set; }
 
     /// <summary>
     /// Whether a value read back from XML gets its eligible values computed again.
