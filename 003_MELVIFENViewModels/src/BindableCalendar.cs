@@ -1,7 +1,9 @@
+using System.Xml.Linq;
+
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A bindable calendar.
+/// A bindable calendar, saved by its name.
 /// </summary>
 public class BindableCalendar : BindableObject<Calendar>
 {
@@ -14,4 +16,7 @@ public class BindableCalendar : BindableObject<Calendar>
     /// The calendar.
     /// </summary>
     public Calendar CalendarValue => Value;
+
+    /// <inheritdoc/>
+    public override void Deserialize(XElement xml) => Value = Calendar.Get(xml.Value);
 }

@@ -8,7 +8,7 @@ namespace MELVIFEN.ViewModels;
 /// or as a function; a default function is computed again each time a bindable value that it reads changes,
 /// and so are the eligible values (a FrozenOrderedSet, also given as a function) when they read any. A value
 /// that is not eligible, or that the validation refuses, is refused: the value stays and Error tells why.
-/// With refreshOnLoad, a value read back from XML gets its eligible values computed again.
+/// A value read back from XML is checked against eligible values computed anew, unless refreshOnLoad is false.
 /// </summary>
 public class BindableObject<T> : PropertyViewModel, IBindableObject
 {
@@ -51,19 +51,14 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     }
 
     /// <summary>
-    /// A value with a fixed default, chosen among the given eligible values.
-    /// </summary>
-    public BindableObject(T value, IEnumerable<T> eligibleItems) : this(value, eligibleItems.ToFrozenOrderedSet()) { }
-
-    /// <summary>
     /// True while the value is the default, not one set.
     /// </summary>
     public bool IsDefault { get; set; }
 
     /// <summary>
-    /// Whether a value read back from XML gets its eligible values computed again.
+    /// Whether a value read back from XML is checked against eligible values computed anew.
     /// </summary>
-    public bool RefreshOnLoad { get; }
+    public bool RefreshOnLoad { get; } = true;
 
     /// <inheritdoc/>
     public bool IsEditing { get; set; }
@@ -203,12 +198,22 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     public override XElement Serialize(string propertyName, eSerializationLevel level) =>
         new(propertyName, Value is null ? null : Value.Serialize(typeof(T)));
 
-    /// <inheritdoc/>
+    /// <summary>
+    /// Reads the value back: with refreshOnLoad, checked against eligible values computed anew; without, taken
+    /// as it was saved (what it is chosen among may not be loaded yet).
+    /// </summary>
     public override void Deserialize(XElement xml)
     {
+        var value = (T)xml.Value.Parse(typeof(T), invariantCulture: true)!;
         if (RefreshOnLoad)
+        {
             RefreshEligibleItems();
-        Value = (T)xml.Value.Parse(typeof(T), invariantCulture: true)!;
+            Value = value;
+            return;
+        }
+        IsDefault = false;
+        if (SetValue(ref _value, value, nameof(Value)))
+            OnValueChanged();
     }
     #endregion Serialization
 }
