@@ -18,5 +18,12 @@ public class BindableCalendar : BindableObject<Calendar>
     public Calendar CalendarValue => Value;
 
     /// <inheritdoc/>
-    public override void Deserialize(XElement xml) => Value = Calendar.Get(xml.Value);
+    public override XElement Serialize(string propertyName, eSerializationLevel level) => new(propertyName, Value?.Name);
+
+    /// <inheritdoc/>
+    public override void Deserialize(XElement xml)
+    {
+        if (!xml.IsEmpty)
+            Value = Calendar.Get(xml.Value);
+    }
 }

@@ -194,9 +194,11 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     #endregion Dependencies
 
     #region Serialization
-    /// <inheritdoc/>
+    /// <summary>
+    /// Writes the value as text; a value of a type that cannot be read back from text is not written.
+    /// </summary>
     public override XElement Serialize(string propertyName, eSerializationLevel level) =>
-        new(propertyName, Value is null ? null : Value.Serialize(typeof(T)));
+        new(propertyName, Value is null || !IsText(typeof(T)) ? null : Value.Serialize(typeof(T)));
 
     /// <summary>
     /// Reads the value back: with refreshOnLoad, checked against eligible values computed anew; without, taken
@@ -204,6 +206,8 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     /// </summary>
     public override void Deserialize(XElement xml)
     {
+        if (xml.IsEmpty)
+            return;
         var value = (T)xml.Value.Parse(typeof(T), invariantCulture: true)!;
         if (RefreshOnLoad)
         {

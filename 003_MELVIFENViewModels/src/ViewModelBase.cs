@@ -136,7 +136,7 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     /// <summary>
     /// Values written as text: those that Parse reads back. Others are left to the derived class.
     /// </summary>
-    static bool IsText(Type type)
+    protected static bool IsText(Type type)
     {
         type = Nullable.GetUnderlyingType(type) ?? type;
         return type.IsEnum || type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)
