@@ -128,9 +128,8 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     /// SerializeIf condition leaves them out.
     /// </summary>
     protected IEnumerable<PropertyInfo> GetSerializedProperties(eSerializationLevel? level) =>
-        GetType().GetInstanceProperties().Where(p => !p.IsDefined(typeof(ParentAttribute), true)
-            && (typeof(PropertyViewModel).IsAssignableFrom(p.PropertyType) && !typeof(CommandViewModel).IsAssignableFrom(p.PropertyType)
-                || p.IsDefined(typeof(PropertyAttribute), true) || p.IsDefined(typeof(SerializeIfAttribute), true))
+        GetType().GetInstanceProperties().Where(p => !p.IsDefined(typeof(ParentAttribute), true) && !typeof(CommandViewModel).IsAssignableFrom(p.PropertyType)
+            && (typeof(PropertyViewModel).IsAssignableFrom(p.PropertyType) || p.IsDefined(typeof(PropertyAttribute), true) || p.IsDefined(typeof(SerializeIfAttribute), true))
             && (level is null || (p.GetCustomAttribute<SerializeIfAttribute>(true)?.IsWritten(level.Value) ?? true)));
 
     /// <summary>
