@@ -23,7 +23,13 @@ public abstract class CommandViewModel : PropertyViewModel, ICommand
     public abstract void ExecuteSync(object? parameter = null);
 
     /// <summary>
-    /// Tells the buttons to ask CanExecute again.
+    /// Tells the buttons to ask CanExecute again, on the UI thread when there is a GUI.
     /// </summary>
-    public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+    public void RaiseCanExecuteChanged()
+    {
+        if (Env.GUI is { HasGUI: true } gui)
+            gui.SafeBeginInvoke(() => CanExecuteChanged?.Invoke(this, EventArgs.Empty));
+        else
+            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+    }
 }
