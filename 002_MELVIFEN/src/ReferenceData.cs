@@ -85,6 +85,8 @@ namespace MELVIFEN
     }
     /// <summary>
     /// Levels combine as bits; Defaults is zero and so means that no optional content is included.
+    /// Preferences copies a view model's inputs as the user's defaults; UserSpecific adds the user's own
+    /// grid layouts, State the state of the views (pivot fields collapsed), Content a container's views.
     /// </summary>
     [Serializable]
     [Flags]
@@ -95,6 +97,9 @@ namespace MELVIFEN
         Layout = 0x2,
         AbsoluteDates = 0x4,
         Preferences = 0x8,
+        UserSpecific = 0x10,
+        State = 0x20,
+        Content = 0x40,
     }
     /// <summary>
     /// Written to JSON by member name, so these names act as stored keys and must stay stable.
