@@ -65,7 +65,7 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     /// The error of the named property: the error of the bindable value that it holds, if any.
     /// </summary>
     public virtual string? this[string columnName] =>
-        (GetType().GetProperty(columnName, BindingFlags.Public | BindingFlags.Instance)?.GetValue(this) as IBindableObject)?.Error;
+        (GetType().GetInstanceProperties().FirstOrDefault(p => p.Name == columnName)?.GetValue(this) as IBindableObject)?.Error;
 
     /// <summary>
     /// Throws when the view model holds an error, with that error as message.
