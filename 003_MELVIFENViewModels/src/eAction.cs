@@ -3,8 +3,8 @@ using System;
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// Bit flags; All = 1|2|4|8 = 15. A new action needs the next power of two, 16, and must also be
-/// added to All.
+/// Bit flags; All = 1|2|4|8 = 15, and Update (16) stands apart from it. A new action needs the next
+/// power of two, 32.
 /// </summary>
 [Flags]
 public enum eAction
@@ -14,5 +14,6 @@ public enum eAction
     /// </summary>
     None = 0,
     Add = 1, Remove = 2, Duplicate = 4, Move = 8,
-    All = Add | Remove | Duplicate | Move
+    All = Add | Remove | Duplicate | Move,
+    Update = 16
 }

@@ -10,7 +10,7 @@ namespace MELVIFEN.ViewModels;
 public enum eBehaviour
 {
     /// <summary>
-    /// Bit flags, each a distinct power of two up to 4096; a new flag should use 8192.
+    /// Bit flags, each a distinct power of two up to 16384; a new flag should use 32768.
     /// </summary>
     None = 0,
     AllowGrouping = 1,
@@ -41,8 +41,10 @@ public enum eBehaviour
     CanResetDefaults = 1024,
     CanResetSelectionDefaults = 2048,
     /// <summary>
-    /// Highest bit in use, 4096 = 2^12.
+    /// 4096 = 2^12.
     /// </summary>
-    AutoHideColumns= 4096
+    AutoHideColumns= 4096,
+    ShowView = 8192,
+    Column = 16384
     
 }
