@@ -274,7 +274,7 @@ namespace MELVIFEN.ViewModels
             var prop = (PropertyViewModel)(object)Stack[Stack.Count - 1].ViewModel;
             string propName2 = RecordingItem.GetReferenceString(allVariables[bef.ViewModel].ViewModel, prop);
             
-            if (prop is CommandViewModel cvm && cvm is not ParametricCommandBase)
+            if (prop is CommandViewModel cvm && cvm is not ParametricCommand)
             {
                 // A command with no value set, or a null value, runs without an argument.
                 if (!IsValueSet || Value == null)
