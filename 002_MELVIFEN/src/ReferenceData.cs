@@ -81,9 +81,12 @@ namespace MELVIFEN
         Manual,
         IfResults,
         IfLayout,
+        ExceptPreferences,
     }
     /// <summary>
     /// Levels combine as bits; Defaults is zero and so means that no optional content is included.
+    /// Preferences copies a view model's inputs as the user's defaults; UserSpecific adds the user's own
+    /// grid layouts, State the state of the views (pivot fields collapsed), Content a container's views.
     /// </summary>
     [Serializable]
     [Flags]
@@ -93,6 +96,10 @@ namespace MELVIFEN
         Results = 0x1,
         Layout = 0x2,
         AbsoluteDates = 0x4,
+        Preferences = 0x8,
+        UserSpecific = 0x10,
+        State = 0x20,
+        Content = 0x40,
     }
     /// <summary>
     /// Written to JSON by member name, so these names act as stored keys and must stay stable.

@@ -1,4 +1,3 @@
-using MELVIFEN.Enums;
 using System;
 using System.Runtime.InteropServices.JavaScript;
 
@@ -35,5 +34,12 @@ namespace MELVIFEN.ViewModels
         /// For instance a sliding <see cref="Date"/> for equity-smile sliding-date based P&L explanation
         /// </param>
         double CalculateCell(T measure, object? row, string? column, Market market, PricingParams pricingParams, object? param);
+    }
+
+    /// <summary>
+    /// A view model whose cells show one of several measures, whatever their enum.
+    /// </summary>
+    public interface IHasSeveralMeasures
+    {
     }
 }

@@ -8,9 +8,9 @@ namespace MELVIFEN.ViewModels;
 
 /// <summary>
 /// Base of every view model: change notification, the errors that a screen shows (IDataErrorInfo) and
-/// checks before it runs (IValidate), the parent that holds it, and its save to XML: each public property
-/// marked [Property] or [SerializeIf] is written as an element named after it, unless its
-/// SerializeIf condition leaves it out at that level; Deserialize reads the elements back.
+/// checks before it runs (IValidate), the parent that holds it, and its save to XML: its bindable values and
+/// the properties marked [Property] or [SerializeIf] are written as elements named after them, unless a
+/// SerializeIf condition leaves them out at that level (see GetSerializedProperties); Deserialize reads them back.
 /// </summary>
 public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IValidate, ICRZSerializable
 {
@@ -44,6 +44,7 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     /// <summary>
     /// The view model that holds this one, or null for a root.
     /// </summary>
+    [Parent]
     public ViewModelBase? Parent
     {
         get => _Parent;
@@ -64,7 +65,7 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     /// The error of the named property: the error of the bindable value that it holds, if any.
     /// </summary>
     public virtual string? this[string columnName] =>
-        (GetType().GetProperty(columnName, BindingFlags.Public | BindingFlags.Instance)?.GetValue(this) as IBindableObject)?.Error;
+        (GetType().GetInstanceProperties().FirstOrDefault(p => p.Name == columnName)?.GetValue(this) as IBindableObject)?.Error;
 
     /// <summary>
     /// Throws when the view model holds an error, with that error as message.
@@ -96,6 +97,12 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     }
 
     /// <summary>
+    /// Shows the view model in the given window (a dialog box when isDialogBox) through the program's GUI;
+    /// returns how the window was closed.
+    /// </summary>
+    public bool ShowWindow(bool isDialogBox, eWindow window, string? caption = null) => Env.GUI.ShowWindow(this, isDialogBox, window, caption);
+
+    /// <summary>
     /// A command on the given action, executable when canExecute (if given) says so.
     /// </summary>
     protected AsyncRelayCommand CreateCommand(Action execute, Func<bool>? canExecute = null) =>
@@ -116,18 +123,19 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
 
     #region Serialization
     /// <summary>
-    /// The properties that are saved: those marked [Property] or [SerializeIf]; at a given level, but
-    /// for the ones whose condition leaves them out.
+    /// The properties that are saved: the bindable values and lists (commands aside), and the properties
+    /// marked [Property] or [SerializeIf]; never those marked [Parent]; at a given level, but for those whose
+    /// SerializeIf condition leaves them out.
     /// </summary>
     protected IEnumerable<PropertyInfo> GetSerializedProperties(eSerializationLevel? level) =>
-        GetType().GetInstanceProperties().Where(p => p.GetIndexParameters().Length == 0
-            && (p.IsDefined(typeof(PropertyAttribute), true) || p.IsDefined(typeof(SerializeIfAttribute), true))
+        GetType().GetInstanceProperties().Where(p => !p.IsDefined(typeof(ParentAttribute), true) && !typeof(CommandViewModel).IsAssignableFrom(p.PropertyType)
+            && (typeof(PropertyViewModel).IsAssignableFrom(p.PropertyType) || p.IsDefined(typeof(PropertyAttribute), true) || p.IsDefined(typeof(SerializeIfAttribute), true))
             && (level is null || (p.GetCustomAttribute<SerializeIfAttribute>(true)?.IsWritten(level.Value) ?? true)));
 
     /// <summary>
     /// Values written as text: those that Parse reads back. Others are left to the derived class.
     /// </summary>
-    static bool IsText(Type type)
+    protected static bool IsText(Type type)
     {
         type = Nullable.GetUnderlyingType(type) ?? type;
         return type.IsEnum || type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)
