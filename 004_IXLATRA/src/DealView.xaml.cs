@@ -71,14 +71,14 @@ namespace IXLATRA
                     DataContext = DealViewModel.ETO,
                     GridHorizontalAlignment = HorizontalAlignment.Left
                 };
-                AddTab(configView, Resources.BreakClauses, 0);
+                AddTab(configView, MELVIFEN.Data.Properties.Resources.BreakClauses, 0);
             }
             // Collateral is the only type without the fees tab. The leg schedule tabs inserted at
             // 2 and 3 rely on Main and this tab holding positions 0 and 1.
             if (DealViewModel.Type != eDealType.Collateral)
             {
                 DealCashFlows keyDatesView = new DealCashFlows(DealViewModel);
-                AddTab(keyDatesView, Resources.Fees, 0);
+                AddTab(keyDatesView, MELVIFEN.Data.Properties.Resources.Fees, 0);
             }
 
             
@@ -89,7 +89,7 @@ namespace IXLATRA
             if (sec != null)
             {
                 SecurityView securityView = new SecurityView(sec);
-                AddTab(securityView, Resources.Main, 0);
+                AddTab(securityView, MELVIFEN.Data.Properties.Resources.Main, 0);
             }
             else if (DealViewModel.Status.Value.IsActive())
             {
@@ -102,66 +102,66 @@ namespace IXLATRA
                     case eDealType.Script:
                         {
                             ScriptView view = new ScriptView() { DataContext = DealViewModel };
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
 
                     case eDealType.ScriptBased:
                         {
                             ScriptBasedDealTemplateView view = new ScriptBasedDealTemplateView() { DataContext = DealViewModel };
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.Swap:
                         {
                             Swap swapView = new Swap() { DataContext = DealViewModel };
-                            AddTab(swapView, Resources.Main, 0);
+                            AddTab(swapView, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             // For swaps, Legs[1] is the fixed leg and Legs[0] the float leg.
                             // Inserting at 2 and then at 3 keeps the fixed schedule to the left of
                             // the float one.
                             LegDetails legDetailsFixed = new LegDetails(DealViewModel.Legs[1]);
-                            AddTab(legDetailsFixed, Resources.Fixed_Schedule, 2);
+                            AddTab(legDetailsFixed, MELVIFEN.Data.Properties.Resources.Fixed_Schedule, 2);
 
                             LegDetails legDetailsFloat = new LegDetails(DealViewModel.Legs[0]);
-                            AddTab(legDetailsFloat, Resources.Float_Schedule, 3);
+                            AddTab(legDetailsFloat, MELVIFEN.Data.Properties.Resources.Float_Schedule, 3);
                         }
                         break;
                     case eDealType.BasisSwap:
                         {
                             BasisSwap basisSwapView = new BasisSwap() { DataContext = DealViewModel };
-                            AddTab(basisSwapView, Resources.Main, 0);
+                            AddTab(basisSwapView, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             // Basis swap legs are shown in stored order, as leg 1 and leg 2.
                             LegDetails legDetailsFixed = new LegDetails(DealViewModel.Legs[0]);
-                            AddTab(legDetailsFixed, Resources.Leg_1_Schedule, 2);
+                            AddTab(legDetailsFixed, MELVIFEN.Data.Properties.Resources.Leg_1_Schedule, 2);
 
                             LegDetails legDetailsFloat = new LegDetails(DealViewModel.Legs[1]);
-                            AddTab(legDetailsFloat, Resources.Leg_2_Schedule, 3);
+                            AddTab(legDetailsFloat, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
                     case eDealType.Loan:
                         {
                             LoanFixed loanView = new LoanFixed() { DataContext = DealViewModel };
-                            AddTab(loanView, Resources.Main, 0);
+                            AddTab(loanView, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
-                            AddTab(legDetails, Resources.Schedule, 2);
+                            AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
                     case eDealType.LoanFloat:
                         {
                             LoanFloat loanView = new LoanFloat() { DataContext = DealViewModel };
-                            AddTab(loanView, Resources.Main, 0);
+                            AddTab(loanView, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
-                            AddTab(legDetails, Resources.Schedule, 2);
+                            AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
                     case eDealType.MultiLeg:
                         {
                             MultiLegDeal view = new MultiLegDeal((DealMultiLegViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.Callable:
@@ -172,9 +172,9 @@ namespace IXLATRA
                             // Exercise is inserted at 0 before Main is, so Main ends up first and
                             // Exercise second.
                             ExerciseView exerciseViewView = new ExerciseView() { DataContext = ((CallableViewModel)DealViewModel).Exercise };
-                            AddTab(exerciseViewView, Resources.Exercise, 0);
+                            AddTab(exerciseViewView, MELVIFEN.Data.Properties.Resources.Exercise, 0);
 
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                         }
                         break;
@@ -191,9 +191,9 @@ namespace IXLATRA
                             // The clause tab goes in first, so Main, inserted later at 0, lands
                             // ahead of it.
                             ConfigView configView = new ConfigView() { DataContext = ((AutoCallableViewModel)DealViewModel).Clause, GridHorizontalAlignment = HorizontalAlignment.Left };
-                            AddTab(configView, Resources.Clause, 0);
+                            AddTab(configView, MELVIFEN.Data.Properties.Resources.Clause, 0);
 
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                         }
                         break;
@@ -202,9 +202,9 @@ namespace IXLATRA
                             MultiLegDeal view = new MultiLegDeal((PhoenixDealViewModel)DealViewModel);
 
                             ConfigView configView = new ConfigView() { DataContext = ((PhoenixDealViewModel)DealViewModel).Clause, GridHorizontalAlignment = HorizontalAlignment.Left };
-                            AddTab(configView, Resources.Clause, 0);
+                            AddTab(configView, MELVIFEN.Data.Properties.Resources.Clause, 0);
 
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                         }
                         break;
@@ -213,7 +213,7 @@ namespace IXLATRA
                             Deal.ConvertibleBondView convertView = new Deal.ConvertibleBondView() { DataContext = DealViewModel };
                             // This view goes under the Clause header, and no separate Main tab is
                             // added for this type.
-                            AddTab(convertView, Resources.Clause, 0);
+                            AddTab(convertView, MELVIFEN.Data.Properties.Resources.Clause, 0);
                         }
                         break;
                     case eDealType.AssetOutright:
@@ -223,7 +223,7 @@ namespace IXLATRA
                         {
                             
                             AssetOutrightView surface3DView = new AssetOutrightView((AssetOutrightViewModel)DealViewModel);
-                            AddTab(surface3DView, Resources.Main, 0);
+                            AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                             
                         }
                         break;
@@ -231,7 +231,7 @@ namespace IXLATRA
                         {
 
                             FxSwapView surface3DView = new FxSwapView((FxSwapViewModel)DealViewModel);
-                            AddTab(surface3DView, Resources.Main, 0);
+                            AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                         }
                         break;
@@ -239,7 +239,7 @@ namespace IXLATRA
                         {
 
                             CommoditySwapView view = new CommoditySwapView((CommoditySwapViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                         }
                         break;
@@ -247,20 +247,20 @@ namespace IXLATRA
                         {
 
                             CommoditySwaptionView view = new CommoditySwaptionView((CommoditySwaptionViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                         }
                         break;
                     case eDealType.CommodityDailySwing:
                         {
                             CommoditySwingView view = new CommoditySwingView((CommoditySwingViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.FxWindowFwd:
                         {
                             FxWindowForwardView view = new FxWindowForwardView((FxWindowForwardViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.AssetOption:
@@ -269,7 +269,7 @@ namespace IXLATRA
                     case eDealType.UpAndInOption:
                         {
                             AssetOptionView surface3DView = new AssetOptionView((AssetOptionViewModel)DealViewModel);
-                            AddTab(surface3DView, Resources.Main, 0);
+                            AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.AssetPerformanceOption:
@@ -278,7 +278,7 @@ namespace IXLATRA
                     case eDealType.AssetPendulum:
                         {
                             AssetPerformanceOptionView surface3DView = new AssetPerformanceOptionView((AssetPerformanceOptionViewModel)DealViewModel);
-                            AddTab(surface3DView, Resources.Main, 0);
+                            AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.AssetVarianceSwap:
@@ -287,13 +287,13 @@ namespace IXLATRA
                     case eDealType.AssetCLV:
                         {
                             AssetVarianceSwapView surface3DView = new AssetVarianceSwapView((AssetVarianceSwapViewModel)DealViewModel);
-                            AddTab(surface3DView, Resources.Main, 0);
+                            AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.AssetCorrelationSwap:
                         {
                             AssetCorrelationSwapView surface3DView = new AssetCorrelationSwapView((AssetCorrelationSwapViewModel)DealViewModel);
-                            AddTab(surface3DView, Resources.Main, 0);
+                            AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.AssetDigital:
@@ -302,26 +302,26 @@ namespace IXLATRA
                     case eDealType.AssetTaRF:
                         {
                             AssetFVAView surface3DView = new AssetFVAView((AssetFVAViewModel)DealViewModel);
-                            AddTab(surface3DView, Resources.Main, 0);
+                            AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.AssetBestOfPerfOption:
                     case eDealType.AssetDiffPerfOption:
                         {
                             AssetBestOfView surface3DView = new AssetBestOfView((AssetBestOfViewModel)DealViewModel);
-                            AddTab(surface3DView, Resources.Main, 0);
+                            AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.Repo:
                         {
                             RepoView view = new RepoView(DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.ZCInflationSwap:
                         {
                             ZCInflationSwapView view = new ZCInflationSwapView((ZCInflationSwapViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
 
@@ -330,107 +330,107 @@ namespace IXLATRA
                     case eDealType.MiddleMarket:
                         {
                             CDSView view = new CDSView((CDSViewModelBase)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                             // These credit types show a single schedule tab, taken from Legs[0].
                             LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
-                            AddTab(legDetails, Resources.Schedule, 2);
+                            AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
                     case eDealType.DefaultSwaption:
                         {
                             DefaultSwaptionView view = new DefaultSwaptionView((DefaultSwaptionViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.RecoverySwap:
                         {
                             RecoverySwapView view = new RecoverySwapView((RecoverySwapViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
 
                     case eDealType.Swaption:
                         {
                             SwaptionView view = new SwaptionView((SwaptionViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.CapFloor:
                         {
                             CapFloorView view = new CapFloorView((CapFloorViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
-                            AddTab(legDetails, Resources.Schedule, 2);
+                            AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
                     case eDealType.SLSO:
                         {
                             SingleLookSpreadOptionView view = new SingleLookSpreadOptionView((SingleLookSpreadOptionViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.ForwardSwaption:
                         {
                             ForwardSwaptionView view = new ForwardSwaptionView((ForwardSwaptionViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
 
                     case eDealType.FRA:
                         {
                             FRAView view = new FRAView((FRAViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.BondLock:
                         {
                             BondLockView view = new BondLockView((BondLockViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.BondOption:
                         {
                             BondOptionView view = new BondOptionView((BondOptionViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                     case eDealType.XccySwap:
                         {
                             XccySwapView view = new XccySwapView((XccySwapViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             // Leg tabs at 2 and 3 sit right after Main and Fees. The
                             // non-deliverable swap cases below follow the same pattern.
                             LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
-                            AddTab(legDetails0, Resources.Leg_1_Schedule, 2);
+                            AddTab(legDetails0, MELVIFEN.Data.Properties.Resources.Leg_1_Schedule, 2);
 
                             LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
-                            AddTab(legDetails1, Resources.Leg_2_Schedule, 3);
+                            AddTab(legDetails1, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
                     case eDealType.NDSwap:
                         {
                             NDSwapView view = new NDSwapView((NDSwapViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
-                            AddTab(legDetails0, Resources.Leg_1_Schedule, 2);
+                            AddTab(legDetails0, MELVIFEN.Data.Properties.Resources.Leg_1_Schedule, 2);
 
                             LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
-                            AddTab(legDetails1, Resources.Leg_2_Schedule, 3);
+                            AddTab(legDetails1, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
                     case eDealType.NDXCCY:
                         {
                             NDXccySwapView view = new NDXccySwapView((NDXccySwapViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
-                            AddTab(legDetails0, Resources.Leg_1_Schedule, 2);
+                            AddTab(legDetails0, MELVIFEN.Data.Properties.Resources.Leg_1_Schedule, 2);
 
                             LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
-                            AddTab(legDetails1, Resources.Leg_2_Schedule, 3);
+                            AddTab(legDetails1, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
 
@@ -439,14 +439,14 @@ namespace IXLATRA
                             
 
                             EquitySwapView view = new EquitySwapView((EquitySwapViewModel)DealViewModel);
-                            AddTab(view, Resources.Main, 0);
+                            AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             // Legs[0] is the return leg and Legs[1] the rate leg.
                             LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
-                            AddTab(legDetails0, Resources.Return_Leg_Schedule, 2);
+                            AddTab(legDetails0, MELVIFEN.Data.Properties.Resources.Return_Leg_Schedule, 2);
 
                             LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
-                            AddTab(legDetails1, Resources.IR_Leg_Schedule, 3);
+                            AddTab(legDetails1, MELVIFEN.Data.Properties.Resources.IR_Leg_Schedule, 3);
                         }
                         break;
 
@@ -456,7 +456,7 @@ namespace IXLATRA
                     case eDealType.Collateral:
                         {
                             GenericDeal genericDeal = new GenericDeal(DealViewModel);
-                            AddTab(genericDeal, Resources.Main, 0);
+                            AddTab(genericDeal, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
                 }

@@ -40,7 +40,7 @@ namespace IXLATRA
                 null);
 
             // Result row 0 is labelled as the float leg, and every later row as the fixed leg.
-            legPricingResults.grid.RowIndicatorConverter.Converter = (i) => i == 0 ? Resources.Float_Leg : Resources.Fixed_Leg;
+            legPricingResults.grid.RowIndicatorConverter.Converter = (i) => i == 0 ? MELVIFEN.Data.Properties.Resources.Float_Leg : MELVIFEN.Data.Properties.Resources.Fixed_Leg;
         }
     }
 }

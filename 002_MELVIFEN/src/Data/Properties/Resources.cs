@@ -1690,5 +1690,126 @@ namespace MELVIFEN.Data.Properties {
                 return ResourceManager.GetString("TT_ActualPaymentDate", resourceCulture);
             }
         }
+    
+
+        public static string BreakClauses {
+            get {
+                return ResourceManager.GetString("BreakClauses", resourceCulture);
+            }
+        }
+
+        public static string Clause {
+            get {
+                return ResourceManager.GetString("Clause", resourceCulture);
+            }
+        }
+
+        public static string Exercise {
+            get {
+                return ResourceManager.GetString("Exercise", resourceCulture);
+            }
+        }
+
+        public static string Far_Leg {
+            get {
+                return ResourceManager.GetString("Far_Leg", resourceCulture);
+            }
+        }
+
+        public static string Fees {
+            get {
+                return ResourceManager.GetString("Fees", resourceCulture);
+            }
+        }
+
+        public static string Fixed_Schedule {
+            get {
+                return ResourceManager.GetString("Fixed_Schedule", resourceCulture);
+            }
+        }
+
+        public static string FixedLeg {
+            get {
+                return ResourceManager.GetString("FixedLeg", resourceCulture);
+            }
+        }
+
+        public static string Fixing {
+            get {
+                return ResourceManager.GetString("Fixing", resourceCulture);
+            }
+        }
+
+        public static string Float_Schedule {
+            get {
+                return ResourceManager.GetString("Float_Schedule", resourceCulture);
+            }
+        }
+
+        public static string FloatingLeg {
+            get {
+                return ResourceManager.GetString("FloatingLeg", resourceCulture);
+            }
+        }
+
+        public static string FRA {
+            get {
+                return ResourceManager.GetString("FRA", resourceCulture);
+            }
+        }
+
+        public static string FxWindowForward {
+            get {
+                return ResourceManager.GetString("FxWindowForward", resourceCulture);
+            }
+        }
+
+        public static string Loan_Fixed {
+            get {
+                return ResourceManager.GetString("Loan_Fixed", resourceCulture);
+            }
+        }
+
+        public static string Loan_Float {
+            get {
+                return ResourceManager.GetString("Loan_Float", resourceCulture);
+            }
+        }
+
+        public static string Near_Leg {
+            get {
+                return ResourceManager.GetString("Near_Leg", resourceCulture);
+            }
+        }
+
+        public static string PaymentDetails {
+            get {
+                return ResourceManager.GetString("PaymentDetails", resourceCulture);
+            }
+        }
+
+        public static string Product_Description {
+            get {
+                return ResourceManager.GetString("Product_Description", resourceCulture);
+            }
+        }
+
+        public static string Results {
+            get {
+                return ResourceManager.GetString("Results", resourceCulture);
+            }
+        }
+
+        public static string Return_Leg_Schedule {
+            get {
+                return ResourceManager.GetString("Return_Leg_Schedule", resourceCulture);
+            }
+        }
+
+        public static string Variable_Rate {
+            get {
+                return ResourceManager.GetString("Variable_Rate", resourceCulture);
+            }
+        }
     }
 }
