@@ -15,7 +15,7 @@ namespace IXLATRA.Tools
 {
     public class StringFilterColumn : FilterColumn
     {
-        public StringFilterColumn(string prefix, string fieldName, IReadOnlyCollection<string> eligibleValues)
+        public StringFilterColumn(string prefix, string fieldName, IReadOnlyCollection<string> eligibleValues = null)
         {
             // The prefix is joined to the name with no separator. The caption is translated from
             // the bare name only.
@@ -23,7 +23,7 @@ namespace IXLATRA.Tools
             ColumnCaption = fieldName.Translate();
             ColumnType = typeof(string);
             // When eligible values exist, the editor lists them but still accepts free text.
-            if (eligibleValues.Count > 0)
+            if (eligibleValues?.Count > 0)
                 EditSettings = new ComboBoxEditSettings
                 {
                     ItemsSource = eligibleValues,
