@@ -1,5 +1,6 @@
 // Stand-in for DevExpress WPF: the editor with a drop-down; the popup events are never raised, as nothing drops down.
 using System.Windows;
+using System.Windows.Controls.Primitives;
 
 namespace DevExpress.Xpf.Editors;
 
@@ -9,6 +10,15 @@ public class PopupBaseEdit : ButtonEdit
 
     public double PopupMaximumWidth { get => (double)GetValue(PopupMaximumWidthProperty); set => SetValue(PopupMaximumWidthProperty, value); }
 
+    /// <summary>
+    /// The drop-down, which the stand-in never opens.
+    /// </summary>
+    protected Popup Popup { get; set; }
+
     public event ClosePopupEventHandler PopupClosed;
     public event OpenPopupEventHandler PopupOpening;
+
+    protected virtual void ClosePopupOnClick() { }
+
+    protected virtual void OnPopupOpened() { }
 }

@@ -5,11 +5,11 @@ namespace DevExpress.Xpf.Grid;
 
 public class AutoGeneratingColumnEventArgs : RoutedEventArgs
 {
-    public AutoGeneratingColumnEventArgs(GridColumn column)
+    public AutoGeneratingColumnEventArgs(ColumnBase column)
     {
         Column = column;
     }
 
-    public GridColumn Column { get; set; }
+    public ColumnBase Column { get; }
     public bool Cancel { get; set; }
 }

@@ -5,7 +5,8 @@ namespace DevExpress.Xpf.Grid;
 
 public class TreeListControl : DataControlBase
 {
-    public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(TreeListView), typeof(TreeListControl));
+    public static readonly DependencyProperty ViewProperty = DependencyProperty.Register(nameof(View), typeof(TreeListView), typeof(TreeListControl),
+        new PropertyMetadata(null, (d, e) => ((TreeListControl)d).SetView((DataViewBase)e.NewValue)));
 
     public TreeListView View { get => (TreeListView)GetValue(ViewProperty); set => SetValue(ViewProperty, value); }
 }

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress WPF: the base of a column's editor settings.
+using System.Windows;
+using System.Windows.Data;
+
+namespace DevExpress.Xpf.Editors.Settings;
+
+public class BaseEditSettings : DependencyObject
+{
+    public string DisplayFormat { get; set; }
+    public IValueConverter DisplayTextConverter { get; set; }
+    public EditSettingsHorizontalAlignment HorizontalContentAlignment { get; set; }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress WPF: where a cell's content sits.
+
+namespace DevExpress.Xpf.Editors.Settings;
+
+public enum EditSettingsHorizontalAlignment
+{
+    Default,
+    Left,
+    Right,
+    Center,
+    Stretch,
+}

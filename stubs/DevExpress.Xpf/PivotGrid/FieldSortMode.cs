@@ -1,0 +1,14 @@
+// Stand-in for DevExpress WPF: how a field's values are sorted.
+
+namespace DevExpress.Xpf.PivotGrid;
+
+public enum FieldSortMode
+{
+    Default,
+    Value,
+    DisplayText,
+    Custom,
+    Key,
+    ID,
+    None,
+}

@@ -1,0 +1,17 @@
+// Stand-in for DevExpress WPF: how a data field is summed up.
+
+namespace DevExpress.Xpf.PivotGrid;
+
+public enum FieldSummaryType
+{
+    Count,
+    Sum,
+    Min,
+    Max,
+    Average,
+    StdDev,
+    StdDevp,
+    Var,
+    Varp,
+    Custom,
+}
