@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.Data: "Not a" or "a Is Null".
 namespace DevExpress.Data.Filtering;
 
-public sealed class UnaryOperator : CriteriaOperator
+public class UnaryOperator : CriteriaOperator
 {
     public UnaryOperatorType OperatorType { get; }
 

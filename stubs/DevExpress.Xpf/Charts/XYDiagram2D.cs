@@ -12,6 +12,8 @@ public class XYDiagram2D : Diagram
     public AxisY2D AxisY { get; set; } = new();
     public ObservableCollection<SecondaryAxisY2D> SecondaryAxesY { get; } = new();
     public AxisX2D ActualAxisX => AxisX;
+    public bool EnableAxisXNavigation { get; set; }
+    public bool EnableAxisYNavigation { get; set; }
     public AxisY2D ActualAxisY => AxisY;
 
     public static SecondaryAxisY2D GetSeriesAxisY(XYSeries series) => (SecondaryAxisY2D)series.GetValue(SeriesAxisYProperty);

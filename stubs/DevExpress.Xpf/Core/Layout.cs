@@ -10,10 +10,15 @@ internal static class Layout
     public static IEnumerable<(string Name, string Value)> Properties(params (string Name, object Value)[] values) =>
         values.Where(v => v.Value != null).Select(v => (v.Name, Convert.ToString(v.Value, CultureInfo.InvariantCulture)));
 
-    public static void Save(Stream stream, string control, string list, IEnumerable<(string Name, IEnumerable<(string Name, string Value)> Properties)> items)
+    /// <summary>
+    /// The control's own settings follow its list of items.
+    /// </summary>
+    public static void Save(Stream stream, string control, string list, IEnumerable<(string Name, IEnumerable<(string Name, string Value)> Properties)> items,
+        params (string Name, object Value)[] settings)
     {
         var root = new XElement("XtraSerializer",
             new XElement("property", new XAttribute("name", control),
+                Properties(settings).Select(p => new XElement("property", new XAttribute("name", p.Name), p.Value)),
                 new XElement("property", new XAttribute("name", list),
                     items.Select(i => new XElement("property", new XAttribute("name", i.Name ?? ""),
                         i.Properties.Select(p => new XElement("property", new XAttribute("name", p.Name), p.Value)))))));

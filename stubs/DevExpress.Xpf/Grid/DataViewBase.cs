@@ -9,6 +9,7 @@ public class DataViewBase : Control
 {
     public DataControlBase DataControl { get; internal set; }
     public int FocusedRowHandle { get; set; } = int.MinValue;
+    public bool IsSynchronizedWithCurrentItem { get; set; }
     public ObservableCollection<IBarManagerControllerAction> RowCellMenuCustomizations { get; } = new();
     public GridPopupMenu GridMenu { get; } = new();
 

@@ -5,6 +5,8 @@ namespace DevExpress.Xpf.Grid;
 
 public class TableView : GridViewBase
 {
+    public Style RowStyle { get; set; }
+
     public event GridRowValidationEventHandler ValidateRow;
     public event InvalidRowExceptionEventHandler InvalidRowException;
     public event EditorEventHandler ShownEditor;
