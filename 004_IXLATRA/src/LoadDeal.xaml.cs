@@ -1,6 +1,5 @@
 using MELVIFEN;
 using MELVIFEN.Data;
-using MELVIFEN.Env;
 using MELVIFEN.ViewModels;
 
 using System;
@@ -24,7 +23,7 @@ namespace IXLATRA
 		public DateTime Date { get; set; }
 		public string AlternateId { get; set; }
 
-		public BindableObject<string> DealIdSet { get; } = new BindableObject<string>(DataService.DefaultSuperSet, DataService.SuperSets);
+		public BindableObject<string> DealIdSet { get; } = new BindableObject<string>(Env.DataService.DefaultSuperSet, Env.DataService.SuperSets);
 
 		public LoadDeal()
 		{
