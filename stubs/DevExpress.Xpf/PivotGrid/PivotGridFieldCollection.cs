@@ -1,9 +1,12 @@
-// Stand-in for DevExpress WPF: the fields of a pivot grid, also found by name.
+// Stand-in for DevExpress WPF: the fields of a pivot grid, also found by the data member they show.
 using System.Collections.ObjectModel;
 
 namespace DevExpress.Xpf.PivotGrid;
 
 public class PivotGridFieldCollection : ObservableCollection<PivotGridField>
 {
-    public PivotGridField this[string name] => this.FirstOrDefault(f => f.Name == name);
+    /// <summary>
+    /// The first field showing that data member, or null.
+    /// </summary>
+    public PivotGridField this[string fieldName] => this.FirstOrDefault(f => f.FieldName == fieldName);
 }
