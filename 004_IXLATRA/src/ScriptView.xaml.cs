@@ -9,8 +9,6 @@ using DevExpress.Xpf.LayoutControl;
 using MELVIFEN.ViewModels;
 using System.Linq;
 using DevExpress.Xpf.Bars;
-using MELVIFEN.Core.ConfigManager;
-using IXLATRA.Dialogs;
 using System.Data;
 
 namespace IXLATRA

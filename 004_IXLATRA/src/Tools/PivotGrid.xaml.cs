@@ -14,7 +14,6 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using IXLATRA.Dialogs;
 using System.IO;
 using System.Xml;
 using DevExpress.XtraPivotGrid.Selection;
