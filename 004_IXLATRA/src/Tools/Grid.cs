@@ -1245,6 +1245,16 @@ namespace IXLATRA.Tools
       if (c != null)
         System.Windows.Input.CommandManager.AddPreviewExecutedHandler(c, Editor_PreviewExecuted);
     }
+
+    /// <summary>
+    /// A paste in a cell's editor pastes a block of cells into the grid; a single value is left
+    /// to the editor (Paste returns false for it).
+    /// </summary>
+    private void Editor_PreviewExecuted(object sender, ExecutedRoutedEventArgs e)
+    {
+      if (e.Command == ApplicationCommands.Paste)
+        e.Handled = Paste(GridControl, View);
+    }
     #endregion
 
     public RowIndicatorConverter RowIndicatorConverter
