@@ -15,4 +15,20 @@ public static class Tools
     {
         using var process = Process.Start(new ProcessStartInfo(fileOrUri) { UseShellExecute = true });
     }
+
+    /// <summary>
+    /// Runs an action and traces any exception it throws instead of passing it on, as event
+    /// handlers and background work do.
+    /// </summary>
+    public static void ExecuteSafely(Action action)
+    {
+        try
+        {
+            action();
+        }
+        catch (Exception ex)
+        {
+            MELVIFENTrace.Write(ex);
+        }
+    }
 }
