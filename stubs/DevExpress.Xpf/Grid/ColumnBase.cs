@@ -17,7 +17,7 @@ public class ColumnBase : BaseColumn
     public bool ReadOnly { get; set; }
     public BaseEditSettings EditSettings { get; set; }
     public DataTemplate CellTemplate { get; set; }
-    public DataTemplate DisplayTemplate { get; set; }
+    public ControlTemplate DisplayTemplate { get; set; }
     public ControlTemplate EditTemplate { get; set; }
     public BindingBase DisplayMemberBinding { get; set; }
     public bool AllowAutoFilter { get; set; } = true;

@@ -6,7 +6,7 @@ namespace DevExpress.Xpf.Grid;
 
 public class EditorEventArgs : RoutedEventArgs
 {
-    public BaseEdit Editor { get; set; }
+    public IBaseEdit Editor { get; set; }
     public ColumnBase Column { get; set; }
     public int RowHandle { get; set; }
 }
