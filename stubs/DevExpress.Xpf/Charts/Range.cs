@@ -4,12 +4,8 @@ namespace DevExpress.Xpf.Charts;
 
 public class Range
 {
-    public object MinValue { get; set; }
-    public object MaxValue { get; set; }
-
-    public void SetAuto()
-    {
-        MinValue = null;
-        MaxValue = null;
-    }
+    /// <summary>
+    /// The stand-in draws nothing, so its range is always the chart's own.
+    /// </summary>
+    public void SetAuto() { }
 }

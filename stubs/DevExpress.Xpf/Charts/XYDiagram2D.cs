@@ -16,6 +16,5 @@ public class XYDiagram2D : Diagram
     public bool EnableAxisYNavigation { get; set; }
     public AxisY2D ActualAxisY => AxisY;
 
-    public static SecondaryAxisY2D GetSeriesAxisY(XYSeries series) => (SecondaryAxisY2D)series.GetValue(SeriesAxisYProperty);
     public static void SetSeriesAxisY(XYSeries series, SecondaryAxisY2D value) => series.SetValue(SeriesAxisYProperty, value);
 }

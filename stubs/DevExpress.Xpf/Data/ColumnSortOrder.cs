@@ -6,5 +6,4 @@ public enum ColumnSortOrder
 {
     None,
     Ascending,
-    Descending,
 }

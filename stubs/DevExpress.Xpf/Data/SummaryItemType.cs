@@ -5,10 +5,4 @@ namespace DevExpress.Data;
 public enum SummaryItemType
 {
     Sum,
-    Min,
-    Max,
-    Count,
-    Average,
-    Custom,
-    None,
 }

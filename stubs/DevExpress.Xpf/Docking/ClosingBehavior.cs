@@ -5,6 +5,5 @@ namespace DevExpress.Xpf.Docking;
 public enum ClosingBehavior
 {
     Default,
-    HideToClosedPanelsCollection,
     ImmediatelyRemove,
 }

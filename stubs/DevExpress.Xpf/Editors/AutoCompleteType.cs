@@ -5,7 +5,5 @@ namespace DevExpress.Xpf.Editors;
 public enum AutoCompleteType
 {
     Default,
-    None,
     Strong,
-    Optimistic,
 }

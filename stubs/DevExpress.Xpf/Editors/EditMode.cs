@@ -5,6 +5,4 @@ namespace DevExpress.Xpf.Editors;
 public enum EditMode
 {
     Standalone,
-    InplaceActive,
-    InplaceInactive,
 }

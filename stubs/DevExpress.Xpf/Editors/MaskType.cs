@@ -6,11 +6,7 @@ public enum MaskType
 {
     None,
     Simple,
-    Regular,
     RegEx,
     Numeric,
-    DateTime,
     DateTimeAdvancingCaret,
-    DateOnly,
-    TimeSpan,
 }

@@ -5,5 +5,4 @@ namespace DevExpress.Xpf.Editors;
 
 public class OpenPopupEventArgs : RoutedEventArgs
 {
-    public bool Cancel { get; set; }
 }

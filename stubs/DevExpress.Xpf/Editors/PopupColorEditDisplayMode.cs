@@ -4,7 +4,5 @@ namespace DevExpress.Xpf.Editors;
 
 public enum PopupColorEditDisplayMode
 {
-    ColorAndText,
     Color,
-    Text,
 }

@@ -6,6 +6,4 @@ public enum AutoGenerateColumnsMode
 {
     None,
     AddNew,
-    KeepOld,
-    RemoveOld,
 }

@@ -8,6 +8,4 @@ public class CellValueChangedEventArgs : RoutedEventArgs
     public ColumnBase Column { get; set; }
     public object Value { get; set; }
     public object OldValue { get; set; }
-    public object Row { get; set; }
-    public int RowHandle { get; set; }
 }

@@ -7,6 +7,4 @@ namespace DevExpress.Xpf.Grid;
 public class EditorEventArgs : RoutedEventArgs
 {
     public IBaseEdit Editor { get; set; }
-    public ColumnBase Column { get; set; }
-    public int RowHandle { get; set; }
 }

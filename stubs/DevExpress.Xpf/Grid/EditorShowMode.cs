@@ -5,8 +5,6 @@ namespace DevExpress.Xpf.Grid;
 public enum EditorShowMode
 {
     Default,
-    MouseDown,
-    MouseDownFocused,
     MouseUp,
     MouseUpFocused,
 }

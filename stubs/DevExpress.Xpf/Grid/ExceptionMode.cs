@@ -5,7 +5,4 @@ namespace DevExpress.Xpf.Grid;
 public enum ExceptionMode
 {
     DisplayError,
-    ThrowException,
-    NoAction,
-    Ignore,
 }

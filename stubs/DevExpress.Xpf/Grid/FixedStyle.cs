@@ -6,5 +6,4 @@ public enum FixedStyle
 {
     None,
     Left,
-    Right,
 }

@@ -7,7 +7,6 @@ public class GridCellValidationEventArgs : RoutedEventArgs
 {
     public ColumnBase Column { get; set; }
     public object Value { get; set; }
-    public object Row { get; set; }
     public int RowHandle { get; set; }
     public bool IsValid { get; set; } = true;
     public object ErrorContent { get; set; }

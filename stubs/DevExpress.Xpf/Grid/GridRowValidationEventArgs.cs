@@ -6,7 +6,5 @@ namespace DevExpress.Xpf.Grid;
 public class GridRowValidationEventArgs : RoutedEventArgs
 {
     public object Row { get; set; }
-    public int RowHandle { get; set; }
     public bool IsValid { get; set; } = true;
-    public object ErrorContent { get; set; }
 }

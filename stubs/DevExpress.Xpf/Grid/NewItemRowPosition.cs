@@ -5,6 +5,5 @@ namespace DevExpress.Xpf.Grid;
 public enum NewItemRowPosition
 {
     None,
-    Top,
     Bottom,
 }

@@ -6,5 +6,4 @@ public enum ShowSearchPanelMode
 {
     Default,
     Always,
-    Never,
 }

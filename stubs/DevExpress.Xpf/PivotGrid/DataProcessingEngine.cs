@@ -5,7 +5,5 @@ namespace DevExpress.Xpf.PivotGrid;
 public enum DataProcessingEngine
 {
     Default,
-    Legacy,
-    LegacyOptimized,
     Optimized,
 }

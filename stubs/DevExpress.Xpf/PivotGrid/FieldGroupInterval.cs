@@ -5,21 +5,6 @@ namespace DevExpress.Xpf.PivotGrid;
 public enum FieldGroupInterval
 {
     Default,
-    Date,
-    DateDay,
-    DateDayOfWeek,
-    DateDayOfYear,
-    DateWeekOfMonth,
-    DateWeekOfYear,
-    DateMonth,
-    DateQuarter,
     DateYear,
-    YearAge,
-    MonthAge,
-    WeekAge,
-    DayAge,
-    Alphabetical,
-    Numeric,
-    Hour,
-    Custom,
+    DateMonth,
 }

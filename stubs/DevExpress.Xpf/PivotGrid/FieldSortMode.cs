@@ -5,10 +5,5 @@ namespace DevExpress.Xpf.PivotGrid;
 public enum FieldSortMode
 {
     Default,
-    Value,
-    DisplayText,
     Custom,
-    Key,
-    ID,
-    None,
 }

@@ -5,5 +5,4 @@ namespace DevExpress.Xpf.PivotGrid;
 public enum FieldSortOrder
 {
     Ascending,
-    Descending,
 }

@@ -9,9 +9,5 @@ public enum FieldSummaryType
     Min,
     Max,
     Average,
-    StdDev,
-    StdDevp,
-    Var,
-    Varp,
     Custom,
 }

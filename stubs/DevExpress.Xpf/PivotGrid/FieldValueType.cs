@@ -5,7 +5,5 @@ namespace DevExpress.Xpf.PivotGrid;
 public enum FieldValueType
 {
     Value,
-    Total,
     GrandTotal,
-    CustomTotal,
 }

@@ -6,13 +6,11 @@ public class PivotDrillDownDataRow
 {
     private readonly Func<string, object> _values;
 
-    public PivotDrillDownDataRow(int index, Func<string, object> values)
+    public PivotDrillDownDataRow(Func<string, object> values)
     {
-        Index = index;
         _values = values;
     }
 
-    public int Index { get; }
     public object this[string fieldName] => _values(fieldName);
     public object this[PivotGridField field] => _values(field.FieldName);
 }

@@ -5,7 +5,5 @@ namespace DevExpress.XtraGrid;
 public enum ColumnSortMode
 {
     Default,
-    Value,
-    DisplayText,
     Custom,
 }

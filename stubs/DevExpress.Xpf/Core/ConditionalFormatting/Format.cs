@@ -6,5 +6,4 @@ namespace DevExpress.Xpf.Core.ConditionalFormatting;
 public class Format
 {
     public Brush Background { get; set; }
-    public Brush Foreground { get; set; }
 }

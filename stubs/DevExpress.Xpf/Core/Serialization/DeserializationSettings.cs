@@ -7,9 +7,9 @@ public static class DeserializationSettings
 {
     private static readonly List<Assembly> _trusted = new();
 
-    public static bool IsSafeDeserializationEnabled { get; private set; }
+    private static bool _safe;
 
-    public static void EnableSafeDeserialization() => IsSafeDeserializationEnabled = true;
+    public static void EnableSafeDeserialization() => _safe = true;
 
     public static void RegisterTrustedAssembly(Assembly assembly) => _trusted.Add(assembly);
 }

@@ -1,16 +1,14 @@
-// Stand-in for DevExpress WPF: the panel just activated, and the one before.
+// Stand-in for DevExpress WPF: the panel just activated.
 using System.Windows;
 
 namespace DevExpress.Xpf.Docking.Base;
 
 public class DockItemActivatedEventArgs : RoutedEventArgs
 {
-    public DockItemActivatedEventArgs(BaseLayoutItem item, BaseLayoutItem oldItem)
+    public DockItemActivatedEventArgs(BaseLayoutItem item)
     {
         Item = item;
-        OldItem = oldItem;
     }
 
     public BaseLayoutItem Item { get; }
-    public BaseLayoutItem OldItem { get; }
 }

@@ -1,16 +1,14 @@
-// Stand-in for DevExpress WPF: the tab just selected in a group, and the one before.
+// Stand-in for DevExpress WPF: the tab just selected in a group.
 using System.Windows;
 
 namespace DevExpress.Xpf.Docking.Base;
 
 public class SelectedItemChangedEventArgs : RoutedEventArgs
 {
-    public SelectedItemChangedEventArgs(BaseLayoutItem item, BaseLayoutItem oldItem)
+    public SelectedItemChangedEventArgs(BaseLayoutItem item)
     {
         Item = item;
-        OldItem = oldItem;
     }
 
     public BaseLayoutItem Item { get; }
-    public BaseLayoutItem OldItem { get; }
 }

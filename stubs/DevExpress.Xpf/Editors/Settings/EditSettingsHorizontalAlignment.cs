@@ -5,8 +5,5 @@ namespace DevExpress.Xpf.Editors.Settings;
 public enum EditSettingsHorizontalAlignment
 {
     Default,
-    Left,
-    Right,
     Center,
-    Stretch,
 }

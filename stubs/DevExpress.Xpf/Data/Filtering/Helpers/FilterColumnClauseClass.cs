@@ -6,7 +6,4 @@ public enum FilterColumnClauseClass
 {
     Generic,
     String,
-    DateTime,
-    Lookup,
-    Blob,
 }
