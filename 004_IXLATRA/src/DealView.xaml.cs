@@ -120,10 +120,10 @@ namespace IXLATRA
                             // For swaps, Legs[1] is the fixed leg and Legs[0] the float leg.
                             // Inserting at 2 and then at 3 keeps the fixed schedule to the left of
                             // the float one.
-                            LegDetails legDetailsFixed = new LegDetails(DealViewModel.Legs[1]);
+                            LegSchedule legDetailsFixed = new LegSchedule(DealViewModel.Legs[1]);
                             AddTab(legDetailsFixed, MELVIFEN.Data.Properties.Resources.Fixed_Schedule, 2);
 
-                            LegDetails legDetailsFloat = new LegDetails(DealViewModel.Legs[0]);
+                            LegSchedule legDetailsFloat = new LegSchedule(DealViewModel.Legs[0]);
                             AddTab(legDetailsFloat, MELVIFEN.Data.Properties.Resources.Float_Schedule, 3);
                         }
                         break;
@@ -133,10 +133,10 @@ namespace IXLATRA
                             AddTab(basisSwapView, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             // Basis swap legs are shown in stored order, as leg 1 and leg 2.
-                            LegDetails legDetailsFixed = new LegDetails(DealViewModel.Legs[0]);
+                            LegSchedule legDetailsFixed = new LegSchedule(DealViewModel.Legs[0]);
                             AddTab(legDetailsFixed, MELVIFEN.Data.Properties.Resources.Leg_1_Schedule, 2);
 
-                            LegDetails legDetailsFloat = new LegDetails(DealViewModel.Legs[1]);
+                            LegSchedule legDetailsFloat = new LegSchedule(DealViewModel.Legs[1]);
                             AddTab(legDetailsFloat, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
@@ -145,7 +145,7 @@ namespace IXLATRA
                             LoanFixed loanView = new LoanFixed() { DataContext = DealViewModel };
                             AddTab(loanView, MELVIFEN.Data.Properties.Resources.Main, 0);
 
-                            LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
+                            LegSchedule legDetails = new LegSchedule(DealViewModel.Legs[0]);
                             AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
@@ -154,7 +154,7 @@ namespace IXLATRA
                             LoanFloat loanView = new LoanFloat() { DataContext = DealViewModel };
                             AddTab(loanView, MELVIFEN.Data.Properties.Resources.Main, 0);
 
-                            LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
+                            LegSchedule legDetails = new LegSchedule(DealViewModel.Legs[0]);
                             AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
@@ -332,7 +332,7 @@ namespace IXLATRA
                             CDSView view = new CDSView((CDSViewModelBase)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                             // These credit types show a single schedule tab, taken from Legs[0].
-                            LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
+                            LegSchedule legDetails = new LegSchedule(DealViewModel.Legs[0]);
                             AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
@@ -360,7 +360,7 @@ namespace IXLATRA
                             CapFloorView view = new CapFloorView((CapFloorViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
-                            LegDetails legDetails = new LegDetails(DealViewModel.Legs[0]);
+                            LegSchedule legDetails = new LegSchedule(DealViewModel.Legs[0]);
                             AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
@@ -402,10 +402,10 @@ namespace IXLATRA
 
                             // Leg tabs at 2 and 3 sit right after Main and Fees. The
                             // non-deliverable swap cases below follow the same pattern.
-                            LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
+                            LegSchedule legDetails0 = new LegSchedule(DealViewModel.Legs[0]);
                             AddTab(legDetails0, MELVIFEN.Data.Properties.Resources.Leg_1_Schedule, 2);
 
-                            LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
+                            LegSchedule legDetails1 = new LegSchedule(DealViewModel.Legs[1]);
                             AddTab(legDetails1, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
@@ -414,10 +414,10 @@ namespace IXLATRA
                             NDSwapView view = new NDSwapView((NDSwapViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
-                            LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
+                            LegSchedule legDetails0 = new LegSchedule(DealViewModel.Legs[0]);
                             AddTab(legDetails0, MELVIFEN.Data.Properties.Resources.Leg_1_Schedule, 2);
 
-                            LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
+                            LegSchedule legDetails1 = new LegSchedule(DealViewModel.Legs[1]);
                             AddTab(legDetails1, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
@@ -426,10 +426,10 @@ namespace IXLATRA
                             NDXccySwapView view = new NDXccySwapView((NDXccySwapViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
-                            LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
+                            LegSchedule legDetails0 = new LegSchedule(DealViewModel.Legs[0]);
                             AddTab(legDetails0, MELVIFEN.Data.Properties.Resources.Leg_1_Schedule, 2);
 
-                            LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
+                            LegSchedule legDetails1 = new LegSchedule(DealViewModel.Legs[1]);
                             AddTab(legDetails1, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
@@ -442,10 +442,10 @@ namespace IXLATRA
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
 
                             // Legs[0] is the return leg and Legs[1] the rate leg.
-                            LegDetails legDetails0 = new LegDetails(DealViewModel.Legs[0]);
+                            LegSchedule legDetails0 = new LegSchedule(DealViewModel.Legs[0]);
                             AddTab(legDetails0, MELVIFEN.Data.Properties.Resources.Return_Leg_Schedule, 2);
 
-                            LegDetails legDetails1 = new LegDetails(DealViewModel.Legs[1]);
+                            LegSchedule legDetails1 = new LegSchedule(DealViewModel.Legs[1]);
                             AddTab(legDetails1, MELVIFEN.Data.Properties.Resources.IR_Leg_Schedule, 3);
                         }
                         break;
@@ -495,9 +495,9 @@ namespace IXLATRA
 
                 // Flows are recomputed on every visit to a leg schedule tab, and only when its
                 // DataContext is a LegViewModel.
-                if (tab.Content is LegDetails)
+                if (tab.Content is LegSchedule)
                 {
-                    if ((tab.Content as LegDetails).DataContext is LegViewModel legViewModel)
+                    if ((tab.Content as LegSchedule).DataContext is LegViewModel legViewModel)
                         legViewModel.UpdateFlowCollection();
                 }
 
