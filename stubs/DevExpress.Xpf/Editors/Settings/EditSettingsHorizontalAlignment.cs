@@ -1,0 +1,9 @@
+// Stand-in for DevExpress WPF: where a cell's content sits.
+
+namespace DevExpress.Xpf.Editors.Settings;
+
+public enum EditSettingsHorizontalAlignment
+{
+    Default,
+    Center,
+}
