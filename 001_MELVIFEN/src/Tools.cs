@@ -46,20 +46,4 @@ public static class Tools
         }
         return false;
     }
-
-    /// <summary>
-    /// Runs an action and traces any exception it throws instead of passing it on, as event
-    /// handlers and background work do.
-    /// </summary>
-    public static void ExecuteSafely(Action action)
-    {
-        try
-        {
-            action();
-        }
-        catch (Exception ex)
-        {
-            MELVIFENTrace.Write(ex);
-        }
-    }
 }
