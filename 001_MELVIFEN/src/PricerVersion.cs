@@ -10,9 +10,20 @@ public sealed class PricerVersion
     PricerVersion(Version version) => _version = version;
 
     /// <summary>
+    /// A version as the data server gives it, for example "25.0.8.0".
+    /// </summary>
+    public PricerVersion(string version) : this(Version.Parse(version)) { }
+
+    /// <summary>
     /// The version of the running pricer: that of the core assembly.
     /// </summary>
     public static PricerVersion Current { get; } = new(typeof(PricerVersion).Assembly.GetName().Version ?? new Version());
 
     public string ToServerString() => _version.ToString();
+
+    public override string ToString() => _version.ToString();
+
+    public static bool operator <(PricerVersion left, PricerVersion right) => left._version < right._version;
+
+    public static bool operator >(PricerVersion left, PricerVersion right) => left._version > right._version;
 }

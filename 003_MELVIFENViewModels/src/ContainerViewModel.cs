@@ -43,4 +43,42 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
         foreach (var child in ChildItems.ToList())
             RemoveChild(child);
     }
+
+    /// <summary>
+    /// The main view model that the container was opened in.
+    /// </summary>
+    public MainViewModel Context { get; protected set; } = null!;
+
+    private string? _Caption;
+    /// <summary>
+    /// The caption of the window: its title unless one is set.
+    /// </summary>
+    public string Caption
+    {
+        get => _Caption ?? Title ?? string.Empty;
+        set => SetValue(ref _Caption, value);
+    }
+
+    private StructuredViewModel? _ActiveView;
+    /// <summary>
+    /// The child shown in front, or null.
+    /// </summary>
+    public StructuredViewModel? ActiveView
+    {
+        get => _ActiveView;
+        set => SetValue(ref _ActiveView, value);
+    }
+
+    /// <summary>
+    /// Raised after a child has been added, with the child as sender.
+    /// </summary>
+    public event EventHandler? ChildAdded;
+
+    protected void OnChildAdded(ViewModelBase child) => ChildAdded?.Invoke(child, EventArgs.Empty);
+
+    /// <summary>
+    /// Adds its parameter as a child (AddChild), which then comes in front.
+    /// </summary>
+    public AsyncRelayCommand AddChildCommand => _AddChildCommand ??= CreateCommand(arg => AddChild(arg!));
+    private AsyncRelayCommand? _AddChildCommand;
 }

@@ -24,6 +24,8 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
             return;
         child.Parent = this;
         Children.Add(child);
+        ActiveView = child as StructuredViewModel;
+        OnChildAdded(child);
     }
 
     /// <summary>
@@ -44,6 +46,8 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
             return false;
         if (t.Parent == this)
             t.Parent = null;
+        if (ActiveView == t)
+            ActiveView = null;
         return true;
     }
 }

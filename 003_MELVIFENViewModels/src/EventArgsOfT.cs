@@ -1,0 +1,11 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// Event data holding one value.
+/// </summary>
+public class EventArgs<T> : EventArgs
+{
+    public EventArgs(T value) => Value = value;
+
+    public T Value { get; }
+}
