@@ -10,7 +10,7 @@ public sealed class PricerVersion
     PricerVersion(Version version) => _version = version;
 
     /// <summary>
-    /// A version as the data server gives it, for example "25.0.8.0".
+    /// The version of the text the server gives (major.minor[.build[.revision]]).
     /// </summary>
     public PricerVersion(string version) : this(Version.Parse(version)) { }
 

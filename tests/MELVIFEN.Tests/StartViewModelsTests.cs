@@ -42,4 +42,22 @@ public class StartViewModelsTests
         Assert.Equal(eDealType.FRA, deal.DealType);
         Assert.Same(main, deal.Parent);
     }
+
+    [Fact]
+    public void Contributing_the_market_saves_the_live_sets_data_of_today_in_the_close_set()
+    {
+        SignIn("Rates");
+        MainViewModel.Instance = new MainViewModel(true);
+        Env.DataService.SaveData([new MELVIFENMarketDataSet { Set_ = "LIVE", IsLive = true }, new MELVIFENMarketDataSet { Set_ = "CLOSE" }]);
+        Env.DataService.SaveData([
+            new MELVIFENMarketData { Set_ = "LIVE", Date = DateTime.Today, Type = eMarketDataType.Base_Correlation, Name = "EUR", Data = "today" },
+            new MELVIFENMarketData { Set_ = "LIVE", Date = DateTime.Today.AddDays(-1), Type = eMarketDataType.Base_Correlation, Name = "EUR", Data = "yesterday" }]);
+
+        var close = CloseMarketViewModel.Instance;
+        close.RefreshCommand.ExecuteSync();
+        close.CloseCommand.ExecuteSync();
+
+        var closed = Assert.Single(Env.DataService.GetFilteredData<MELVIFENMarketData>("[Set_] = 'CLOSE'"));
+        Assert.Equal(("today", DateTime.Today), (closed.Data, closed.Date));
+    }
 }
