@@ -15,5 +15,33 @@ public sealed record MarketDataId(eMarketDataType Type, string Name)
         return new MarketDataId(Enum<eMarketDataType>.Parse(text[..separator]), text[(separator + 1)..]);
     }
 
+    /// <summary>
+    /// The date of a pillar from a reference date: a period is added to it, a contract month
+    /// gives its day (the IMM date when it has none), an absolute date is itself.
+    /// </summary>
+    public DateTime GetTenorDate(Tenor tenor, DateTime referenceDate)
+    {
+        if (tenor.Period is Period period)
+            return referenceDate.AddTenor(period);
+
+        if (tenor.FutureTenor is FutureTenor future)
+            return future.Day is int day ? new DateTime(future.Year, future.Month, day) : future.GetIMMDateOfTheMonth(eSchedule.IMM);
+
+        return tenor.AbsoluteDate!.Value;
+    }
+
+    /// <summary>
+    /// The currency of the market data: the currency it is named after, or that of the rate,
+    /// inflation index, equity or commodity it is named after; null for none (an FX pair...).
+    /// </summary>
+    public Currency? TryGetCurrency() =>
+        Currency.TryGet(Name) ?? RateUnderlying.TryGet(Name)?.Ccy ?? InflationIndex.TryGet(Name)?.Ccy ?? Equity.TryGet(Name)?.Ccy ?? Commodity.TryGet(Name)?.Ccy;
+
+    /// <summary>
+    /// The header of the first column of a table, the one that keys its rows: the dates of a
+    /// calendar, the tenors of any other table.
+    /// </summary>
+    public string GetFirstColumnHeader(string table) => Type == eMarketDataType.Calendar ? "Date" : "Tenor";
+
     public override string ToString() => $"{Type}:{Name}";
 }
