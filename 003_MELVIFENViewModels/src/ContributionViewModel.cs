@@ -7,7 +7,16 @@ namespace MELVIFEN.ViewModels;
 /// as its children.
 /// </summary>
 [ViewModel(Title = nameof(Resources.Contribution))]
-public class ContributionViewModel : ContainerViewModel<DockableViewModel>
+public class ContributionViewModel : ContainerViewModel<DockableViewModel>, IDisposable
 {
     public ContributionViewModel(MainViewModel context) => Context = context;
+
+    /// <summary>
+    /// Releases what the children hold, as the window closes: its market data screens (their live feeds).
+    /// </summary>
+    public void Dispose()
+    {
+        foreach (var child in Children.OfType<IDisposable>())
+            child.Dispose();
+    }
 }

@@ -6,7 +6,16 @@ namespace MELVIFEN.ViewModels;
 /// The job scheduler window's model: the scheduled jobs, as its children.
 /// </summary>
 [ViewModel(Title = nameof(Resources.Job_Scheduler))]
-public class JobSchedulerContainer : ContainerViewModel<DockableViewModel>
+public class JobSchedulerContainer : ContainerViewModel<DockableViewModel>, IDisposable
 {
     public JobSchedulerContainer(MainViewModel context) => Context = context;
+
+    /// <summary>
+    /// Releases what the children hold, as the window closes: its jobs.
+    /// </summary>
+    public void Dispose()
+    {
+        foreach (var child in Children.OfType<IDisposable>())
+            child.Dispose();
+    }
 }
