@@ -683,7 +683,11 @@ public enum eDealGranularity
 	/// NettingSet = 0x3810 = PartyId | CounterpartyId | Agreement | CSAId (0x10 + 0x800 + 0x1000 +
 	/// 0x2000), the same four keys as in eDealCompressionGranularity but at different bits.
 	/// </summary>
-	NettingSet = 0x3810
+	NettingSet = 0x3810,
+	/// <summary>
+	/// Global keeps no field of the deal: all deals make one group.
+	/// </summary>
+	Global = None
 }public enum eDecimalUnit {
 	FixedAmount,
 	Percentage,

@@ -395,8 +395,23 @@ public class InMemoryDataService : IDataService
         return deal is not null && DeleteData([deal]);
     }
 
-    public MELVIFENDeal[] LoadPortfolioContent(DateTime loadDate, DateTime loadUntil, string filter, bool groupSecurities) => throw new NotSupportedException();
-    public MELVIFENDeal[] RefreshPortfolioContent(string filter) => throw new NotSupportedException();
+    /// <summary>
+    /// The portfolio: the last version of each active deal committed by loadUntil, valid at some
+    /// time from loadDate to loadUntil and matching the filter.
+    /// </summary>
+    public MELVIFENDeal[] LoadPortfolioContent(DateTime loadDate, DateTime loadUntil, string filter, bool groupSecurities)
+    {
+        var criteria = CriteriaOperator.Parse(filter);
+        return Items<MELVIFENDeal>().Where(d => d.Commit_Date <= loadUntil.Date.AddDays(1))
+            .GroupBy(d => (d.DealIdSet, d.DealId)).Select(g => g.MaxBy(d => d.Version)!)
+            .Where(d => d.IsActive() && d.ValidFrom <= loadUntil && d.ValidUntil >= loadDate && (criteria is null || Evaluate(criteria, d) is true))
+            .Select(d => (MELVIFENDeal)d.DataContractClone()).ToArray();
+    }
+
+    /// <summary>
+    /// The portfolio of today (LoadPortfolioContent).
+    /// </summary>
+    public MELVIFENDeal[] RefreshPortfolioContent(string filter) => LoadPortfolioContent(DateTime.Today, DateTime.Today, filter, false);
 
     /// <summary>
     /// The rating of the id given last on or before the date; null when none.

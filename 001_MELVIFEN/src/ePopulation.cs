@@ -13,6 +13,18 @@ namespace MELVIFEN
         /// </summary>
         Total,
         Before,
-        Impact
+        Impact,
+        /// <summary>
+        /// Each deal on its own.
+        /// </summary>
+        Individual,
+        /// <summary>
+        /// The deals of the portfolio together.
+        /// </summary>
+        Portfolio,
+        /// <summary>
+        /// A tranche of the portfolio.
+        /// </summary>
+        PortfolioTranche
     }
 }

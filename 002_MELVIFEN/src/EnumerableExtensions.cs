@@ -27,4 +27,11 @@ public static class EnumerableExtensions
     /// <summary>True when each item is at least the one before it.</summary>
     public static bool IsOrdered<T>(this IEnumerable<T> source) where T : IComparable<T> =>
         source.Zip(source.Skip(1)).All(p => p.First.CompareTo(p.Second) <= 0);
+
+    /// <summary>Runs the action on each item.</summary>
+    public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+    {
+        foreach (var item in source)
+            action(item);
+    }
 }

@@ -1,0 +1,134 @@
+using System.Net;
+using System.Net.Sockets;
+using MELVIFEN.Data;
+using MELVIFEN.DataServer;
+using MELVIFEN.ViewModels;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// The portfolio and job screens (issue 14), headless, over the local store or the server stand-in.
+/// They set the program-wide Env.DataService, so they run one at a time.
+/// </summary>
+[Collection(nameof(Env))]
+public class PortfolioViewModelsTests
+{
+    /// <summary>
+    /// The local store as the data service and the portfolio window, in a main view model.
+    /// </summary>
+    static PortfolioViewModel OpenPortfolioWindow()
+    {
+        Env.DataService = new DataService(eDataSource.Local);
+        DataProvider.Provider = Env.DataService;
+        MELVIFENDeal.ClearClache();
+        Env.DataService.SaveData([new MELVIFENMarketDataSet { Set_ = "CLOSE" }]);
+        return new PortfolioViewModel(new MainViewModel(true));
+    }
+
+    static MELVIFENDeal Deal(string book, eDealStatus status = eDealStatus.Live) => new()
+    {
+        PartyId = "BANK", Book = book, CounterpartyId = "CPTY", Status = status,
+        ValidFrom = DateTime.Today.AddYears(-1), ValidUntil = DateTime.Today.AddYears(1)
+    };
+
+    [Fact]
+    public void The_portfolios_content_is_loaded_and_kept_by_book()
+    {
+        var window = OpenPortfolioWindow();
+        var service = Env.DataService;
+        service.SaveDeal(Deal("A"));
+        service.SaveDeal(Deal("A"));
+        service.SaveDeal(Deal("B", eDealStatus.Cancelled));
+        // a deal moved from book B to book A: its last version counts
+        var moved = service.SaveDeal(Deal("B"));
+        moved.Book = "A";
+        service.SaveDeal(moved);
+        service.SaveDeal(Deal("B"));
+        var content = new PortfolioContentViewModel(window);
+        window.AddChild(content);
+
+        content.Granularity.Value = eDealGranularity.Book;
+        content.CalculateCommand.ExecuteSync();
+
+        Assert.Equal(4, content.Deals.Length);
+        Assert.Equal(["A", "B"], content.Results_.Select(r => r.MELVIFENDeal.Book).Order());
+    }
+
+    [Fact]
+    public void Exposures_are_checked_against_the_limit_in_force_at_their_date()
+    {
+        var window = OpenPortfolioWindow();
+        PortfolioResult(200, "80");
+        PortfolioResult(500, "150");
+        PortfolioResult(3000, "10");
+        Env.DataService.SaveData([
+            new MELVIFENExposureLimit { Id = 1, PartyId = "BANK", CounterpartyId = "CPTY", Maturity = "1Y", Limit = 100 },
+            new MELVIFENExposureLimit { Id = 2, PartyId = "BANK", CounterpartyId = "CPTY", Maturity = "2Y", Limit = 120 }]);
+        var exposures = new ExposuresViewModel(window);
+        window.AddChild(exposures);
+        var limits = new ExposureLimitsViewModel(window);
+        window.AddChild(limits);
+
+        exposures.CalculateCommand.ExecuteSync();
+        limits.CalculateCommand.ExecuteSync();
+
+        var items = limits.Results__.OrderBy(i => i.Date).ToArray();
+        Assert.Equal([100, 120, 0], items.Select(i => i.Limit));
+        Assert.Equal(0.8, items[0].Usage, 6);
+        Assert.True(items[1].Usage > 1, "the 2Y limit is breached");
+        Assert.All(items, i => Assert.Equal("CPTY", i.MELVIFENDeal.CounterpartyId));
+    }
+
+    static void PortfolioResult(int days, string ee) => Env.DataService.SaveData([new MELVIFENPortfolioResult
+    {
+        Type = nameof(ExposureItem.EE), PartyId = "BANK", CounterpartyId = "CPTY", Set_ = "CLOSE", SuperSet = "MELVIFEN",
+        Date = DateTime.Today.AddDays(days), Result = ee
+    }]);
+
+    /// <summary>
+    /// A server stand-in of its own, on a free local port, started once and left running for the
+    /// run: the user's settings, which the remote data service's tests also read, may point at it
+    /// from then on, so it holds what their server holds.
+    /// </summary>
+    static readonly Lazy<int> _serverPort = new(() =>
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        var file = Path.Combine(Path.GetTempPath(), $"JobServer{port}.xml");
+        File.WriteAllText(file, """
+            <Entities>
+              <MELVIFENUser><UserId>alice</UserId><Password>secret</Password><FirstName>Alice</FirstName></MELVIFENUser>
+              <MELVIFENMarketDataSet><Set_>ROOT</Set_><Parent>ROOT</Parent></MELVIFENMarketDataSet>
+              <MELVIFENMarketDataSet><Set_>CHILD</Set_><Parent>ROOT</Parent></MELVIFENMarketDataSet>
+              <MELVIFENMarketData><Set_>ROOT</Set_><Date>2026-03-02</Date><Name>EURUSD</Name><Type>FX_Spot</Type><Data>1.08</Data></MELVIFENMarketData>
+            </Entities>
+            """);
+        DataServerHost.Create([file, "--port", port.ToString(), "--MinimalVersion", "99.0"]).StartAsync().GetAwaiter().GetResult();
+        File.Delete(file);
+        return port;
+    });
+
+    [Fact]
+    public void A_job_is_sent_taken_computed_and_completed_through_the_server()
+    {
+        Env.UserSettings = new UserSettings { DataService = new IPSettings { Port = _serverPort.Value } };
+        Env.DataService = new DataService("alice", "secret", eDataSource.WebAPI);
+        var main = new MainViewModel(true);
+        var job = new JobSchedulerViewModel(new JobSchedulerContainer(main)) { FileName = Path.GetTempFileName() };
+        File.WriteAllText(job.FileName, "<PortfolioViewModel><ViewModel /></PortfolioViewModel>");
+
+        job.SendCommand.ExecuteSync();
+        job.RefreshCommand.ExecuteSync();
+        Assert.Equal("Waiting", job.Last_Status);
+        var task = JobSchedulerViewModel.RunNextTask(main);
+        job.RefreshCommand.ExecuteSync();
+        File.Delete(job.FileName);
+
+        Assert.Equal(nameof(eJobDefinition.Portfolio), task!.Type);
+        Assert.IsType<PortfolioViewModel>(Assert.Single(main.Containers));
+        Assert.Equal("Completed", job.Last_Status);
+        Assert.Null(JobSchedulerViewModel.RunNextTask(main));
+    }
+}
