@@ -1,12 +1,62 @@
+using MELVIFEN.Data;
 using MELVIFEN.Data.Properties;
 
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// The portfolio window's model: the portfolio screens opened in it, as its children.
+/// The portfolio window's model: the portfolio (the deals matching a filter at a date, priced in
+/// the market of a set at that date) and the portfolio screens opened in it, as its children.
 /// </summary>
 [ViewModel(Title = nameof(Resources.PortfolioView))]
 public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
 {
-    public PortfolioViewModel(MainViewModel context) => Context = context;
+    public PortfolioViewModel(MainViewModel context)
+    {
+        Context = context;
+        MarketSet = new(() => Sets().FirstOrDefault()!, () => Sets().ToFrozenOrderedSet());
+        LoadCommand = CreateCommand(Load);
+    }
+
+    static MELVIFENMarketDataSet[] Sets() => Env.DataService.GetAllData<MELVIFENMarketDataSet>();
+
+    /// <summary>
+    /// The criteria that the portfolio's deals match (none: all deals).
+    /// </summary>
+    [Property(Category = "Portfolio")]
+    public BindableObject<string> Filter { get; } = new(string.Empty);
+
+    /// <summary>
+    /// The date of the portfolio and of the market.
+    /// </summary>
+    [Property(Category = "Market")]
+    public BindableObject<DateTime> PortfolioDate { get; } = new(() => DateTime.Today);
+
+    [Property(Category = "Market")]
+    public BindableObject<MELVIFENMarketDataSet> MarketSet { get; }
+
+    /// <summary>
+    /// The market of the set at the portfolio's date.
+    /// </summary>
+    public Market GetMarket() => MarketFactory.GetMarket(MarketSet.Value, PortfolioDate.Value);
+
+    /// <summary>
+    /// The deals loaded last.
+    /// </summary>
+    public MELVIFENDeal[] Deals { get; private set; } = [];
+
+    [Command]
+    public AsyncRelayCommand LoadCommand { get; }
+
+    /// <summary>
+    /// Loads the portfolio's deals at its date through the data service, each with its desk from
+    /// the portfolio hierarchy.
+    /// </summary>
+    public void Load()
+    {
+        var deals = Env.DataService.LoadPortfolioContent(PortfolioDate.Value, PortfolioDate.Value, Filter.Value, false);
+        foreach (var deal in deals)
+            deal.Desk = deal.GetDesk();
+        Deals = deals;
+        OnPropertyChanged(nameof(Deals));
+    }
 }

@@ -4,35 +4,21 @@ using MELVIFEN.Data;
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A portfolio screen: the portfolio's deals, loaded through the data service as of the market's
-/// date and chosen by a filter, and the results computed for them scenario by scenario, kept at
-/// the granularity chosen.
+/// A portfolio screen of a portfolio window: the results computed for the window's portfolio,
+/// scenario by scenario, kept at the granularity chosen.
 /// </summary>
 public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
 {
     protected PortfolioViewModelBase(PortfolioViewModel parent) : base(parent)
     {
-        MarketSet = new(() => Sets().FirstOrDefault()!, () => Sets().ToFrozenOrderedSet());
         Granularity = new(() => MinimumGranularity);
         CalculateCommand = CreateCommand(Calculate);
     }
 
-    static MELVIFENMarketDataSet[] Sets() => Env.DataService.GetAllData<MELVIFENMarketDataSet>();
-
     /// <summary>
-    /// The criteria that the portfolio's deals match (none: all deals).
+    /// The portfolio window that the screen is in, which holds the portfolio.
     /// </summary>
-    [Property(Category = "Portfolio")]
-    public BindableObject<string> Filter { get; } = new(string.Empty);
-
-    /// <summary>
-    /// The date of the portfolio and of the market.
-    /// </summary>
-    [Property(Category = "Market")]
-    public BindableObject<DateTime> PortfolioDate { get; } = new(() => DateTime.Today);
-
-    [Property(Category = "Market")]
-    public BindableObject<MELVIFENMarketDataSet> MarketSet { get; }
+    public PortfolioViewModel Parent_ => (PortfolioViewModel)Parent!;
 
     /// <summary>
     /// The deal fields that the results are kept by.
@@ -56,14 +42,14 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
     public Market Market { get; private set; } = null!;
 
     /// <inheritdoc/>
-    public Market GetMarket() => MarketFactory.GetMarket(MarketSet.Value, PortfolioDate.Value);
+    public Market GetMarket() => Parent_.GetMarket();
 
     public virtual PricingParams GetPricingParams() => PricingParams.Default;
 
     /// <summary>
-    /// The deals of the last computation.
+    /// The deals of the last computation: the portfolio's.
     /// </summary>
-    public MELVIFENDeal[] Deals { get; private set; } = [];
+    public MELVIFENDeal[] Deals => Parent_.Deals;
 
     /// <summary>
     /// The results of the last computation, at the granularity chosen.
@@ -89,27 +75,16 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
     public AsyncRelayCommand CalculateCommand { get; }
 
     /// <summary>
-    /// Loads the deals, computes each scenario's results and keeps them at the granularity.
+    /// Loads the portfolio, computes each scenario's results and keeps them at the granularity.
     /// </summary>
     public void Calculate()
     {
         Market = GetMarket();
-        Deals = LoadDeals();
+        Parent_.Load();
         var results = ScenarioNames.SelectMany(scenario => CalculateScenario(Market, scenario)).ToList();
         Results_ = (Granularity.Value == eDealGranularity.Deal ? results : Granularity.Value.CompressResults(results)).ToArray();
         ResultsReset?.Invoke(this, EventArgs.Empty);
         NotifyViewRefreshed();
-    }
-
-    /// <summary>
-    /// The portfolio's deals at the date, each with its desk from the portfolio hierarchy.
-    /// </summary>
-    protected virtual MELVIFENDeal[] LoadDeals()
-    {
-        var deals = Env.DataService.LoadPortfolioContent(PortfolioDate.Value, PortfolioDate.Value, Filter.Value, false);
-        foreach (var deal in deals)
-            deal.Desk = deal.GetDesk();
-        return deals;
     }
 
     /// <summary>

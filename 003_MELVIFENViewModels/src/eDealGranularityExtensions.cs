@@ -29,6 +29,12 @@ public static class eDealGranularityExtensions
     }
 
     /// <summary>
+    /// The deal's values of the granularity's fields, which deals of one group share.
+    /// </summary>
+    public static string GetKey(this eDealGranularity granularity, MELVIFENDeal deal) =>
+        string.Join("|", _fields.Where(f => granularity.HasFlag(f.Flag)).Select(f => f.Property.GetValue(deal)));
+
+    /// <summary>
     /// The results summed by group: results of one population and scenario whose deals agree on
     /// the granularity's fields (the same deal, when deal is set) and whose other fields are equal
     /// make one result, which adds up their numbers.
@@ -51,7 +57,7 @@ public static class eDealGranularityExtensions
 
     static string Key(eDealGranularity granularity, PortfolioResultItem result)
     {
-        var dealKey = string.Join("|", _fields.Where(f => granularity.HasFlag(f.Flag)).Select(f => f.Property.GetValue(result.MELVIFENDeal)));
+        var dealKey = granularity.GetKey(result.MELVIFENDeal);
         var others = result.GetType().GetProperties()
             .Where(p => p.DeclaringType != typeof(PortfolioResultItem) && p.PropertyType != typeof(double) && p.GetIndexParameters().Length == 0)
             .Select(p => p.GetValue(result));

@@ -25,33 +25,33 @@ public class PortfolioViewModelsTests
         return new PortfolioViewModel(new MainViewModel(true));
     }
 
-    static MELVIFENDeal Deal(string book, eDealStatus status = eDealStatus.Live) => new()
+    static MELVIFENDeal Deal(string book, decimal notional, eDealStatus status = eDealStatus.Live) => new()
     {
-        PartyId = "BANK", Book = book, CounterpartyId = "CPTY", Status = status,
+        PartyId = "BANK", Book = book, CounterpartyId = "CPTY", Status = status, Notional = notional,
         ValidFrom = DateTime.Today.AddYears(-1), ValidUntil = DateTime.Today.AddYears(1)
     };
 
     [Fact]
-    public void The_portfolios_content_is_loaded_and_kept_by_book()
+    public void The_portfolios_content_is_loaded_and_aggregated_by_book()
     {
         var window = OpenPortfolioWindow();
         var service = Env.DataService;
-        service.SaveDeal(Deal("A"));
-        service.SaveDeal(Deal("A"));
-        service.SaveDeal(Deal("B", eDealStatus.Cancelled));
+        service.SaveDeal(Deal("A", 10));
+        service.SaveDeal(Deal("A", 20));
+        service.SaveDeal(Deal("B", 1000, eDealStatus.Cancelled));
         // a deal moved from book B to book A: its last version counts
-        var moved = service.SaveDeal(Deal("B"));
+        var moved = service.SaveDeal(Deal("B", 30));
         moved.Book = "A";
         service.SaveDeal(moved);
-        service.SaveDeal(Deal("B"));
+        service.SaveDeal(Deal("B", 5));
         var content = new PortfolioContentViewModel(window);
         window.AddChild(content);
 
         content.Granularity.Value = eDealGranularity.Book;
-        content.CalculateCommand.ExecuteSync();
+        content.RefreshCommand.ExecuteSync();
 
-        Assert.Equal(4, content.Deals.Length);
-        Assert.Equal(["A", "B"], content.Results_.Select(r => r.MELVIFENDeal.Book).Order());
+        Assert.Equal(4, window.Deals.Length);
+        Assert.Equal([("A", 60m), ("B", 5m)], content.Content.Select(l => (l.Book, l.Notional)).Order());
     }
 
     [Fact]
