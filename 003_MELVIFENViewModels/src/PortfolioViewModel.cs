@@ -15,6 +15,7 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
         Context = context;
         MarketSet = new(() => Sets().FirstOrDefault()!, () => Sets().ToFrozenOrderedSet());
         LoadCommand = CreateCommand(Load);
+        ChildAdded += (_, _) => OnPropertyChanged(nameof(IsLocalPortfolio));
     }
 
     static MELVIFENMarketDataSet[] Sets() => Env.DataService.GetAllData<MELVIFENMarketDataSet>();
@@ -40,6 +41,12 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
     public Market GetMarket() => MarketFactory.GetMarket(MarketSet.Value, PortfolioDate.Value);
 
     /// <summary>
+    /// Whether the portfolio is held in the window (a local portfolio among the children), not in
+    /// the data service.
+    /// </summary>
+    public bool IsLocalPortfolio => Children.OfType<ILocalPortfolio>().Any();
+
+    /// <summary>
     /// The deals loaded last.
     /// </summary>
     public MELVIFENDeal[] Deals { get; private set; } = [];
@@ -48,12 +55,14 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
     public AsyncRelayCommand LoadCommand { get; }
 
     /// <summary>
-    /// Loads the portfolio's deals at its date through the data service, each with its desk from
-    /// the portfolio hierarchy.
+    /// Loads the portfolio's deals at its date through the data service, or those of its local
+    /// portfolios, each with its desk from the portfolio hierarchy.
     /// </summary>
     public void Load()
     {
-        var deals = Env.DataService.LoadPortfolioContent(PortfolioDate.Value, PortfolioDate.Value, Filter.Value, false);
+        var deals = IsLocalPortfolio
+            ? Children.OfType<ILocalPortfolio>().SelectMany(p => p.GetDeals()).ToArray()
+            : Env.DataService.LoadPortfolioContent(PortfolioDate.Value, PortfolioDate.Value, Filter.Value, false);
         foreach (var deal in deals)
             deal.Desk = deal.GetDesk();
         Deals = deals;

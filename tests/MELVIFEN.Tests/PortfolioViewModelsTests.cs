@@ -55,6 +55,24 @@ public class PortfolioViewModelsTests
     }
 
     [Fact]
+    public void A_local_portfolio_is_the_windows_content_in_place_of_the_data_services()
+    {
+        var window = OpenPortfolioWindow();
+        Env.DataService.SaveDeal(Deal("A", 10));
+        var local = new LocalPortfolioViewModel(window);
+        window.AddChild(local);
+        local.Deals.Set([Deal("L", 1), Deal("L", 2)]);
+        var content = new PortfolioContentViewModel(window);
+        window.AddChild(content);
+
+        content.Granularity.Value = eDealGranularity.Book;
+        content.RefreshCommand.ExecuteSync();
+
+        Assert.True(window.IsLocalPortfolio);
+        Assert.Equal(("L", 3m), Assert.Single(content.Content.Select(l => (l.Book, l.Notional))));
+    }
+
+    [Fact]
     public void Exposures_are_checked_against_the_limit_in_force_at_their_date()
     {
         var window = OpenPortfolioWindow();
