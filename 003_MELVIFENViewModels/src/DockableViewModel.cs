@@ -29,6 +29,16 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
         set => SetValue(ref _Caption, value);
     }
 
+    private bool _IsHidden;
+    /// <summary>
+    /// Whether the panel is hidden from its window (still a child of it).
+    /// </summary>
+    public bool IsHidden
+    {
+        get => _IsHidden;
+        set => SetValue(ref _IsHidden, value);
+    }
+
     /// <summary>
     /// A status line of the panel.
     /// </summary>
