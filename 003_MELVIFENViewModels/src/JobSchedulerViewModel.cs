@@ -5,17 +5,39 @@ using MELVIFEN.Data.Properties;
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A scheduled job: the view saved in a file (FileName), sent to the data service as a task, which
-/// a computing user takes (RunNextTask), opens, computes and reports completed.
+/// A scheduled job: the view saved in a file (FileName), sent to the data service as a task at its
+/// trigger (checked each minute while the job is in use), which a computing user takes
+/// (RunNextTask), opens, computes and reports completed.
 /// </summary>
 [ViewModel(Title = nameof(Resources.Job_Scheduler))]
-public sealed class JobSchedulerViewModel : DockableViewModel
+public sealed class JobSchedulerViewModel : DockableViewModel, IDisposable
 {
+    readonly Timer _timer;
+
     public JobSchedulerViewModel(JobSchedulerContainer parent) : base(parent)
     {
         SendCommand = CreateCommand(Send, () => File.Exists(FileName));
         RefreshCommand = CreateCommand(Refresh);
+        _timer = new Timer(_ => SendIfDue(), null, TimeSpan.FromMinutes(1), TimeSpan.FromMinutes(1));
     }
+
+    void SendIfDue()
+    {
+        try
+        {
+            if (Use.Value && DateTime.Now >= NextTrigger && File.Exists(FileName))
+                Send();
+        }
+        catch (Exception ex)
+        {
+            MELVIFENTrace.Write(ex);
+        }
+    }
+
+    /// <summary>
+    /// Stops the job's trigger.
+    /// </summary>
+    public void Dispose() => _timer.Dispose();
 
     /// <summary>
     /// Whether the job is run at its trigger.
