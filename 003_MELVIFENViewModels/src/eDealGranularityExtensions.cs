@@ -37,7 +37,7 @@ public static class eDealGranularityExtensions
     /// <summary>
     /// The results summed by group: results of one population and scenario whose deals agree on
     /// the granularity's fields (the same deal, when deal is set) and whose other fields are equal
-    /// make one result, which adds up their numbers.
+    /// make one result, which adds up their numbers (the settable doubles).
     /// </summary>
     public static IEnumerable<T> CompressResults<T>(this eDealGranularity granularity, IEnumerable<T> results, bool deal = false) where T : PortfolioResultItem
     {
@@ -59,7 +59,7 @@ public static class eDealGranularityExtensions
     {
         var dealKey = granularity.GetKey(result.MELVIFENDeal);
         var others = result.GetType().GetProperties()
-            .Where(p => p.DeclaringType != typeof(PortfolioResultItem) && p.PropertyType != typeof(double) && p.GetIndexParameters().Length == 0)
+            .Where(p => p.DeclaringType != typeof(PortfolioResultItem) && p.GetIndexParameters().Length == 0).Except(Numbers(result.GetType()))
             .Select(p => p.GetValue(result));
         return string.Join("|", others.Prepend(dealKey));
     }

@@ -97,9 +97,26 @@ public class PortfolioViewModelsTests
         Assert.All(items, i => Assert.Equal("CPTY", i.MELVIFENDeal.CounterpartyId));
     }
 
-    static void PortfolioResult(int days, string ee) => Env.DataService.SaveData([new MELVIFENPortfolioResult
+    [Fact]
+    public void Results_kept_by_counterparty_add_up_those_of_the_same_date()
     {
-        Type = nameof(ExposureItem.EE), PartyId = "BANK", CounterpartyId = "CPTY", Set_ = "CLOSE", SuperSet = "MELVIFEN",
+        var window = OpenPortfolioWindow();
+        PortfolioResult(200, "80", "B1");
+        PortfolioResult(200, "15", "B2");
+        PortfolioResult(500, "150", "B2");
+        var exposures = new ExposuresViewModel(window);
+        window.AddChild(exposures);
+
+        exposures.Granularity.Value = eDealGranularity.CounterpartyId;
+        exposures.CalculateCommand.ExecuteSync();
+
+        Assert.Equal([(200, 95.0), (500, 150.0)], exposures.Results__.Select(i => ((i.Date - DateTime.Today).Days, i.EE)).Order());
+        Assert.All(exposures.Results__, i => Assert.Equal(("CPTY", null), (i.MELVIFENDeal.CounterpartyId, i.MELVIFENDeal.Book)));
+    }
+
+    static void PortfolioResult(int days, string ee, string book = "") => Env.DataService.SaveData([new MELVIFENPortfolioResult
+    {
+        Type = nameof(ExposureItem.EE), PartyId = "BANK", Book = book, CounterpartyId = "CPTY", Set_ = "CLOSE", SuperSet = "MELVIFEN",
         Date = DateTime.Today.AddDays(days), Result = ee
     }]);
 
