@@ -7,7 +7,7 @@ namespace MELVIFEN.Tests;
 /// Market data values read from a flat file: its header or directive lines set the columns and
 /// the defaults, a set named in it is looked up through the data provider.
 /// </summary>
-[Collection("DataProvider")]
+[Collection(nameof(Env))]
 public class FlatFileTests
 {
     static readonly MELVIFENMarketDataSet _base = new() { Set_ = "BASE" };

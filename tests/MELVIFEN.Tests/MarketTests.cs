@@ -5,6 +5,7 @@ namespace MELVIFEN.Tests;
 /// <summary>
 /// A market's data read through Env.DataService from the local store.
 /// </summary>
+[Collection(nameof(Env))]
 public class MarketTests
 {
     [Fact]

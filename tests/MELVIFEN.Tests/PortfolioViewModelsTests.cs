@@ -1,17 +1,15 @@
-using System.Net;
-using System.Net.Sockets;
 using MELVIFEN.Data;
-using MELVIFEN.DataServer;
 using MELVIFEN.ViewModels;
 
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The portfolio and job screens (issue 14), headless, over the local store or the server stand-in.
-/// They set the program-wide Env.DataService, so they run one at a time.
+/// The portfolio and job screens (issue 14), headless, over the local store or the server stand-in
+/// (which the user's settings point at). They set the program-wide Env.DataService, so they run
+/// one at a time.
 /// </summary>
 [Collection(nameof(Env))]
-public class PortfolioViewModelsTests
+public class PortfolioViewModelsTests(DataServerFixture server) : IClassFixture<DataServerFixture>
 {
     /// <summary>
     /// The local store as the data service and the portfolio window, in a main view model.
@@ -120,35 +118,9 @@ public class PortfolioViewModelsTests
         Date = DateTime.Today.AddDays(days), Result = ee
     }]);
 
-    /// <summary>
-    /// A server stand-in of its own, on a free local port, started once and left running for the
-    /// run: the user's settings, which the remote data service's tests also read, may point at it
-    /// from then on, so it holds what their server holds.
-    /// </summary>
-    static readonly Lazy<int> _serverPort = new(() =>
-    {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        var file = Path.Combine(Path.GetTempPath(), $"JobServer{port}.xml");
-        File.WriteAllText(file, """
-            <Entities>
-              <MELVIFENUser><UserId>alice</UserId><Password>secret</Password><FirstName>Alice</FirstName></MELVIFENUser>
-              <MELVIFENMarketDataSet><Set_>ROOT</Set_><Parent>ROOT</Parent></MELVIFENMarketDataSet>
-              <MELVIFENMarketDataSet><Set_>CHILD</Set_><Parent>ROOT</Parent></MELVIFENMarketDataSet>
-              <MELVIFENMarketData><Set_>ROOT</Set_><Date>2026-03-02</Date><Name>EURUSD</Name><Type>FX_Spot</Type><Data>1.08</Data></MELVIFENMarketData>
-            </Entities>
-            """);
-        DataServerHost.Create([file, "--port", port.ToString(), "--MinimalVersion", "99.0"]).StartAsync().GetAwaiter().GetResult();
-        File.Delete(file);
-        return port;
-    });
-
     [Fact]
     public void A_job_is_sent_taken_computed_and_completed_through_the_server()
     {
-        Env.UserSettings = new UserSettings { DataService = new IPSettings { Port = _serverPort.Value } };
         Env.DataService = new DataService("alice", "secret", eDataSource.WebAPI);
         var main = new MainViewModel(true);
         var job = new JobSchedulerViewModel(new JobSchedulerContainer(main)) { FileName = Path.GetTempFileName() };

@@ -46,6 +46,7 @@ public sealed class DataServerFixture : IDisposable
 /// The remote data service's jobs, through DataService and the real RPCClient against the server
 /// stand-in.
 /// </summary>
+[Collection(nameof(Env))]
 public class RemoteDataServiceTests(DataServerFixture server) : IClassFixture<DataServerFixture>
 {
     [Fact]

@@ -5,7 +5,7 @@ namespace MELVIFEN.Tests;
 /// <summary>
 /// Risk matrices built from a market data's table in a market, and read.
 /// </summary>
-[Collection("DataProvider")]
+[Collection(nameof(Env))]
 public class RiskMatrixTests
 {
     private static readonly MarketId Mid = new(new MELVIFENMarketDataSet { Set_ = "EOD" }, new DateTime(2025, 1, 10));

@@ -6,7 +6,7 @@ namespace MELVIFEN.Tests;
 /// The static data of the program, read through the data provider (a local data service) as the
 /// program registers it: named lookups and the currencies and FX pairs built on them.
 /// </summary>
-[Collection("DataProvider")]
+[Collection(nameof(Env))]
 public class StaticDataTests
 {
     public StaticDataTests()
