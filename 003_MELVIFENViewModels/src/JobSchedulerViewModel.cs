@@ -61,11 +61,6 @@ public sealed class JobSchedulerViewModel : DockableViewModel, IDisposable
     public string? FileName { get; set; }
 
     /// <summary>
-    /// The children of the view chosen for the job.
-    /// </summary>
-    public List<object> ViewModelChildren { get; set; } = [];
-
-    /// <summary>
     /// When the job is sent next; after each run, the next day at the same time.
     /// </summary>
     [Property]
