@@ -1,0 +1,22 @@
+using MELVIFEN.Data.Properties;
+
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// The contribution window's model: the market data screens opened to edit and save market data,
+/// as its children.
+/// </summary>
+[ViewModel(Title = nameof(Resources.Contribution))]
+public class ContributionViewModel : ContainerViewModel<DockableViewModel>, IDisposable
+{
+    public ContributionViewModel(MainViewModel context) => Context = context;
+
+    /// <summary>
+    /// Releases what the children hold, as the window closes: its market data screens (their live feeds).
+    /// </summary>
+    public void Dispose()
+    {
+        foreach (var child in Children.OfType<IDisposable>())
+            child.Dispose();
+    }
+}
