@@ -21,6 +21,34 @@ public abstract class AssetUnderlyingBase : UnderlyingBase, IAsset, IHasCurrency
     public override Currency GetCurrency() => Ccy;
 
     /// <summary>
+    /// The digits its price is quoted to.
+    /// </summary>
+    public virtual int MaxDigits => 4;
+    /// <summary>
+    /// Business days from a trade, or an expiry, to its settlement; its premiums' currency.
+    /// </summary>
+    public Period Gap => SpotGap;
+    public Period StartGap => SpotGap;
+    public Period PaymentGap => SpotGap;
+    public Period GetGap(DateTime expiry) => Gap;
+    public Currency PremiumCcy => DOM;
+
+    /// <summary>
+    /// The trade date whose spot date is the date.
+    /// </summary>
+    public DateTime GetInvSpotDate(DateTime date) => Calendar.SubtractGap(date, SpotGap);
+    /// <summary>
+    /// The settlement date of a forward of that tenor traded today, and its expiry.
+    /// </summary>
+    public DateTime GetForwardDate(DateTime today, Period tenor) => Calendar.AddTenor(GetSpotDate(today), tenor, eRoll.ModFoll);
+    public DateTime GetExpiryDate(DateTime today, Period tenor) => GetInvSpotDate(GetForwardDate(today, tenor));
+
+    /// <summary>
+    /// Its spot price in the market: the row of its name in the market's spot table of its asset class.
+    /// </summary>
+    public double GetSpot(Market market) => market.GetSpot(this);
+
+    /// <summary>
     /// The market data of its volatilities, named after the underlying.
     /// </summary>
     public MarketDataId VolatilityId => new(Enum<eMarketDataType>.Parse($"{AssetClass}_Volatility"), Name);

@@ -11,5 +11,10 @@ public sealed class CreditUnderlying(string name, eSeniority seniority, string f
     public eSeniority Seniority { get; } = seniority;
     public string FixingRef { get; } = fixingRef;
 
+    /// <summary>
+    /// Its credit curve in the market.
+    /// </summary>
+    public CreditCurve GetCreditCurve(Market market, PricingParams pricingParams) => market.GetCreditCurve(market.GetCreditCurveName(Name, Seniority, true));
+
     public override string ToString() => $"{Name} {Seniority} {FixingRef}";
 }

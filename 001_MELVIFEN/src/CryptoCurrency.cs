@@ -14,6 +14,11 @@ public sealed class CryptoCurrency : AssetUnderlyingBase, ICurrency
     public override Calendar Calendar => Calendar.Get(_calendar);
     public eCryptoType Type { get; }
     public override bool HasVolatility { get; }
+
+    /// <summary>
+    /// Its forward price at a date: its spot carried at the rate of its quote currency.
+    /// </summary>
+    public double GetForward(Market market, DateTime date) => GetSpot(market) / Discounter.GetDiscountFactor(market, Ccy.GetDiscountCurve(market), date);
     public string Exchange { get; }
 
     readonly string _calendar;

@@ -27,6 +27,45 @@ public sealed class Currency : ICurrency, IAsset
     /// </summary>
     public MarketDataId IRVolatilityId => new(eMarketDataType.IR_Volatility, Name);
 
+    /// <summary>
+    /// Business days from a trade to its start (the spot date).
+    /// </summary>
+    public Period StartGap => Period._2B;
+    /// <summary>
+    /// The calendar option expiries follow: the currency's.
+    /// </summary>
+    public Calendar ExpiryCalendar => Calendar;
+    /// <summary>
+    /// How its swaptions settle: physically when it is deliverable, else in cash.
+    /// </summary>
+    public eSettlement SwaptionSettlement => Deliverability == eDeliverability.Deliverable ? eSettlement.Physical : eSettlement.Cash;
+    /// <summary>
+    /// The rate its swaps float on: its IBOR or term rate with a curve, else its OIS with a curve; null when none.
+    /// </summary>
+    public RateUnderlying? CurveOrNull => RateUnderlying.GetAll(r => r.Ccy == this && r.HasCurve).OrderBy(r => r.Type.IsIBOROrTermRate() ? 0 : 1).FirstOrDefault();
+
+    /// <summary>
+    /// The rate its swaps float on in the market.
+    /// </summary>
+    public RateUnderlying GetMainSwapCurve(Market market) => CurveOrNull ?? throw new InconsistentUserInputException($"No curve for {Name}");
+
+    /// <summary>
+    /// The curve its flows are discounted on: its OIS curve, else its main swap curve.
+    /// </summary>
+    public string GetDiscountCurve(Market market) => (RateUnderlying.GetAll(r => r.Ccy == this && r.HasCurve && r.Type == eRateType.OIS).FirstOrDefault() ?? GetMainSwapCurve(market)).Name;
+
+    /// <summary>
+    /// Its default rate of a kind: its overnight rate (OIS), or its standard one (the main swap curve's).
+    /// </summary>
+    public RateUnderlying GetDefaultUnd(Market market, eRateType type) =>
+        (type == eRateType.Overnight ? RateUnderlying.GetAll(r => r.Ccy == this && r.Type == eRateType.OIS).FirstOrDefault() : null) ?? GetMainSwapCurve(market);
+
+    /// <summary>
+    /// The rate its long caps and floors are written on: its IBOR or term rate of the longest tenor with a curve.
+    /// </summary>
+    public RateUnderlying? GetLongCfUnderlying(Market market) =>
+        RateUnderlying.GetAll(r => r.Ccy == this && r.HasCurve && r.Type.IsIBOROrTermRate()).OrderByDescending(r => r.Tenor.ToYearFraction()).FirstOrDefault();
+
     readonly string _calendar;
     readonly string? _offshore;
 
@@ -59,6 +98,7 @@ public sealed class Currency : ICurrency, IAsset
 
     public static Currency? TryGet(string? name) => Currencies.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
     public static Currency Get(string name) => TryGet(name) ?? throw new InconsistentUserInputException($"Unknown currency {name}");
+    public static Currency Parse(string name) => Get(name);
     public static bool Exists(string? name) => TryGet(name) is not null;
 
     /// <summary>

@@ -693,7 +693,8 @@ public enum eDealGranularity
 	Offshore,
 	Onshore,
 	NonDeliverable,
-	None
+	None,
+	MELVIFEN
 }public enum eDeltaType {
 	BlackScholes,
 	PremiumIncluded
@@ -820,7 +821,8 @@ public enum eGreekOutput
 	/// All = 0x3FFFFFFF covers the 30 bits from Delta_Percent (0x1) to CC_Smile (0x20000000); a new
 	/// greek must be added to this mask as well.
 	/// </summary>
-	All = 0x3FFFFFFF
+	All = 0x3FFFFFFF,
+	NONE = None
 }[Flags]
 public enum eHestonCalibration
 {
@@ -871,5 +873,6 @@ public enum eIRVolDynamics
 	SWS,
 	PS,
 	QS,
-	CDS
+	CDS,
+	CDSIndex
 }

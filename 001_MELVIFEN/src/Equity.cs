@@ -37,6 +37,7 @@ public sealed class Equity : AssetUnderlyingBase
 
     public static FrozenOrderedSet<Equity> All => Equities.ToFrozenOrderedSet();
     public static FrozenOrderedSet<string> AllNames => Equities.Select(e => e.Name).ToFrozenOrderedSet();
+    public static FrozenOrderedSet<string> AllNamesPlusBaskets => AllNames.Concat(StaticData.GetAllEquityBaskets()).ToFrozenOrderedSet();
 
     public static IEnumerable<Equity> GetWhere(Func<Equity, bool> predicate) => Equities.Where(predicate);
     public static Equity? TryGet(string? name) => Equities.FirstOrDefault(e => e.Name == name);

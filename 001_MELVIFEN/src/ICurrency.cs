@@ -8,4 +8,8 @@ public interface ICurrency : IHasCurrency
 {
     string Name { get; }
     Calendar Calendar { get; }
+    /// <summary>
+    /// Business days from a trade to its start.
+    /// </summary>
+    Period StartGap { get; }
 }

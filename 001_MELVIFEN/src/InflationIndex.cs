@@ -16,6 +16,11 @@ public sealed class InflationIndex : UnderlyingBase, IHasCurrency, IAsset
     /// </summary>
     public bool Interpolation { get; }
     public bool IsDefault { get; }
+    /// <summary>
+    /// Its publication lag, and the basis its zero-coupon rates are quoted on (1/1).
+    /// </summary>
+    public Period FixingGap => Period._3M;
+    public eBasis ZCRateBasis => eBasis.NONE;
     public eAssetClass AssetClass => eAssetClass.IR;
 
     readonly string _calendar;

@@ -52,6 +52,48 @@ public class Market
             AddRawMarketData(new RawMarketData(Id, md));
     }
 
+    /// <summary>
+    /// Reads the raw market data of the ids not yet read; the flags of the pricing library's form are not used here.
+    /// </summary>
+    public void PreloadMarketData(IEnumerable<MarketDataId> ids, bool withDependencies, bool throwOnMissing) => PreloadRawMarketData(ids);
+
+    /// <summary>
+    /// The spot of an asset: its row in the spot table of its asset class (FX_Spot "FX", EQ_Spot "EQ"...).
+    /// </summary>
+    public double GetSpot(AssetUnderlyingBase asset)
+    {
+        var table = GetRawMarketData(new MarketDataId(Enum<eMarketDataType>.Parse($"{asset.AssetClass}_Spot"), asset.AssetClass.ToString())).Data.Tables[0];
+        var row = table.Rows.FirstOrDefault(r => r.Field<string>(0) == asset.Name) ?? throw new InconsistentUserInputException($"No spot for {asset.Name} in {this}");
+        return row.Field<double>(1);
+    }
+
+    public double GetFXSpot(FX fx) => GetSpot(fx);
+
+    /// <summary>
+    /// The FX forward at a date: the spot carried by the two currencies' discount factors.
+    /// </summary>
+    public double GetFXForward(FX fx, DateTime date) =>
+        GetFXSpot(fx) * Discounter.GetDiscountFactor(this, fx.FOR.GetDiscountCurve(this), date) / Discounter.GetDiscountFactor(this, fx.DOM.GetDiscountCurve(this), date);
+
+    /// <summary>
+    /// The credit curve of a name and seniority: named after both.
+    /// </summary>
+    public string GetCreditCurveName(string name, eSeniority seniority, bool useDefault) => $"{name}_{seniority}";
+
+    /// <summary>
+    /// The credit curve of that name in the market.
+    /// </summary>
+    public CreditCurve GetCreditCurve(string name) => new(GetRawMarketData(new MarketDataId(eMarketDataType.Credit_Curve, name)));
+
+    /// <summary>
+    /// The definition of a rate's yield curve: the rate, discounted on its currency's discount curve.
+    /// </summary>
+    public YieldCurveDefinition GetYieldCurveDefinition(string name)
+    {
+        var und = RateUnderlying.Get(name);
+        return new YieldCurveDefinition(name, default, und.Ccy, und, null, RateUnderlying.Get(und.Ccy.GetDiscountCurve(this)), default);
+    }
+
     internal void AddRawMarketData(RawMarketData rmd) => _rawMarketData[rmd.Id] = rmd;
 
     /// <summary>

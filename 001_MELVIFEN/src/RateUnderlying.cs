@@ -7,7 +7,7 @@ namespace MELVIFEN;
 /// (eStaticDataType.Underlyings, "Rates": Name, Ccy, Type, Tenor, Calendar, FixingCalendar,
 /// FixingGap, FamilyName, IsRegular, HasCurve, BloombergTicker).
 /// </summary>
-public sealed class RateUnderlying : UnderlyingBase, IHasCurrency
+public sealed class RateUnderlying : UnderlyingBase, IHasCurrency, IRateOrSpread
 {
     public Currency Ccy { get; }
     public eRateType Type { get; }
@@ -30,6 +30,26 @@ public sealed class RateUnderlying : UnderlyingBase, IHasCurrency
     /// The market data of its yield curve, named after the rate.
     /// </summary>
     public MarketDataId YieldCurveId => new(eMarketDataType.Yield_Curve, Name);
+
+    /// <summary>
+    /// How its dates roll, its payments' lag, its floating and fixed legs' frequencies and the fixed legs' basis.
+    /// </summary>
+    public eRoll Roll => eRoll.ModFoll;
+    public Period PaymentGap => Type == eRateType.OIS ? Period._2B : Period._0B;
+    public Period FloatFrequency => Type == eRateType.OIS ? Period._1Y : Tenor;
+    public Period FixedFrequency => Period._1Y;
+    public eBasis FixedBasis => Type == eRateType.OIS ? eBasis.MM : eBasis.BB;
+    /// <summary>
+    /// The name the ISDA definitions give its fixing: its own.
+    /// </summary>
+    public string IsdaName => Name;
+    public FrozenOrderedSet<string> IsdaNames => FrozenOrderedSet.Create(IsdaName);
+
+    /// <summary>
+    /// The CMS rate of its currency (of one year at most when shortTerm), or null when none.
+    /// </summary>
+    public RateUnderlying? TryGetCMSFamily(bool shortTerm) =>
+        GetAll(r => r.Ccy == Ccy && r.Type.IsCMSorCMT()).OrderBy(r => shortTerm ? r.Tenor.ToYearFraction() : -r.Tenor.ToYearFraction()).FirstOrDefault();
 
     readonly string _calendar;
     readonly string _fixingCalendar;
@@ -56,6 +76,12 @@ public sealed class RateUnderlying : UnderlyingBase, IHasCurrency
 
     public static IEnumerable<RateUnderlying> GetAll(Func<RateUnderlying, bool> predicate) => All.Where(predicate);
     public static RateUnderlying? TryGet(string? name) => All.FirstOrDefault(r => r.Name == name);
+    /// <summary>
+    /// The rate of a currency, kind and tenor (the standard kind: an IBOR or term rate), with a curve when
+    /// withCurve; null when none.
+    /// </summary>
+    public static RateUnderlying? TryGet(Currency ccy, eRateType type, Period tenor, bool withCurve) =>
+        All.FirstOrDefault(r => r.Ccy == ccy && (type == eRateType.Standard ? r.Type.IsIBOROrTermRate() : r.Type == type) && r.Tenor == tenor && (!withCurve || r.HasCurve));
     public static RateUnderlying Get(string name) => TryGet(name) ?? throw new InconsistentUserInputException($"Unknown rate {name}");
     public static RateUnderlying? TryGetFromBloombergTicker(string? ticker) =>
         All.FirstOrDefault(r => !string.IsNullOrEmpty(r.BloombergTicker) && string.Equals(r.BloombergTicker, ticker, StringComparison.OrdinalIgnoreCase));

@@ -6,12 +6,16 @@ namespace MELVIFEN;
 /// The spread of two rates of one currency, Und1 minus Und2, from the static data
 /// (eStaticDataType.Underlyings, "Spreads": Name, Und1, Und2); unlisted, "Und1-Und2".
 /// </summary>
-public sealed class SpreadUnderlying : UnderlyingBase, IHasCurrency
+public sealed class SpreadUnderlying : UnderlyingBase, IHasCurrency, IRateOrSpread
 {
     public RateUnderlying Und1 { get; }
     public RateUnderlying Und2 { get; }
     public Currency Ccy => Und1.Ccy;
     public override Calendar Calendar => Calendar.Union(Und1.Calendar, Und2.Calendar);
+    public Calendar FixingCalendar => Calendar.Union(Und1.FixingCalendar, Und2.FixingCalendar);
+    public Period FixingGap => Und1.FixingGap;
+    public Period PaymentGap => Und1.PaymentGap;
+    public eRoll Roll => Und1.Roll;
 
     SpreadUnderlying(string name, RateUnderlying und1, RateUnderlying und2) : base(name)
     {

@@ -92,4 +92,30 @@ public static class StaticData
     public static CRZCDSIndexFamily? TryGetCDSIndexFamily(string? index) => TryGetOne<CRZCDSIndexFamily>("Index", index);
 
     public static IEnumerable<string> GetAllFXBaskets() => FXBasket.All.Select(b => b.Name);
+
+    /// <summary>
+    /// The equity baskets: the table EquityBaskets of the underlyings, by name.
+    /// </summary>
+    public static IEnumerable<string> GetAllEquityBaskets() => GetCached(() => GetTable(eStaticDataType.Underlyings, "EquityBaskets").Rows.Select(r => (string)r[0]).ToArray());
+
+    /// <summary>
+    /// The bespoke portfolios that tranches are written on: the table BespokePortfolios of the underlyings, by name.
+    /// </summary>
+    public static IEnumerable<string> GetAllBespokePortfolios() => GetCached(() => GetTable(eStaticDataType.Underlyings, "BespokePortfolios").Rows.Select(r => (string)r[0]).ToArray());
+
+    /// <summary>
+    /// The names a single-name CDS can be written on: the credit references.
+    /// </summary>
+    public static FrozenOrderedSet<string> GetCDSUnderlyingList() => All<MELVIFENCreditRef>().Select(c => c.CreditRefId).Order().ToFrozenOrderedSet();
+
+    /// <summary>
+    /// The currency of a credit curve: the one its name ends with (NAME_SENIORITY_CCY), else the euro.
+    /// </summary>
+    public static Currency GetCreditCurveCurrency(string creditCurve) => Currency.TryGet(creditCurve.Split('_')[^1]) ?? Currency.EUR;
+
+    /// <summary>
+    /// The last series and version of a CDS index for a reference date, or null when it has none.
+    /// </summary>
+    public static CRZCDSIndexType? TryGetLatestCDSIndexType(string index, Tenor refDate) =>
+        GetAllCDSIndexTypes().Where(t => t.Index == index && t.Ref_Date == refDate.ToString()).OrderBy(t => t.Series).ThenBy(t => t.Version).LastOrDefault();
 }

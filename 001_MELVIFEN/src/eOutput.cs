@@ -25,6 +25,7 @@ namespace MELVIFEN
 
         [Scope(eScope.Surface)]IR_Volatility = 128, [Scope(eScope.Surface)]FX_Volatility = 256, [Scope(eScope.Surface)]EQ_Volatility = 512, [Scope(eScope.Surface)]CO_Volatility = 1024, [Scope(eScope.Surface)]CC_Volatility = 2048, [Scope(eScope.Surface)]CR_Volatility = 4096, [Scope(eScope.Surface)]SO_Correlation = 8192,
         [Scope(eScope.Surface)]Credit_Par_Spread=16384,
-        [Scope(eScope.Surface)]Credit_Quoted_Spread=32768
+        [Scope(eScope.Surface)]Credit_Quoted_Spread=32768,
+        VALUE = None
     }
 }

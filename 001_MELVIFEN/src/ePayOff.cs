@@ -22,7 +22,9 @@ namespace MELVIFEN
         Corridor,
         Conditional,
         Premium, Protection,
-        Swing
+        Swing,
+        CALL,
+        PUT
     }
 
     /// <summary>

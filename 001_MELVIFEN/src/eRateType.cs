@@ -28,6 +28,10 @@ namespace MELVIFEN
         /// <summary>
         /// CMS on govvie
         /// </summary>
-        CMT
+        CMT,
+        Overnight,
+        RATIO,
+        SWAP,
+        Standard
     }
 }

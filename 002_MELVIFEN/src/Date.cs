@@ -10,6 +10,15 @@ public static class Date
 
     public static DateTime Max(DateTime a, DateTime b) => a >= b ? a : b;
 
+    /// <summary>
+    /// The CDS reference date of a trade date: the first 20 June or 20 December after it, as a tenor.
+    /// </summary>
+    public static Tenor GetCDSRefDateAsTenor(DateTime date)
+    {
+        var refDate = new DateTime(date.Year, date.Month < 6 || date.Month == 6 && date.Day < 20 ? 6 : 12, 20);
+        return new Tenor(refDate > date ? refDate : new DateTime(date.Year + 1, 6, 20));
+    }
+
     public static bool IsLastDayOfMonth(this DateTime date) => date.Day == DateTime.DaysInMonth(date.Year, date.Month);
 
     public static DateTime GetLastDayOfMonth(this DateTime date) => new(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month));

@@ -77,6 +77,7 @@ namespace MELVIFEN
         [Description("TT_CMP_Flat")] CMP_Flat,
         [Description("TT_TAG")] TAG,
         [Description("TT_CDI")] CDI,
+        Average
     }
 
     /// <summary>
@@ -224,7 +225,39 @@ namespace MELVIFEN
         INTERNAL_CDS_INDEX_PROTECTION,
         CDS_INDEX_PROTECTION,
         BOND_OPTION,
-        UNDERLYING
+        UNDERLYING,
+        Autocallable,
+        CDO,
+        CDX,
+        CSO,
+        Cashflow,
+        Commodity,
+        CommodityOption,
+        Credit,
+        CreditIndex,
+        CreditTranche,
+        Digital,
+        Equity,
+        FX,
+        Flex,
+        Flow,
+        Future,
+        Inflation,
+        Leg,
+        LegAlt,
+        LegOption,
+        Leveraged,
+        Liquidity,
+        QuantoFXIR,
+        QuantoIR,
+        Swap,
+        Swaption,
+        TRANCHE,
+        Tranche,
+        XCCS,
+        Xccy,
+        INT,
+        CMDTYFwd
     }
 
     public enum eForwardFuture
@@ -503,7 +536,10 @@ namespace MELVIFEN
         Memory_Snowball,
         Memory_Snowball_Callable,
         Loan_Equity_Swap,
-        Equity_OTM_Loan
+        Equity_OTM_Loan,
+        CDSIndexNetting,
+        FX_OPTION_BARRIER,
+        UpfrontPayment
     }
 
     public enum eEntityProperties

@@ -23,15 +23,20 @@ namespace MELVIFEN
     public enum eAmortization { None, [Description("TT_AmortConstant")] Constant, [Description("TT_AmortLinear")] Linear, [Description("TT_AmortPrincipalPlusInterest")] PrincipalPlusInterest, [Description("TT_AmortAnnuity")] Annuity, [Description("TT_AmortAccreting")] Accreting, [Description("TT_AmortManual")] Manual }
 
     [JsonConverter(typeof(EnumToStringJsonConverter<eAssetClass>))]
-    public enum eAssetClass { Unknown, IR, FX, CR, EQ, CO, CC, Hybrid }
+    public enum eAssetClass { Unknown, IR, FX, CR, EQ, CO, CC, Hybrid,
+    Crypto,
+    Energy }
 
     [JsonConverter(typeof(EnumToStringJsonConverter<eBBGRecordType>))]
     public enum eBBGRecordType { Fixed, EurodollarLike, EuriborLike }
 
     public enum eBackwardForward { Backward, Forward }
-    public enum eBarrierObservation { Continuous, Opening, Closure, Settlement, VWAP }
+    public enum eBarrierObservation { Continuous, Opening, Closure, Settlement, VWAP,
+    C }
     [HasDescription]
-    public enum eBarrierType { UpAndIn, UpAndOut, DownAndIn, DownAndOut, DoubleAndIn, DoubleAndOut, [Description("Up&In / Up&Out")] UpInAndUpOut, UpInAndDownOut, DownInAndUpOut, DownInAndDownOut }
+    public enum eBarrierType { UpAndIn, UpAndOut, DownAndIn, DownAndOut, DoubleAndIn, DoubleAndOut, [Description("Up&In / Up&Out")] UpInAndUpOut, UpInAndDownOut, DownInAndUpOut, DownInAndDownOut,
+    D,
+    U }
 
     /// <summary>
     /// The labels are day count conventions; the member names are short codes, so use the
@@ -56,7 +61,8 @@ namespace MELVIFEN
         [Description("Act/Act.ISDA")] AA_ISDA,
         [Description("Act/Act.AFB")] AA_AFB,
         [Description("Bus/252")] BD252,
-        [Description("NL/365")] NL365
+        [Description("NL/365")] NL365,
+        _30_360
     }
 
     public enum eBeforeAfter { Before, After }
@@ -72,7 +78,8 @@ namespace MELVIFEN
     /// </summary>
     [Flags]
     public enum eBreakClauseType { None = 0x00, Mandatory = 0x01, Optional = 0x02, All = 0x03 }
-    public enum eBuySell { Buy, Sell }
+    public enum eBuySell { Buy, Sell,
+    BUY }
 
     public enum eCDSQuote { ParSpread, QuotedSpread, CleanPrice, DirtyPrice, UpFront }
 
@@ -130,7 +137,8 @@ namespace MELVIFEN
     { Yield_Curve, Spread_Curve, XCCY_Curve, NDXCCY_Curve, FX_Curve, NDF_Curve, Undefined }
     public enum eDataProviderContext { Server, Client }
     public enum eDatabaseProvider { SqlServer, SqLite }
-    public enum eDealComplexity { Linear, Option, Exotic }
+    public enum eDealComplexity { Linear, Option, Exotic,
+    Complex }
     /// <summary>
     /// Cancelled, Expired and Aggregate carry no Description, so they have no label key.
     /// </summary>

@@ -197,7 +197,11 @@ namespace MELVIFEN
     {
         European,
         Asian,
-        American
+        American,
+        A,
+        E,
+        Parisian,
+        R
     }
 
     public enum eOptionType
@@ -670,7 +674,13 @@ namespace MELVIFEN
         Following,
         ModPrec,
         Nearest,
-        FRN
+        FRN,
+        Forward,
+        MF,
+        MULTI,
+        P,
+        UNA,
+        Unadjusted
     }
 
     public enum eRowColumn

@@ -157,6 +157,12 @@ public static class NumericExtensions
     public static decimal RoundToDecimal(this double value, string format)
         => Math.Round(value, format.FormatToNbDecimals()).ToDecimal();
 
+    public static decimal RoundToDecimal(this double value, int digits)
+        => Math.Round(value, digits).ToDecimal();
+
+    public static decimal RoundToDecimal(this double value)
+        => value.ToDecimal();
+
     public static decimal Round(this decimal value, string format)
         => Math.Round(value, format.FormatToNbDecimals());
 

@@ -92,6 +92,14 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     }
 
     /// <summary>
+    /// Sets the value, as the setter does.
+    /// </summary>
+    public void SetValue(T value) => Value = value;
+
+    /// <inheritdoc/>
+    public object? GetValue() => Value;
+
+    /// <summary>
     /// The eligible values, or null when any value goes.
     /// </summary>
     public FrozenOrderedSet<T>? EligibleItems

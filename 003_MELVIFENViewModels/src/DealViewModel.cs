@@ -1,29 +1,333 @@
+using System.Collections.ObjectModel;
+
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A deal's screen, opened in the main window. This holds what the start needs: a new deal of a
-/// type, made for the main view model (Create), as the deal menus open it.
+/// A deal screen: the deal's common fields (type, parties, currency, discounting) and its legs. It is built new
+/// for a deal type from that type's defaults (CreateLegs), or from a saved deal, whose definition (DealDefinition)
+/// sets the legs (InitLegs); it reads and writes the deal through ToMELVIFENDeal, is saved and loaded through
+/// Env.DataService, and priced in its synchronized market through the pricing library.
 /// </summary>
-public class DealViewModel : DockableViewModel
+public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalculable
 {
-    public DealViewModel(eDealType dealType, MainViewModel parent, bool enableCalculations) : base(parent)
-    {
-        DealType = dealType;
-        EnableCalculations = enableCalculations;
-    }
-
-    public eDealType DealType { get; }
+    /// <summary>
+    /// A new deal of the type, its legs from their defaults.
+    /// </summary>
+    protected DealViewModel(eDealType type, MainViewModel parent, bool enableCalculations) : this(type, parent, enableCalculations, null) { }
 
     /// <summary>
-    /// Whether the deal computes its results.
+    /// A saved deal: its common fields, and its legs from its definition.
+    /// </summary>
+    protected DealViewModel(MELVIFENDeal deal, MainViewModel parent) : this(deal.Type, parent, parent?.EnableCalculations ?? true, deal) { }
+
+    DealViewModel(eDealType type, MainViewModel parent, bool enableCalculations, MELVIFENDeal? deal) : base(parent)
+    {
+        Type = type;
+        EnableCalculations = enableCalculations;
+        SynchronizedMarket = GetDefaultMarket(parent);
+        Main_CCY = new(() => UserViewModel.Instance?.DefaultCCY.Value!) { PropertyName = nameof(Main_CCY) };
+        DiscountCurve = new(() => null!) { PropertyName = nameof(DiscountCurve) };
+        CSA = new() { PropertyName = nameof(CSA) };
+        Party = new(string.Empty) { PropertyName = nameof(Party) };
+        Counterparty = new(string.Empty) { PropertyName = nameof(Counterparty) };
+        Book = new(() => null!) { PropertyName = nameof(Book) };
+        Agreement = new(eAgreement.Bilateral_CSA) { PropertyName = nameof(Agreement) };
+        Status = new(eDealStatus.Simulation) { PropertyName = nameof(Status) };
+        AlternateId = new(() => null!) { PropertyName = nameof(AlternateId) };
+        TradingVenue = new(() => null!) { PropertyName = nameof(TradingVenue) };
+        CFI = new(() => null!) { PropertyName = nameof(CFI) };
+        Product = new(eProductClass.Unknown) { PropertyName = nameof(Product) };
+        CalculateCommand = new AsyncRelayCommand(_ => Calculate());
+        if (deal is null)
+        {
+            CreateLegs();
+            return;
+        }
+        MELVIFENDeal = deal;
+        DealIdSet = deal.DealIdSet;
+        DealId = deal.DealId;
+        Main_CCY.SetValue(Currency.TryGet(deal.Main_CCY) ?? Main_CCY.Value);
+        if (deal.Discount is not null) DiscountCurve.SetValue(deal.Discount);
+        if (!string.IsNullOrEmpty(deal.CSAId)) CSA.SetValue(deal.CSAId);
+        Party.SetValue(deal.PartyId);
+        Counterparty.SetValue(deal.CounterpartyId);
+        if (deal.Book is not null) Book.SetValue(deal.Book);
+        Agreement.SetValue(deal.Agreement);
+        Status.SetValue(deal.Status);
+        if (deal.AlternateId is not null) AlternateId.SetValue(deal.AlternateId);
+        if (deal.TradingVenueMIC is not null) TradingVenue.SetValue(deal.TradingVenueMIC);
+        if (deal.CFI is not null) CFI.SetValue(deal.CFI);
+        Product.SetValue(deal.Product);
+        Description = deal.Description;
+        InitLegs(DealDefinition.Deserialize(deal.DealDefinition?.Definition));
+    }
+
+    /// <summary>
+    /// The market of the program's market set (the default super set) at today's date.
+    /// </summary>
+    static Market GetDefaultMarket(MainViewModel? parent) =>
+        MarketFactory.GetMarket(new MELVIFENMarketDataSet { Set_ = Env.DataService?.DefaultSuperSet ?? "MELVIFEN" }, DateTime.Today);
+
+    /// <summary>
+    /// A new deal screen of the deal type.
+    /// </summary>
+    public static DealViewModel Create(eDealType type, MainViewModel parent) => Create(type, parent, parent?.EnableCalculations ?? true);
+
+    /// <summary>
+    /// A new deal screen of the deal type, computing its defaults from the market when enableCalculations.
+    /// </summary>
+    public static DealViewModel Create(eDealType type, MainViewModel parent, bool enableCalculations) => type switch
+    {
+        eDealType.FRA => new FRAViewModel(parent, enableCalculations),
+        eDealType.CapFloor => new CapFloorViewModel(parent, enableCalculations),
+        eDealType.Basis_Swap => new BasisSwapViewModel(parent, enableCalculations),
+        eDealType.Swaption => new SwaptionViewModel(parent, enableCalculations),
+        eDealType.Fx_Option => new AssetOptionViewModel(parent, enableCalculations),
+        eDealType.Equity_Performance_Option => new AssetPerformanceOptionViewModel(parent, enableCalculations),
+        eDealType.Bond_Option => new BondOptionViewModel(parent, enableCalculations),
+        eDealType.Commodity_Swaption => new CommoditySwaptionViewModel(parent, enableCalculations),
+        eDealType.Recovery_Swap => new RecoverySwapViewModel(parent, enableCalculations),
+        eDealType.Cross_Currency_Swap => new XccySwapViewModel(parent, enableCalculations),
+        eDealType.Non_Deliverable_Swap => new NDSwapViewModel(parent, enableCalculations),
+        eDealType.Non_Deliverable_Xccy_Swap => new NDXccySwapViewModel(parent, enableCalculations),
+        eDealType.Fx_Swap => new FxSwapViewModel(parent, enableCalculations),
+        eDealType.ZC_Inflation_Swap => new ZCInflationSwapViewModel(parent, enableCalculations),
+        eDealType.Fx_Outright => new AssetOutrightViewModel(parent, enableCalculations),
+        eDealType.Commodity_Swing => new CommoditySwingViewModel(parent, enableCalculations),
+        eDealType.Bond_Lock => new BondLockViewModel(parent, enableCalculations),
+        _ => new DealMultiLegViewModel(type, parent, enableCalculations),
+    };
+
+    /// <summary>
+    /// The deal screen of a saved deal, as its type shows it.
+    /// </summary>
+    public static DealViewModel Create(MELVIFENDeal deal, MainViewModel parent) => deal.Type switch
+    {
+        eDealType.FRA => new FRAViewModel(deal, parent),
+        eDealType.CapFloor => new CapFloorViewModel(deal, parent),
+        eDealType.Basis_Swap => new BasisSwapViewModel(deal, parent),
+        eDealType.Swaption => new SwaptionViewModel(deal, parent),
+        eDealType.Fx_Option => new AssetOptionViewModel(deal, parent),
+        eDealType.Equity_Performance_Option => new AssetPerformanceOptionViewModel(deal, parent),
+        eDealType.Bond_Option => new BondOptionViewModel(deal, parent),
+        eDealType.Commodity_Swaption => new CommoditySwaptionViewModel(deal, parent),
+        eDealType.Recovery_Swap => new RecoverySwapViewModel(deal, parent),
+        eDealType.Cross_Currency_Swap => new XccySwapViewModel(deal, parent),
+        eDealType.Non_Deliverable_Swap => new NDSwapViewModel(deal, parent),
+        eDealType.Non_Deliverable_Xccy_Swap => new NDXccySwapViewModel(deal, parent),
+        eDealType.Fx_Swap => new FxSwapViewModel(deal, parent),
+        eDealType.ZC_Inflation_Swap => new ZCInflationSwapViewModel(deal, parent),
+        eDealType.Fx_Outright => new AssetOutrightViewModel(deal, parent),
+        eDealType.Commodity_Swing => new CommoditySwingViewModel(deal, parent),
+        eDealType.Bond_Lock => new BondLockViewModel(deal, parent),
+        _ => new DealMultiLegViewModel(deal, parent),
+    };
+
+    /// <summary>
+    /// The deal screen of a deal saved through Env.DataService, in its last version.
+    /// </summary>
+    public static DealViewModel Load(string dealIdSet, int dealId, MainViewModel parent) =>
+        Create(Env.DataService.LoadDeal(dealIdSet, dealId) ?? throw new InconsistentUserInputException($"No deal {dealIdSet} {dealId}"), parent);
+
+    /// <summary>
+    /// The main view model that holds the deal.
+    /// </summary>
+    public MainViewModel Parent_ => (MainViewModel)Parent!;
+
+    public eDealType Type { get; }
+
+    /// <inheritdoc/>
+    public override string? Title => GetText(Type.ToString());
+
+    /// <summary>
+    /// Whether the defaults that need the market (rates, strikes...) are computed from it.
     /// </summary>
     public bool EnableCalculations { get; }
 
-    /// <inheritdoc/>
-    public override string? Title => GetText(DealType.ToString());
+    /// <summary>
+    /// The market the deal is priced in.
+    /// </summary>
+    public Market SynchronizedMarket { get; private set; }
 
     /// <summary>
-    /// A new deal of the type, in the main view model, computing its results when that one does.
+    /// Prices the deal in another market from now on.
     /// </summary>
-    public static DealViewModel Create(eDealType dealType, MainViewModel context) => new(dealType, context, context.EnableCalculations);
+    public void SynchronizeMarket(Market market) => SynchronizedMarket = market;
+
+    /// <summary>
+    /// The deal as saved, when it was loaded.
+    /// </summary>
+    public MELVIFENDeal? MELVIFENDeal { get; private set; }
+
+    public string DealIdSet { get; private set; } = "MELVIFEN";
+    public int DealId { get; private set; }
+    public string Description { get; set; } = string.Empty;
+
+    public ObservableCollection<LegViewModel> Legs { get; } = [];
+
+    public BindableObject<Currency> Main_CCY { get; }
+    public BindableObject<string> DiscountCurve { get; }
+    /// <summary>
+    /// The collateral agreement's id; Entity is the agreement.
+    /// </summary>
+    public BindableCSA CSA { get; }
+    public BindableObject<string> Party { get; }
+    public BindableObject<string> Counterparty { get; }
+    public BindableObject<string> Book { get; }
+    public BindableObject<eAgreement> Agreement { get; }
+    public BindableObject<eDealStatus> Status { get; }
+    public BindableObject<string> AlternateId { get; }
+    public BindableObject<string> TradingVenue { get; }
+    public BindableObject<string> CFI { get; }
+    public BindableObject<eProductClass> Product { get; }
+
+    /// <summary>
+    /// The deal's present value in its reporting currency, once calculated.
+    /// </summary>
+    public double? Price { get; private set; }
+
+    public AsyncRelayCommand CalculateCommand { get; }
+
+    /// <summary>
+    /// Adds the legs of a new deal of the type, with their defaults.
+    /// </summary>
+    protected abstract void CreateLegs();
+
+    /// <summary>
+    /// Sets the legs from a deal definition.
+    /// </summary>
+    protected virtual void InitLegs(DealDefinition dealDefinition)
+    {
+        foreach (var definition in dealDefinition.Legs)
+        {
+            var leg = new LegViewModel(this);
+            leg.FromMELVIFENLeg(definition);
+            Legs.Add(leg);
+        }
+        ApplyDefaults();
+    }
+
+    /// <summary>
+    /// Computes the defaults of every leg's fields that are not set.
+    /// </summary>
+    public void ApplyDefaults()
+    {
+        foreach (var leg in Legs)
+            leg.ApplyDefaults();
+    }
+
+    /// <summary>
+    /// The main currency follows the first leg's currency.
+    /// </summary>
+    public void RefreshCurrency()
+    {
+        if (Legs.FirstOrDefault() is { } leg && Currency.TryGet(leg.Notional_CCY_) is { } ccy && Main_CCY.IsDefault)
+            Main_CCY.SetValue(ccy);
+    }
+
+    /// <summary>
+    /// The deal's notional: its first leg's.
+    /// </summary>
+    public virtual decimal GetNotional() => Legs.FirstOrDefault()?.Notional_ ?? 0m;
+
+    /// <summary>
+    /// The deal screen of another type with the same legs, or null when it cannot become that type.
+    /// </summary>
+    public virtual DealViewModel? TryChangeType(eDealType type) => TryConvertToGeneric(type, true);
+
+    /// <summary>
+    /// The deal as a multi-leg deal of the type, with copies of its legs; null when the type is not multi-leg
+    /// unless forced.
+    /// </summary>
+    protected DealViewModel? TryConvertToGeneric(eDealType type, bool force)
+    {
+        if (!force && type != eDealType.Multi_Leg && type != eDealType.Generic)
+            return null;
+        var result = new DealMultiLegViewModel(type, Parent_, EnableCalculations);
+        result.Legs.Clear();
+        foreach (var leg in Legs)
+            result.Legs.Add(leg.Copy(result));
+        return result;
+    }
+
+    /// <summary>
+    /// The deal definition: its legs.
+    /// </summary>
+    public virtual DealDefinition GetDealDefinition()
+    {
+        var definition = new DealDefinition();
+        definition.Legs.AddRange(Legs.Select(l => l.ToMELVIFENLeg()));
+        return definition;
+    }
+
+    /// <summary>
+    /// The deal as it is saved.
+    /// </summary>
+    public MELVIFENDeal ToMELVIFENDeal()
+    {
+        var legs = Legs.Select(l => l.ToMELVIFENLeg()).ToArray();
+        return new MELVIFENDeal
+        {
+            DealIdSet = DealIdSet,
+            DealId = DealId,
+            Type = Type,
+            PartyId = Party.Value ?? string.Empty,
+            CounterpartyId = Counterparty.Value ?? string.Empty,
+            Book = Book.Value,
+            Agreement = Agreement.Value,
+            CSAId = CSA.Value ?? string.Empty,
+            Discount = DiscountCurve.Value,
+            Main_CCY = Main_CCY.Value?.Name ?? string.Empty,
+            Notional = GetNotional(),
+            Maturity = legs.Select(l => l.ScheduleParams?.End_Date ?? l.Flow_End_Date ?? l.Expiry_Date ?? DateTime.MinValue).DefaultIfEmpty().Max(),
+            Description = Description,
+            Status = Status.Value,
+            AlternateId = AlternateId.Value,
+            TradingVenueMIC = TradingVenue.Value,
+            CFI = CFI.Value,
+            Product = Product.Value,
+            DealDefinition = new MELVIFENDealDefinition { Definition = GetDealDefinition().Serialize() },
+        };
+    }
+
+    /// <summary>
+    /// Saves the deal through Env.DataService as its next version; the deal then holds the id it was saved under.
+    /// </summary>
+    public MELVIFENDeal Save()
+    {
+        var saved = Env.DataService.SaveDeal(ToMELVIFENDeal());
+        MELVIFENDeal = saved;
+        DealIdSet = saved.DealIdSet;
+        DealId = saved.DealId;
+        return saved;
+    }
+
+    /// <inheritdoc/>
+    public PricingParams GetPricingParams(bool onlyPrice = false) => new() { ReportingCurrency = Main_CCY.Value };
+
+    /// <summary>
+    /// The pricing parameters for one output, in a currency, valued as the rule says.
+    /// </summary>
+    public PricingParams GetPricingParams(eOutput output, eGreekOutput greeks, ICurrency? currency = null, eValueDateRule valueDateRule = eValueDateRule.PricingDate, DateTime? maturity = null, bool discosAllowed = false) =>
+        new() { ReportingCurrency = currency as Currency ?? Main_CCY.Value, ValueDateRule = valueDateRule == eValueDateRule.LONGEST ? eValueDateRule.PricingDate : valueDateRule };
+
+    /// <summary>
+    /// The break clauses of the deal: none unless the deal type has some.
+    /// </summary>
+    public virtual IReadOnlyList<DateTime> GetBreakClauses() => [];
+
+    /// <summary>
+    /// What discounts the deal's flows: its discount curve, else the main currency's, under its CSA.
+    /// </summary>
+    public Discounter GetDiscounter() => Discounter.Create(DiscountCurve.Value ?? Main_CCY.Value.GetDiscountCurve(SynchronizedMarket), CSA.Entity, GetBreakClauses());
+
+    /// <summary>
+    /// Prices the deal: the sum of its legs' prices in its market.
+    /// </summary>
+    void Calculate()
+    {
+        var pricingParams = GetPricingParams();
+        Price = Legs.Sum(l => l.CalculatePrice(SynchronizedMarket, pricingParams));
+        OnPropertyChanged(nameof(Price));
+    }
 }

@@ -25,4 +25,9 @@ public interface IBindableObject
     /// Puts the value back to its default.
     /// </summary>
     void ResetDefaults();
+
+    /// <summary>
+    /// The value, boxed.
+    /// </summary>
+    object? GetValue();
 }

@@ -10,7 +10,7 @@ using static MELVIFEN.eBuySell;
 using static MELVIFEN.eOutput;
 using static MELVIFEN.eType;
 using static MELVIFEN.Date;
-using DevExpress.Mvvm;
+
 
 namespace MELVIFEN.ViewModels
 {
@@ -667,11 +667,11 @@ namespace MELVIFEN.ViewModels
                                     // date falls back to DateTime's default value.
                                     return StaticData.GetCreditCurveCurrency(crv).GetCDSCalendar(Start_Date_.GetValueOrDefault());
                                 }
-                                return Calendar.WE;
+                                return MELVIFEN.Calendar.WE;
                             }
                             else if (DealRef is CDSViewModelBase && DealRef.Legs.Count >= 3 && this == DealRef.Legs[2])
                             {
-                                return Calendar.WE;
+                                return MELVIFEN.Calendar.WE;
                             }
                             else if (DealRef is XccySwapViewModel && DealRef.Legs.FirstOrDefault() is LegViewModel leg1 && DealRef.Legs.Skip(1).FirstOrDefault() is LegViewModel leg2)
                             {
@@ -680,7 +680,7 @@ namespace MELVIFEN.ViewModels
                                 // underlying is not a rate.
                                 var fix_cal1 = leg1.Underlying.Und is RateUnderlying udl1 ? udl1.Calendar : Currency.Get(leg1.Notional_CCY_).Calendar;
                                 var fix_cal2 = leg2.Underlying.Und is RateUnderlying udl2 ? udl2.Calendar : leg2.Pay_CCY_.Calendar;
-                                return Calendar.Union(fix_cal1, fix_cal2);
+                                return MELVIFEN.Calendar.Union(fix_cal1, fix_cal2);
                             }
                             else if ((Family_.IsSwaption() && SubType_ != eSubType.CommodityLocked) || (SubType_ == eSubType.CashAsset || Type_.IsOISFXSwap() || Type_ == eType.FixedCms || SubType_ == eSubType.Inflation))
                             {
@@ -690,7 +690,7 @@ namespace MELVIFEN.ViewModels
                             {
                                 // FX commodity options add the default currency's holidays to the
                                 // pair's calendar.
-                                return asset is FX fx ? Calendar.Union(fx.Calendar, GetDefaultICurrency().Calendar) : asset.Calendar;
+                                return asset is FX fx ? MELVIFEN.Calendar.Union(fx.Calendar, GetDefaultICurrency().Calendar) : asset.Calendar;
                             }
                             else if (Family_ == eFamily.Swap || Family_ == eFamily.Xccy)
                             {
@@ -700,7 +700,7 @@ namespace MELVIFEN.ViewModels
                                 {
                                     var fix_cal1 = Currency.Get(Notional_CCY_).GetMainSwapCurve(DealRef.SynchronizedMarket).Calendar;
                                     var fix_cal2 = Pay_CCY_.GetMainSwapCurve(DealRef.SynchronizedMarket).Calendar;
-                                    return Calendar.Union(fix_cal1, fix_cal2);
+                                    return MELVIFEN.Calendar.Union(fix_cal1, fix_cal2);
                                 }
                             }
                             else if (Family_ == eFamily.Liquidity)
@@ -709,7 +709,7 @@ namespace MELVIFEN.ViewModels
                                 {
                                     var fix_cal1 = Currency.Get(Notional_CCY_).Calendar;
                                     var fix_cal2 = Pay_CCY_.Calendar;
-                                    return Calendar.Union(fix_cal1, fix_cal2);
+                                    return MELVIFEN.Calendar.Union(fix_cal1, fix_cal2);
                                 }
                             }
                             if (SubType_ == eSubType.GenericSwap) return GetDefaultICurrency().Calendar;

@@ -88,6 +88,32 @@ public sealed class UserViewModel : ViewModelBase
     public BindableObject<eCulture> Language { get; } = new(() => eCulture.FR);
 
     /// <summary>
+    /// The currency, FX pair, equity and commodity that new deals start from: the first of the static data's
+    /// (the euro among the currencies), none while the static data holds none.
+    /// </summary>
+    [Property]
+    public BindableObject<Currency> DefaultCCY { get; } = new(() => FromStaticData(() => Currency.TryGet(nameof(Currency.EUR)) ?? Currency.All.FirstOrDefault()!));
+    [Property]
+    public BindableObject<string> DefaultFxPair { get; } = new(() => FromStaticData(() => FX.GetNames(_ => true).FirstOrDefault() ?? string.Empty));
+    [Property]
+    public BindableObject<string> DefaultEquity { get; } = new(() => FromStaticData(() => Equity.AllNames.FirstOrDefault() ?? string.Empty));
+    [Property]
+    public BindableObject<string> DefaultCommodity { get; } = new(() => FromStaticData(() => Commodity.AllNames.FirstOrDefault() ?? string.Empty));
+
+    static T FromStaticData<T>(Func<T> read)
+    {
+        try
+        {
+            return DataProvider.Provider is null ? default! : read();
+        }
+        catch (Exception ex)
+        {
+            MELVIFENTrace.Write(ex, "User defaults");
+            return default!;
+        }
+    }
+
+    /// <summary>
     /// The culture that the user's texts are shown in.
     /// </summary>
     public CultureInfo Culture => Language.Value == eCulture.FR ? new CultureInfo("fr-FR") : new CultureInfo("en-US");

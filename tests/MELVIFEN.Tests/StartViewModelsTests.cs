@@ -38,8 +38,8 @@ public class StartViewModelsTests
         // an IR deal past the complexity that the role authorises
         main.AddChildCommand.ExecuteSync(eDealType.Bond_Option);
 
-        var deal = Assert.IsType<DealViewModel>(Assert.Single(main.Children));
-        Assert.Equal(eDealType.FRA, deal.DealType);
+        var deal = Assert.IsAssignableFrom<DealViewModel>(Assert.Single(main.Children));
+        Assert.Equal(eDealType.FRA, deal.Type);
         Assert.Same(main, deal.Parent);
     }
 

@@ -1,0 +1,13 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// An option on an asset (FX pair, equity, commodity, crypto currency).
+/// </summary>
+public sealed class AssetOptionViewModel : OptionViewModel
+{
+    public AssetOptionViewModel(MainViewModel parent, bool enableCalculations) : base(eDealType.Fx_Option, parent, enableCalculations) { }
+    public AssetOptionViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
+
+    /// <inheritdoc/>
+    protected override LegViewModel CreateOptionLeg() => CreateLeg(eFamily.Flow, eSubType.IRCommodity, eType.Call);
+}

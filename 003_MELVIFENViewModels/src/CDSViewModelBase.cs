@@ -1,0 +1,41 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// A credit default swap: its premium (fee) leg, its protection leg and its upfront payment leg, which pays the
+/// difference of the two at the standard coupon (or the notional times the unit premium when one is given); the
+/// protection leg copies the fee leg's hidden fields.
+/// </summary>
+public abstract class CDSViewModelBase : DealViewModel
+{
+    protected CDSViewModelBase(eDealType type, MainViewModel parent, bool enableCalculations) : base(type, parent, enableCalculations) { }
+    protected CDSViewModelBase(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
+
+    /// <summary>
+    /// The upfront per unit of notional, when given.
+    /// </summary>
+    public BindableObject<decimal?> UnitPremium { get; } = new((decimal?)null) { PropertyName = nameof(UnitPremium) };
+
+    /// <summary>
+    /// The fields of the protection leg that copy the fee leg's.
+    /// </summary>
+    public IReadOnlySet<string> HiddenPropertiesToCopy { get; } = FrozenOrderedSet.Create("Underlying", "Notional", "Notional_CCY", "Start_Date", "End_Date", "Calendar", "Restructuring");
+
+    /// <inheritdoc/>
+    protected override void CreateLegs()
+    {
+        foreach (var (type, payRec) in new[] { (eType.CDS, eBuySell.Buy), (eType.CDSINDEX, eBuySell.Sell) })
+        {
+            var leg = new LegViewModel(this);
+            leg.Family.SetValue(eFamily.Credit);
+            leg.Type.SetValue(type);
+            leg.Pay_Rec.SetValue(payRec);
+            Legs.Add(leg);
+        }
+        var upfront = new LegViewModel(this);
+        upfront.Family.SetValue(eFamily.Flow);
+        upfront.SubType.SetValue(eSubType.IRCashflow);
+        upfront.Type.SetValue(eType.FixedCashflow);
+        Legs.Add(upfront);
+        ApplyDefaults();
+    }
+}

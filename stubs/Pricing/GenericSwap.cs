@@ -1,0 +1,103 @@
+// Stand-in for the pricing library (not held by this code base): a deal of one leg of the deal definition, with
+// the members that the view models call. Discount factors are the Discounter's (QLNet's), forwards read from the
+// underlying's curve, caps and floors priced with QLNet's Black formula.
+using MELVIFEN.Data;
+
+namespace MELVIFEN;
+
+/// <summary>
+/// Prices one leg of a deal definition: a fixed leg (notional × rate × coverage), a floating leg (forward plus
+/// margin), a cap or floor (Black on each forward), or an FRA (the settled difference of forward and rate),
+/// each flow discounted to the market's date; the notional's sign says whether it is received or paid.
+/// </summary>
+public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discounter)
+{
+    public MELVIFENLeg Leg { get; } = leg;
+    public CRZCSA? CSA { get; } = csa;
+    public Discounter Discounter { get; } = discounter;
+
+    /// <summary>
+    /// The leg's present value.
+    /// </summary>
+    public double Price(Market market, PricingParams pricingParams)
+    {
+        var notional = (double)Leg.Notional;
+        if (Leg.SubType == eSubType.FRA)
+        {
+            var (start, end) = (Leg.Flow_Start_Date ?? Leg.ScheduleParams!.Start_Date, Leg.Flow_End_Date ?? Leg.ScheduleParams!.End_Date);
+            var tau = Basis.BasisValue(start, end);
+            var forward = GetForward(market, start, end, tau);
+            return notional * tau * (forward - Strike) / (1 + tau * forward) * Discounter.GetDiscountFactor(market, start);
+        }
+        return GetPeriods().Where(p => p.Pay > market.PricingDate).Sum(p => notional * p.Coverage * GetRate(market, p) * Discounter.GetDiscountFactor(market, p.Pay));
+    }
+
+    /// <summary>
+    /// The leg's par rate: the fixed rate whose flows are worth its floating flows.
+    /// </summary>
+    public T Imply<T>(Market market, PricingParams pricingParams) where T : INumber<T>
+    {
+        var periods = GetPeriods().Where(p => p.Pay > market.PricingDate).ToArray();
+        var annuity = periods.Sum(p => p.Coverage * Discounter.GetDiscountFactor(market, p.Pay));
+        var floating = periods.Sum(p => p.Coverage * GetForward(market, p.Start, p.End, p.Coverage) * Discounter.GetDiscountFactor(market, p.Pay));
+        return T.CreateChecked(floating / annuity);
+    }
+
+    double Strike => (double)(Leg.Strike ?? 0m);
+
+    eBasis Basis => Leg.ScheduleParams?.Basis ?? Leg.Flow_Basis ?? eBasis.MM;
+
+    /// <summary>
+    /// The rate a period pays: the fixed rate, the forward plus the margin, or the cap's or floor's Black price
+    /// per unit of coverage.
+    /// </summary>
+    double GetRate(Market market, SchedulePeriod period)
+    {
+        if (Leg.SubType is eSubType.IRFixed or eSubType.FIXED || Leg.Type is eType.Fixed or eType.FixedCashflow)
+            return Strike;
+        var forward = GetForward(market, period.Start, period.End, period.Coverage);
+        if (Leg.Type is eType.CAP or eType.FLOOR)
+        {
+            var expiry = (period.Start - market.PricingDate).TotalDays / 365.0;
+            if (expiry <= 0)
+                return Math.Max(0, Leg.Type == eType.CAP ? forward - Strike : Strike - forward);
+            var stdDev = GetVolatility(market) * Math.Sqrt(expiry);
+            return QLNet.Utils.blackFormula(Leg.Type == eType.CAP ? QLNet.Option.Type.Call : QLNet.Option.Type.Put, Strike, forward, stdDev);
+        }
+        return forward + (double)(Leg.Margin ?? 0m);
+    }
+
+    /// <summary>
+    /// The forward rate over the period on the underlying's curve (the discount curve when it has none).
+    /// </summary>
+    double GetForward(Market market, DateTime start, DateTime end, double coverage)
+    {
+        var curve = market.TryGetRawMarketData(new MarketDataId(eMarketDataType.Yield_Curve, Leg.Underlying ?? string.Empty)) is null ? Discounter.CurveName : Leg.Underlying!;
+        return (Discounter.GetDiscountFactor(market, curve, start) / Discounter.GetDiscountFactor(market, curve, end) - 1) / coverage;
+    }
+
+    /// <summary>
+    /// The at-the-money volatility of the leg's currency: the first quote of its IR volatility's ATM table.
+    /// </summary>
+    double GetVolatility(Market market)
+    {
+        var ccy = Leg.Notional_CCY ?? Leg.Pay_CCY;
+        var atm = market.GetRawMarketData(new MarketDataId(eMarketDataType.IR_Volatility, ccy)).Data.Tables[0];
+        return atm.Rows[0].Field<double>(1);
+    }
+
+    /// <summary>
+    /// The periods of the leg's schedule, or its one flow when it has no schedule.
+    /// </summary>
+    IEnumerable<SchedulePeriod> GetPeriods()
+    {
+        if (Leg.ScheduleParams is null)
+        {
+            var (start, end) = (Leg.Flow_Start_Date!.Value, Leg.Flow_End_Date!.Value);
+            return [new SchedulePeriod(start, start, end, end, Basis.BasisValue(start, end), end)];
+        }
+        var calendar = Leg.Calendar ?? Calendar.WE;
+        return new Schedule(Leg.ScheduleParams.Start_Date, Leg.ScheduleParams.End_Date, Leg.ScheduleParams.Period, Basis,
+            calendar, calendar, Leg.Payment_Gap ?? Period._0B, Leg.Roll_Convention ?? eRoll.ModFoll, Leg.ScheduleParams.Stub, Leg.ScheduleParams.Schedule_Type, true);
+    }
+}

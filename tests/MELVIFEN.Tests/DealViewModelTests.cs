@@ -1,0 +1,75 @@
+using MELVIFEN.Data;
+using MELVIFEN.ViewModels;
+
+// The deal screens read the program-wide Env.DataService, DataProvider.Provider and UserViewModel.Instance, which
+// other collections set too: the test collections run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// The deal screens (issue 13), headless: deals built from their type's defaults, changed, saved, loaded back and
+/// priced, in a local store holding the euro's static data and a market of the day.
+/// </summary>
+[Collection("DataProvider")]
+public class DealViewModelTests
+{
+    static readonly DateTime Today = DateTime.Today;
+
+    /// <summary>
+    /// A local store with the euro, its 3M IBOR and its OIS, their curves (flat 3% and 2% zero rates) and a 20%
+    /// volatility in the market of the default set today; the data provider and the user on it.
+    /// </summary>
+    static MainViewModel Start()
+    {
+        TestCalendars.Install();
+        var service = new DataService(eDataSource.Local);
+        service.SaveData([
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Currencies), Name = "CurrencyDefaults", Data =
+                "Code;Calendar;Deliverability;Offshore;HasCurve;HasVolatility;IsPreciousMetal|EUR;TARGET;Deliverable;;true;true;false|USD;WE;Deliverable;;true;true;false|BRL;WE;NonDeliverable;;true;false;false" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Rates", Data =
+                "Name;Ccy;Type;Tenor;Calendar;FixingCalendar;FixingGap;FamilyName;IsRegular;HasCurve;BloombergTicker|" +
+                "EURIBOR3M;EUR;IBOR;3M;TARGET;TARGET;2B;EURIBOR;true;true;EUR003M|ESTR;EUR;OIS;1D;TARGET;TARGET;0B;ESTR;true;true;ESTRON" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "FX", Data = "Name;SpotGap;FixingRef;HasVolatility|EURUSD;2B;WMR 16:00;true" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Commodities", Data = "Name;Ccy;Unit;Family;Type;FRTBCategory;Region;HasSeasonality;HasVolatility;MainFuture" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "CryptoCurrencies", Data = "Name;Ccy;Calendar;Type;HasVolatility;Exchange" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Spreads", Data = "Name;Und1;Und2" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Inflation", Data = "Name;Ccy;Calendar;IsdaName;Interpolation;IsDefault" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "FXBaskets", Data = "Name;Ccy;Pairs" }]);
+        service.SaveData([new MELVIFENMarketDataSet { Set_ = service.DefaultSuperSet, Parent = service.DefaultSuperSet }]);
+        service.SaveData([
+            new MELVIFENMarketData { Set_ = service.DefaultSuperSet, Date = Today, Type = eMarketDataType.Yield_Curve, Name = "EURIBOR3M", CCY = "EUR", Data = "Table;Zero|Tenor;Rate|1Y;0.03|30Y;0.03" },
+            new MELVIFENMarketData { Set_ = service.DefaultSuperSet, Date = Today, Type = eMarketDataType.Yield_Curve, Name = "ESTR", CCY = "EUR", Data = "Table;Zero|Tenor;Rate|1Y;0.02|30Y;0.02" },
+            new MELVIFENMarketData { Set_ = service.DefaultSuperSet, Date = Today, Type = eMarketDataType.IR_Volatility, Name = "EUR", CCY = "EUR", Data = "Table;ATM|Tenor;Vol|1Y;0.2" }]);
+        Env.DataService = service;
+        DataProvider.Provider = service;
+        UserViewModel.Instance = new UserViewModel(false);
+        return new MainViewModel(true);
+    }
+
+    [Fact]
+    public void A_new_swap_from_its_defaults_is_changed_saved_and_loaded_back_through_the_local_store()
+    {
+        var main = Start();
+        var swap = DealViewModel.Create(eDealType.Swap, main);
+
+        var (fixedLeg, floatLeg) = (swap.Legs[0], swap.Legs[1]);
+        Assert.Equal(eSubType.IRFixed, fixedLeg.SubType_);
+        Assert.Equal("EURIBOR3M", floatLeg.Underlying_);
+        Assert.Equal("EUR", fixedLeg.Notional_CCY_);
+        Assert.Equal(100000000m, fixedLeg.Notional_);
+        Assert.Contains(eType.IRS, fixedLeg.Type.EligibleItems!);
+        Assert.Equal(Period._3M, floatLeg.Period__);
+
+        fixedLeg.Notional.SetValue(25000000m);
+        fixedLeg.Strike.SetValue(0.025m);
+        var saved = swap.Save();
+        var loaded = DealViewModel.Load(saved.DealIdSet, saved.DealId, main);
+
+        Assert.IsType<DealMultiLegViewModel>(loaded);
+        Assert.Equal(25000000m, loaded.Legs[0].Notional_);
+        Assert.Equal(0.025m, loaded.Legs[0].Strike_);
+        Assert.Equal(eBuySell.Sell, loaded.Legs[1].Pay_Rec.Value);
+        Assert.Equal("EURIBOR3M", loaded.Legs[1].Underlying_);
+    }
+}
