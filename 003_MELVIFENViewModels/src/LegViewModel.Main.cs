@@ -122,7 +122,10 @@ namespace MELVIFEN.ViewModels
         /// </summary>
         protected static readonly FrozenOrderedSet<eSubType> AllFlowUndTypes = FrozenOrderedSet.Create(eSubType.IRCashflow, eSubType.IRFixed, eSubType.IRIndex, eSubType.IRFloater, eSubType.IRFX, eSubType.IRBond, eSubType.IREquity, eSubType.IRCommodity, eSubType.Future, eSubType.Performance, eSubType.CDS);
         protected static readonly FrozenOrderedSet<eSubType> AllLegUndTypes = FrozenOrderedSet.Create(eSubType.IRFixed, eSubType.OIS, eSubType.Libor, eSubType.CMS, eSubType.Spread, eSubType.IRIndex, eSubType.IRFloater, eSubType.IRFX, eSubType.FVACounterparty, eSubType.Inflation, eSubType.IRFlexDate);
-        protected static readonly FrozenOrderedSet<eSubType> AllSeniorityUndTypes = FrozenOrderedSet.Create(eSubType.SEN, eSubType.SNP, eSubType.SNRLAC, eSubType.SUB, eSubType.SEC, eSubType.EQ);
+        /// <summary>
+        /// The sub-types of the families that have no list of their own: all of them.
+        /// </summary>
+        protected static readonly FrozenOrderedSet<eSubType> AllSeniorityUndTypes = Enum.GetValues<eSubType>().ToFrozenOrderedSet();
         protected static readonly FrozenOrderedSet<string> AllRollConventions = FrozenOrderedSet.Create(Enum<eRoll>.GetNames());
         #endregion Eligible values
 
@@ -430,12 +433,17 @@ namespace MELVIFEN.ViewModels
         /// <summary>
         /// A copy of the leg in another deal, with the fields that are set here set there.
         /// </summary>
-        public LegViewModel Copy(DealViewModel deal)
+        public LegViewModel Copy(DealViewModel deal) => CopyTo(new LegViewModel(deal));
+
+        /// <summary>
+        /// Sets on the leg the fields that are set here and still at their defaults there.
+        /// </summary>
+        LegViewModel CopyTo(LegViewModel leg)
         {
-            var copy = new LegViewModel(deal);
             foreach (var property in PropertyList)
-                Copy(property, this, copy);
-            return copy;
+                if (IsDefault(leg.GetProperty(property)))
+                    Copy(property, this, leg);
+            return leg;
         }
 
         /// <summary>
@@ -445,15 +453,16 @@ namespace MELVIFEN.ViewModels
             new GenericSwap(ToMELVIFENLeg(), DealRef.CSA.Entity, DealRef.GetDiscounter()).Price(market, pricingParams);
 
         /// <summary>
-        /// A leg like this one paying a fixed rate: its price is the annuity at that rate.
+        /// A leg like this one paying a fixed rate: its price is the annuity at that rate. The fields that the copy
+        /// changes are set first, so that its defaults do not compute it again.
         /// </summary>
         LegViewModel GetAnnuityLeg(decimal rate)
         {
-            var leg = Copy(DealRef);
-            leg.SubType.SetValue(eSubType.IRFixed);
+            var leg = new LegViewModel(DealRef);
             leg.Strike.SetValue(rate);
+            leg.SubType.SetValue(eSubType.IRFixed);
             leg.Notional_Exchange.SetValue(eNotionalExchange.None);
-            leg.ApplyDefaults();
+            CopyTo(leg).ApplyDefaults();
             return leg;
         }
 
@@ -462,10 +471,11 @@ namespace MELVIFEN.ViewModels
         /// </summary>
         LegViewModel GetFloatingLeg()
         {
-            var leg = Copy(DealRef);
+            var leg = new LegViewModel(DealRef);
+            leg.Strike.SetValue(0m);
             leg.Type.SetValue(eType.Float);
             leg.Margin.SetValue(0m);
-            leg.ApplyDefaults();
+            CopyTo(leg).ApplyDefaults();
             return leg;
         }
 
@@ -474,12 +484,13 @@ namespace MELVIFEN.ViewModels
         /// </summary>
         LegViewModel GetDefaultFloatingLeg()
         {
-            var leg = Copy(DealRef);
+            var leg = new LegViewModel(DealRef);
+            leg.Strike.SetValue(0m);
             leg.SubType.SetValue(eSubType.IRFloater);
             leg.Type.SetValue(eType.Float);
             leg.Underlying.SetValue(GetDefaultCurve().Name);
             leg.Margin.SetValue(0m);
-            leg.ApplyDefaults();
+            CopyTo(leg).ApplyDefaults();
             return leg;
         }
     }

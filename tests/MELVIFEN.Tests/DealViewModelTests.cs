@@ -72,4 +72,49 @@ public class DealViewModelTests
         Assert.Equal(eBuySell.Sell, loaded.Legs[1].Pay_Rec.Value);
         Assert.Equal("EURIBOR3M", loaded.Legs[1].Underlying_);
     }
+
+    /// <summary>
+    /// A discount factor on a flat continuous zero rate (Act/365) from today.
+    /// </summary>
+    static double Df(double rate, DateTime date) => Math.Exp(-rate * (date - Today).Days / 365.0);
+
+    [Fact]
+    public void An_FRA_is_priced_on_the_forward_of_its_rate_discounted_on_the_OIS_curve()
+    {
+        var main = Start();
+        var fra = DealViewModel.Create(eDealType.FRA, main);
+        var leg = Assert.Single(fra.Legs);
+        Assert.Equal((eFamily.INT, eSubType.FRA, eType.RECEIVE), (leg.Family_, leg.SubType_, leg.Type_));
+
+        var (start, end) = (Today.AddYears(1), Today.AddYears(1).AddMonths(3));
+        leg.Underlying.SetValue("EURIBOR3M");
+        leg.Flow_Start_Date.SetValue(start);
+        leg.Flow_End_Date.SetValue(end);
+        leg.Notional.SetValue(1000000m);
+        leg.Strike.SetValue(0.02m);
+        fra.CalculateCommand.ExecuteSync();
+
+        var tau = eBasis.BB.BasisValue(start, end);
+        var forward = (Df(0.03, start) / Df(0.03, end) - 1) / tau;
+        Assert.Equal(1000000 * tau * (forward - 0.02) / (1 + tau * forward) * Df(0.02, start), fra.Price!.Value, 6);
+    }
+
+    [Fact]
+    public void A_cap_struck_at_its_default_strike_is_worth_the_floor_there()
+    {
+        var main = Start();
+        var cap = DealViewModel.Create(eDealType.CapFloor, main);
+        var leg = Assert.Single(cap.Legs);
+        Assert.True(leg.IsCapFloor());
+        var strike = (double)leg.Strike_!.Value;
+        Assert.InRange(strike, 0.029, 0.032);
+
+        cap.CalculateCommand.ExecuteSync();
+        var capPrice = cap.Price!.Value;
+        leg.Type.SetValue(eType.FLOOR);
+        cap.CalculateCommand.ExecuteSync();
+
+        Assert.True(capPrice > 0);
+        Assert.Equal(capPrice, cap.Price!.Value, capPrice * 0.01);
+    }
 }
