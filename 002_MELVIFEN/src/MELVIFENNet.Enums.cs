@@ -14,7 +14,8 @@ namespace MELVIFEN
     public enum eAdditiveMultiplicative { Additive, Multiplicative }
 
     [JsonConverter(typeof(EnumToStringJsonConverter<eAgreement>))]
-    public enum eAgreement { Bilateral_CSA, Cleared, Unsecured, Unsecured_Loan, Unsecured_Investment }
+    public enum eAgreement { Bilateral_CSA, Cleared, Unsecured, Unsecured_Loan, Unsecured_Investment,
+    ISDA }
     public enum eAlwaysNever { WhenRelevant, Always, Never }
     /// <summary>
     /// The Description texts here look like resource keys rather than display text.

@@ -426,7 +426,8 @@ namespace MELVIFEN
         Crypto_Variance_Swap,
         Crypto_Volatility_Swap,
         Crypto_Gamma_Swap,
-        Crypto_FVA
+        Crypto_FVA,
+        Undefined
     }
 
     /// <summary>

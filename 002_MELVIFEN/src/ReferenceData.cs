@@ -118,7 +118,8 @@ namespace MELVIFEN
         None,
         P,
         S,
-        SwapCash
+        SwapCash,
+        Collateralized
     }
     [Serializable]
     public enum eSeverity
@@ -624,7 +625,8 @@ namespace MELVIFEN
         XCCY,
         ZCSwap,
         RECEIVE,
-        CDSINDEX
+        CDSINDEX,
+        Cash
     }
 
     [Serializable]

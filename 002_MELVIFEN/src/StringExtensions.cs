@@ -24,6 +24,11 @@ public static class StringExtensions
     /// Parse(string) through it, others by conversion in the invariant or the current culture. An
     /// empty text gives null for a nullable type.
     /// </summary>
+    /// <summary>
+    /// The text with its first letter in upper case and the others in lower case ("SELL" gives "Sell").
+    /// </summary>
+    public static string Capitalize(this string str) => str.Length == 0 ? str : char.ToUpperInvariant(str[0]) + str[1..].ToLowerInvariant();
+
     public static object? Parse(this string str, Type type, bool invariantCulture)
     {
         if (Nullable.GetUnderlyingType(type) is Type underlying)

@@ -28,34 +28,41 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         Main_CCY = new(() => UserViewModel.Instance?.DefaultCCY.Value!) { PropertyName = nameof(Main_CCY) };
         DiscountCurve = new(() => null!) { PropertyName = nameof(DiscountCurve) };
         CSA = new() { PropertyName = nameof(CSA) };
-        Party = new(string.Empty) { PropertyName = nameof(Party) };
-        Counterparty = new(string.Empty) { PropertyName = nameof(Counterparty) };
+        Party = new() { PropertyName = nameof(Party) };
+        Counterparty = new() { PropertyName = nameof(Counterparty) };
         Book = new(() => null!) { PropertyName = nameof(Book) };
         Agreement = new(eAgreement.Bilateral_CSA) { PropertyName = nameof(Agreement) };
         Status = new(eDealStatus.Simulation) { PropertyName = nameof(Status) };
         AlternateId = new(() => null!) { PropertyName = nameof(AlternateId) };
-        TradingVenue = new(() => null!) { PropertyName = nameof(TradingVenue) };
+        TradingVenue = new() { PropertyName = nameof(TradingVenue) };
         CFI = new(() => null!) { PropertyName = nameof(CFI) };
         Product = new(eProductClass.Unknown) { PropertyName = nameof(Product) };
         CalculateCommand = new AsyncRelayCommand(_ => Calculate());
+        ReverseCommand = new AsyncRelayCommand(_ => Reverse());
         if (deal is null)
         {
             CreateLegs();
             return;
         }
         MELVIFENDeal = deal;
-        DealIdSet = deal.DealIdSet;
-        DealId = deal.DealId;
+        DealIdSet.SetValue(deal.DealIdSet);
+        ID.SetValue(deal.DealId);
         Main_CCY.SetValue(Currency.TryGet(deal.Main_CCY) ?? Main_CCY.Value);
         if (deal.Discount is not null) DiscountCurve.SetValue(deal.Discount);
         if (!string.IsNullOrEmpty(deal.CSAId)) CSA.SetValue(deal.CSAId);
-        Party.SetValue(deal.PartyId);
-        Counterparty.SetValue(deal.CounterpartyId);
+        Party.SetValue(StaticData.TryGetCounterparty(deal.PartyId)!);
+        Counterparty.SetValue(StaticData.TryGetCounterparty(deal.CounterpartyId)!);
+        TradeDate.SetValue(deal.ValidFrom);
+        if (deal.UTI is not null) UTI.SetValue(deal.UTI);
+        if (deal.Category1 is not null) Category1.SetValue(deal.Category1);
+        if (deal.Category2 is not null) Category2.SetValue(deal.Category2);
+        if (deal.Category3 is not null) Category3.SetValue(deal.Category3);
+        if (deal.Category4 is not null) Category4.SetValue(deal.Category4);
         if (deal.Book is not null) Book.SetValue(deal.Book);
         Agreement.SetValue(deal.Agreement);
         Status.SetValue(deal.Status);
         if (deal.AlternateId is not null) AlternateId.SetValue(deal.AlternateId);
-        if (deal.TradingVenueMIC is not null) TradingVenue.SetValue(deal.TradingVenueMIC);
+        if (deal.TradingVenueMIC is not null) TradingVenue.SetValue(StaticData.TryGetTradingVenue(deal.TradingVenueMIC)!);
         if (deal.CFI is not null) CFI.SetValue(deal.CFI);
         Product.SetValue(deal.Product);
         Description = deal.Description;
@@ -159,9 +166,22 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// </summary>
     public MELVIFENDeal? MELVIFENDeal { get; private set; }
 
-    public string DealIdSet { get; private set; } = "MELVIFEN";
-    public int DealId { get; private set; }
+    /// <summary>
+    /// The set of ids the deal is saved in, and its id there (0 until saved).
+    /// </summary>
+    public BindableObject<string> DealIdSet { get; } = new("MELVIFEN") { PropertyName = nameof(DealIdSet) };
+    public BindableObject<int> ID { get; } = new(0) { PropertyName = nameof(ID) };
     public string Description { get; set; } = string.Empty;
+    public BindableObject<string> UTI { get; } = new(() => null!) { PropertyName = nameof(UTI) };
+    public BindableObject<string> Category1 { get; } = new(() => null!) { PropertyName = nameof(Category1) };
+    public BindableObject<string> Category2 { get; } = new(() => null!) { PropertyName = nameof(Category2) };
+    public BindableObject<string> Category3 { get; } = new(() => null!) { PropertyName = nameof(Category3) };
+    public BindableObject<string> Category4 { get; } = new(() => null!) { PropertyName = nameof(Category4) };
+    /// <summary>
+    /// When the deal was traded (today unless set), and committed.
+    /// </summary>
+    public BindableObject<DateTime> TradeDate { get; } = new(() => DateTime.Today) { PropertyName = nameof(TradeDate) };
+    public BindableObject<DateTime> Commit_Date { get; } = new(() => DateTime.Today) { PropertyName = nameof(Commit_Date) };
 
     public ObservableCollection<LegViewModel> Legs { get; } = [];
 
@@ -171,13 +191,13 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// The collateral agreement's id; Entity is the agreement.
     /// </summary>
     public BindableCSA CSA { get; }
-    public BindableObject<string> Party { get; }
-    public BindableObject<string> Counterparty { get; }
+    public BindableCounterparty Party { get; }
+    public BindableCounterparty Counterparty { get; }
     public BindableObject<string> Book { get; }
     public BindableObject<eAgreement> Agreement { get; }
     public BindableObject<eDealStatus> Status { get; }
     public BindableObject<string> AlternateId { get; }
-    public BindableObject<string> TradingVenue { get; }
+    public BindableTradingVenue TradingVenue { get; }
     public BindableObject<string> CFI { get; }
     public BindableObject<eProductClass> Product { get; }
 
@@ -187,6 +207,52 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public double? Price { get; private set; }
 
     public AsyncRelayCommand CalculateCommand { get; }
+
+    /// <summary>
+    /// Turns the deal round: each leg paid becomes received and each received, paid.
+    /// </summary>
+    public AsyncRelayCommand ReverseCommand { get; }
+
+    void Reverse()
+    {
+        foreach (var leg in Legs)
+            leg.Pay_Rec.SetValue(leg.Pay_Rec.Value == eBuySell.Sell ? eBuySell.Buy : eBuySell.Sell);
+    }
+
+    /// <summary>
+    /// Adds a cash flow to the deal (a fee, a premium...) and returns it, for the caller to set.
+    /// </summary>
+    public LegViewModel AddNewCashFlow()
+    {
+        var flow = new LegViewModel(this);
+        flow.Family.SetValue(eFamily.Flow);
+        flow.SubType.SetValue(eSubType.IRCashflow);
+        flow.Type.SetValue(eType.Cash);
+        Legs.Add(flow);
+        return flow;
+    }
+
+    /// <summary>
+    /// The deal types whose product class is named otherwise.
+    /// </summary>
+    static readonly Dictionary<eDealType, eProductClass> _productClasses = new()
+    {
+        [eDealType.CapFloor] = eProductClass.Cap_Floor, [eDealType.Cross_Currency_Swap] = eProductClass.Xccy_Swap,
+        [eDealType.Loan_Fixed] = eProductClass.Fixed_Loan, [eDealType.Loan_Float] = eProductClass.Floating_Loan,
+        [eDealType.ZC_Inflation_Swap] = eProductClass.Inflation_ZC_Swap, [eDealType.Fx_Outright] = eProductClass.FX_Forward,
+        [eDealType.Multi_Leg] = eProductClass.Swap, [eDealType.Generic] = eProductClass.Cashflow,
+    };
+
+    /// <summary>
+    /// Sets the envelope of the deal from what it holds: its product class (of its type, Undefined for a type with
+    /// none) and its main currency (its first leg's).
+    /// </summary>
+    public void UpdateEnvelope()
+    {
+        Product.SetValue(_productClasses.TryGetValue(Type, out var product) ? product
+            : Enum.TryParse<eProductClass>(Type.ToString(), true, out product) ? product : eProductClass.Undefined);
+        RefreshCurrency();
+    }
 
     /// <summary>
     /// Adds the legs of a new deal of the type, with their defaults.
@@ -268,11 +334,17 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         var legs = Legs.Select(l => l.ToMELVIFENLeg()).ToArray();
         return new MELVIFENDeal
         {
-            DealIdSet = DealIdSet,
-            DealId = DealId,
+            DealIdSet = DealIdSet.Value,
+            DealId = ID.Value,
             Type = Type,
-            PartyId = Party.Value ?? string.Empty,
-            CounterpartyId = Counterparty.Value ?? string.Empty,
+            PartyId = Party.Value?.ID ?? string.Empty,
+            CounterpartyId = Counterparty.Value?.ID ?? string.Empty,
+            ValidFrom = TradeDate.Value,
+            UTI = UTI.Value,
+            Category1 = Category1.Value,
+            Category2 = Category2.Value,
+            Category3 = Category3.Value,
+            Category4 = Category4.Value,
             Book = Book.Value,
             Agreement = Agreement.Value,
             CSAId = CSA.Value ?? string.Empty,
@@ -283,7 +355,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
             Description = Description,
             Status = Status.Value,
             AlternateId = AlternateId.Value,
-            TradingVenueMIC = TradingVenue.Value,
+            TradingVenueMIC = TradingVenue.Value?.MIC,
             CFI = CFI.Value,
             Product = Product.Value,
             DealDefinition = new MELVIFENDealDefinition { Definition = GetDealDefinition().Serialize() },
@@ -297,8 +369,8 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     {
         var saved = Env.DataService.SaveDeal(ToMELVIFENDeal());
         MELVIFENDeal = saved;
-        DealIdSet = saved.DealIdSet;
-        DealId = saved.DealId;
+        DealIdSet.SetValue(saved.DealIdSet);
+        ID.SetValue(saved.DealId);
         return saved;
     }
 

@@ -1,5 +1,5 @@
 using MELVIFEN.Data;
-using MELVIFEN.Practices.Prism.ViewModel;
+
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -25,7 +25,7 @@ namespace MELVIFEN.ViewModels
             {
                 // For products which are not automatically derived from the taxonomy
 
-                bool hasCurrency = Currency is not null;
+                bool hasCurrency = Currency.Value is not null;
                 // These classifications may omit Currency because it is not read from this record
                 // for them. A ":Cash" ending cancels the exemption, and so does ":NDF" for
                 // ForeignExchange. For example "Equity:VanillaOption" passes without a currency,

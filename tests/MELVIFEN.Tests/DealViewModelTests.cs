@@ -117,4 +117,21 @@ public class DealViewModelTests
         Assert.True(capPrice > 0);
         Assert.Equal(capPrice, cap.Price!.Value, capPrice * 0.01);
     }
+
+    [Fact]
+    public void A_generic_deal_becomes_the_product_its_taxonomy_names_and_reports_a_missing_currency()
+    {
+        var main = Start();
+        var euro = Currency.Get("EUR");
+        var generic = new GenericDeal { Taxonomy = "InterestRate:IRSwap:FixedFloat", Notional = 5000000m, StartDate = Today.AddDays(2), EndDate = Today.AddYears(5), Rate = 0.027m, DealId = 42, Book = "RATES" };
+        generic.Currency.SetValue(euro);
+
+        var dvm = Assert.IsType<DealMultiLegViewModel>(generic.ToDealViewModel(false, "IMPORT", Today, main));
+        Assert.Equal((5000000m, 0.027m, Today.AddYears(5)), (dvm.Legs[0].Notional_, dvm.Legs[0].Strike_, dvm.Legs[0].End_Date.Date));
+        Assert.Equal(("IMPORT", 42, "RATES", eProductClass.Swap), (dvm.DealIdSet.Value, dvm.ID.Value, dvm.Book.Value, dvm.Product.Value));
+
+        var missing = new GenericDeal { Taxonomy = "InterestRate:IRSwap:FixedFloat", Notional = 5000000m };
+        Assert.Null(missing.ToDealViewModel(false, "IMPORT", Today, main));
+        Assert.Equal("Currency required", missing[nameof(GenericDeal.Currency)]);
+    }
 }

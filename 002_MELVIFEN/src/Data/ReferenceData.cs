@@ -42,6 +42,7 @@ namespace MELVIFEN.Data
     public enum eRepoType
     {
         Classic,
-        Sell_BuyBack
+        Sell_BuyBack,
+        SellBuyBack
     }
 }
