@@ -1,7 +1,9 @@
+using System.Xml.Linq;
+
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A bindable calendar.
+/// A bindable calendar, saved by its name.
 /// </summary>
 public class BindableCalendar : BindableObject<Calendar>
 {
@@ -14,4 +16,14 @@ public class BindableCalendar : BindableObject<Calendar>
     /// The calendar.
     /// </summary>
     public Calendar CalendarValue => Value;
+
+    /// <inheritdoc/>
+    public override XElement Serialize(string propertyName, eSerializationLevel level) => new(propertyName, Value?.Name);
+
+    /// <inheritdoc/>
+    public override void Deserialize(XElement xml)
+    {
+        if (!xml.IsEmpty)
+            Value = Calendar.Get(xml.Value);
+    }
 }
