@@ -23,10 +23,9 @@ public sealed class LoginViewModel : ViewModelBase
     {
         try
         {
-            var dataService = new DataService(UserName.Value, Password.Value, eDataSource.WebAPI, false, true);
-            // The server checks the user name and password on each call.
-            dataService.LoadUser();
-            Env.DataService = dataService;
+            // The remote client reads the user as it connects, which the server refuses
+            // (Unauthenticated) for a wrong user name or password.
+            Env.DataService = new DataService(UserName.Value, Password.Value, eDataSource.WebAPI, false, true);
             return null;
         }
         catch (RpcException e) when (e.StatusCode == StatusCode.Unauthenticated)

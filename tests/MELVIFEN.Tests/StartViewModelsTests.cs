@@ -1,5 +1,14 @@
+using System.Net;
+using System.Net.Sockets;
+using Grpc.Core;
 using MELVIFEN.Data;
+using MELVIFEN.Data.Properties;
+using MELVIFEN.DataServer;
 using MELVIFEN.ViewModels;
+
+// The program-wide Env.DataService, Env.UserSettings and view model instances that these tests and
+// others set would be shared by tests run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace MELVIFEN.Tests;
 
@@ -23,6 +32,56 @@ public class StartViewModelsTests
             new MELVIFENRole { Role = "Rates", Type = UserViewModel.AssetClassRole, Value = nameof(eAssetClass.FX) },
             new MELVIFENRole { Role = "Rates", Type = UserViewModel.ComplexityRole, Value = nameof(eDealComplexity.Option) }]);
         UserViewModel.Instance = new UserViewModel(false);
+    }
+
+    /// <summary>
+    /// MainWindow's start against the data server stand-in: the OS user refused (Unauthenticated),
+    /// the login dialog kept open on a wrong password and closed on the right one, the version gate
+    /// passed, and the user's and main view models created.
+    /// </summary>
+    [Fact]
+    public async Task The_start_logs_in_checks_the_version_and_creates_the_user_and_main_view_models()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        var file = Path.Combine(Path.GetTempPath(), $"Start{port}.xml");
+        File.WriteAllText(file, """
+            <Entities>
+              <MELVIFENUser><UserId>bob</UserId><Password>secret</Password><Role>Rates</Role><Defaults>&lt;uv&gt;&lt;Language&gt;US&lt;/Language&gt;&lt;/uv&gt;</Defaults></MELVIFENUser>
+              <MELVIFENRole><Role>Rates</Role><Type>AssetClass</Type><Value>IR</Value></MELVIFENRole>
+            </Entities>
+            """);
+        await using var server = DataServerHost.Create([file, "--port", port.ToString(), "--MinimalVersion", PricerVersion.Current.ToString()]);
+        await server.StartAsync();
+        File.Delete(file);
+        Env.UserSettings = new UserSettings { DataService = new IPSettings { Port = port } };
+        Env.DataService = new DataService(eDataSource.None, false, true);
+
+        var e = Assert.Throws<RpcException>(() => new DataService(eDataSource.WebAPI, false, true));
+        Assert.Equal(StatusCode.Unauthenticated, e.StatusCode);
+
+        var login = new LoginViewModel();
+        login.UserName.Value = "bob";
+        login.Password.Value = "wrong";
+        Assert.Equal(Resources.InvalidPassword, login.CheckPassword());
+        Assert.Equal(eDataSource.None, Env.DataService.DataSource);
+        login.Password.Value = "secret";
+        Assert.Null(login.CheckPassword());
+        Assert.Equal(eDataSource.WebAPI, Env.DataService.DataSource);
+
+        Assert.False(PricerVersion.Current < new PricerVersion(Env.DataService.GetMinimalVersion()));
+
+        UserViewModel.Instance = new UserViewModel(false);
+        MainViewModel.Instance = new MainViewModel(true);
+        DocViewModel.Instance = new DocViewModel(MainViewModel.Instance);
+        Assert.Null(UserViewModel.Instance.Exception);
+        Assert.Equal("en-US", UserViewModel.Instance.Culture.Name);
+        Assert.True(UserViewModel.Instance.IsDealTypeAuthorized(eDealType.FRA));
+        Assert.False(UserViewModel.Instance.IsDealTypeAuthorized(eDealType.Equity_Option));
+        Assert.IsType<FirstStepsDocViewModel>(Assert.Single(DocViewModel.Instance.Children));
+        await server.StopAsync();
     }
 
     [Fact]
