@@ -51,8 +51,9 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
 
     private string? _Caption;
     /// <summary>
-    /// The caption of the window: its title unless one is set.
+    /// The caption of the window: its title unless one is set. It is saved with the container.
     /// </summary>
+    [SerializeIf(eSerializationCondition.Always)]
     public string Caption
     {
         get => _Caption ?? Title ?? string.Empty;

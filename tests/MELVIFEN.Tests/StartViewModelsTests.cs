@@ -1,5 +1,6 @@
 using System.Net;
 using System.Net.Sockets;
+using System.Xml.Linq;
 using Grpc.Core;
 using MELVIFEN.Data;
 using MELVIFEN.Data.Properties;
@@ -118,5 +119,32 @@ public class StartViewModelsTests
 
         var closed = Assert.Single(Env.DataService.GetFilteredData<MELVIFENMarketData>("[Set_] = 'CLOSE'"));
         Assert.Equal(("today", DateTime.Today), (closed.Data, closed.Date));
+    }
+
+    /// <summary>
+    /// A startup file, as MainWindow opens each: the container of the file's view is added to the
+    /// main view model's containers (for which MainWindow opens its window), with its saved values
+    /// and its file, and OpenedContainer hands on the file's root for the window's layout.
+    /// </summary>
+    [Fact]
+    public void A_saved_container_is_opened_from_its_file_into_the_containers()
+    {
+        SignIn("Rates");
+        var main = new MainViewModel(true);
+        var saved = new ContributionViewModel(main) { Caption = "EUR curves" };
+        var file = Path.GetTempFileName();
+        new XElement(nameof(ContributionViewModel), new XAttribute("Width", 800), saved.Serialize("ViewModel", eSerializationLevel.Layout)).Save(file);
+        var added = new List<object>();
+        main.Containers.CollectionChanged += (_, e) => added.AddRange(e.NewItems!.Cast<object>());
+        XElement? opened = null;
+        main.OpenedContainer += (_, e) => opened = e.Value;
+
+        main.CreateViewFromFile(file, newOne: false);
+
+        var container = Assert.IsType<ContributionViewModel>(Assert.Single(added));
+        Assert.Equal(("EUR curves", file), (container.Caption, container.Path));
+        Assert.Same(main, container.Context);
+        Assert.Equal("800", opened!.Attribute("Width")!.Value);
+        File.Delete(file);
     }
 }
