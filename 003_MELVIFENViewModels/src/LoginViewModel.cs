@@ -17,7 +17,8 @@ public sealed class LoginViewModel : ViewModelBase
 
     /// <summary>
     /// Connects to the data service with the user name and password, and on success makes it the
-    /// program's data service (Env.DataService). Returns null on success, else the error to show.
+    /// program's data service (Env.DataService) and its data provider. Returns null on success,
+    /// else the error to show.
     /// </summary>
     public string? CheckPassword()
     {
@@ -26,6 +27,7 @@ public sealed class LoginViewModel : ViewModelBase
             // The remote client reads the user as it connects, which the server refuses
             // (Unauthenticated) for a wrong user name or password.
             Env.DataService = new DataService(UserName.Value, Password.Value, eDataSource.WebAPI, false, true);
+            DataProvider.Provider = Env.DataService;
             return null;
         }
         catch (RpcException e) when (e.StatusCode == StatusCode.Unauthenticated)

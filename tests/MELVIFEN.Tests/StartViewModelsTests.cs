@@ -71,6 +71,7 @@ public class StartViewModelsTests
         login.Password.Value = "secret";
         Assert.Null(login.CheckPassword());
         Assert.Equal(eDataSource.WebAPI, Env.DataService.DataSource);
+        Assert.Same(Env.DataService, DataProvider.Provider);
 
         Assert.False(PricerVersion.Current < new PricerVersion(Env.DataService.GetMinimalVersion()));
 
