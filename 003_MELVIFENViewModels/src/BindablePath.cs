@@ -22,19 +22,18 @@ public class BindablePath : BindableObject<string>
     public bool MultiSelect { get; set; }
 
     /// <summary>
-    /// The files of the value, none when it is empty; with mustExist, a missing file throws.
+    /// The files of the value, none when it is empty: as saved (environment variables left as they
+    /// are), else expanded; with onlyExisting, the files that do not exist are left out.
     /// </summary>
-    public string[] GetFiles(bool mustExist = true, bool expandEnvironmentVariables = true)
+    public string[] GetFiles(bool saved = false, bool onlyExisting = false)
     {
         var value = Value ?? string.Empty;
         var files = value.Contains('"')
             ? value.Split('"').Where((_, i) => i % 2 == 1).ToArray()
             : value.Trim().Length == 0 ? [] : [value.Trim()];
-        if (expandEnvironmentVariables)
+        if (!saved)
             files = files.Select(Environment.ExpandEnvironmentVariables).ToArray();
-        if (mustExist && files.FirstOrDefault(f => !File.Exists(f)) is { } missing)
-            throw new FileNotFoundException(missing, missing);
-        return files;
+        return onlyExisting ? files.Where(File.Exists).ToArray() : files;
     }
 
     /// <summary>

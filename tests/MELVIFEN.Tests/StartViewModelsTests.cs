@@ -123,12 +123,13 @@ public class StartViewModelsTests
     }
 
     /// <summary>
-    /// A startup file, as MainWindow opens each: the container of the file's view is added to the
-    /// main view model's containers (for which MainWindow opens its window), with its saved values
-    /// and its file, and OpenedContainer hands on the file's root for the window's layout.
+    /// The user's startup files, as MainWindow opens them: those that exist, each container of a
+    /// file's view added to the main view model's containers (for which MainWindow opens its
+    /// window), with its saved values and its file; OpenedContainer hands on the file's root for
+    /// the window's layout.
     /// </summary>
     [Fact]
-    public void A_saved_container_is_opened_from_its_file_into_the_containers()
+    public void The_startup_files_open_their_saved_containers_into_the_containers()
     {
         SignIn("Rates");
         var main = new MainViewModel(true);
@@ -140,7 +141,9 @@ public class StartViewModelsTests
         XElement? opened = null;
         main.OpenedContainer += (_, e) => opened = e.Value;
 
-        main.CreateViewFromFile(file, newOne: false);
+        UserViewModel.Instance.StartupFiles.Value = $"\"{file}\" \"{file}.missing\"";
+        foreach (var startupFile in UserViewModel.Instance.StartupFiles.GetFiles(saved: false, onlyExisting: true))
+            main.CreateViewFromFile(startupFile, newOne: false);
 
         var container = Assert.IsType<ContributionViewModel>(Assert.Single(added));
         Assert.Equal(("EUR curves", file), (container.Caption, container.Path));
