@@ -60,11 +60,11 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
         set => SetValue(ref _Caption, value);
     }
 
-    private StructuredViewModel? _ActiveView;
+    private DockableViewModel? _ActiveView;
     /// <summary>
-    /// The child shown in front, or null.
+    /// The panel shown in front, or null.
     /// </summary>
-    public StructuredViewModel? ActiveView
+    public DockableViewModel? ActiveView
     {
         get => _ActiveView;
         set => SetValue(ref _ActiveView, value);
@@ -75,7 +75,14 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
     /// </summary>
     public event EventHandler? ChildAdded;
 
-    protected void OnChildAdded(ViewModelBase child) => ChildAdded?.Invoke(child, EventArgs.Empty);
+    /// <summary>
+    /// Brings the child added in front, and raises ChildAdded.
+    /// </summary>
+    protected virtual void OnChildAdded(ViewModelBase child)
+    {
+        ActiveView = child as DockableViewModel;
+        ChildAdded?.Invoke(child, EventArgs.Empty);
+    }
 
     /// <summary>
     /// Adds its parameter as a child (AddChild), which then comes in front.

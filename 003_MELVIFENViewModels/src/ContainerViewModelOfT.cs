@@ -24,7 +24,6 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
             return;
         child.Parent = this;
         Children.Add(child);
-        ActiveView = child as StructuredViewModel;
         OnChildAdded(child);
     }
 

@@ -16,4 +16,21 @@ public sealed class DocViewModel : ContainerViewModel<StructuredViewModel>
         Context = context;
         AddChild(new FirstStepsDocViewModel());
     }
+
+    private StructuredViewModel? _ActiveView;
+    /// <summary>
+    /// The page shown in front, or null.
+    /// </summary>
+    public new StructuredViewModel? ActiveView
+    {
+        get => _ActiveView;
+        set => SetValue(ref _ActiveView, value);
+    }
+
+    /// <inheritdoc/>
+    protected override void OnChildAdded(ViewModelBase child)
+    {
+        ActiveView = child as StructuredViewModel;
+        base.OnChildAdded(child);
+    }
 }

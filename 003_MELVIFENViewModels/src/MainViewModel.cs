@@ -24,7 +24,11 @@ public sealed class MainViewModel : ContainerViewModel<DockableViewModel>
     public static event EventHandler? MainViewModelCreated;
 
     /// <param name="enableCalculations">Whether the deals opened in it compute their results.</param>
-    public MainViewModel(bool enableCalculations) => EnableCalculations = enableCalculations;
+    public MainViewModel(bool enableCalculations)
+    {
+        EnableCalculations = enableCalculations;
+        Context = this;
+    }
 
     public bool EnableCalculations { get; }
 
