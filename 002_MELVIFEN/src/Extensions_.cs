@@ -319,6 +319,12 @@ public static class Extensions_
         return e.ToString().Replace('_', ' ');
     }
 
+    /// <summary>
+    /// The member of T named as this one, as between the program's enums and the GUI's (for
+    /// example eMessageBoxButton.YesNo and MessageBoxButton.YesNo); a name T lacks throws.
+    /// </summary>
+    public static T ConvertTo<T>(this Enum e) where T : struct, Enum => Enum.Parse<T>(e.ToString());
+
     [DebuggerStepThrough]
     public static string EnumToString(this eMarketDataType type) => _MDTypeToString[(int)type];
 

@@ -10,7 +10,6 @@ using System.Windows.Input;
 using System.Reflection;
 using System.Windows.Threading;
 using MELVIFEN.Data;
-using MELVIFEN.Serialization;
 using MELVIFEN.ViewModels;
 using IXLATRA.Doc;
 using MELVIFEN;
