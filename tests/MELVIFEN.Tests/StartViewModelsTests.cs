@@ -15,19 +15,18 @@ namespace MELVIFEN.Tests;
 
 /// <summary>
 /// The start's view models (issue 12), as MainWindow creates and calls them. They read the
-/// program-wide Env.DataService and UserViewModel.Instance, so these tests run one at a time.
+/// program-wide Env.DataService and UserViewModel.Instance.
 /// </summary>
-[Collection(nameof(Env))]
 public class StartViewModelsTests
 {
     /// <summary>
-    /// The local store as the data service, signed in as a user of the given role, whose role
-    /// entries authorise the IR and FX asset classes up to options.
+    /// The local store as the data service, signed in as a user of the role Rates, whose entries
+    /// authorise the IR and FX asset classes up to options.
     /// </summary>
-    static void SignIn(string role)
+    static void SignIn()
     {
         Env.DataService = new DataService(eDataSource.Local);
-        Env.DataService.User.Role = role;
+        Env.DataService.User.Role = "Rates";
         Env.DataService.SaveData([
             new MELVIFENRole { Role = "Rates", Type = UserViewModel.AssetClassRole, Value = nameof(eAssetClass.IR) },
             new MELVIFENRole { Role = "Rates", Type = UserViewModel.AssetClassRole, Value = nameof(eAssetClass.FX) },
@@ -89,7 +88,7 @@ public class StartViewModelsTests
     [Fact]
     public void A_new_deal_is_added_for_a_type_the_role_authorises_and_refused_otherwise()
     {
-        SignIn("Rates");
+        SignIn();
         var main = new MainViewModel(true);
 
         Assert.True(UserViewModel.Instance.IsDealTypeAuthorized(eDealType.FRA));
@@ -107,7 +106,7 @@ public class StartViewModelsTests
     [Fact]
     public void Contributing_the_market_saves_the_live_sets_data_of_today_in_the_close_set()
     {
-        SignIn("Rates");
+        SignIn();
         MainViewModel.Instance = new MainViewModel(true);
         Env.DataService.SaveData([new MELVIFENMarketDataSet { Set_ = "LIVE", IsLive = true }, new MELVIFENMarketDataSet { Set_ = "CLOSE" }]);
         Env.DataService.SaveData([
@@ -131,7 +130,7 @@ public class StartViewModelsTests
     [Fact]
     public void The_startup_files_open_their_saved_containers_into_the_containers()
     {
-        SignIn("Rates");
+        SignIn();
         var main = new MainViewModel(true);
         var saved = new ContributionViewModel(main) { Caption = "EUR curves" };
         var file = Path.GetTempFileName();
