@@ -85,6 +85,22 @@ public class StartViewModelsTests
         await server.StopAsync();
     }
 
+    /// <summary>
+    /// Defaults that no longer read (an older version's) are kept as the user's Exception, which
+    /// MainWindow reports before it goes on, and the user's model stays at its initial defaults.
+    /// </summary>
+    [Fact]
+    public void Defaults_that_do_not_read_leave_the_initial_ones_and_the_error()
+    {
+        SignIn();
+        Env.DataService.User.Defaults = "<uv><Language>XX</Language></uv>";
+
+        var user = new UserViewModel(false);
+
+        Assert.IsType<ArgumentException>(user.Exception);
+        Assert.Equal(eCulture.FR, user.Language.Value);
+    }
+
     [Fact]
     public void A_new_deal_is_added_for_a_type_the_role_authorises_and_refused_otherwise()
     {
