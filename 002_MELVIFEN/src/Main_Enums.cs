@@ -197,7 +197,11 @@ namespace MELVIFEN
     {
         European,
         Asian,
-        American
+        American,
+        A,
+        E,
+        Parisian,
+        R
     }
 
     public enum eOptionType
@@ -422,7 +426,8 @@ namespace MELVIFEN
         Crypto_Variance_Swap,
         Crypto_Volatility_Swap,
         Crypto_Gamma_Swap,
-        Crypto_FVA
+        Crypto_FVA,
+        Undefined
     }
 
     /// <summary>
@@ -670,7 +675,13 @@ namespace MELVIFEN
         Following,
         ModPrec,
         Nearest,
-        FRN
+        FRN,
+        Forward,
+        MF,
+        MULTI,
+        P,
+        UNA,
+        Unadjusted
     }
 
     public enum eRowColumn
