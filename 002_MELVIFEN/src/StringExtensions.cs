@@ -19,6 +19,18 @@ public static class StringExtensions
         return str;
     }
 
+    /// <summary>Removes the prefix from the start of the string, as often as it starts with it.</summary>
+    public static string TrimStart(this string str, string prefix, StringComparison comparison)
+    {
+        while (prefix.Length > 0 && str.StartsWith(prefix, comparison))
+            str = str[prefix.Length..];
+        return str;
+    }
+
+    /// <summary>The parts of a list written with the separator (a comma by default), each trimmed.</summary>
+    public static string[] SplitAndTrim(this string str, char separator = ',', StringSplitOptions options = StringSplitOptions.None) =>
+        str.Split(separator, options | StringSplitOptions.TrimEntries);
+
     /// <summary>
     /// Reads a value of the given type from its text: enums by name, types with a static
     /// Parse(string) through it, others by conversion in the invariant or the current culture. An

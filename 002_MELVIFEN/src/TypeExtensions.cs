@@ -16,6 +16,19 @@ public static class TypeExtensions
         type.GetInstanceProperties().Where(p => p.Name == name).OrderByDescending(p => Depth(p.DeclaringType)).FirstOrDefault()
         ?? throw new ArgumentException($"{type.Name} has no property {name}", nameof(name));
 
+    /// <summary>The types of the assembly that load; those that fail to load are left out.</summary>
+    public static IEnumerable<Type> GetLoadableTypes(this Assembly assembly)
+    {
+        try
+        {
+            return assembly.GetTypes();
+        }
+        catch (ReflectionTypeLoadException ex)
+        {
+            return ex.Types.Where(t => t is not null)!;
+        }
+    }
+
     static int Depth(Type? type)
     {
         int depth = 0;
