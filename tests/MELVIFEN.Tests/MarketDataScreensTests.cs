@@ -49,4 +49,61 @@ public class MarketDataScreensTests
         Assert.Equal(2048, pub.KeySize);
         Assert.Throws<CryptographicException>(() => pub.ExportParameters(true));
     }
+
+    /// <summary>
+    /// The local store as the data service, holding a ROOT set with an EOD child, and the main view model.
+    /// </summary>
+    static MainViewModel LocalStore(params MELVIFENMarketData[] data)
+    {
+        Env.DataService = new DataService(eDataSource.Local);
+        Env.DataService.SaveData([new MELVIFENMarketDataSet { Set_ = "ROOT", Parent = "ROOT" }, new MELVIFENMarketDataSet { Set_ = "EOD", Parent = "ROOT" }]);
+        Env.DataService.SaveData(data);
+        return new MainViewModel(false);
+    }
+
+    [Fact]
+    public void A_yield_curve_read_from_the_parent_set_is_edited_saved_in_the_child_set_and_read_back()
+    {
+        var day = new DateTime(2026, 3, 2);
+        var main = LocalStore(new MELVIFENMarketData { Set_ = "ROOT", Date = day, Type = eMarketDataType.Yield_Curve, Name = "EUR", CCY = "EUR", Data = "Table;Curve|Instrument;Tenor;Rate|DEPO;1M;0.02|SWAP;2Y;0.025" });
+        var vm = new MarketDataViewModel(new ContributionViewModel(main), new MarketDataId(eMarketDataType.Yield_Curve, "EUR"));
+        vm.MarketDef.Set.Value = Env.DataService.GetAllData<MELVIFENMarketDataSet>().Single(s => s.Set_ == "EOD");
+        vm.MarketDef.PricingDate.Value = new Tenor(day);
+        Assert.Equal(0.025, vm.Data.Tables["Curve"]!.Rows[1]["Rate"]);
+
+        vm.Data.Tables["Curve"]!.Rows[1]["Rate"] = 0.03;
+        vm.Data.Tables["Curve"]!.Rows.Add("SWAP", "5Y", 0.035);
+        vm.SaveCommand.ExecuteSync();
+
+        var eod = Env.DataService.QueryMarketData(vm.MarketDef.MarketId, vm.MarketDataId, eMarketDataInheritance.None);
+        Assert.Equal("Table;Curve|Instrument;Tenor;Rate|DEPO;1M;0.02|SWAP;2Y;0.03|SWAP;5Y;0.035", eod.Data);
+        Assert.Equal("EUR", eod.CCY);
+        var root = Env.DataService.QueryMarketData(new MarketId(new MELVIFENMarketDataSet { Set_ = "ROOT" }, day), vm.MarketDataId, eMarketDataInheritance.None);
+        Assert.EndsWith("SWAP;2Y;0.025", root.Data);
+        vm.ReloadCommand.ExecuteSync();
+        Assert.Equal(3, vm.Data.Tables["Curve"]!.Rows.Count);
+    }
+
+    [Fact]
+    public void Two_market_sets_compared_give_the_market_data_held_by_one_only_or_held_differently()
+    {
+        var day = new DateTime(2026, 3, 2);
+        MELVIFENMarketData Md(string set, eMarketDataType type, string name, string data) => new() { Set_ = set, Date = day, Type = type, Name = name, CCY = "EUR", Data = data };
+        var main = LocalStore(
+            Md("ROOT", eMarketDataType.FX_Spot, "FX", "Table;FX_Spot|Pair;Spot|EURUSD;1.05"),
+            Md("EOD", eMarketDataType.FX_Spot, "FX", "Table;FX_Spot|Pair;Spot|EURUSD;1.1"),
+            Md("ROOT", eMarketDataType.Yield_Curve, "EUR", "Table;Curve|Tenor;Rate|1Y;0.02"),
+            Md("EOD", eMarketDataType.Yield_Curve, "EUR", "Table;Curve|Tenor;Rate|1Y;0.02"),
+            Md("EOD", eMarketDataType.EQ_Spot, "SX5E", "Table;Spot|Equity;Spot|SX5E;5000"));
+        var vm = new MarketSetComparerViewModel(new ContributionViewModel(main));
+        var sets = Env.DataService.GetAllData<MELVIFENMarketDataSet>();
+        vm.Set1.Value = sets.Single(s => s.Set_ == "ROOT");
+        vm.Set2.Value = sets.Single(s => s.Set_ == "EOD");
+        vm.Date.Value = new Tenor(day);
+        vm.RunCommand.ExecuteSync();
+
+        Assert.Equal([
+            new MarketSetComparerItem(eMarketDataType.EQ_Spot, "SX5E", null, "Table;Spot|Equity;Spot|SX5E;5000"),
+            new MarketSetComparerItem(eMarketDataType.FX_Spot, "FX", "Table;FX_Spot|Pair;Spot|EURUSD;1.05", "Table;FX_Spot|Pair;Spot|EURUSD;1.1")], vm.Items);
+    }
 }
