@@ -117,7 +117,9 @@ namespace MELVIFEN
     {
         OK,
         Warning,
-        Error
+        Error,
+        Information,
+        Success
     }
     /// <summary>
     /// Composite members are unions of the three basic bits: PositiveOrNull = Null|Positive =

@@ -79,7 +79,7 @@ public abstract class MarketDataViewModelBase : DockableViewModel, IHasMarketDef
     {
         var set = ContributionSet.Value;
         if (Env.DataService.SaveOneData(CreateMarketData(set, MarketDef.MarketId.Date, Serialize(Data))))
-            AddStatus(eSeverity.OK, MELVIFEN.Data.Properties.Resources.Contribution_succeeded);
+            AddStatus(eSeverity.Information, MELVIFEN.Data.Properties.Resources.Contribution_succeeded);
         else
             AddStatus(eSeverity.Error, MELVIFEN.Data.Properties.Resources.Contribution_failed);
     }

@@ -69,6 +69,14 @@ public class MarketDefinitionViewModel : StructuredViewModel
     public event EventHandler? MarketChanged;
 
     /// <summary>
+    /// The status of the market's market data: of the set today when it is live, else of the set on the market
+    /// date.
+    /// </summary>
+    public MarketStatusViewModelBase MarketStatus => Set.Value.IsLive && MarketDate.Date.Date == DateTime.Today
+        ? MarketStatusViewModel.Get(Set.Value, Context)
+        : MarketStatusCloseViewModel.Get(MarketId, Context);
+
+    /// <summary>
     /// The market of the set and date.
     /// </summary>
     public Market GetMarket() => MarketFactory.GetMarket(MarketId);

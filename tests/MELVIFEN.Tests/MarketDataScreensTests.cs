@@ -106,4 +106,26 @@ public class MarketDataScreensTests
             new MarketSetComparerItem(eMarketDataType.EQ_Spot, "SX5E", null, "Table;Spot|Equity;Spot|SX5E;5000"),
             new MarketSetComparerItem(eMarketDataType.FX_Spot, "FX", "Table;FX_Spot|Pair;Spot|EURUSD;1.05", "Table;FX_Spot|Pair;Spot|EURUSD;1.1")], vm.Items);
     }
+
+    [Fact]
+    public void A_close_market_status_tells_the_market_data_found_taken_from_the_parent_set_or_the_day_before_and_missing()
+    {
+        var day = new DateTime(2026, 3, 2);
+        MELVIFENMarketData Md(string set, DateTime date, string name) => new() { Set_ = set, Date = date, Type = eMarketDataType.Yield_Curve, Name = name, CCY = name, Data = "Table;Curve|Tenor;Rate|1Y;0.02" };
+        var main = LocalStore(Md("EOD", day, "EUR"), Md("ROOT", day, "USD"), Md("EOD", day.AddDays(-3), "GBP"), Md("EOD", day.AddDays(-3), "EUR"));
+        var eod = Env.DataService.GetAllData<MELVIFENMarketDataSet>().Single(s => s.Set_ == "EOD");
+        var status = MarketStatusCloseViewModel.Get(new MarketId(eod, day), main);
+        status.RefreshCommand.ExecuteSync();
+
+        Assert.Equal([("EUR", eSeverity.Success, "EOD", 0), ("GBP", eSeverity.Warning, "EOD", 1), ("USD", eSeverity.Warning, "ROOT", 0)],
+            status.Items.Select(i => (i.Id.Name, i.Status, i.Value, i.Lag)));
+        Assert.Same(status, MarketStatusCloseViewModel.Get(new MarketId(eod, day), main));
+
+        var screen = new MarketSetComparerViewModel(new ContributionViewModel(main));
+        var ids = new[] { "EUR", "USD", "JPY" }.Select(n => new MarketDataId(eMarketDataType.Yield_Curve, n));
+        MarketStatusViewModelBase.CheckStatus(screen, MarketFactory.GetMarket(eod, day), ids, false);
+        Assert.Equal([eSeverity.Error], screen.StatusItems.Select(s => s.Severity));
+        Assert.StartsWith("Yield_Curve", screen.StatusItems[0].Message);
+        Assert.Contains("JPY", screen.StatusItems[0].Message);
+    }
 }
