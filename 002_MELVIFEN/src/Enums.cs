@@ -328,7 +328,8 @@ namespace MELVIFEN
     {
         Equity,
         Dividend,
-        Volatility
+        Volatility,
+        Index
     }
 
     [HasDescription]

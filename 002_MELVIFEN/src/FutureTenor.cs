@@ -28,6 +28,49 @@ public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<Futur
         };
     }
 
+    /// <summary>The months of the quarterly cycle: March, June, September, December.</summary>
+    public static ImmutableArray<eMonth> QuarterlyMonths { get; } = [eMonth.MAR, eMonth.JUN, eMonth.SEP, eMonth.DEC];
+
+    /// <summary>
+    /// The first contract of the schedule's cycle (Quarterly: the quarterly months; else every month) that
+    /// expires after the date, on the date too with includeExpiryDay. A contract expires on the schedule's
+    /// IMM date of its month (the third Wednesday for a cycle that is no IMM schedule), moved to a business
+    /// day of the calendar if one is given.
+    /// </summary>
+    public static FutureTenor GetNextFuture(DateTime date, eSchedule schedule, Calendar? calendar, bool includeExpiryDay)
+    {
+        var roll = schedule.IsIMM() ? schedule : eSchedule.IMM;
+        return GetNextFuture(date, t => calendar?.GetNextBusinessDay(t.GetIMMDateOfTheMonth(roll).AddDays(-1)) ?? t.GetIMMDateOfTheMonth(roll),
+            schedule == eSchedule.Quarterly ? QuarterlyMonths : Enum.GetValues<eMonth>(), includeExpiryDay);
+    }
+
+    /// <summary>
+    /// The first contract of the months that expires after the date, on the date too with includeExpiryDay;
+    /// expiry gives each contract's expiry date.
+    /// </summary>
+    public static FutureTenor GetNextFuture(DateTime date, Func<FutureTenor, DateTime> expiry, IReadOnlyList<eMonth> months, bool includeExpiryDay)
+    {
+        var tenor = new FutureTenor(date.Year, (eFutureMonth)date.Month);
+        if (!months.Contains((eMonth)tenor.Month))
+            tenor = tenor.GetNextFuture(months);
+        while (includeExpiryDay ? expiry(tenor).Date < date.Date : expiry(tenor).Date <= date.Date)
+            tenor = tenor.GetNextFuture(months);
+        return tenor;
+    }
+
+    /// <summary>The contract after this one among the months.</summary>
+    public FutureTenor GetNextFuture(IReadOnlyList<eMonth> months)
+    {
+        var (year, month) = (Year, Month);
+        do
+        {
+            if (++month > 12)
+                (year, month) = (year + 1, 1);
+        }
+        while (!months.Contains((eMonth)month));
+        return new(year, (eFutureMonth)month);
+    }
+
     public static FutureTenor Parse(string text) =>
         TryParse(text) ?? throw new FormatException($"'{text}' is not a contract month");
 

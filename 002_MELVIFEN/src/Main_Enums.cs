@@ -1073,7 +1073,8 @@ namespace MELVIFEN
         [Description("TT_CDS")]
         CDS,
         CO, // Commodities
-        NONE
+        NONE,
+        Quarterly
     }
 
     /// <summary>

@@ -32,6 +32,28 @@ public static class StringExtensions
         str.Split(separator, options | StringSplitOptions.TrimEntries);
 
     /// <summary>
+    /// Whether the string matches the pattern as Visual Basic's Like operator reads it: * any characters,
+    /// ? one character, # one digit, [list] and [!list] one character in or out of the list; case-sensitive.
+    /// </summary>
+    public static bool VbLike(this string str, string pattern)
+    {
+        var regex = new System.Text.StringBuilder("^");
+        for (int i = 0; i < pattern.Length; i++)
+        {
+            var c = pattern[i];
+            if (c == '[' && pattern.IndexOf(']', i + 1) is var end and > 0)
+            {
+                var negated = pattern[i + 1] == '!';
+                regex.Append(negated ? "[^" : "[").Append(pattern[(negated ? i + 2 : i + 1)..end].Replace("\\", "\\\\").Replace("^", "\\^")).Append(']');
+                i = end;
+            }
+            else
+                regex.Append(c switch { '*' => ".*", '?' => ".", '#' => "[0-9]", _ => System.Text.RegularExpressions.Regex.Escape(c.ToString()) });
+        }
+        return System.Text.RegularExpressions.Regex.IsMatch(str, regex.Append('$').ToString(), System.Text.RegularExpressions.RegexOptions.Singleline);
+    }
+
+    /// <summary>
     /// Reads a value of the given type from its text: enums by name, types with a static
     /// Parse(string) through it, others by conversion in the invariant or the current culture. An
     /// empty text gives null for a nullable type.

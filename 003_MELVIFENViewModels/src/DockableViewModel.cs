@@ -47,4 +47,19 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
 
     /// <inheritdoc/>
     public void NotifyViewRefreshed() => ViewRefreshed?.Invoke(this, EventArgs.Empty);
+
+    private ProgressViewModel? _Progress;
+    /// <summary>
+    /// The progress of the panel's run, if one is shown.
+    /// </summary>
+    public ProgressViewModel? Progress
+    {
+        get => _Progress;
+        protected set => SetValue(ref _Progress, value);
+    }
+
+    /// <summary>
+    /// A progress of the given number of steps.
+    /// </summary>
+    protected static ProgressViewModel CreateProgress(int total) => new(total);
 }

@@ -81,7 +81,7 @@ public sealed class MissingFutureFixingsViewModel : MissingSecurityFixingsViewMo
 					// instead of the quarterly cycle.
 					var month = FutureTenor.GetNextFuture( d,
 						ym => ym.ParseRule( cofType.FutureExpiryRule, Calendar.Get( cofType.Calendar ) ),
-						cofType.Contracts.ToArray().Select<char, eMonth>( c => Enum<eFutureMonth>.Parse( c.ToString() ) ).ToImmutableArray(),
+						cofType.Contracts.ToArray().Select<char, eMonth>( c => (eMonth)(int)Enum<eFutureMonth>.Parse( c.ToString() ) ).ToImmutableArray(),
 						true );
 					allItems.Add( new Item( future.Name, month, d ) );
 					// Starting at 1 because the front contract was already added, giving

@@ -128,4 +128,25 @@ public class MarketDataScreensTests
         Assert.StartsWith("Yield_Curve", screen.StatusItems[0].Message);
         Assert.Contains("JPY", screen.StatusItems[0].Message);
     }
+
+    [Fact]
+    public void The_missing_closes_of_the_next_quarterly_futures_are_found_on_the_business_days_of_the_range()
+    {
+        var main = LocalStore();
+        Env.DataService.SaveData([new MELVIFENShortFutureType { Name = "ER", Calendar = "WE" }, new MELVIFENShortFutureType { Name = "FF", Calendar = "WE" }]);
+        var days = Calendar.WE.GetBusinessDays(new DateTime(2026, 3, 2), new DateTime(2026, 3, 9)).ToArray();
+        Env.DataService.SaveData(days.Where(d => d.Day != 6).Select(d => new MELVIFENSecurityFixing { Security = "ER", Ref = "H2026", Date = d, Close = 97.5m })
+            .Concat(days.Where(d => d.Day != 4).Select(d => new MELVIFENSecurityFixing { Security = "ER", Ref = "M2026", Date = d, Close = 97.6m })).ToArray());
+        DataProvider.Provider = Env.DataService;
+        var vm = new MissingFutureFixingsViewModel(new ContributionViewModel(main));
+        vm.NameLike.Value = "E*";
+        vm.Families.Value = eFutureFamily.STIR;
+        vm.StartDate.Value = new Tenor(new DateTime(2026, 3, 2));
+        vm.EndDate.Value = new Tenor(new DateTime(2026, 3, 9));
+        vm.RunCommand.ExecuteSync();
+
+        Assert.Equal([("ER", "H2026", new DateTime(2026, 3, 6)), ("ER", "M2026", new DateTime(2026, 3, 4))], vm.Items.Select(i => (i.Security, i.Ref, i.Date)));
+        Assert.Equal(16, vm.Progress!.Done);
+        Assert.True(double.IsNaN(vm.Items[0].Close.Value));
+    }
 }
