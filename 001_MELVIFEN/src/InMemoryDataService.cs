@@ -148,7 +148,7 @@ public class InMemoryDataService : IDataService
     /// The value of a criteria for an item: a property's value, a constant, or the truth of a
     /// condition. A comparison with null is false, except = and &lt;&gt; between nulls.
     /// </summary>
-    static object? Evaluate(CriteriaOperator criteria, object item) => criteria switch
+    public static object? Evaluate(CriteriaOperator criteria, object item) => criteria switch
     {
         OperandProperty property => ReadProperty(item, property.PropertyName),
         OperandValue value => value.Value,

@@ -20,4 +20,13 @@ public static class LiveFeedFactory
         var key = type.AssetClass switch { eAssetClass.EQ => eBBGYellowKey.Index, eAssetClass.FX => eBBGYellowKey.Curncy, _ => eBBGYellowKey.Comdty };
         return new TickerLiveFeed(provider, new BloombergTicker(type.BloombergCode + tenor, key).ToString(), eBBGField.PX_LAST);
     }
+
+    /// <summary>
+    /// The feed of an equity's daily close from Bloomberg (its name), null for another
+    /// provider.
+    /// </summary>
+    public static ILiveFeed? CreateEquityClose(Equity equity, eProvider provider) =>
+        provider is eProvider.Bloomberg or eProvider.BloombergDL
+            ? new TickerLiveFeed(provider, new BloombergTicker(equity.Name, equity.IsIndex ? eBBGYellowKey.Index : eBBGYellowKey.Equity).ToString(), eBBGField.PX_LAST)
+            : null;
 }

@@ -52,7 +52,8 @@ namespace MELVIFEN
         EQ_BasketVolatility,
         FX_BasketVolatility,
         CompositeAsset_Volatility,
-        Calendar
+        Calendar,
+        Equity
     }
 
     /// <summary>
@@ -1098,7 +1099,8 @@ namespace MELVIFEN
         INSERT,
         UPDATE,
         UPSERT,
-        DELETE
+        DELETE,
+        AddMarketData
     }
 
     /// <summary>

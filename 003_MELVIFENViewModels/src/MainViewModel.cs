@@ -28,6 +28,17 @@ public sealed class MainViewModel : ContainerViewModel<DockableViewModel>
 
     public bool EnableCalculations { get; }
 
+    private MarketDefinitionViewModel? _MarketDef;
+    /// <summary>
+    /// The market that the program's screens price on.
+    /// </summary>
+    public MarketDefinitionViewModel MarketDef => _MarketDef ??= new(this);
+
+    /// <summary>
+    /// The market of the market definition.
+    /// </summary>
+    public Market CurrentMarket => MarketDef.GetMarket();
+
     /// <summary>
     /// The containers that the program shows as top windows.
     /// </summary>

@@ -74,9 +74,9 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 			// The lookup key must be the same (name, exchange MIC) pair used when the existing
 			// fixings were grouped.
 			missingItems.AddRange( AddMissingFixingsAsEmptyItems( equity.Name,
-				equity.Exchange.MIC,
-				existingFixings[ ( equity.Name, equity.Exchange.MIC ) ],
-				GetFixingDatesFromRange( equity.Name, equity.Exchange.MIC, StartDate.Date, EndDate.Date ) ) );
+				equity.MIC,
+				existingFixings[ ( equity.Name, equity.MIC ) ],
+				GetFixingDatesFromRange( equity.Name, equity.MIC, StartDate.Date, EndDate.Date ) ) );
 
 			Progress.IncrementProgress( 1 );
 		}
@@ -106,7 +106,7 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 				var fixing = ocv.ToMELVIFENSecurityFixing( d => !double.IsNaN( d ) );
 				// The invariant culture keeps a dot as the decimal separator whatever the user's
 				// locale.
-				var value  = $"Table;Spot|Equity;Spot|{fixing.Security};{fixing.Close.ToString( System.Globalization.CultureInfo.InvariantCulture )}";
+				var value  = $"Table;Spot|Equity;Spot|{fixing.Security};{fixing.Close?.ToString( System.Globalization.CultureInfo.InvariantCulture )}";
 
 				var md = new MELVIFENMarketData
 				         {

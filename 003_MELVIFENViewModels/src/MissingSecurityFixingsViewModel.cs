@@ -69,5 +69,11 @@ public abstract class MissingSecurityFixingsViewModel : MissingFixingsViewModel
         public string Ref { get; } = reference;
         public DateTime Date { get; } = date.Date;
         public BindableObject<double> Close { get; } = new(double.NaN);
+
+        /// <summary>
+        /// The fixing of the item, its close given when valid.
+        /// </summary>
+        public MELVIFENSecurityFixing ToMELVIFENSecurityFixing(Func<double, bool> isValid) =>
+            new() { Security = Security, Ref = Ref, Date = Date, Close = isValid(Close.Value) ? Close.Value.ToDecimal() : null };
     }
 }

@@ -97,6 +97,14 @@ public sealed class UserViewModel : ViewModelBase
     public bool IsAssetClassAuthorized(eAssetClass assetClass) => AuthorizedAssetClasses?.Contains(assetClass) ?? true;
 
     /// <summary>
+    /// A field of the close market data sets (those not live), the first by default.
+    /// </summary>
+    public BindableObject<MELVIFENMarketDataSet> CreateCloseSet(bool refreshOnLoad) =>
+        new(() => CloseSets().FirstOrDefault()!, () => CloseSets().ToFrozenOrderedSet(), refreshOnLoad);
+
+    static IEnumerable<MELVIFENMarketDataSet> CloseSets() => Env.DataService.GetAllData<MELVIFENMarketDataSet>().Where(s => !s.IsLive);
+
+    /// <summary>
     /// Puts every default back to its initial value.
     /// </summary>
     public void ResetDefaults()

@@ -1,4 +1,5 @@
 using System.Security.Cryptography;
+using DevExpress.Data.Filtering;
 using MELVIFEN.Data;
 using MELVIFEN.ViewModels;
 
@@ -148,5 +149,29 @@ public class MarketDataScreensTests
         Assert.Equal([("ER", "H2026", new DateTime(2026, 3, 6)), ("ER", "M2026", new DateTime(2026, 3, 4))], vm.Items.Select(i => (i.Security, i.Ref, i.Date)));
         Assert.Equal(16, vm.Progress!.Done);
         Assert.True(double.IsNaN(vm.Items[0].Close.Value));
+    }
+
+    [Fact]
+    public void The_missing_closes_of_the_filtered_equities_are_found_on_the_business_days_of_their_currency()
+    {
+        var main = LocalStore();
+        Env.DataService.SaveData([new MELVIFENStaticData { Type = nameof(eStaticDataType.Currencies), Name = "CurrencyDefaults", Data =
+            "Code;Calendar;Deliverability;Offshore;HasCurve;HasVolatility;IsPreciousMetal|USD;WE;Deliverable;;true;true;false" }]);
+        Env.DataService.SaveData([new MELVIFENEquity { Name = "ACME US", Currency = "USD", Exchange = "XNYS" }, new MELVIFENEquity { Name = "BETA US", Currency = "USD", Exchange = "XNYS" }]);
+        Env.DataService.SaveData(Calendar.WE.GetBusinessDays(new DateTime(2026, 3, 2), new DateTime(2026, 3, 9)).Where(d => d.Day != 5)
+            .Select(d => new MELVIFENSecurityFixing { Security = "ACME US", Ref = "XNYS", Date = d, Close = 10m }).ToArray());
+        DataProvider.Provider = Env.DataService;
+        UserViewModel.Instance = new UserViewModel(false);
+        var vm = new MissingEquityFixingsViewModel(new ContributionViewModel(main));
+        vm.Filter.Criteria = new BinaryOperator(nameof(Equity.MIC), "XNYS");
+        vm.StartDate.Value = new Tenor(new DateTime(2026, 3, 2));
+        vm.EndDate.Value = new Tenor(new DateTime(2026, 3, 9));
+        vm.RunCommand.ExecuteSync();
+
+        Assert.Equal(["ACME US 2026-03-05", .. Calendar.WE.GetBusinessDays(new DateTime(2026, 3, 2), new DateTime(2026, 3, 9)).Select(d => $"BETA US {d:yyyy-MM-dd}")],
+            vm.Items.Select(i => $"{i.Security} {i.Date:yyyy-MM-dd}"));
+        vm.Filter.Criteria = new BinaryOperator(nameof(Equity.Name), "BETA US");
+        vm.RunCommand.ExecuteSync();
+        Assert.Equal(6, vm.Items.Count);
     }
 }
