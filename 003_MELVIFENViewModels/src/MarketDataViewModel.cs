@@ -5,7 +5,7 @@ namespace MELVIFEN.ViewModels;
 /// <summary>
 /// A screen of one market data, read with what the market's set inherits.
 /// </summary>
-public class MarketDataViewModel : MarketDataViewModelBase
+public class MarketDataViewModel : MarketDataViewModelBase, IMarketDataViewModel
 {
     /// <summary>
     /// A screen of the given container on the market data of that id.
@@ -20,6 +20,9 @@ public class MarketDataViewModel : MarketDataViewModelBase
     /// The market data shown.
     /// </summary>
     public MarketDataId MarketDataId { get; }
+
+    /// <inheritdoc/>
+    public Currency Ccy => MarketDataId.TryGetCurrency() ?? Currency.TryGet(_ccy)!;
 
     /// <inheritdoc/>
     public override string Type => MarketDataId.Type.ToString();

@@ -7,7 +7,7 @@ namespace MELVIFEN.ViewModels;
 /// A screen of market data of the market that its definition names, shown as tables that the user edits,
 /// then saves into the contribution set.
 /// </summary>
-public abstract class MarketDataViewModelBase : DockableViewModel, IHasMarketDef
+public abstract class MarketDataViewModelBase : DockableViewModel, IHasMarketDef, IHasMarket
 {
     /// <summary>
     /// A screen of the given container, on a market of its program.
@@ -16,10 +16,13 @@ public abstract class MarketDataViewModelBase : DockableViewModel, IHasMarketDef
     {
         MarketDef = new(parent.Context);
         ContributionSet = new(() => MarketDef.Set.Value);
-        ReloadCommand = CreateCommand(Reload);
-        SaveCommand = CreateCommand(Save, () => Data.Tables.Count != 0 && ContributionSet.Value is not null);
-        MarketDef.MarketChanged += (s, e) => Reload();
+        ReloadCommand = new(this, () => MarketDef.Set.Value, GetMarketDate, Load, () => true);
+        SaveCommand = CreateCommand(() => Contribute(true), CanSave);
+        SaveAsCommand = new(this, () => ContributionSet.Value, GetMarketDate, Save, CanSave);
+        MarketDef.MarketChanged += (s, e) => Load(MarketDef.MarketId);
     }
+
+    bool CanSave() => Data.Tables.Count != 0 && ContributionSet.Value is not null;
 
     /// <inheritdoc/>
     public MarketDefinitionViewModel MarketDef { get; }
@@ -46,16 +49,55 @@ public abstract class MarketDataViewModelBase : DockableViewModel, IHasMarketDef
     public DataSet Data { get; private set; } = new();
 
     /// <summary>
-    /// Reads the market data again.
+    /// Reads the market data of a market, the screen's by default.
     /// </summary>
     [Command(Icon = eIcon.Refresh)]
-    public AsyncRelayCommand ReloadCommand { get; }
+    public MarketIdCommand ReloadCommand { get; }
 
     /// <summary>
     /// Saves the tables into the contribution set, as data of the market date.
     /// </summary>
     [Command(Icon = eIcon.Save)]
     public AsyncRelayCommand SaveCommand { get; }
+
+    /// <summary>
+    /// Saves the tables into a market, the contribution set on the market date by default.
+    /// </summary>
+    [Command(Icon = eIcon.Save)]
+    public MarketIdCommand SaveAsCommand { get; }
+
+    /// <summary>
+    /// When the market data shown were last contributed (their last update).
+    /// </summary>
+    public DateTime LastContribution { get; protected set; }
+
+    /// <inheritdoc/>
+    public Market GetMarket() => MarketDef.GetMarket();
+
+    /// <summary>
+    /// The market the screen reads.
+    /// </summary>
+    public MarketId GetMarketId() => MarketDef.MarketId;
+
+    /// <summary>
+    /// The market the screen saves into: the contribution set on the market date.
+    /// </summary>
+    public MarketId GetContributionMarketId() => new(ContributionSet.Value, GetMarketDate());
+
+    /// <summary>
+    /// The market date.
+    /// </summary>
+    public DateTime GetMarketDate() => MarketDef.MarketDate.Date.Date;
+
+    /// <summary>
+    /// Saves the tables into the contribution market.
+    /// </summary>
+    public void Contribute(bool isManualRequest) => Save(GetContributionMarketId());
+
+    /// <summary>
+    /// The raw market data that the tables make in the given market.
+    /// </summary>
+    public RawMarketData CreateRawMarketData(MarketId mid) => new(mid, CreateMarketData(mid.Set, mid.Date, Serialize(Data)));
 
     /// <summary>
     /// The stored market data of the market, null when it holds none.
@@ -67,19 +109,23 @@ public abstract class MarketDataViewModelBase : DockableViewModel, IHasMarketDef
     /// </summary>
     protected abstract MELVIFENMarketData CreateMarketData(MELVIFENMarketDataSet set, DateTime date, string data);
 
-    void Reload()
+    void Load(MarketId mid)
     {
-        var md = Query(MarketDef.MarketId);
+        var md = Query(mid);
         Data = md is null ? new DataSet() : ToDataSet(md.Data.ToImmutableDataSet());
+        LastContribution = md?.Last_Update ?? default;
         OnPropertyChanged(nameof(Data));
         NotifyViewRefreshed();
     }
 
-    void Save()
+    void Save(MarketId mid)
     {
-        var set = ContributionSet.Value;
-        if (Env.DataService.SaveOneData(CreateMarketData(set, MarketDef.MarketId.Date, Serialize(Data))))
+        var md = CreateMarketData(mid.Set, mid.Date, Serialize(Data));
+        if (Env.DataService.SaveOneData(md))
+        {
+            LastContribution = md.Last_Update;
             AddStatus(eSeverity.Information, MELVIFEN.Data.Properties.Resources.Contribution_succeeded);
+        }
         else
             AddStatus(eSeverity.Error, MELVIFEN.Data.Properties.Resources.Contribution_failed);
     }

@@ -83,6 +83,13 @@ public class MarketDataScreensTests
         Assert.EndsWith("SWAP;2Y;0.025", root.Data);
         vm.ReloadCommand.ExecuteSync();
         Assert.Equal(3, vm.Data.Tables["Curve"]!.Rows.Count);
+
+        vm.SaveAsCommand.Date.Value = new Tenor(day.AddDays(1));
+        vm.SaveAsCommand.ExecuteSync();
+        vm.ReloadCommand.Set.Value = new MELVIFENMarketDataSet { Set_ = "ROOT" };
+        vm.ReloadCommand.ExecuteSync();
+        Assert.Equal(2, vm.Data.Tables["Curve"]!.Rows.Count);
+        Assert.Equal(eod.Data, Env.DataService.QueryMarketData(new MarketId(vm.MarketDef.Set.Value, day.AddDays(1)), vm.MarketDataId, eMarketDataInheritance.None).Data);
     }
 
     [Fact]
