@@ -181,4 +181,17 @@ public class MarketDataScreensTests
         vm.RunCommand.ExecuteSync();
         Assert.Equal(6, vm.Items.Count);
     }
+
+    [Fact]
+    public void A_calendar_screen_lists_the_weekday_holidays_of_the_calendar_between_its_dates()
+    {
+        TestCalendars.Install();
+        var vm = new CalendarViewModel(new ContributionViewModel(new MainViewModel(false)));
+        Assert.Empty(vm.Items);
+        vm.StartDate.Value = new Tenor(new DateTime(2024, 4, 1));
+        vm.EndDate.Value = new Tenor(new DateTime(2024, 12, 25));
+        vm.Calendar.Value = Calendar.Get("TARGET");
+
+        Assert.Equal([(1, DayOfWeek.Monday, 4), (1, DayOfWeek.Wednesday, 5), (25, DayOfWeek.Wednesday, 12)], vm.Items.Select(h => (h.Day, h.DayOfWeek, h.Month)));
+    }
 }
