@@ -361,7 +361,8 @@ namespace MELVIFEN
     {
         Equity,
         Dividend,
-        Volatility
+        Volatility,
+        Index
     }
 
     [HasDescription]

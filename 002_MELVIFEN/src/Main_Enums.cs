@@ -52,7 +52,8 @@ namespace MELVIFEN
         EQ_BasketVolatility,
         FX_BasketVolatility,
         CompositeAsset_Volatility,
-        Calendar
+        Calendar,
+        Equity
     }
 
     /// <summary>
@@ -1084,7 +1085,8 @@ namespace MELVIFEN
         [Description("TT_CDS")]
         CDS,
         CO, // Commodities
-        NONE
+        NONE,
+        Quarterly
     }
 
     /// <summary>
@@ -1108,7 +1110,8 @@ namespace MELVIFEN
         INSERT,
         UPDATE,
         UPSERT,
-        DELETE
+        DELETE,
+        AddMarketData
     }
 
     /// <summary>
