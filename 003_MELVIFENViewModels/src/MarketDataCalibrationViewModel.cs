@@ -26,8 +26,8 @@ public abstract class MarketDataCalibrationViewModel<T> : DockableViewModel, IMa
         Items = new(eAction.All, eBehaviour.CanAddNewRow | eBehaviour.AllowMultipleSelection, CreateNewItem, this);
         CalibrateCommand = CreateCommand(Calibrate, () => Items.Selection.Count != 0);
         ContributeCommand = CreateCommand(() => Contribute(true), () => _isCalibrated && ContributionSet.Value is not null);
-        ReloadCommand = new(Reload, GetMarketId);
-        SaveAsCommand = new(mid => Save(mid), GetContributionMarketId, () => _isCalibrated);
+        ReloadCommand = new(this, () => MarketDef.Set.Value, GetMarketDate, Reload, () => true);
+        SaveAsCommand = new(this, () => ContributionSet.Value, GetMarketDate, mid => Save(mid), () => _isCalibrated);
     }
 
     /// <summary>

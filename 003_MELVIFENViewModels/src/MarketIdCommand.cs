@@ -1,19 +1,36 @@
+using MELVIFEN.Data;
+
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A command run on a market: the market id given as its parameter, else the market id of its screen,
-/// so that a save or a reload can target another market than the screen's.
+/// A command run on a market that the user chooses (a set and a date), by default the one its screen names.
 /// </summary>
-public sealed class MarketIdCommand : AsyncRelayCommand, IParametricCommandWithParam
+public sealed class MarketIdCommand : ParametricCommand
 {
+    readonly Action<MarketId> _execute;
+
     /// <summary>
-    /// A command running execute on the given market id, or on defaultMarketId's when none is given.
+    /// A command of parent on the market chosen, the given set and date by default.
     /// </summary>
-    public MarketIdCommand(Action<MarketId> execute, Func<MarketId> defaultMarketId, Func<bool>? canExecute = null)
-        : base(p => execute(p as MarketId ?? defaultMarketId()), canExecute is null ? null : _ => canExecute())
+    public MarketIdCommand(ViewModelBase parent, Func<MELVIFENMarketDataSet> defaultSet, Func<DateTime> defaultDate, Action<MarketId> execute, Func<bool> canExecute) : base(parent, canExecute)
     {
+        _execute = execute;
+        Set = new(defaultSet, () => Env.DataService.GetAllData<MELVIFENMarketDataSet>().ToFrozenOrderedSet());
+        Date = new(defaultDate, defaultDate);
     }
 
+    /// <summary>
+    /// The set of the market.
+    /// </summary>
+    [Property]
+    public BindableObject<MELVIFENMarketDataSet> Set { get; }
+
+    /// <summary>
+    /// The date of the market.
+    /// </summary>
+    [Property]
+    public BindableDate Date { get; }
+
     /// <inheritdoc/>
-    public Type ParamType => typeof(MarketId);
+    protected override void ExecuteInternal() => _execute(new MarketId(Set.Value, Date.Date.Date));
 }
