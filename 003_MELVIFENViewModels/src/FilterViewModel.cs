@@ -1,34 +1,37 @@
+using System.Xml.Linq;
 using DevExpress.Data.Filtering;
 
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A field holding a filter (criteria) on objects of a type, which the filter editor builds.
+/// A field of a form holding a filter on objects of a type; it is saved as the filter's text.
 /// </summary>
-public abstract class FilterViewModel : PropertyViewModel
+public abstract class FilterViewModel : PropertyViewModel, IFilter
 {
-    /// <summary>
-    /// A filter, detailed when the editor offers every property of the type.
-    /// </summary>
     protected FilterViewModel(bool isDetailed) => IsDetailed = isDetailed;
 
-    /// <summary>
-    /// The type of the objects filtered.
-    /// </summary>
+    /// <inheritdoc/>
     public abstract Type Type { get; }
 
-    /// <summary>
-    /// Whether the editor offers every property of the type.
-    /// </summary>
+    /// <inheritdoc/>
     public bool IsDetailed { get; }
 
     private CriteriaOperator? _Criteria;
-    /// <summary>
-    /// The filter; none lets every object through.
-    /// </summary>
+    /// <inheritdoc/>
     public CriteriaOperator? Criteria
     {
         get => _Criteria;
-        set => SetValue(ref _Criteria, value);
+        set
+        {
+            if (SetValue(ref _Criteria, value))
+                OnValueChanged();
+        }
     }
+
+    /// <inheritdoc/>
+    public override XElement Serialize(string propertyName, eSerializationLevel level) =>
+        new(propertyName, Criteria?.ToString());
+
+    /// <inheritdoc/>
+    public override void Deserialize(XElement xml) => Criteria = CriteriaOperator.Parse(xml.Value);
 }

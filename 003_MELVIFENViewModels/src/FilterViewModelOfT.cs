@@ -3,14 +3,16 @@ namespace MELVIFEN.ViewModels;
 /// <summary>
 /// A filter on objects of type T.
 /// </summary>
-public class FilterViewModel<T>(bool isDetailed) : FilterViewModel(isDetailed)
+public class FilterViewModel<T> : FilterViewModel
 {
+    public FilterViewModel(bool isDetailed = false) : base(isDetailed) { }
+
     /// <inheritdoc/>
     public override Type Type => typeof(T);
 
     /// <summary>
-    /// The items that the filter lets through.
+    /// The items that the filter keeps: all when there is none.
     /// </summary>
     public IEnumerable<T> ApplyFilter(IEnumerable<T> items) =>
-        Criteria is null ? items : items.Where(item => item is not null && InMemoryDataService.Evaluate(Criteria, item) is true);
+        Criteria is not { } criteria ? items : items.Where(item => InMemoryDataService.Evaluate(criteria, item!) is true);
 }
