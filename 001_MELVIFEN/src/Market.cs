@@ -52,6 +52,35 @@ public class Market
             AddRawMarketData(new RawMarketData(Id, md));
     }
 
+    /// <summary>
+    /// Reads the raw market data of the ids not yet read; when strip, builds the market data of those
+    /// found too, in parallel when parallel.
+    /// </summary>
+    public void PreloadMarketData(IEnumerable<MarketDataId> ids, bool strip, bool parallel)
+    {
+        var list = ids.ToArray();
+        PreloadRawMarketData(list);
+        if (!strip)
+            return;
+        var found = list.Where(id => TryGetRawMarketData(id) is not null);
+        if (parallel)
+            Parallel.ForEach(found, id => GetMarketData(id));
+        else
+            foreach (var id in found)
+                GetMarketData(id);
+    }
+
+    /// <summary>
+    /// Reads and builds the market data of the ids, those the market holds.
+    /// </summary>
+    public void PreStrip(IEnumerable<MarketDataId> ids) => PreloadMarketData(ids, true, false);
+
+    /// <summary>
+    /// The market data whose raw data the values of the ids rest on, in the set between the dates: the ids
+    /// themselves, as a market data is built from its own raw data alone.
+    /// </summary>
+    public static IEnumerable<MarketDataId> EnrichSensitiveRawMarketData(MELVIFENMarketDataSet set, DateTime firstDate, DateTime lastDate, ISet<MarketDataId> ids) => ids;
+
     internal void AddRawMarketData(RawMarketData rmd) => _rawMarketData[rmd.Id] = rmd;
 
     /// <summary>

@@ -10,6 +10,15 @@ public static class CollectionExtensions
         throw new InvalidOperationException(message);
     }
 
+    /// <summary>Removes the items that match; returns how many were removed.</summary>
+    public static int RemoveAll<T>(this ICollection<T> source, Func<T, bool> match)
+    {
+        var removed = source.Where(match).ToList();
+        foreach (var item in removed)
+            source.Remove(item);
+        return removed.Count;
+    }
+
     /// <summary>The value of the key, or defaultValue when the dictionary does not hold it.</summary>
     public static V GetOrDefault<K, V>(this IReadOnlyDictionary<K, V> source, K key, V defaultValue = default!) =>
         source.TryGetValue(key, out var value) ? value : defaultValue;

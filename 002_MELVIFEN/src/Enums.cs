@@ -188,7 +188,10 @@ namespace MELVIFEN
         [Description("pip8")] pip8,
         [Description("G")] G,
         /// <summary>Amounts such as initial margins, in whole units with group separators.</summary>
-        [Description("N0")] Years4_0
+        [Description("N0")] Years4_0,
+        [Description("F0")] F0,
+        [Description("F1")] f1,
+        [Description("P0")] P0,
     }
 
     public enum eFXSwapBuySell
@@ -524,6 +527,9 @@ namespace MELVIFEN
         Measure,
         MinWidth,
         ToolTip,
-        Width
+        Width,
+        IsReadOnly,
+        AllowEdit,
+        DefaultExcelFormat
     }
 }

@@ -82,6 +82,8 @@ namespace MELVIFEN
         IfResults,
         IfLayout,
         ExceptPreferences,
+        LocalOnly,
+        Unequal,
     }
     /// <summary>
     /// Levels combine as bits; Defaults is zero and so means that no optional content is included.
@@ -95,6 +97,8 @@ namespace MELVIFEN
         Layout = 0x2,
         AbsoluteDates = 0x4,
         Preferences = 0x8,
+        Normal = 0x10,
+        Full = Results | Layout | AbsoluteDates,
     }
     /// <summary>
     /// Written to JSON by member name, so these names act as stored keys and must stay stable.

@@ -33,6 +33,11 @@ public class BindableNumeric<T> : BindableObject<T> where T : struct, IComparabl
     /// </summary>
     public T? MaxValue { get; set; }
 
+    /// <summary>
+    /// The value, as a number.
+    /// </summary>
+    public T Value_ => Value;
+
     private eFormat _Format = eFormat.None;
     /// <summary>
     /// The format the number shows in: FormatFunc's when given.

@@ -14,7 +14,7 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
 {
     readonly Func<T>? _defaultFunc;
     readonly Func<FrozenOrderedSet<T>>? _eligibleFunc;
-    readonly Func<T, bool>? _validation;
+    Func<T, bool>? _validation;
     readonly HashSet<IPropertyViewModel> _sources = [];
     T _value;
     FrozenOrderedSet<T>? _eligibleItems;
@@ -67,6 +67,15 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
 
     /// <inheritdoc/>
     public bool IsEditing { get; set; }
+
+    /// <summary>
+    /// The check a value must pass, or null.
+    /// </summary>
+    public Func<T, bool>? IsValidFunc
+    {
+        get => _validation;
+        set => _validation = value;
+    }
 
     /// <inheritdoc/>
     public virtual bool AllowMultipleChoice => false;

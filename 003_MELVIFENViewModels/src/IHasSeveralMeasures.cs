@@ -1,4 +1,3 @@
-using MELVIFEN.Enums;
 using System;
 using System.Runtime.InteropServices.JavaScript;
 

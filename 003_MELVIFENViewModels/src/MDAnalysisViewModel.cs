@@ -6,14 +6,9 @@ using System.Reflection;
 
 namespace MELVIFEN.ViewModels;
 
-using static CommandNames;
-using static ColumnNames;
-using static eDisplayMode;
 using static eFormat;
 using static eMarketDataType;
-using static SerializationNames;
 using static StaticData;
-using static Properties.Resources;
 
 /// <summary>
 /// Base type for all MDA grids

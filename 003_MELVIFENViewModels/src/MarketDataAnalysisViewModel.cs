@@ -3,10 +3,52 @@ using MELVIFEN.Data.Properties;
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// The market data analysis window's model: the analysis screens opened in it, as its children.
+/// The market data analysis window's model: the analysis screens opened in it, as its children, on its
+/// market (MarketDef, named "Base") or on one of its additional markets.
 /// </summary>
 [ViewModel(Title = nameof(Resources.Market_Data_Analysis))]
 public class MarketDataAnalysisViewModel : ContainerViewModel<DockableViewModel>
 {
-    public MarketDataAnalysisViewModel(MainViewModel context) => Context = context;
+    public MarketDataAnalysisViewModel(MainViewModel context)
+    {
+        Context = context;
+        MarketDef = new MarketDefinitionViewModel(context);
+    }
+
+    /// <summary>
+    /// The window's own market, "Base".
+    /// </summary>
+    public MarketDefinitionViewModel MarketDef { get; }
+
+    /// <summary>
+    /// The other markets, each under its name.
+    /// </summary>
+    public AdditionalMarketsViewModel AdditionalMarkets { get; } = new();
+
+    private DataItem? _LastItem;
+    /// <summary>
+    /// The grid cell the user last clicked.
+    /// </summary>
+    public DataItem? LastItem
+    {
+        get => _LastItem;
+        set => SetValue(ref _LastItem, value);
+    }
+
+    /// <summary>
+    /// The market definitions of the named market, followed by the base one when subtractBase (a value
+    /// then reads as the named market's less the base market's).
+    /// </summary>
+    public MarketDefinitionViewModel[] GetMarketDefinitions(string marketName, bool subtractBase = false)
+    {
+        var marketDef = marketName == "Base" ? MarketDef
+            : AdditionalMarkets.Items.FirstOrDefault(m => m.Name == marketName) ?? throw new InconsistentUserInputException($"Unknown market {marketName}");
+        return subtractBase && marketDef != MarketDef ? [marketDef, MarketDef] : [marketDef];
+    }
+
+    /// <summary>
+    /// The markets of <see cref="GetMarketDefinitions"/>.
+    /// </summary>
+    public Market[] GetMarkets(string marketName, bool subtractBase = false) =>
+        GetMarketDefinitions(marketName, subtractBase).Select(m => m.GetMarket()).ToArray();
 }

@@ -20,6 +20,11 @@ public abstract class StructuredViewModel : ViewModelBase
     public virtual string? ToolTip => GetText(GetType().GetCustomAttribute<ViewModelAttribute>()?.ToolTip);
 
     /// <summary>
+    /// The parts of the form (comment, help, reset command) that are not shown.
+    /// </summary>
+    public virtual eDisplayProperties UndisplayedProperties => eDisplayProperties.None;
+
+    /// <summary>
     /// The fields of the form.
     /// </summary>
     public ICollection<PropertyViewModel> Properties => GetProperties();

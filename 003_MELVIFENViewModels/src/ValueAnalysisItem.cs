@@ -7,7 +7,7 @@ using System.Collections.Generic;
 namespace MELVIFEN.ViewModels {
 	public abstract class ValueAnalysisItem : StructuredViewModel {
 		[MELVIFEN.Column(Width = 120)]
-		public abstract MELVIFEN.eValueAnalysis Key { get; }
+		public abstract eValueAnalysis Key { get; }
 
 		// Methods
 		public abstract double GetDefaultBuyLevel();
@@ -135,7 +135,7 @@ namespace MELVIFEN.ViewModels {
 				_action(ViewModel);
 			else if (ViewModel is IHasSeveralMeasures) 
 				(ViewModel.GetType()
-						.GetPropertySafe(nameof(CashflowAnalysisViewModel.OutputType))
+						.GetPropertySafe("OutputType")
 						.GetValue(ViewModel)
 					as IBindableObject)
 				.ResetDefaults();

@@ -121,6 +121,11 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     protected static string? GetText(string? key) =>
         string.IsNullOrEmpty(key) ? key : Resources.ResourceManager.GetString(key, CultureInfo.CurrentUICulture) ?? key;
 
+    /// <summary>
+    /// A copy, made through the save to XML, of a view model built with no constructor argument.
+    /// </summary>
+    public virtual ViewModelBase Clone() => this.BaseClone();
+
     #region Serialization
     /// <summary>
     /// The properties that are saved: the bindable values and lists (commands aside), and the properties

@@ -60,6 +60,18 @@ public class MELVIFENMarketDataSet : IEntity, IEquatable<MELVIFENMarketDataSet>
         return false;
     }
 
+    /// <summary>
+    /// The root of the set's chain of parents, read through the data provider: the first set that
+    /// names itself, or nothing, as its parent.
+    /// </summary>
+    public MELVIFENMarketDataSet GetRoot()
+    {
+        var current = this;
+        while (!string.IsNullOrEmpty(current.Parent) && current.Parent != current.Set_)
+            current = DataProvider.Provider.GetSet(current.SuperSet, current.Parent);
+        return current;
+    }
+
     #region Equality
     public bool Equals(MELVIFENMarketDataSet? other) => other is not null && SuperSet == other.SuperSet && Set_ == other.Set_;
 

@@ -1,0 +1,35 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// The value analysis of a market data analysis grid: the scores (<see cref="ValueAnalysisItem"/>) that rate
+/// its cells, on the grid's market with the given pricing parameters.
+/// </summary>
+public sealed class ValueAnalysisViewModel : StructuredViewModel
+{
+    public ValueAnalysisViewModel(MDAnalysisViewModelBase parent)
+    {
+        Parent = Parent_ = parent;
+        Items = new Collection<ValueAnalysisItem>(eAction.Remove, eBehaviour.None, null, this);
+    }
+
+    /// <summary>
+    /// The grid analysed.
+    /// </summary>
+    [Parent]
+    public MDAnalysisViewModelBase Parent_ { get; }
+
+    /// <summary>
+    /// The scores.
+    /// </summary>
+    public Collection<ValueAnalysisItem> Items { get; }
+
+    /// <summary>
+    /// The pricing parameters the scores calculate the cells with.
+    /// </summary>
+    public PricingParamsViewModel PricingParams { get; } = new();
+
+    /// <summary>
+    /// The grid's market.
+    /// </summary>
+    public Market Market => Parent_.ActiveMarketDef.GetMarket();
+}

@@ -1,0 +1,96 @@
+using System.Data;
+using MELVIFEN.Data;
+using MELVIFEN.ViewModels;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// The market data analysis grid and the scores of its cells, on histories saved in the local store.
+/// </summary>
+[Collection(nameof(Env))]
+public class MarketDataAnalysisTests
+{
+    /// <summary>
+    /// A grid of FX spots, one row per pair, read from the FX_Spot market data "FX" of the market.
+    /// </summary>
+    public sealed class FxSpotGrid(MarketDataAnalysisViewModel parent) : MDAnalysisViewModel<FxSpotGrid.Row>(parent)
+    {
+        public sealed class Row
+        {
+            public string Pair { get; init; } = string.Empty;
+            public double Spot { get; init; }
+        }
+
+        static readonly MarketDataId Fx = new(eMarketDataType.FX_Spot, "FX");
+
+        protected override void BuildRows(DataTable dt) => CreateRow(dt, "EURUSD");
+
+        public override IEnumerable<MarketDataId> GetRequiredMarketData(Market market) => [Fx];
+
+        public override Row CalculateRow(object row, Market market, PricingParams pricingParams, object tableParam) =>
+            new() { Pair = (string)row, Spot = market.GetRawMarketData(Fx).Data.Tables[0].Rows.Single(r => r.Field<string>("Pair") == (string)row).Field<double>("Spot") };
+    }
+
+    /// <summary>
+    /// A local store whose root set holds EURUSD's spot on each of the dates (the last is the market
+    /// date), and whose child set, the window's, holds today's spot; the window's grid calculated.
+    /// </summary>
+    static FxSpotGrid OpenGrid(string name, DateTime[] dates, double[] spots, double todayInRoot)
+    {
+        var service = new DataService(eDataSource.Local);
+        Env.DataService = service;
+        DataProvider.Provider = service;
+        MELVIFENMarketDataSet root = new() { Set_ = name + "ROOT", Parent = name + "ROOT" }, eod = new() { Set_ = name + "EOD", Parent = name + "ROOT" };
+        service.SaveData([root, eod]);
+        static MELVIFENMarketData Spot(MELVIFENMarketDataSet set, DateTime date, double spot) =>
+            new() { Set_ = set.Set_, Date = date, Type = eMarketDataType.FX_Spot, Name = "FX", CCY = "XCCY", Data = FormattableString.Invariant($"Table;FX_Spot|Pair;Spot|EURUSD;{spot}") };
+        service.SaveData(dates.Select((d, i) => Spot(root, d, i == dates.Length - 1 ? todayInRoot : spots[i]))
+            .Append(Spot(eod, dates[^1], spots[^1])).ToArray());
+
+        var mda = new MarketDataAnalysisViewModel(new MainViewModel(false));
+        mda.MarketDef.Set.Value = eod;
+        mda.MarketDef.MarketDate.Value = new Tenor(dates[^1]);
+        var grid = new FxSpotGrid(mda);
+        grid.Refresh();
+        return grid;
+    }
+
+    /// <summary>
+    /// The business days (weekends skipped) up to the last, count of them.
+    /// </summary>
+    static DateTime[] BusinessDays(DateTime last, int count)
+    {
+        var dates = new List<DateTime> { last };
+        while (dates.Count < count)
+            dates.Insert(0, Calendar.WE.GetPreviousBusinessDay(dates[0]));
+        return [.. dates];
+    }
+
+    [Fact]
+    public void RSI_and_Williams_R_score_a_cell_on_its_history_with_today_read_in_the_windows_set()
+    {
+        // 14 business days (RSI reads 3 + 10 days before today): flat at 1.10, then +0.04, -0.02, +0.01 (today's 1.13 is in the window's set,
+        // the root holding 1.50 that day).
+        var dates = BusinessDays(new DateTime(2026, 3, 20), 14);
+        double[] spots = [1.10, 1.10, 1.10, 1.10, 1.10, 1.10, 1.10, 1.10, 1.10, 1.10, 1.10, 1.14, 1.12, 1.13];
+        var grid = OpenGrid("RSI", dates, spots, 1.50);
+        var cell = grid.Grid!.Rows[0].GetField<DataItem>(1);
+        Assert.Equal(1.13, cell.Value);
+
+        // RSI over 3 days: EMA factor 2/(3+1) = 0.5, seeded with the first move.
+        // Up moves ...0, 0.04, 0, 0.01: EMA 0.02, 0.01, 0.01. Down moves ...0, 0, 0.02, 0: EMA 0, 0.01, 0.005.
+        // RSI = 100 * 0.01 / (0.01 + 0.005) = 66.67, between the buy level 30 and the sell level 70.
+        var rsi = new RSIViewModel(grid);
+        rsi.NbDays.Value = 3;
+        rsi.PreCalculate();
+        var score = rsi.CalculateRelativeValue(cell);
+        Assert.Equal(200.0 / 3, score, 9);
+        Assert.Equal(0, rsi.GetBuySell(score));
+
+        // Williams %R over the last 3 + 1 days (1.10, 1.14, 1.12, 1.13): 100 * (1.14 - 1.13) / (1.14 - 1.10) = 25.
+        var williams = new WilliamsRViewModel(grid);
+        williams.NbDays.Value = 3;
+        williams.PreCalculate();
+        Assert.Equal(25, williams.CalculateRelativeValue(cell), 9);
+    }
+}
