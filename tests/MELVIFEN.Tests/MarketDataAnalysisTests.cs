@@ -93,4 +93,29 @@ public class MarketDataAnalysisTests
         williams.PreCalculate();
         Assert.Equal(25, williams.CalculateRelativeValue(cell), 9);
     }
+
+    [Fact]
+    public void A_historical_relative_value_ranks_today_among_the_month_ends_of_a_year_and_a_range_with_no_data_fails()
+    {
+        // The month ends (weekends skipped) of the year back from Friday 20 March 2026, then that day.
+        DateTime[] dates = [new(2025, 3, 31), new(2025, 4, 30), new(2025, 5, 30), new(2025, 6, 30), new(2025, 7, 31), new(2025, 8, 29),
+            new(2025, 9, 30), new(2025, 10, 31), new(2025, 11, 28), new(2025, 12, 31), new(2026, 1, 30), new(2026, 2, 27), new(2026, 3, 20)];
+        double[] spots = [1.12, 1.01, 1.11, 1.03, 1.10, 1.02, 1.09, 1.04, 1.08, 1.05, 1.07, 1.06, 1.035];
+        var grid = OpenGrid("RV", dates, spots, 1.50);
+        var cell = grid.Grid!.Rows[0].GetField<DataItem>(1);
+
+        var relativeValue = new HistoricalRelativeValueViewModel(grid);
+        Assert.Equal(dates, relativeValue.DateRange.GetPeriodDates());
+        relativeValue.PreCalculate();
+        // 1.035 comes after 1.01, 1.02 and 1.03 among the 13 values: (3 + 0.5) / 13.
+        var score = relativeValue.CalculateRelativeValue(cell);
+        Assert.Equal(3.5 / 13, score, 12);
+        Assert.Equal(0, relativeValue.GetBuySell(score));
+
+        // Weekly, the range's Fridays have no data.
+        relativeValue.DateRange.Periodicity.Value = ePeriodicity.Weekly;
+        relativeValue.PreCalculate();
+        var error = Assert.Throws<KeyNotFoundException>(() => relativeValue.CalculateRelativeValue(cell));
+        Assert.Equal("RVROOT, 2025-03-21: no FX_Spot:FX", error.Message);
+    }
 }
