@@ -192,6 +192,8 @@ namespace MELVIFEN
         [Description("F0")] F0,
         [Description("F1")] f1,
         [Description("P0")] P0,
+        /// <summary>Any size of value, in its shortest round-trip form ("G").</summary>
+        [Description("G")] Auto1,
     }
 
     public enum eFXSwapBuySell

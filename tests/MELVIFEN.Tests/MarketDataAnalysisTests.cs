@@ -11,7 +11,7 @@ namespace MELVIFEN.Tests;
 public class MarketDataAnalysisTests
 {
     /// <summary>
-    /// A grid of FX spots, one row per pair, read from the FX_Spot market data "FX" of the market.
+    /// A grid of FX spots, one row per pair of the window's FX_Spot market data "FX", read from the market.
     /// </summary>
     public sealed class FxSpotGrid(MarketDataAnalysisViewModel parent) : MDAnalysisViewModel<FxSpotGrid.Row>(parent)
     {
@@ -23,7 +23,11 @@ public class MarketDataAnalysisTests
 
         static readonly MarketDataId Fx = new(eMarketDataType.FX_Spot, "FX");
 
-        protected override void BuildRows(DataTable dt) => CreateRow(dt, "EURUSD");
+        protected override void BuildRows(DataTable dt)
+        {
+            foreach (var row in ActiveMarketDef.GetMarket().GetRawMarketData(Fx).Data.Tables[0].Rows)
+                CreateRow(dt, row.Field<string>("Pair"));
+        }
 
         public override IEnumerable<MarketDataId> GetRequiredMarketData(Market market) => [Fx];
 
@@ -32,20 +36,22 @@ public class MarketDataAnalysisTests
     }
 
     /// <summary>
-    /// A local store whose root set holds EURUSD's spot on each of the dates (the last is the market
-    /// date), and whose child set, the window's, holds today's spot; the window's grid calculated.
+    /// A local store whose root set holds EURUSD's spot (and GBPUSD's when given) on each of the dates (the
+    /// last is the market date), and whose child set, the window's, holds today's spots; the window's grid
+    /// calculated.
     /// </summary>
-    static FxSpotGrid OpenGrid(string name, DateTime[] dates, double[] spots, double todayInRoot)
+    static FxSpotGrid OpenGrid(string name, DateTime[] dates, double[] spots, double todayInRoot, double[]? gbpSpots = null)
     {
         var service = new DataService(eDataSource.Local);
         Env.DataService = service;
         DataProvider.Provider = service;
         MELVIFENMarketDataSet root = new() { Set_ = name + "ROOT", Parent = name + "ROOT" }, eod = new() { Set_ = name + "EOD", Parent = name + "ROOT" };
         service.SaveData([root, eod]);
-        static MELVIFENMarketData Spot(MELVIFENMarketDataSet set, DateTime date, double spot) =>
-            new() { Set_ = set.Set_, Date = date, Type = eMarketDataType.FX_Spot, Name = "FX", CCY = "XCCY", Data = FormattableString.Invariant($"Table;FX_Spot|Pair;Spot|EURUSD;{spot}") };
-        service.SaveData(dates.Select((d, i) => Spot(root, d, i == dates.Length - 1 ? todayInRoot : spots[i]))
-            .Append(Spot(eod, dates[^1], spots[^1])).ToArray());
+        MELVIFENMarketData Spot(MELVIFENMarketDataSet set, DateTime date, double spot, int i) =>
+            new() { Set_ = set.Set_, Date = date, Type = eMarketDataType.FX_Spot, Name = "FX", CCY = "XCCY",
+                Data = FormattableString.Invariant($"Table;FX_Spot|Pair;Spot|EURUSD;{spot}") + (gbpSpots is null ? "" : FormattableString.Invariant($"|GBPUSD;{gbpSpots[i]}")) };
+        service.SaveData(dates.Select((d, i) => Spot(root, d, i == dates.Length - 1 ? todayInRoot : spots[i], i))
+            .Append(Spot(eod, dates[^1], spots[^1], dates.Length - 1)).ToArray());
 
         var mda = new MarketDataAnalysisViewModel(new MainViewModel(false));
         mda.MarketDef.Set.Value = eod;
@@ -117,5 +123,36 @@ public class MarketDataAnalysisTests
         relativeValue.PreCalculate();
         var error = Assert.Throws<KeyNotFoundException>(() => relativeValue.CalculateRelativeValue(cell));
         Assert.Equal("RVROOT, 2025-03-21: no FX_Spot:FX", error.Message);
+    }
+
+    sealed class HistoryChart(MarketDataAnalysisViewModel parent) : TimeSeriesViewModelBase(parent);
+
+    sealed class ScatterChart(MarketDataAnalysisViewModel parent) : ChartViewModel<double>(parent);
+
+    [Fact]
+    public void A_time_series_chart_draws_two_cells_over_a_week_and_a_scatter_line_one_against_the_other()
+    {
+        var dates = BusinessDays(new DateTime(2026, 3, 20), 5);
+        double[] eur = [1.10, 1.11, 1.12, 1.13, 1.14], gbp = [1.30, 1.28, 1.29, 1.27, 1.26];
+        var grid = OpenGrid("TS", dates, eur, 1.50, gbp);
+        var cells = grid.Grid!.Rows.Cast<DataRow>().Select(r => r.GetField<DataItem>(1)).ToArray();
+        Assert.Equal(["EURUSD", "GBPUSD"], cells.Select(c => c.Row[0]));
+
+        // The week back from Friday 20 March 2026, in the window's set (today's EURUSD from it, not the root).
+        var chart = new HistoryChart(grid.Parent_);
+        chart.DateRange.Tenor.Value = new Period(-4, ePeriod.D);
+        chart.AddLine(new AnalysisLineViewModel(cells[0], chart));
+        chart.AddLine(new AnalysisLineViewModel(cells[1], chart));
+        chart.Calculate();
+        Assert.Equal(dates, chart.Inputs);
+        var table = chart.ToDataTable();
+        Assert.Equal(["X", "EURUSD Spot", "GBPUSD Spot"], table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        Assert.Equal(dates.Select((d, i) => new object[] { d, eur[i], gbp[i] }), table.Rows.Cast<DataRow>().Select(r => r.ItemArray));
+
+        var scatter = new ScatterChart(grid.Parent_);
+        var points = dates.ToDictionary(d => ((LineViewModel<DateTime>)chart.Items[0]).Points[d], d => ((LineViewModel<DateTime>)chart.Items[1]).Points[d]);
+        scatter.AddLine(new ScatterLineViewModel<double>(points, "GBPUSD vs EURUSD", scatter));
+        Assert.Equal(eur.Zip(gbp).Select(p => new object[] { p.First, p.Second }), scatter.ToDataTable().Rows.Cast<DataRow>().Select(r => r.ItemArray));
+        Assert.Equal("Red", scatter.GetNextColor());
     }
 }
