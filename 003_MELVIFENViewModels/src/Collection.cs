@@ -37,6 +37,11 @@ public class Collection<T> : CollectionViewModel, IList<T>
     public ObservableCollection<T> Selection { get; } = [];
 
     /// <summary>
+    /// The first row the user selected, or the default of T.
+    /// </summary>
+    public T? SelectedItem => Selection.FirstOrDefault();
+
+    /// <summary>
     /// Adds a new row from the creator.
     /// </summary>
     public AsyncRelayCommand AddCommand { get; }

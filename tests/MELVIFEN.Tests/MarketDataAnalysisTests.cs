@@ -155,4 +155,25 @@ public class MarketDataAnalysisTests
         Assert.Equal(eur.Zip(gbp).Select(p => new object[] { p.First, p.Second }), scatter.ToDataTable().Rows.Cast<DataRow>().Select(r => r.ItemArray));
         Assert.Equal("Red", scatter.GetNextColor());
     }
+
+    [Fact]
+    public void Outliers_are_found_in_a_series_with_one_spike()
+    {
+        // 30 business days of EURUSD moving 1.100, 1.101, 1.102, 1.100..., but for a spike to 1.20 on the 26th.
+        var dates = BusinessDays(new DateTime(2026, 3, 20), 30);
+        var spots = dates.Select((d, i) => i == 25 ? 1.20 : 1.100 + 0.001 * (i % 3)).ToArray();
+        var grid = OpenGrid("OUT", dates, spots, spots[^1]);
+
+        var detect = new DetectOutliersViewModel(grid.Parent_);
+        detect.DateRange.Tenor.Value = new Period(-60, ePeriod.D);
+        detect.Type.Value = eMarketDataType.FX_Spot;
+        detect.Detect();
+
+        // Against the 20 values before it (mean 1.101, standard deviation 0.00084), the spike is 118 deviations
+        // away; the days after it, whose windows hold the spike, are not outliers.
+        var outlier = Assert.Single(detect.Items);
+        Assert.Equal((new MarketDataId(eMarketDataType.FX_Spot, "FX"), dates[25], "FX_Spot", "EURUSD", "Spot", 1.20),
+            (outlier.Id, outlier.Date, outlier.Table, outlier.Row, outlier.Column, outlier.Value));
+        Assert.True(outlier.NbStdDev > 100);
+    }
 }
