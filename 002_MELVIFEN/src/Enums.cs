@@ -333,7 +333,8 @@ namespace MELVIFEN
     {
         Equity,
         Dividend,
-        Volatility
+        Volatility,
+        Index
     }
 
     [HasDescription]

@@ -1,26 +1,34 @@
+using MELVIFEN.Data;
+
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A market chosen by the user: a market data set on a market date, under a name ("Base" for a window's own
-/// market). A change of either raises MarketChanged.
+/// The market that a screen reads: a market data set and the market date, the pricing date by default.
+/// MarketChanged is raised when either changes.
 /// </summary>
-public sealed class MarketDefinitionViewModel : StructuredViewModel
+public class MarketDefinitionViewModel : StructuredViewModel
 {
     /// <summary>
-    /// A market of the program: today's, in no set until one is chosen.
+    /// A market definition of the program's main view model, on the first live set (else the first set) and
+    /// today.
     /// </summary>
     public MarketDefinitionViewModel(MainViewModel context)
     {
-        Parent = context;
-        Set = new BindableObject<MELVIFENMarketDataSet>(default(MELVIFENMarketDataSet)!);
-        MarketDate = new BindableDate(() => DateTime.Today, () => DateTime.Today);
-        SetCalculationOrderAndFinalAction([Set, MarketDate], () => MarketChanged?.Invoke(this, EventArgs.Empty));
+        Context = context;
+        Set = new(() => Sets().OrderByDescending(s => s.IsLive).FirstOrDefault()!, () => Sets().ToFrozenOrderedSet());
+        PricingDate = new(() => DateTime.Today, () => DateTime.Today);
+        MarketDate = new(() => PricingDate.Date, () => PricingDate.Date);
+        Set.ValueChanged += (s, e) => MarketChanged?.Invoke(this, EventArgs.Empty);
+        MarketDate.ValueChanged += (s, e) => MarketChanged?.Invoke(this, EventArgs.Empty);
+        SetCalculationOrder(Set, PricingDate, MarketDate);
     }
 
+    static MELVIFENMarketDataSet[] Sets() => Env.DataService.GetAllData<MELVIFENMarketDataSet>();
+
     /// <summary>
-    /// The name the market goes by among a window's markets.
+    /// The program's main view model.
     /// </summary>
-    public string Name { get; set; } = "Base";
+    public MainViewModel Context { get; }
 
     /// <summary>
     /// The market data set.
@@ -29,10 +37,31 @@ public sealed class MarketDefinitionViewModel : StructuredViewModel
     public BindableObject<MELVIFENMarketDataSet> Set { get; }
 
     /// <summary>
-    /// The market date.
+    /// The pricing date.
+    /// </summary>
+    [Property]
+    public BindableDate PricingDate { get; }
+
+    /// <summary>
+    /// The date of the market data, the pricing date unless another is given.
     /// </summary>
     [Property]
     public BindableDate MarketDate { get; }
+
+    /// <summary>
+    /// The name of a customized market (a scenario), null for a plain one.
+    /// </summary>
+    public string? Name { get; set; }
+
+    /// <summary>
+    /// Whether the market is customized (a named scenario) rather than a set's data of a date.
+    /// </summary>
+    public bool IsCustomized => Name is not null;
+
+    /// <summary>
+    /// The set and date of the market.
+    /// </summary>
+    public MarketId MarketId => new(Set.Value, MarketDate.Date.Date);
 
     /// <summary>
     /// Raised when the set or the market date changes.
@@ -40,9 +69,24 @@ public sealed class MarketDefinitionViewModel : StructuredViewModel
     public event EventHandler? MarketChanged;
 
     /// <summary>
-    /// The market of the set on the market date.
+    /// The status of the market's market data: of the set today when it is live, else of the set on the market
+    /// date.
     /// </summary>
-    public Market GetMarket() => MarketFactory.GetMarket(Set.Value, MarketDate.Date);
+    public MarketStatusViewModelBase MarketStatus => Set.Value.IsLive && MarketDate.Date.Date == DateTime.Today
+        ? MarketStatusViewModel.Get(Set.Value, Context)
+        : MarketStatusCloseViewModel.Get(MarketId, Context);
 
-    public override string ToString() => Name;
+    /// <summary>
+    /// The market of the set and date.
+    /// </summary>
+    public Market GetMarket() => MarketFactory.GetMarket(MarketId);
+
+    /// <summary>
+    /// Whether the definition can be used; when not, message says why.
+    /// </summary>
+    public bool CheckConsistency(out string message)
+    {
+        message = Set.Value is null ? "No market data set" : MarketDate.Date > PricingDate.Date ? "The market date is after the pricing date" : string.Empty;
+        return message.Length == 0;
+    }
 }
