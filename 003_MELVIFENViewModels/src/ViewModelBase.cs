@@ -65,7 +65,7 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     /// The error of the named property: the error of the bindable value that it holds, if any.
     /// </summary>
     public virtual string? this[string columnName] =>
-        (GetType().GetProperty(columnName, BindingFlags.Public | BindingFlags.Instance)?.GetValue(this) as IBindableObject)?.Error;
+        (GetType().GetInstanceProperties().FirstOrDefault(p => p.Name == columnName)?.GetValue(this) as IBindableObject)?.Error;
 
     /// <summary>
     /// Throws when the view model holds an error, with that error as message.
@@ -133,15 +133,14 @@ public abstract class ViewModelBase : INotifyPropertyChanged, IDataErrorInfo, IV
     /// SerializeIf condition leaves them out.
     /// </summary>
     protected IEnumerable<PropertyInfo> GetSerializedProperties(eSerializationLevel? level) =>
-        GetType().GetInstanceProperties().Where(p => !p.IsDefined(typeof(ParentAttribute), true)
-            && (typeof(PropertyViewModel).IsAssignableFrom(p.PropertyType) && !typeof(CommandViewModel).IsAssignableFrom(p.PropertyType)
-                || p.IsDefined(typeof(PropertyAttribute), true) || p.IsDefined(typeof(SerializeIfAttribute), true))
+        GetType().GetInstanceProperties().Where(p => !p.IsDefined(typeof(ParentAttribute), true) && !typeof(CommandViewModel).IsAssignableFrom(p.PropertyType)
+            && (typeof(PropertyViewModel).IsAssignableFrom(p.PropertyType) || p.IsDefined(typeof(PropertyAttribute), true) || p.IsDefined(typeof(SerializeIfAttribute), true))
             && (level is null || (p.GetCustomAttribute<SerializeIfAttribute>(true)?.IsWritten(level.Value) ?? true)));
 
     /// <summary>
     /// Values written as text: those that Parse reads back. Others are left to the derived class.
     /// </summary>
-    static bool IsText(Type type)
+    protected static bool IsText(Type type)
     {
         type = Nullable.GetUnderlyingType(type) ?? type;
         return type.IsEnum || type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)
