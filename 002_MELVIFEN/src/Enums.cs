@@ -194,6 +194,7 @@ namespace MELVIFEN
         [Description("P0")] P0,
         /// <summary>Any size of value, in its shortest round-trip form ("G").</summary>
         [Description("G")] Auto1,
+        [Description("bp1")] Bps,
     }
 
     public enum eFXSwapBuySell

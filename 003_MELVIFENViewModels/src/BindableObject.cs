@@ -13,7 +13,7 @@ namespace MELVIFEN.ViewModels;
 public class BindableObject<T> : PropertyViewModel, IBindableObject
 {
     readonly Func<T>? _defaultFunc;
-    readonly Func<FrozenOrderedSet<T>>? _eligibleFunc;
+    Func<FrozenOrderedSet<T>>? _eligibleFunc;
     Func<T, bool>? _validation;
     readonly HashSet<IPropertyViewModel> _sources = [];
     T _value;
@@ -96,7 +96,7 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     }
 
     /// <summary>
-    /// The eligible values, or null when any value goes.
+    /// The eligible values, or null when any value goes; set, they are fixed.
     /// </summary>
     public FrozenOrderedSet<T>? EligibleItems
     {
@@ -105,6 +105,13 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
             if (!_eligibleComputed)
                 RefreshEligibleItems();
             return Read(_eligibleItems);
+        }
+        set
+        {
+            _eligibleFunc = null;
+            _eligibleComputed = true;
+            _eligibleItems = value;
+            OnPropertyChanged();
         }
     }
 

@@ -176,4 +176,38 @@ public class MarketDataAnalysisTests
             (outlier.Id, outlier.Date, outlier.Table, outlier.Row, outlier.Column, outlier.Value));
         Assert.True(outlier.NbStdDev > 100);
     }
+
+    [Fact]
+    public void Carry_and_roll_down_of_a_swap_rate_curve_over_a_year()
+    {
+        var service = new DataService(eDataSource.Local);
+        Env.DataService = service;
+        DataProvider.Provider = service;
+        var day = new DateTime(2026, 3, 20);
+        MELVIFENMarketDataSet root = new() { Set_ = "SWROOT", Parent = "SWROOT" };
+        service.SaveData([root]);
+        // Zero rates (continuous, 365 days a year) of 2%, 3% and 4% at 1, 2 and 3 years.
+        service.SaveData([new MELVIFENMarketData { Set_ = "SWROOT", Date = day, Type = eMarketDataType.Yield_Curve, Name = "EUR", CCY = "EUR", Data = "Table;Curve|Tenor;Rate|1Y;0.02|2Y;0.03|3Y;0.04" }]);
+        var mda = new MarketDataAnalysisViewModel(new MainViewModel(false));
+        mda.MarketDef.Set.Value = root;
+        mda.MarketDef.MarketDate.Value = new Tenor(day);
+        var grid = new SpotSwapRatesViewModel(mda);
+        grid.Refresh();
+        var rows = grid.Grid!.Rows.Cast<DataRow>().ToArray();
+        Assert.Equal(["1Y", "2Y", "3Y"], rows.Select(r => r[0]));
+
+        // 20 March 2026, 2027, 2028 (after 29 February) and 2029 are 365, 731 and 1096 days apart.
+        double df1 = Math.Exp(-0.02 * 365 / 365), df2 = Math.Exp(-0.03 * 731 / 365), df3 = Math.Exp(-0.04 * 1096 / 365);
+        double s1 = (1 - df1) / df1, s2 = (1 - df2) / (df1 + 366.0 / 365 * df2), f12 = (df1 - df3) / (366.0 / 365 * df2 + df3);
+        Assert.Equal(Math.Round(s1, 6), rows[0].GetField<DataItem>(1).Value);
+
+        var cell = rows[1].GetField<DataItem>(1);
+        var carry = new CarrySwapViewModel(grid);
+        carry.PreCalculate();
+        Assert.Equal(s2 - f12, carry.CalculateRelativeValue(cell), 12);
+        var rollDown = new RollDownSwapViewModel(grid);
+        rollDown.PreCalculate();
+        Assert.Equal(s2 - s1, rollDown.CalculateRelativeValue(cell), 12);
+        Assert.Equal(SpotSwapRatesViewModel.eOutputType.Rate, grid.OutputType.Value);
+    }
 }
