@@ -82,6 +82,8 @@ namespace MELVIFEN
         IfResults,
         IfLayout,
         ExceptPreferences,
+        LocalOnly,
+        Unequal,
     }
     /// <summary>
     /// Levels combine as bits; Defaults is zero and so means that no optional content is included.
@@ -100,6 +102,8 @@ namespace MELVIFEN
         UserSpecific = 0x10,
         State = 0x20,
         Content = 0x40,
+        Normal = 0x80,
+        Full = Results | Layout | AbsoluteDates,
     }
     /// <summary>
     /// Written to JSON by member name, so these names act as stored keys and must stay stable.

@@ -13,8 +13,8 @@ namespace MELVIFEN.ViewModels;
 public class BindableObject<T> : PropertyViewModel, IBindableObject
 {
     readonly Func<T>? _defaultFunc;
-    readonly Func<FrozenOrderedSet<T>>? _eligibleFunc;
-    readonly Func<T, bool>? _validation;
+    Func<FrozenOrderedSet<T>>? _eligibleFunc;
+    Func<T, bool>? _validation;
     readonly HashSet<IPropertyViewModel> _sources = [];
     T _value;
     FrozenOrderedSet<T>? _eligibleItems;
@@ -63,6 +63,15 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     /// <inheritdoc/>
     public bool IsEditing { get; set; }
 
+    /// <summary>
+    /// The check a value must pass, or null.
+    /// </summary>
+    public Func<T, bool>? IsValidFunc
+    {
+        get => _validation;
+        set => _validation = value;
+    }
+
     /// <inheritdoc/>
     public virtual bool AllowMultipleChoice => false;
 
@@ -87,7 +96,7 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     }
 
     /// <summary>
-    /// The eligible values, or null when any value goes.
+    /// The eligible values, or null when any value goes; set, they are fixed.
     /// </summary>
     public FrozenOrderedSet<T>? EligibleItems
     {
@@ -96,6 +105,13 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
             if (!_eligibleComputed)
                 RefreshEligibleItems();
             return Read(_eligibleItems);
+        }
+        set
+        {
+            _eligibleFunc = null;
+            _eligibleComputed = true;
+            _eligibleItems = value;
+            OnPropertyChanged();
         }
     }
 
