@@ -53,9 +53,33 @@ public class Market
     }
 
     /// <summary>
-    /// Reads the raw market data of the ids not yet read; the flags of the pricing library's form are not used here.
+    /// Reads the raw market data of the ids not yet read; when strip, builds the market data of those
+    /// found too, in parallel when parallel.
     /// </summary>
-    public void PreloadMarketData(IEnumerable<MarketDataId> ids, bool withDependencies, bool throwOnMissing) => PreloadRawMarketData(ids);
+    public void PreloadMarketData(IEnumerable<MarketDataId> ids, bool strip, bool parallel)
+    {
+        var list = ids.ToArray();
+        PreloadRawMarketData(list);
+        if (!strip)
+            return;
+        var found = list.Where(id => TryGetRawMarketData(id) is not null);
+        if (parallel)
+            Parallel.ForEach(found, id => GetMarketData(id));
+        else
+            foreach (var id in found)
+                GetMarketData(id);
+    }
+
+    /// <summary>
+    /// Reads and builds the market data of the ids, those the market holds.
+    /// </summary>
+    public void PreStrip(IEnumerable<MarketDataId> ids) => PreloadMarketData(ids, true, false);
+
+    /// <summary>
+    /// The market data whose raw data the values of the ids rest on, in the set between the dates: the ids
+    /// themselves, as a market data is built from its own raw data alone.
+    /// </summary>
+    public static IEnumerable<MarketDataId> EnrichSensitiveRawMarketData(MELVIFENMarketDataSet set, DateTime firstDate, DateTime lastDate, ISet<MarketDataId> ids) => ids;
 
     /// <summary>
     /// The spot of an asset: its row in the spot table of its asset class (FX_Spot "FX", EQ_Spot "EQ"...).

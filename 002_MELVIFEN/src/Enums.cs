@@ -189,7 +189,13 @@ namespace MELVIFEN
         [Description("pip8")] pip8,
         [Description("G")] G,
         /// <summary>Amounts such as initial margins, in whole units with group separators.</summary>
-        [Description("N0")] Years4_0
+        [Description("N0")] Years4_0,
+        [Description("F0")] F0,
+        [Description("F1")] f1,
+        [Description("P0")] P0,
+        /// <summary>Any size of value, in its shortest round-trip form ("G").</summary>
+        [Description("G")] Auto1,
+        [Description("bp1")] Bps,
     }
 
     public enum eFXSwapBuySell
@@ -561,6 +567,9 @@ namespace MELVIFEN
         Measure,
         MinWidth,
         ToolTip,
-        Width
+        Width,
+        IsReadOnly,
+        AllowEdit,
+        DefaultExcelFormat
     }
 }
