@@ -29,6 +29,25 @@ public static class TypeExtensions
         }
     }
 
+    /// <summary>
+    /// Whether a value of the type can be read back from its text: the type (with includeNullable,
+    /// or the type that a Nullable wraps) has a public static Parse(string) giving the type.
+    /// </summary>
+    public static bool IsParseable(this Type type, bool includeNullable = false)
+    {
+        if (includeNullable)
+            type = Nullable.GetUnderlyingType(type) ?? type;
+        var parse = type.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, [typeof(string)]);
+        return parse is not null && type.IsAssignableFrom(parse.ReturnType);
+    }
+
+    /// <summary>
+    /// Whether the type is a record (class or struct): the compiler gives records their PrintMembers.
+    /// </summary>
+    public static bool IsRecord(this Type type) =>
+        type.GetMethod("PrintMembers", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, [typeof(System.Text.StringBuilder)])
+            ?.IsDefined(typeof(CompilerGeneratedAttribute), false) == true;
+
     static int Depth(Type? type)
     {
         int depth = 0;

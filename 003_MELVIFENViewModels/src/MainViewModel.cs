@@ -44,6 +44,11 @@ public sealed class MainViewModel : ContainerViewModel<DockableViewModel>
     public Market CurrentMarket => MarketDef.GetMarket();
 
     /// <summary>
+    /// The pricing parameters that the main window's screens price with by default.
+    /// </summary>
+    public PricingParamsViewModel DefaultPricingParams { get; } = new();
+
+    /// <summary>
     /// The containers that the program shows as top windows.
     /// </summary>
     public ObservableCollection<IContainerViewModel> Containers { get; } = [];

@@ -36,6 +36,11 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
     public BindableObject<MELVIFENMarketDataSet> MarketSet { get; }
 
     /// <summary>
+    /// The pricing parameters that the portfolio's deals are priced with.
+    /// </summary>
+    public PricingParamsViewModel PricingParamsViewModel { get; } = new();
+
+    /// <summary>
     /// The market of the set at the portfolio's date.
     /// </summary>
     public Market GetMarket() => MarketFactory.GetMarket(MarketSet.Value, PortfolioDate.Value);

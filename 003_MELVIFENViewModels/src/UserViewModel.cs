@@ -100,6 +100,11 @@ public sealed class UserViewModel : ViewModelBase
     [Property]
     public BindableObject<string> DefaultCommodity { get; } = new(() => FromStaticData(() => Commodity.AllNames.FirstOrDefault() ?? string.Empty));
 
+    /// <summary>
+    /// The pricing parameters that the user prices with by default.
+    /// </summary>
+    public PricingParamsViewModel DefaultPricingParams { get; } = new();
+
     static T FromStaticData<T>(Func<T> read)
     {
         try
