@@ -25,4 +25,21 @@ public static class MarketFactory
             market.AddRawMarketData(new RawMarketData(market.Id, md));
         }
     }
+
+    /// <summary>
+    /// Reads the raw market data of the ids from the first to the last of the dates in one query, then,
+    /// when strip, builds their market data in the market of each of the dates (in parallel when parallel).
+    /// </summary>
+    public static void PreloadRawMarketDataRange(MELVIFENMarketDataSet set, IEnumerable<DateTime> dates, ISet<MarketDataId> ids, bool strip, bool parallel)
+    {
+        var list = dates.ToArray();
+        PreloadRawMarketDataRange(set, list.Min(), list.Max(), ids);
+        if (!strip)
+            return;
+        if (parallel)
+            Parallel.ForEach(list, d => GetMarket(set, d).PreStrip(ids));
+        else
+            foreach (var d in list)
+                GetMarket(set, d).PreStrip(ids);
+    }
 }

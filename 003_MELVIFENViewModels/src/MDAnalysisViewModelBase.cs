@@ -16,6 +16,7 @@ public abstract class MDAnalysisViewModelBase : DockableViewModel
         MarketName = new BindableObject<string>(() => "Base", () => parent.AdditionalMarkets.Items.Select(s => s.Name).Prepend("Base").ToFrozenOrderedSet(), refreshOnLoad: false);
         SubtractBase = new BindableObject<bool>(false);
         AutoRefresh = new BindableObject<bool>(true);
+        IsChart = new BindableObject<bool>(false);
         HistoricalChartInToolTip = new BindableObject<bool>(false);
         ValueAnalysis = new ValueAnalysisViewModel(this);
         RefreshCommand = CreateCommand(Refresh);
@@ -44,6 +45,12 @@ public abstract class MDAnalysisViewModelBase : DockableViewModel
     /// </summary>
     [Property]
     public BindableObject<bool> AutoRefresh { get; }
+
+    /// <summary>
+    /// Whether the grid is calculated for a chart (a copy that a chart reads), not shown.
+    /// </summary>
+    [Property]
+    public BindableObject<bool> IsChart { get; }
 
     /// <summary>
     /// Shows a cell's history in its tooltip.
@@ -127,7 +134,7 @@ public abstract class MDAnalysisViewModelBase : DockableViewModel
     /// <summary>
     /// What the rows share, worked out once per market before they are calculated; none by default.
     /// </summary>
-    protected virtual object? PreCalculateTable(Market market, PricingParams pricingParams) => null;
+    public virtual object? PreCalculateTable(Market market, PricingParams pricingParams) => null;
 
     /// <summary>
     /// What the cells of a row share, worked out once per row.

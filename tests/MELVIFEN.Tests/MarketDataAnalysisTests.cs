@@ -210,4 +210,54 @@ public class MarketDataAnalysisTests
         Assert.Equal(s2 - s1, rollDown.CalculateRelativeValue(cell), 12);
         Assert.Equal(SpotSwapRatesViewModel.eOutputType.Rate, grid.OutputType.Value);
     }
+
+    /// <summary>
+    /// A grid of EURUSD forwards, one row per date: the market's spot plus 0.0001 a day from its pricing date.
+    /// </summary>
+    public sealed class ForwardGrid(MarketDataAnalysisViewModel parent) : MDAnalysisViewModel<ForwardGrid.Row>(parent)
+    {
+        public sealed class Row
+        {
+            public DateTime Date { get; init; }
+            public double Forward { get; init; }
+        }
+
+        static readonly MarketDataId Fx = new(eMarketDataType.FX_Spot, "FX");
+
+        protected override void BuildRows(DataTable dt) => CreateRow(dt, new DateTime(2026, 6, 30));
+
+        public override IEnumerable<MarketDataId> GetRequiredMarketData(Market market) => [Fx];
+
+        public override Row CalculateRow(object row, Market market, PricingParams pricingParams, object tableParam) =>
+            new() { Date = (DateTime)row, Forward = market.GetRawMarketData(Fx).Data.Tables[0].Rows[0].Field<double>("Spot") + 0.0001 * ((DateTime)row - market.PricingDate).Days };
+    }
+
+    [Fact]
+    public void A_historical_forward_chart_draws_a_grid_columns_forwards_as_they_stood_on_each_past_date()
+    {
+        var service = new DataService(eDataSource.Local);
+        Env.DataService = service;
+        DataProvider.Provider = service;
+        MELVIFENMarketDataSet root = new() { Set_ = "HFROOT", Parent = "HFROOT" };
+        service.SaveData([root]);
+        var mda = new MarketDataAnalysisViewModel(new MainViewModel(false));
+        mda.MarketDef.Set.Value = root;
+        mda.MarketDef.MarketDate.Value = new Tenor(new DateTime(2026, 3, 20));
+        // The 3 months back from Friday 20 March 2026 start on Monday 22 December; their month ends follow.
+        DateTime[] histDates = [new(2025, 12, 22), new(2025, 12, 31), new(2026, 1, 30), new(2026, 2, 27), new(2026, 3, 20)];
+        service.SaveData(histDates.Select((d, i) => new MELVIFENMarketData { Set_ = "HFROOT", Date = d, Type = eMarketDataType.FX_Spot, Name = "FX", CCY = "XCCY",
+            Data = FormattableString.Invariant($"Table;FX_Spot|Pair;Spot|EURUSD;{1.10 + 0.01 * i}") }).ToArray());
+        var grid = new ForwardGrid(mda);
+        grid.Refresh();
+
+        var chart = new HistoricalForwardChartViewModel(grid, "Forward", eFormat.N4);
+        chart.Calculate();
+        Assert.Equal(histDates, chart.Items.Select(l => ((HistoricalForwardLineViewModel)l).Date));
+        // The forwards run from the market date to 20 March 2028 through the month ends between.
+        Assert.Equal(26, chart.Inputs.Count);
+        Assert.Equal((new DateTime(2026, 3, 20), new DateTime(2026, 3, 31), new DateTime(2028, 3, 20)), (chart.Inputs[0], chart.Inputs[1], chart.Inputs[^1]));
+        // As of 30 January 2026 (spot 1.12), the forward of 31 March 2026, 60 days on: 1.12 + 0.006.
+        Assert.Equal(1.126, ((HistoricalForwardLineViewModel)chart.Items[2]).Points[new DateTime(2026, 3, 31)], 12);
+        Assert.Equal("30-Jan-2026", chart.Items[2].ToString());
+    }
 }
