@@ -89,6 +89,13 @@ public class Market
     public MarketData GetMarketData(MarketDataId id) => _marketData.GetOrAdd(id, i => new RiskyMarketData(GetRawMarketData(i), this));
 
     /// <summary>
+    /// The market as the scenarios leave it: each raw market data they apply to, in turn, replaced.
+    /// </summary>
+    public Market GetDerivedMarket(params ScenarioItem[] items) =>
+        new DerivedMarket(this, GetAllRawMarketData().Where(r => items.Any(i => i.AppliesTo(r.Id)))
+            .Select(r => items.Where(i => i.AppliesTo(r.Id)).Aggregate(r, (raw, i) => i.Apply(raw))).ToArray());
+
+    /// <summary>
     /// The date from which the tenors of a market data run, and the days by which its dates are
     /// shifted: the pricing date, unshifted.
     /// </summary>

@@ -6,6 +6,17 @@ namespace MELVIFEN;
 /// </summary>
 public sealed record MarketDataId(eMarketDataType Type, string Name)
 {
+    /// <summary>
+    /// The id of no market data (type None, no name).
+    /// </summary>
+    public static MarketDataId Dummy { get; } = new(eMarketDataType.None, string.Empty);
+
+    /// <summary>
+    /// The criteria that this id alone meets: its type and its name.
+    /// </summary>
+    public DevExpress.Data.Filtering.CriteriaOperator AsCriteria() =>
+        DevExpress.Data.Filtering.CriteriaOperator.And(new DevExpress.Data.Filtering.BinaryOperator(nameof(Type), Type), new DevExpress.Data.Filtering.BinaryOperator(nameof(Name), Name))!;
+
     public static MarketDataId Parse(string text)
     {
         var separator = text.IndexOf(':');

@@ -32,6 +32,11 @@ public class RawMarketData
     {
     }
 
+    /// <summary>
+    /// The same market data holding other data (a scenario's).
+    /// </summary>
+    public RawMarketData With(ImmutableDataSet data) => new(MarketId, Id, data, _ccy);
+
     private RawMarketData(MarketId mid, MarketDataId id, ImmutableDataSet data, string? ccy)
     {
         MarketId = mid;

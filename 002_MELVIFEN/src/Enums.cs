@@ -195,6 +195,8 @@ namespace MELVIFEN
         /// <summary>Any size of value, in its shortest round-trip form ("G").</summary>
         [Description("G")] Auto1,
         [Description("bp1")] Bps,
+        [Description("F2")] F2,
+        [Description("N6")] D6,
     }
 
     public enum eFXSwapBuySell

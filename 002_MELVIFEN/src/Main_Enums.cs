@@ -1047,7 +1047,9 @@ namespace MELVIFEN
         [Description("TT_RedefineParam")]
         HJMModelParams,
         [Description("TT_RedefineParam")]
-        MonteCarloParams
+        MonteCarloParams,
+        [Description("TT_CurveSmoothing")]
+        CurveSmoothingParam
     }
 
     /// <summary>

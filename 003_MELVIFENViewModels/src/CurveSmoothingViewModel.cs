@@ -33,7 +33,7 @@ public sealed class CurveSmoothingViewModel : ValueAnalysisFromScenarioViewModel
         // Cells that are not on a curve are left unchanged, so their score is 0.
         if (!MarketData.CurveTypes.Contains(mkt.Type))
             return marketRef;
-        return marketRef.GetDerivedMarket(eScenario.CurveSmoothingParam.Create(SmoothingParam.Value!.Value,
+        return marketRef.GetDerivedMarket(eScenario.CurveSmoothingParam.Create(SmoothingParam.Value,
                                                                                mkt.AsCriteria()));
     }
 

@@ -8,7 +8,7 @@ namespace MELVIFEN.ViewModels;
 /// and the roll-down is S(0, T) - S(0, T - h), what the rate gives up as the swap ages on an unchanged curve.
 /// </summary>
 [ViewModel(Title = "SpotSwapRates")]
-public sealed class SpotSwapRatesViewModel : MDAnalysisViewModel<SpotSwapRatesViewModel.Row>, IHasSeveralMeasures<SpotSwapRatesViewModel.eOutputType>, ISupportsCarryRollDown
+public sealed class SpotSwapRatesViewModel : MDAnalysisViewModel<SpotSwapRatesViewModel.Row>, IHasSeveralMeasures<SpotSwapRatesViewModel.eOutputType>, ISupportsCarryRollDown, ISupportsSmoothing
 {
     public enum eOutputType { Rate, Carry, Roll_Down }
 
@@ -46,6 +46,11 @@ public sealed class SpotSwapRatesViewModel : MDAnalysisViewModel<SpotSwapRatesVi
 
     /// <inheritdoc/>
     public override eFormat Format => GetFormat(OutputType.Value);
+
+    /// <summary>
+    /// Every cell is on the grid's curve.
+    /// </summary>
+    public MarketDataId GetMarketDataId(DataItem dataItem) => CurveId;
 
     /// <inheritdoc/>
     public eFormat GetFormat(eOutputType type) => type == eOutputType.Rate ? eFormat.Rate : eFormat.Bps;

@@ -177,22 +177,32 @@ public class MarketDataAnalysisTests
         Assert.True(outlier.NbStdDev > 100);
     }
 
-    [Fact]
-    public void Carry_and_roll_down_of_a_swap_rate_curve_over_a_year()
+    /// <summary>
+    /// The spot swap rates of the curve "EUR" of zero rates (continuous, 365 days a year) at 1, 2 and 3 years,
+    /// on 20 March 2026.
+    /// </summary>
+    static SpotSwapRatesViewModel OpenSwapGrid(string name, double r1, double r2, double r3)
     {
         var service = new DataService(eDataSource.Local);
         Env.DataService = service;
         DataProvider.Provider = service;
         var day = new DateTime(2026, 3, 20);
-        MELVIFENMarketDataSet root = new() { Set_ = "SWROOT", Parent = "SWROOT" };
+        MELVIFENMarketDataSet root = new() { Set_ = name, Parent = name };
         service.SaveData([root]);
-        // Zero rates (continuous, 365 days a year) of 2%, 3% and 4% at 1, 2 and 3 years.
-        service.SaveData([new MELVIFENMarketData { Set_ = "SWROOT", Date = day, Type = eMarketDataType.Yield_Curve, Name = "EUR", CCY = "EUR", Data = "Table;Curve|Tenor;Rate|1Y;0.02|2Y;0.03|3Y;0.04" }]);
+        service.SaveData([new MELVIFENMarketData { Set_ = name, Date = day, Type = eMarketDataType.Yield_Curve, Name = "EUR", CCY = "EUR",
+            Data = FormattableString.Invariant($"Table;Curve|Tenor;Rate|1Y;{r1}|2Y;{r2}|3Y;{r3}") }]);
         var mda = new MarketDataAnalysisViewModel(new MainViewModel(false));
         mda.MarketDef.Set.Value = root;
         mda.MarketDef.MarketDate.Value = new Tenor(day);
         var grid = new SpotSwapRatesViewModel(mda);
         grid.Refresh();
+        return grid;
+    }
+
+    [Fact]
+    public void Carry_and_roll_down_of_a_swap_rate_curve_over_a_year()
+    {
+        var grid = OpenSwapGrid("SW", 0.02, 0.03, 0.04);
         var rows = grid.Grid!.Rows.Cast<DataRow>().ToArray();
         Assert.Equal(["1Y", "2Y", "3Y"], rows.Select(r => r[0]));
 
@@ -259,5 +269,18 @@ public class MarketDataAnalysisTests
         // As of 30 January 2026 (spot 1.12), the forward of 31 March 2026, 60 days on: 1.12 + 0.006.
         Assert.Equal(1.126, ((HistoricalForwardLineViewModel)chart.Items[2]).Points[new DateTime(2026, 3, 31)], 12);
         Assert.Equal("30-Jan-2026", chart.Items[2].ToString());
+    }
+
+    [Fact]
+    public void Curve_smoothing_scores_a_swap_rate_by_its_move_on_the_smoothed_curve()
+    {
+        // Zero rates 2%, 4%, 3%: smoothed (parameter 1) they become y - D's, with s = Dy / (1 + 6) and
+        // Dy = 0.02 - 2 x 0.04 + 0.03 = -0.03: 2% + 0.03 / 7 at 1 year.
+        var grid = OpenSwapGrid("SM", 0.02, 0.04, 0.03);
+        var cell = grid.Grid!.Rows[0].GetField<DataItem>(1);
+        var smoothing = new CurveSmoothingViewModel(grid);
+        smoothing.PreCalculate();
+        // The 1 year swap rate is e^r - 1 on a zero rate r.
+        Assert.Equal(Math.Exp(0.02 + 0.03 / 7) - Math.Exp(0.02), smoothing.CalculateRelativeValue(cell), 12);
     }
 }

@@ -1,0 +1,48 @@
+using DevExpress.Data.Filtering;
+using MathNet.Numerics.LinearAlgebra;
+
+namespace MELVIFEN;
+
+/// <summary>
+/// A scenario applied to the market data that meet the criteria (all when none), with its parameter.
+/// </summary>
+[Immutable]
+public sealed record ScenarioItem(eScenario Scenario, double Value, CriteriaOperator? Criteria)
+{
+    /// <summary>
+    /// Whether the scenario applies to the market data of the id.
+    /// </summary>
+    public bool AppliesTo(MarketDataId id) => Criteria is null || InMemoryDataService.Evaluate(Criteria, id) is true;
+
+    /// <summary>
+    /// The raw market data as the scenario leaves it.
+    /// </summary>
+    public RawMarketData Apply(RawMarketData raw) => Scenario switch
+    {
+        eScenario.CurveSmoothingParam => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(Smooth)])),
+        _ => throw new NotSupportedException($"Scenario {Scenario}"),
+    };
+
+    /// <summary>
+    /// Each number column of the table (of 3 rows or more) smoothed down its rows: the values z closest to
+    /// the values y with the least curvature, solving (I + Value D'D) z = y, where D takes second differences.
+    /// </summary>
+    ImmutableDataTable Smooth(ImmutableDataTable table)
+    {
+        var rows = table.Rows.Select(r => r.ItemArray.ToArray()).ToArray();
+        int n = rows.Length;
+        if (n < 3)
+            return table;
+        var d = Matrix<double>.Build.Dense(n - 2, n, (i, j) => j == i || j == i + 2 ? 1 : j == i + 1 ? -2 : 0);
+        var a = Matrix<double>.Build.DenseIdentity(n) + Value * d.TransposeThisAndMultiply(d);
+        for (int column = 0; column < table.ColumnNames.Length; column++)
+        {
+            if (table.TableInfo.ColumnTypes[column] != typeof(double))
+                continue;
+            var z = a.Solve(MathNet.Numerics.LinearAlgebra.Vector<double>.Build.Dense(n, i => (double)rows[i][column]));
+            for (int i = 0; i < n; i++)
+                rows[i][column] = z[i];
+        }
+        return new ImmutableDataTable(table.Name, table.ColumnNames, table.TableInfo.ColumnTypes, rows);
+    }
+}
