@@ -49,5 +49,15 @@ public sealed class DataItem : ViewModelBase
         set => SetValue(ref _Value, value);
     }
 
+    private IReadOnlyList<RelativeValueDataItem> _RelativeValues = [];
+    /// <summary>
+    /// The cell's score by each score of the grid's value analysis.
+    /// </summary>
+    public IReadOnlyList<RelativeValueDataItem> RelativeValues
+    {
+        get => _RelativeValues;
+        set => SetValue(ref _RelativeValues, value);
+    }
+
     public override string ToString() => Value?.Format(Format) ?? string.Empty;
 }

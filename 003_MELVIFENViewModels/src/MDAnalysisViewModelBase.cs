@@ -91,12 +91,14 @@ public abstract class MDAnalysisViewModelBase : DockableViewModel
     public AsyncRelayCommand RefreshCommand { get; }
 
     /// <summary>
-    /// Builds the grid and calculates its cells.
+    /// Builds the grid, calculates its cells and scores them.
     /// </summary>
     public void Refresh()
     {
         var grid = BuildGrid();
         CalculateDataTable(grid);
+        if (ValueAnalysis.Items.Count > 0)
+            ValueAnalysis.Calculate(grid);
         Grid = grid;
         NotifyViewRefreshed();
     }

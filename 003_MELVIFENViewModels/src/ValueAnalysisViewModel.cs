@@ -32,4 +32,17 @@ public sealed class ValueAnalysisViewModel : StructuredViewModel
     /// The grid's market.
     /// </summary>
     public Market Market => Parent_.ActiveMarketDef.GetMarket();
+
+    /// <summary>
+    /// Scores each calculated cell of the grid with each score, once each score has prepared what it reads.
+    /// </summary>
+    public void Calculate(System.Data.DataTable grid)
+    {
+        var items = Items.ToArray();
+        foreach (var item in items)
+            item.PreCalculate();
+        foreach (System.Data.DataRow row in grid.Rows)
+            foreach (var cell in row.ItemArray.OfType<DataItem>().Where(c => c.Value is not null))
+                cell.RelativeValues = items.Select(item => new RelativeValueDataItem(item, cell)).ToArray();
+    }
 }

@@ -98,6 +98,14 @@ public class MarketDataAnalysisTests
         williams.NbDays.Value = 3;
         williams.PreCalculate();
         Assert.Equal(25, williams.CalculateRelativeValue(cell), 9);
+
+        // In the grid's value analysis, each calculated cell gets both scores; 25 is below a Williams %R buy level of 30.
+        williams.BuyLevel.Value = 30;
+        grid.ValueAnalysis.Items.Add(rsi);
+        grid.ValueAnalysis.Items.Add(williams);
+        grid.Refresh();
+        var scores = grid.Grid!.Rows[0].GetField<DataItem>(1).RelativeValues;
+        Assert.Equal([(Math.Round(200.0 / 3, 9), 0.0), (25, -1)], scores.Select(s => (Math.Round(s.RelativeValue, 9), s.BuySell)));
     }
 
     [Fact]
