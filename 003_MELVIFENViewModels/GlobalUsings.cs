@@ -5,3 +5,5 @@ global using System.Diagnostics.CodeAnalysis;
 global using System.Runtime.CompilerServices;
 global using MELVIFEN.Data;
 global using RegexPatternAttribute = JetBrains.Annotations.RegexPatternAttribute;
+// The resource texts, under the name the enums' [Description] keys take them from.
+global using LocalizationService = MELVIFEN.Data.Properties.Resources;

@@ -1,6 +1,12 @@
 namespace MELVIFEN.Data.Properties {
     public partial class Resources {
         
+        public static string TT_BaseCorrelation {
+            get {
+                return ResourceManager.GetString("TT_BaseCorrelation", resourceCulture);
+            }
+        }
+        
         public static string TT_CMPSPR {
             get {
                 return ResourceManager.GetString("TT_CMPSPR", resourceCulture);
