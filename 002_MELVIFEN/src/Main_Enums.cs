@@ -1059,7 +1059,9 @@ namespace MELVIFEN
         [Description("TT_RedefineParam")]
         HJMModelParams,
         [Description("TT_RedefineParam")]
-        MonteCarloParams
+        MonteCarloParams,
+        [Description("TT_CurveSmoothing")]
+        CurveSmoothingParam
     }
 
     /// <summary>
