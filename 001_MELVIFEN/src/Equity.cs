@@ -28,6 +28,14 @@ public sealed class Equity : AssetUnderlyingBase
     public string? ExchangeCode => _equity.ExchangeCode;
     public string MIC => _equity.Exchange;
     /// <summary>
+    /// The venue it is listed on.
+    /// </summary>
+    public MELVIFENTradingVenue Exchange => StaticData.GetTradingVenue(MIC);
+    /// <summary>
+    /// The margin agreement of its trades, cleared on its exchange; null when there is none.
+    /// </summary>
+    public CRZCSA? TryGetMarginGroup() => StaticData.TryGetClearingCSA(MIC);
+    /// <summary>
     /// Listed options give its volatilities.
     /// </summary>
     public override bool HasVolatility => _equity.EquityListedOptionTypes.Count != 0;
@@ -42,5 +50,11 @@ public sealed class Equity : AssetUnderlyingBase
     public static IEnumerable<Equity> GetWhere(Func<Equity, bool> predicate) => Equities.Where(predicate);
     public static Equity? TryGet(string? name) => Equities.FirstOrDefault(e => e.Name == name);
     public static Equity Get(string name) => TryGet(name) ?? throw new InconsistentUserInputException($"Unknown equity {name}");
+    /// <summary>
+    /// The equity of a Bloomberg ticker ("AIR FP", its yellow key left out): the one of that Bloomberg code,
+    /// else of that name; null when the static data holds none.
+    /// </summary>
+    public static Equity? TryGetOrAddFromTicker(string ticker) =>
+        Equities.FirstOrDefault(e => string.Equals(e._equity.BloombergCode, ticker, StringComparison.OrdinalIgnoreCase)) ?? TryGet(ticker);
     public static Equity? TryGetFromISIN(string? isin) => isin is null ? null : Equities.FirstOrDefault(e => e.ISIN == isin);
 }

@@ -52,6 +52,13 @@ public static class StaticData
     public static MELVIFENTradingVenue[] GetAllTradingVenues() => All<MELVIFENTradingVenue>();
 
     public static CRZCSA GetCSA(string id) => Provider.GetCSA(id);
+
+    /// <summary>
+    /// The margin agreement of the trades cleared for a venue: the CSA named after its clearing house's MIC,
+    /// else after its own MIC; null when there is none.
+    /// </summary>
+    public static CRZCSA? TryGetClearingCSA(string mic) =>
+        TryGetOne<CRZCSA>("Id", TryGetTradingVenue(mic)?.ClearingMIC is { Length: > 0 } clearing ? clearing : mic);
     public static MELVIFENErisSwapFuture GetErisSwapFutureFromShortName(string shortName) => Provider.GetErisSwapFutureFromShortName(shortName);
     public static IEnumerable<MELVIFENPortfolio> GetPortfolioHierarchy(string partyId) => Provider.GetPortfolioHierarchy(partyId);
 

@@ -166,6 +166,12 @@ public static class NumericExtensions
     public static decimal Round(this decimal value, string format)
         => Math.Round(value, format.FormatToNbDecimals());
 
+    /// <summary>
+    /// An amount rounded to the cent.
+    /// </summary>
+    public static decimal Round(this decimal value)
+        => Math.Round(value, 2);
+
     [DebuggerStepThrough]
     public static decimal ToDecimal(this double d) => Convert.ToDecimal(d);
 

@@ -53,6 +53,16 @@ public sealed class AddDealsFromRenbeliaFileViewModel : AddDealsFromFileViewMode
         public double LotSize { get; set; }
     }
 
+    /// <summary>
+    /// A screen of the given portfolio window, reading the ledgers of an equity book and of a hedge book.
+    /// </summary>
+    public AddDealsFromRenbeliaFileViewModel(PortfolioViewModel parent) : base(parent)
+    {
+        RunCommand = CreateCommand(Run);
+        EquityFile = new(string.Empty, eFileExtension.XLSX, eFileExtension.XLS);
+        HedgeFile = new(string.Empty, eFileExtension.XLSX, eFileExtension.XLS);
+    }
+
     #region Commands
     [Command(Icon = eIcon.Play,
         Order = 0,

@@ -32,6 +32,17 @@ public class AsyncRelayCommand : CommandViewModel
         }
     }
 
+    /// <summary>
+    /// True once the user asked the running action to stop; the action checks it (see
+    /// DockableViewModel.ThrowIfCancellationRequestedByUser).
+    /// </summary>
+    public bool IsCancellationRequested { get; private set; }
+
+    /// <summary>
+    /// Asks the running action to stop.
+    /// </summary>
+    public void Cancel() => IsCancellationRequested = IsBusy;
+
     /// <inheritdoc/>
     public override bool CanExecute(object? parameter) => !IsBusy && IsEnabled && (_canExecute?.Invoke(parameter) ?? true);
 
@@ -65,6 +76,7 @@ public class AsyncRelayCommand : CommandViewModel
         try
         {
             Error = null;
+            IsCancellationRequested = false;
             ExecuteCore(parameter);
         }
         catch (Exception ex)

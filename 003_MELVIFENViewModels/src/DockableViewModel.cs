@@ -69,6 +69,16 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
     }
 
     /// <summary>
+    /// Stops the panel's run when the user cancelled it: throws once one of its commands was asked to stop.
+    /// </summary>
+    protected void ThrowIfCancellationRequestedByUser()
+    {
+        if (GetType().GetInstanceProperties().Where(p => typeof(AsyncRelayCommand).IsAssignableFrom(p.PropertyType))
+            .Any(p => p.GetValue(this) is AsyncRelayCommand { IsCancellationRequested: true }))
+            throw new OperationCanceledException();
+    }
+
+    /// <summary>
     /// A progress of the given number of steps.
     /// </summary>
     protected static ProgressViewModel CreateProgress(int total) => new(total);

@@ -11,6 +11,12 @@ namespace MELVIFEN.ViewModels
     public sealed partial class GenericDeal
     {
         readonly Dictionary<string, string> _errorMessages = [];
+        readonly eRateFormat _rateFormat;
+
+        /// <summary>
+        /// A record whose rates are written in the given format (x100: 5 for 5%).
+        /// </summary>
+        public GenericDeal(eRateFormat rateFormat = eRateFormat.x1) => _rateFormat = rateFormat;
 
         public string Taxonomy { get; set; } = string.Empty;
         public BindableObject<Currency> Currency { get; } = new(() => null!) { PropertyName = nameof(Currency) };
@@ -94,7 +100,7 @@ namespace MELVIFEN.ViewModels
             }
             else if (leg.End_Date.IsEnabled && leg.End_Date.Value is null && leg.Flow_End_Date.Value is null)
                 _errorMessages[nameof(EndDate)] = "End date required";
-            if ((Rate ?? OptionStrikePrice ?? Price) is { } strike)
+            if ((Rate / _rateFormat.RepresentationFactor() ?? OptionStrikePrice ?? Price) is { } strike)
                 leg.Strike.SetValue(strike);
             if (OptionExpirationDate is { } expiry)
                 leg.Expiry_Date.SetValue(expiry);
@@ -124,10 +130,12 @@ namespace MELVIFEN.ViewModels
             var dvm = DealViewModel.Create(eDealType.Generic, context);
             dvm.Legs.Clear();
             var flow = dvm.AddNewCashFlow();
+            // The flow is paid on its end date, else its start date: set first, so that a flow given only its
+            // start date is not reported as missing its end date.
+            flow.Flow_End_Date.SetValue(EndDate ?? StartDate ?? TradeDate ?? DateTime.Today);
             Fill(flow);
             if (Currency.Value is { } ccy)
                 flow.Pay_CCY.SetValue(ccy.Name);
-            flow.Flow_End_Date.SetValue(EndDate ?? StartDate ?? TradeDate ?? DateTime.Today);
             flow.ApplyDefaults();
             return dvm;
         }
