@@ -85,6 +85,10 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// </summary>
     public static DealViewModel Create(eDealType type, MainViewModel parent, bool enableCalculations) => type switch
     {
+        eDealType.Fx_Variance_Swap or eDealType.Equity_Variance_Swap or eDealType.Commodity_Variance_Swap or eDealType.Crypto_Variance_Swap => new AssetVarianceSwapViewModel(type, parent, enableCalculations),
+        eDealType.Fx_Correlation_Swap => new AssetCorrelationSwapViewModel(parent, enableCalculations),
+        eDealType.Fx_FVA or eDealType.Equity_FVA or eDealType.Commodity_FVA or eDealType.Crypto_FVA => new AssetFVAViewModel(type, parent, enableCalculations),
+        eDealType.Fx_BestOf or eDealType.Equity_BestOf => new AssetBestOfViewModel(type, parent, enableCalculations),
         eDealType.FRA => new FRAViewModel(parent, enableCalculations),
         eDealType.CapFloor => new CapFloorViewModel(parent, enableCalculations),
         eDealType.Basis_Swap => new BasisSwapViewModel(parent, enableCalculations),
@@ -110,6 +114,10 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// </summary>
     public static DealViewModel Create(MELVIFENDeal deal, MainViewModel parent) => deal.Type switch
     {
+        eDealType.Fx_Variance_Swap or eDealType.Equity_Variance_Swap or eDealType.Commodity_Variance_Swap or eDealType.Crypto_Variance_Swap => new AssetVarianceSwapViewModel(deal, parent),
+        eDealType.Fx_Correlation_Swap => new AssetCorrelationSwapViewModel(deal, parent),
+        eDealType.Fx_FVA or eDealType.Equity_FVA or eDealType.Commodity_FVA or eDealType.Crypto_FVA => new AssetFVAViewModel(deal, parent),
+        eDealType.Fx_BestOf or eDealType.Equity_BestOf => new AssetBestOfViewModel(deal, parent),
         eDealType.FRA => new FRAViewModel(deal, parent),
         eDealType.CapFloor => new CapFloorViewModel(deal, parent),
         eDealType.Basis_Swap => new BasisSwapViewModel(deal, parent),

@@ -1,0 +1,19 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// An option on the best performance of a basket (of FX pairs, or of equities), then its premium leg.
+/// </summary>
+public sealed class AssetBestOfViewModel : OptionViewModel
+{
+    public AssetBestOfViewModel(eDealType type, MainViewModel parent, bool enableCalculations) : base(type, parent, enableCalculations) { }
+    public AssetBestOfViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
+
+    /// <summary>
+    /// The basket of the option leg.
+    /// </summary>
+    public UnderlyingBase? Und => Legs.FirstOrDefault()?.Underlying.Und;
+
+    /// <inheritdoc/>
+    protected override LegViewModel CreateOptionLeg() =>
+        CreateLeg(eFamily.Flow, Type.GetAssetClass() == eAssetClass.EQ ? eSubType.EQ_BESTOF : eSubType.FX_BESTOF, eType.Call);
+}

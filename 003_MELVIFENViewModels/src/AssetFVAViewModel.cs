@@ -1,0 +1,28 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// A forward volatility agreement on an asset (FX pair, equity, commodity, crypto currency): one forward leg on the
+/// FVA sub-type of the deal type's asset class, its strike a volatility fixed at the strike fixing date.
+/// </summary>
+public sealed class AssetFVAViewModel : DealViewModel
+{
+    public AssetFVAViewModel(eDealType type, MainViewModel parent, bool enableCalculations) : base(type, parent, enableCalculations) { }
+    public AssetFVAViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
+
+    /// <inheritdoc/>
+    protected override void CreateLegs()
+    {
+        var leg = new LegViewModel(this);
+        leg.Family.SetValue(eFamily.Flow);
+        leg.SubType.SetValue(Type.GetAssetClass() switch
+        {
+            eAssetClass.EQ => eSubType.EQ_FVA,
+            eAssetClass.CO => eSubType.CO_FVA,
+            eAssetClass.CC => eSubType.CC_FVA,
+            _ => eSubType.FX_FVA,
+        });
+        leg.Type.SetValue(eType.Forward);
+        Legs.Add(leg);
+        ApplyDefaults();
+    }
+}
