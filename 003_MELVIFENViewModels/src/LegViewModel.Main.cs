@@ -339,7 +339,7 @@ namespace MELVIFEN.ViewModels
         /// <summary>
         /// The leg as the deal definition holds it.
         /// </summary>
-        public MELVIFENLeg ToMELVIFENLeg() => new()
+        public virtual MELVIFENLeg ToMELVIFENLeg() => new()
         {
             Family = Family_,
             Type = Type_,
