@@ -20,7 +20,7 @@ public class DealViewModelTests
     /// A local store with the euro, its 3M IBOR and its OIS, their curves (flat 3% and 2% zero rates) and a 20%
     /// volatility in the market of the default set today; the data provider and the user on it.
     /// </summary>
-    static MainViewModel Start()
+    internal static MainViewModel Start()
     {
         TestCalendars.Install();
         var service = new DataService(eDataSource.Local);

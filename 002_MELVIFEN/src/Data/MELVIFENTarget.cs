@@ -5,4 +5,8 @@ namespace MELVIFEN.Data;
 /// </summary>
 public sealed class MELVIFENTarget : MELVIFENSerializableBase
 {
+    /// <summary>
+    /// The legs that pay the coupons, by their numbers from 1 ("2,3").
+    /// </summary>
+    public string CouponLegs { get; set; }
 }
