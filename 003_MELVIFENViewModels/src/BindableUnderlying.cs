@@ -1,26 +1,27 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A bindable underlying, held by its name: the rate, spread, index, FX pair, asset or bond of that name, among
-/// the eligible names, of the kinds its type says.
+/// A bindable underlying, held by name and chosen among eligible names; the kind of underlying it is chosen
+/// among (which its editor lists) may depend on other fields.
 /// </summary>
 public class BindableUnderlying : BindableObject<string>
 {
-    readonly Func<eBindableUnderlyingType> _type;
+    readonly Func<eBindableUnderlyingType> _underlyingType;
 
     /// <summary>
-    /// An underlying whose default, eligible names and kind are computed by functions.
+    /// An underlying whose default name, eligible names and kind are computed.
     /// </summary>
-    public BindableUnderlying(Func<string> defaultValue, Func<FrozenOrderedSet<string>?> eligibleItems, Func<eBindableUnderlyingType> type)
-        : base(defaultValue, () => eligibleItems()!) => _type = type;
+    public BindableUnderlying(Func<string> defaultValue, Func<FrozenOrderedSet<string>> eligibleItems, Func<eBindableUnderlyingType> underlyingType)
+        : base(defaultValue, eligibleItems) => _underlyingType = underlyingType;
 
     /// <summary>
-    /// The kind of underlying it holds.
+    /// The kind of underlying chosen.
     /// </summary>
-    public eBindableUnderlyingType UnderlyingType => _type();
+    public eBindableUnderlyingType UnderlyingType => _underlyingType();
 
     /// <summary>
-    /// The underlying of that name, or null when there is none of that name (or no name).
+    /// The underlying of the name chosen, or null when no name is chosen or none has it (the legs ask what kind
+    /// of underlying they hold before one is chosen).
     /// </summary>
     public UnderlyingBase? Und
     {
@@ -29,12 +30,12 @@ public class BindableUnderlying : BindableObject<string>
             if (string.IsNullOrEmpty(Value))
                 return null;
             try { return UnderlyingBase.Get(Value); }
-            catch (Exception) { return null; }
+            catch (InconsistentUserInputException) { return null; }
         }
     }
 
     /// <summary>
-    /// The bond of that name, when the underlying is a bond.
+    /// The bond of the name chosen, when the underlying is a bond.
     /// </summary>
     public (MELVIFENBond? Entity, string Name) Bond => (string.IsNullOrEmpty(Value) ? null : StaticData.TryGetBond(Value, true), Value);
 }
