@@ -29,4 +29,26 @@ public class DealProductsTests
         Assert.False(loaded.Exercise.IsRightToEnter);
         Assert.Equal([1], loaded.Exercise.ToMELVIFENExercise().LegsToCancel);
     }
+
+    [Fact]
+    public void A_repo_lends_the_collateral_value_less_the_haircut_and_keeps_its_terms_through_save_and_load()
+    {
+        var main = DealViewModelTests.Start();
+        var repo = (RepoViewModel)DealViewModel.Create(eDealType.Repo, main);
+        repo.Collateral.SetValue("DBR 2.5 2035");
+        repo.Nominal.SetValue(10000000m);
+        repo.Quote.SetValue(98m);
+        repo.Haircut.SetValue(0.02m);
+        repo.Repo_Rate.SetValue(0.021m);
+        Assert.Equal(9604000m, repo.Initial_Cash.Value);
+
+        var saved = repo.Save();
+        var loaded = Assert.IsType<RepoViewModel>(DealViewModel.Load(saved.DealIdSet, saved.DealId, main));
+
+        Assert.Equal("DBR 2.5 2035", loaded.Collateral.Value);
+        Assert.Equal(9604000m, loaded.Initial_Cash.Value);
+        Assert.Equal(0.021m, loaded.Repo_Rate.Value);
+        Assert.Equal(repo.Termination_Date.Value, loaded.Termination_Date.Value);
+        Assert.Equal("EUR", loaded.Main_CCY.Value.Name);
+    }
 }
