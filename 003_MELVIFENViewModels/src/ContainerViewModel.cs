@@ -51,19 +51,20 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
 
     private string? _Caption;
     /// <summary>
-    /// The caption of the window: its title unless one is set.
+    /// The caption of the window: its title unless one is set. It is saved with the container.
     /// </summary>
+    [SerializeIf(eSerializationCondition.Always)]
     public string Caption
     {
         get => _Caption ?? Title ?? string.Empty;
         set => SetValue(ref _Caption, value);
     }
 
-    private StructuredViewModel? _ActiveView;
+    private DockableViewModel? _ActiveView;
     /// <summary>
-    /// The child shown in front, or null.
+    /// The panel shown in front, or null.
     /// </summary>
-    public StructuredViewModel? ActiveView
+    public DockableViewModel? ActiveView
     {
         get => _ActiveView;
         set => SetValue(ref _ActiveView, value);
@@ -74,7 +75,14 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
     /// </summary>
     public event EventHandler? ChildAdded;
 
-    protected void OnChildAdded(ViewModelBase child) => ChildAdded?.Invoke(child, EventArgs.Empty);
+    /// <summary>
+    /// Brings the child added in front, and raises ChildAdded.
+    /// </summary>
+    protected virtual void OnChildAdded(ViewModelBase child)
+    {
+        ActiveView = child as DockableViewModel;
+        ChildAdded?.Invoke(child, EventArgs.Empty);
+    }
 
     /// <summary>
     /// Adds its parameter as a child (AddChild), which then comes in front.

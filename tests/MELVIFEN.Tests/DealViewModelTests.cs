@@ -1,10 +1,6 @@
 using MELVIFEN.Data;
 using MELVIFEN.ViewModels;
 
-// The deal screens read the program-wide Env.DataService, DataProvider.Provider and UserViewModel.Instance, which
-// other collections set too: the test collections run one after the other.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace MELVIFEN.Tests;
 
 /// <summary>
