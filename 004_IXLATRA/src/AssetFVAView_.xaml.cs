@@ -17,7 +17,7 @@ namespace IXLATRA
 
             // The FX layout is the only one with ForwardType and Notional_CCY, and it has no
             // Denomination_CCY. Its Underlying is paired with "FX" in the second array.
-            if (dvm.Type == eDealType.FXFORWARD)
+            if (dvm.Type == eDealType.Fx_FVA)
             {
                 LegFactory.BuildGrid(
                     this.gridMain,
@@ -49,7 +49,7 @@ namespace IXLATRA
                     }
                 );
             }
-            else if (dvm.Type == eDealType.COMMODITYFORWARD)
+            else if (dvm.Type == eDealType.Commodity_FVA)
             {
                 // The commodity, equity and crypto branches use the same seven fields. They differ
                 // only in the name paired with Underlying: Commodity, Equity or CryptoCurrency.
@@ -81,7 +81,7 @@ namespace IXLATRA
                     }
                 );
             }
-            else if (dvm.Type == eDealType.EQUITYFORWARD)
+            else if (dvm.Type == eDealType.Equity_FVA)
             {
                 LegFactory.BuildGrid(
                     this.gridMain,
@@ -111,7 +111,7 @@ namespace IXLATRA
                     }
                 );
             }
-            else if (dvm.Type == eDealType.CRYPTOCURRENCYFORWARD)
+            else if (dvm.Type == eDealType.Crypto_FVA)
             {
                 LegFactory.BuildGrid(
                     this.gridMain,

@@ -15,7 +15,7 @@ namespace IXLATRA
             DataContext = dvm;
 
             // Main grid
-            if (dvm.Type == eDealType.Asset_Variance_Swap)
+            if (dvm.Type == eDealType.Fx_Variance_Swap)
             {
                 // Strike is labelled VolatilityStrike and VegaOrVarianceNotional is labelled
                 // Notional.
@@ -23,7 +23,7 @@ namespace IXLATRA
                     ["Buy_Sell", "UnderlyingType", "Type", "Underlying", "Start_Date", "End_Date", "Strike", "NotionalType", "VegaOrVarianceNotional", "Pay_CCY"],
                     [null, "UnderlyingType", "Type", "Underlying", "Start_Date", "End_Date", "VolatilityStrike", "NotionalType", "Notional", "Pay_CCY"]);
             }
-            else if (dvm.Type == eDealType.Asset_Variance_Swap_Equity)
+            else if (dvm.Type == eDealType.Equity_Variance_Swap)
             {
                 LegFactory.BuildGrid(gridMain, 100, 120, dvm.Legs[0],
                     ["Buy_Sell", "UnderlyingType", "Type", "Underlying", "Denomination_CCY", "EquityParams.IncludeDividends", "Start_Date", "End_Date", "Strike", "NotionalType", "VegaOrVarianceNotional", "Pay_CCY"],
