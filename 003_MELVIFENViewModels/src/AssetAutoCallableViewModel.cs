@@ -17,19 +17,14 @@ public sealed class AssetAutoCallableViewModel : AutoCallableViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        var performance = new LegViewModel(this);
-        performance.Family.SetValue(eFamily.Flow);
-        var (subType, underlying) = Type.GetAssetClass() switch
+        var assetClass = Type.GetAssetClass();
+        var performance = AssetVarianceSwapViewModel.CreateAssetLeg(this, assetClass switch
         {
-            eAssetClass.EQ => (eSubType.EQ_PERFORMANCE, UserViewModel.Instance?.DefaultEquity.Value),
-            eAssetClass.CO => (eSubType.CO_PERFORMANCE, UserViewModel.Instance?.DefaultCommodity.Value),
-            eAssetClass.CC => (eSubType.CC_PERFORMANCE, CryptoCurrency.AllNames.FirstOrDefault()),
-            _ => (eSubType.FX_PERFORMANCE, UserViewModel.Instance?.DefaultFxPair.Value),
-        };
-        performance.SubType.SetValue(subType);
-        performance.Type.SetValue(eType.Forward);
-        if (!string.IsNullOrEmpty(underlying))
-            performance.Underlying.SetValue(underlying);
+            eAssetClass.EQ => eSubType.EQ_PERFORMANCE,
+            eAssetClass.CO => eSubType.CO_PERFORMANCE,
+            eAssetClass.CC => eSubType.CC_PERFORMANCE,
+            _ => eSubType.FX_PERFORMANCE,
+        }, eType.Forward, UserViewModel.Instance?.GetDefaultAsset(assetClass));
         Legs.Add(performance);
         Legs.Add(CreateLeg(eSubType.IRFixed, eType.Fixed, eBuySell.Sell));
         Clause.CouponLegs.SetValue("2");

@@ -15,5 +15,5 @@ public sealed class AssetBestOfViewModel : OptionViewModel
 
     /// <inheritdoc/>
     protected override LegViewModel CreateOptionLeg() =>
-        CreateLeg(eFamily.Flow, Type.GetAssetClass() == eAssetClass.EQ ? eSubType.EQ_BESTOF : eSubType.FX_BESTOF, eType.Call);
+        AssetVarianceSwapViewModel.CreateAssetLeg(this, Type.GetAssetClass() == eAssetClass.EQ ? eSubType.BestEquityBasket : eSubType.BestFXBasket, eType.Call, null);
 }

@@ -1,7 +1,8 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A correlation swap on a basket of FX pairs: one leg paying the realised correlation against the strike.
+/// A correlation swap on a basket of FX pairs: one leg paying the realised correlation against the strike, on the
+/// first FX basket of the static data.
 /// </summary>
 public sealed class AssetCorrelationSwapViewModel : DealViewModel
 {
@@ -11,11 +12,7 @@ public sealed class AssetCorrelationSwapViewModel : DealViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        var leg = new LegViewModel(this);
-        leg.Family.SetValue(eFamily.Flow);
-        leg.SubType.SetValue(eSubType.CorrelationSwap);
-        leg.Type.SetValue(eType.Forward);
-        Legs.Add(leg);
+        Legs.Add(AssetVarianceSwapViewModel.CreateAssetLeg(this, eSubType.CorrelationSwap, eType.Forward, StaticData.GetAllFXBaskets().FirstOrDefault()));
         ApplyDefaults();
     }
 }

@@ -2,7 +2,8 @@ namespace MELVIFEN.ViewModels;
 
 /// <summary>
 /// A forward volatility agreement on an asset (FX pair, equity, commodity, crypto currency): one forward leg on the
-/// FVA sub-type of the deal type's asset class, its strike a volatility fixed at the strike fixing date.
+/// FVA sub-type of the deal type's asset class, on the user's default asset, its strike a volatility fixed at the
+/// strike fixing date.
 /// </summary>
 public sealed class AssetFVAViewModel : DealViewModel
 {
@@ -12,17 +13,14 @@ public sealed class AssetFVAViewModel : DealViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        var leg = new LegViewModel(this);
-        leg.Family.SetValue(eFamily.Flow);
-        leg.SubType.SetValue(Type.GetAssetClass() switch
+        var assetClass = Type.GetAssetClass();
+        Legs.Add(AssetVarianceSwapViewModel.CreateAssetLeg(this, assetClass switch
         {
             eAssetClass.EQ => eSubType.EQ_FVA,
             eAssetClass.CO => eSubType.CO_FVA,
             eAssetClass.CC => eSubType.CC_FVA,
             _ => eSubType.FX_FVA,
-        });
-        leg.Type.SetValue(eType.Forward);
-        Legs.Add(leg);
+        }, eType.Forward, UserViewModel.Instance?.GetDefaultAsset(assetClass)));
         ApplyDefaults();
     }
 }

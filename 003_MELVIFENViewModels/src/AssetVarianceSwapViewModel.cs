@@ -2,7 +2,7 @@ namespace MELVIFEN.ViewModels;
 
 /// <summary>
 /// A variance swap on an asset (FX pair, equity, commodity, crypto currency): one leg paying the realised variance
-/// against the strike, on the variance sub-type of the deal type's asset class.
+/// against the strike, on the variance sub-type of the deal type's asset class, on the user's default asset.
 /// </summary>
 public sealed class AssetVarianceSwapViewModel : DealViewModel
 {
@@ -12,17 +12,34 @@ public sealed class AssetVarianceSwapViewModel : DealViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        var leg = new LegViewModel(this);
-        leg.Family.SetValue(eFamily.Flow);
-        leg.SubType.SetValue(Type.GetAssetClass() switch
+        var assetClass = Type.GetAssetClass();
+        Legs.Add(CreateAssetLeg(this, assetClass switch
         {
             eAssetClass.EQ => eSubType.EQ_VARIANCE,
             eAssetClass.CO => eSubType.CO_VARIANCE,
             eAssetClass.CC => eSubType.CC_VARIANCE,
             _ => eSubType.FX_VARIANCE,
-        });
-        leg.Type.SetValue(eType.Forward);
-        Legs.Add(leg);
+        }, eType.Forward, UserViewModel.Instance?.GetDefaultAsset(assetClass)));
         ApplyDefaults();
+    }
+
+    /// <summary>
+    /// A leg of the deal's asset class (in the FX family for FX pairs and crypto currencies), of the sub-type and
+    /// type, on the underlying when one is given.
+    /// </summary>
+    internal static LegViewModel CreateAssetLeg(DealViewModel deal, eSubType subType, eType type, string? underlying)
+    {
+        var leg = new LegViewModel(deal);
+        leg.Family.SetValue(deal.Type.GetAssetClass() switch
+        {
+            eAssetClass.EQ => eFamily.Equity,
+            eAssetClass.CO => eFamily.Commodity,
+            _ => eFamily.FX,
+        });
+        leg.SubType.SetValue(subType);
+        leg.Type.SetValue(type);
+        if (!string.IsNullOrEmpty(underlying))
+            leg.Underlying.SetValue(underlying);
+        return leg;
     }
 }

@@ -1,7 +1,7 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A single-look spread option: an option on the spread of two rates fixed once at expiry, then its premium leg.
+/// A single-look spread option: an option on a rate index (such as the spread of two rates) fixed once at expiry, then its premium leg.
 /// </summary>
 public sealed class SingleLookSpreadOptionViewModel : OptionViewModel
 {
@@ -9,5 +9,5 @@ public sealed class SingleLookSpreadOptionViewModel : OptionViewModel
     public SingleLookSpreadOptionViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
 
     /// <inheritdoc/>
-    protected override LegViewModel CreateOptionLeg() => CreateLeg(eFamily.Flow, eSubType.CMS_SPREAD, eType.Call);
+    protected override LegViewModel CreateOptionLeg() => CreateLeg(eFamily.Flow, eSubType.IRIndex, eType.Call);
 }

@@ -100,6 +100,18 @@ public sealed class UserViewModel : ViewModelBase
     [Property]
     public BindableObject<string> DefaultCommodity { get; } = new(() => FromStaticData(() => Commodity.AllNames.FirstOrDefault() ?? string.Empty));
 
+    /// <summary>
+    /// The asset that new deals of the asset class start from: the default equity or commodity, the first crypto
+    /// currency, else the default FX pair.
+    /// </summary>
+    public string? GetDefaultAsset(eAssetClass assetClass) => assetClass switch
+    {
+        eAssetClass.EQ => DefaultEquity.Value,
+        eAssetClass.CO => DefaultCommodity.Value,
+        eAssetClass.CC => CryptoCurrency.AllNames.FirstOrDefault(),
+        _ => DefaultFxPair.Value,
+    };
+
     static T FromStaticData<T>(Func<T> read)
     {
         try
