@@ -51,8 +51,7 @@ public sealed class ExerciseViewModel : ViewModelBase
     public MELVIFENExercise ToMELVIFENExercise() => new()
     {
         LongOption = Optionality.Value == eLongShort.Long,
-        Rebate = 0m,
-        Dates = [.. ExerciseDates.Select(d => new MELVIFENExerciseDate { Date = d.RollDate, Rebate = d.Rebate.Value ?? 0m })],
+        Dates = [.. ExerciseDates.Select(d => new MELVIFENExerciseDate { Date = d.RollDate, Rebate = d.Rebate.Value })],
         LegsToEnter = [.. AutoCallClauseViewModel.GetLegs(RightToEnter.Value)],
         LegsToCancel = [.. AutoCallClauseViewModel.GetLegs(RightToCancel.Value)],
     };
@@ -69,7 +68,7 @@ public sealed class ExerciseViewModel : ViewModelBase
         foreach (var date in exercise.Dates)
         {
             var ed = new ExerciseDateViewModel(this, date.Date);
-            if (date.Rebate != 0m) ed.Rebate.SetValue(date.Rebate);
+            if (date.Rebate is { } rebate) ed.Rebate.SetValue(rebate);
             ExerciseDates.Add(ed);
         }
         if (ExerciseDates.Count > 0)
