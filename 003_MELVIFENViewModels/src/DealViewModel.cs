@@ -85,6 +85,20 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// </summary>
     public static DealViewModel Create(eDealType type, MainViewModel parent, bool enableCalculations) => type switch
     {
+        eDealType.Fx_Variance_Swap or eDealType.Equity_Variance_Swap or eDealType.Commodity_Variance_Swap or eDealType.Crypto_Variance_Swap => new AssetVarianceSwapViewModel(type, parent, enableCalculations),
+        eDealType.Fx_Correlation_Swap => new AssetCorrelationSwapViewModel(parent, enableCalculations),
+        eDealType.Fx_FVA or eDealType.Equity_FVA or eDealType.Commodity_FVA or eDealType.Crypto_FVA => new AssetFVAViewModel(type, parent, enableCalculations),
+        eDealType.Fx_BestOf or eDealType.Equity_BestOf => new AssetBestOfViewModel(type, parent, enableCalculations),
+        eDealType.Commodity_Swap => new CommoditySwapViewModel(parent, enableCalculations),
+        eDealType.SingleLookSpreadOption => new SingleLookSpreadOptionViewModel(parent, enableCalculations),
+        eDealType.Single_Tranche or eDealType.CDS_Index_Tranche => new SingleTrancheViewModel(type, parent, enableCalculations),
+        eDealType.Default_Basket => new DefaultBasketViewModel(parent, enableCalculations),
+        eDealType.Callable => new CallableViewModel(parent, enableCalculations),
+        eDealType.AutoCallable => new AutoCallableViewModel(type, parent, enableCalculations),
+        eDealType.Fx_AutoCallable or eDealType.Equity_AutoCallable or eDealType.Commodity_AutoCallable or eDealType.Crypto_AutoCallable => new AssetAutoCallableViewModel(type, parent, enableCalculations),
+        eDealType.Phoenix => new PhoenixDealViewModel(parent, enableCalculations),
+        eDealType.Convertible_Bond => new ConvertibleBondViewModel(parent, enableCalculations),
+        eDealType.Repo => new RepoViewModel(parent, enableCalculations),
         eDealType.FRA => new FRAViewModel(parent, enableCalculations),
         eDealType.CapFloor => new CapFloorViewModel(parent, enableCalculations),
         eDealType.Basis_Swap => new BasisSwapViewModel(parent, enableCalculations),
@@ -110,6 +124,20 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// </summary>
     public static DealViewModel Create(MELVIFENDeal deal, MainViewModel parent) => deal.Type switch
     {
+        eDealType.Fx_Variance_Swap or eDealType.Equity_Variance_Swap or eDealType.Commodity_Variance_Swap or eDealType.Crypto_Variance_Swap => new AssetVarianceSwapViewModel(deal, parent),
+        eDealType.Fx_Correlation_Swap => new AssetCorrelationSwapViewModel(deal, parent),
+        eDealType.Fx_FVA or eDealType.Equity_FVA or eDealType.Commodity_FVA or eDealType.Crypto_FVA => new AssetFVAViewModel(deal, parent),
+        eDealType.Fx_BestOf or eDealType.Equity_BestOf => new AssetBestOfViewModel(deal, parent),
+        eDealType.Commodity_Swap => new CommoditySwapViewModel(deal, parent),
+        eDealType.SingleLookSpreadOption => new SingleLookSpreadOptionViewModel(deal, parent),
+        eDealType.Single_Tranche or eDealType.CDS_Index_Tranche => new SingleTrancheViewModel(deal, parent),
+        eDealType.Default_Basket => new DefaultBasketViewModel(deal, parent),
+        eDealType.Callable => new CallableViewModel(deal, parent),
+        eDealType.AutoCallable => new AutoCallableViewModel(deal, parent),
+        eDealType.Fx_AutoCallable or eDealType.Equity_AutoCallable or eDealType.Commodity_AutoCallable or eDealType.Crypto_AutoCallable => new AssetAutoCallableViewModel(deal, parent),
+        eDealType.Phoenix => new PhoenixDealViewModel(deal, parent),
+        eDealType.Convertible_Bond => new ConvertibleBondViewModel(deal, parent),
+        eDealType.Repo => new RepoViewModel(deal, parent),
         eDealType.FRA => new FRAViewModel(deal, parent),
         eDealType.CapFloor => new CapFloorViewModel(deal, parent),
         eDealType.Basis_Swap => new BasisSwapViewModel(deal, parent),
