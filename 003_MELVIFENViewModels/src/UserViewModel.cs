@@ -105,6 +105,18 @@ public sealed class UserViewModel : ViewModelBase
     /// </summary>
     public PricingParamsViewModel DefaultPricingParams { get; } = new();
 
+    /// <summary>
+    /// The asset that new deals of the asset class start from: the default equity or commodity, the first crypto
+    /// currency, else the default FX pair.
+    /// </summary>
+    public string? GetDefaultAsset(eAssetClass assetClass) => assetClass switch
+    {
+        eAssetClass.EQ => DefaultEquity.Value,
+        eAssetClass.CO => DefaultCommodity.Value,
+        eAssetClass.CC => CryptoCurrency.AllNames.FirstOrDefault(),
+        _ => DefaultFxPair.Value,
+    };
+
     static T FromStaticData<T>(Func<T> read)
     {
         try
