@@ -10,6 +10,10 @@ namespace MELVIFEN
         /// </summary>
         NeverStarted,
         Stopped,
-        Started
+        Started,
+        /// <summary>
+        /// A contribution screen whose feeds run and may contribute by themselves.
+        /// </summary>
+        Enabled
     }
 }

@@ -12,6 +12,11 @@ public class ContributionViewModel : ContainerViewModel<DockableViewModel>, IDis
     public ContributionViewModel(MainViewModel context) => Context = context;
 
     /// <summary>
+    /// The sources that the screens' feeds take their quotes from.
+    /// </summary>
+    public FeedSources Sources { get; } = new();
+
+    /// <summary>
     /// Releases what the children hold, as the window closes: its market data screens (their live feeds).
     /// </summary>
     public void Dispose()

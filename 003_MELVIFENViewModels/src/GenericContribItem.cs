@@ -1,6 +1,5 @@
 using MELVIFEN;
 using MELVIFEN.Data;
-using MELVIFEN.Notification;
 using MELVIFEN.ViewModels;
 using System;
 using System.Collections;
@@ -8,8 +7,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
-using MELVIFEN.Communication;
-using MELVIFEN.Instrument;
 using System.Linq.Expressions;
 
 namespace MELVIFEN.ViewModels
@@ -71,6 +68,7 @@ namespace MELVIFEN.ViewModels
         /// Sealed, so subclasses must supply cloning through Copy.
         /// </summary>
         public sealed override GenericContribItem Clone() => Copy();
+        object ICloneable.Clone() => Copy();
         public abstract void UpdateLast(); 
         public abstract IEnumerable<LiveFeedViewModel> GetFeeds();
         public abstract string ToSimpleString();

@@ -20,5 +20,9 @@ public enum eFeedError
     /// <summary>
     /// All = 1|2|4|8 = 15. A new error needs 16 and must also be added to All.
     /// </summary>
-    All = NotStarted | Connection | NotMapped | Boundaries
+    All = NotStarted | Connection | NotMapped | Boundaries,
+    /// <summary>
+    /// An error of the contributed row itself rather than of its feed.
+    /// </summary>
+    AnyError = 16
 }
