@@ -683,7 +683,11 @@ public enum eDealGranularity
 	/// NettingSet = 0x3810 = PartyId | CounterpartyId | Agreement | CSAId (0x10 + 0x800 + 0x1000 +
 	/// 0x2000), the same four keys as in eDealCompressionGranularity but at different bits.
 	/// </summary>
-	NettingSet = 0x3810
+	NettingSet = 0x3810,
+	/// <summary>
+	/// Global keeps no field of the deal: all deals make one group.
+	/// </summary>
+	Global = None
 }public enum eDecimalUnit {
 	FixedAmount,
 	Percentage,
@@ -693,7 +697,8 @@ public enum eDealGranularity
 	Offshore,
 	Onshore,
 	NonDeliverable,
-	None
+	None,
+	MELVIFEN
 }public enum eDeltaType {
 	BlackScholes,
 	PremiumIncluded
@@ -820,7 +825,8 @@ public enum eGreekOutput
 	/// All = 0x3FFFFFFF covers the 30 bits from Delta_Percent (0x1) to CC_Smile (0x20000000); a new
 	/// greek must be added to this mask as well.
 	/// </summary>
-	All = 0x3FFFFFFF
+	All = 0x3FFFFFFF,
+	NONE = None
 }[Flags]
 public enum eHestonCalibration
 {
@@ -871,5 +877,6 @@ public enum eIRVolDynamics
 	SWS,
 	PS,
 	QS,
-	CDS
+	CDS,
+	CDSIndex
 }

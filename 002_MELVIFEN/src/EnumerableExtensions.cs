@@ -36,4 +36,11 @@ public static class EnumerableExtensions
             source.Remove(item);
         return removed.Count;
     }
+
+    /// <summary>Runs the action on each item.</summary>
+    public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+    {
+        foreach (var item in source)
+            action(item);
+    }
 }

@@ -77,6 +77,7 @@ namespace MELVIFEN
         [Description("TT_CMP_Flat")] CMP_Flat,
         [Description("TT_TAG")] TAG,
         [Description("TT_CDI")] CDI,
+        Average
     }
 
     /// <summary>
@@ -188,7 +189,13 @@ namespace MELVIFEN
         [Description("pip8")] pip8,
         [Description("G")] G,
         /// <summary>Amounts such as initial margins, in whole units with group separators.</summary>
-        [Description("N0")] Years4_0
+        [Description("N0")] Years4_0,
+        [Description("F0")] F0,
+        [Description("F1")] f1,
+        [Description("P0")] P0,
+        /// <summary>Any size of value, in its shortest round-trip form ("G").</summary>
+        [Description("G")] Auto1,
+        [Description("bp1")] Bps,
     }
 
     public enum eFXSwapBuySell
@@ -224,7 +231,39 @@ namespace MELVIFEN
         INTERNAL_CDS_INDEX_PROTECTION,
         CDS_INDEX_PROTECTION,
         BOND_OPTION,
-        UNDERLYING
+        UNDERLYING,
+        Autocallable,
+        CDO,
+        CDX,
+        CSO,
+        Cashflow,
+        Commodity,
+        CommodityOption,
+        Credit,
+        CreditIndex,
+        CreditTranche,
+        Digital,
+        Equity,
+        FX,
+        Flex,
+        Flow,
+        Future,
+        Inflation,
+        Leg,
+        LegAlt,
+        LegOption,
+        Leveraged,
+        Liquidity,
+        QuantoFXIR,
+        QuantoIR,
+        Swap,
+        Swaption,
+        TRANCHE,
+        Tranche,
+        XCCS,
+        Xccy,
+        INT,
+        CMDTYFwd
     }
 
     public enum eForwardFuture
@@ -328,7 +367,8 @@ namespace MELVIFEN
     {
         Equity,
         Dividend,
-        Volatility
+        Volatility,
+        Index
     }
 
     [HasDescription]
@@ -503,7 +543,10 @@ namespace MELVIFEN
         Memory_Snowball,
         Memory_Snowball_Callable,
         Loan_Equity_Swap,
-        Equity_OTM_Loan
+        Equity_OTM_Loan,
+        CDSIndexNetting,
+        FX_OPTION_BARRIER,
+        UpfrontPayment
     }
 
     public enum eEntityProperties
@@ -524,6 +567,9 @@ namespace MELVIFEN
         Measure,
         MinWidth,
         ToolTip,
-        Width
+        Width,
+        IsReadOnly,
+        AllowEdit,
+        DefaultExcelFormat
     }
 }

@@ -52,7 +52,8 @@ namespace MELVIFEN
         EQ_BasketVolatility,
         FX_BasketVolatility,
         CompositeAsset_Volatility,
-        Calendar
+        Calendar,
+        Equity
     }
 
     /// <summary>
@@ -197,7 +198,11 @@ namespace MELVIFEN
     {
         European,
         Asian,
-        American
+        American,
+        A,
+        E,
+        Parisian,
+        R
     }
 
     public enum eOptionType
@@ -422,7 +427,8 @@ namespace MELVIFEN
         Crypto_Variance_Swap,
         Crypto_Volatility_Swap,
         Crypto_Gamma_Swap,
-        Crypto_FVA
+        Crypto_FVA,
+        Undefined
     }
 
     /// <summary>
@@ -670,7 +676,13 @@ namespace MELVIFEN
         Following,
         ModPrec,
         Nearest,
-        FRN
+        FRN,
+        Forward,
+        MF,
+        MULTI,
+        P,
+        UNA,
+        Unadjusted
     }
 
     public enum eRowColumn
@@ -1073,7 +1085,8 @@ namespace MELVIFEN
         [Description("TT_CDS")]
         CDS,
         CO, // Commodities
-        NONE
+        NONE,
+        Quarterly
     }
 
     /// <summary>
@@ -1097,7 +1110,8 @@ namespace MELVIFEN
         INSERT,
         UPDATE,
         UPSERT,
-        DELETE
+        DELETE,
+        AddMarketData
     }
 
     /// <summary>

@@ -20,7 +20,22 @@ public class BindableUnderlying : BindableObject<string>
     public eBindableUnderlyingType UnderlyingType => _underlyingType();
 
     /// <summary>
-    /// The underlying of the name chosen.
+    /// The underlying of the name chosen, or null when no name is chosen or none has it (the legs ask what kind
+    /// of underlying they hold before one is chosen).
     /// </summary>
-    public UnderlyingBase Und => UnderlyingBase.Get(Value);
+    public UnderlyingBase? Und
+    {
+        get
+        {
+            if (string.IsNullOrEmpty(Value))
+                return null;
+            try { return UnderlyingBase.Get(Value); }
+            catch (InconsistentUserInputException) { return null; }
+        }
+    }
+
+    /// <summary>
+    /// The bond of the name chosen, when the underlying is a bond.
+    /// </summary>
+    public (MELVIFENBond? Entity, string Name) Bond => (string.IsNullOrEmpty(Value) ? null : StaticData.TryGetBond(Value, true), Value);
 }

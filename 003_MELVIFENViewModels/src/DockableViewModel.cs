@@ -29,6 +29,16 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
         set => SetValue(ref _Caption, value);
     }
 
+    private bool _IsHidden;
+    /// <summary>
+    /// Whether the panel is hidden from its window (still a child of it).
+    /// </summary>
+    public bool IsHidden
+    {
+        get => _IsHidden;
+        set => SetValue(ref _IsHidden, value);
+    }
+
     /// <summary>
     /// A status line of the panel.
     /// </summary>
@@ -47,4 +57,19 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
 
     /// <inheritdoc/>
     public void NotifyViewRefreshed() => ViewRefreshed?.Invoke(this, EventArgs.Empty);
+
+    private ProgressViewModel? _Progress;
+    /// <summary>
+    /// The progress of the panel's run, if one is shown.
+    /// </summary>
+    public ProgressViewModel? Progress
+    {
+        get => _Progress;
+        protected set => SetValue(ref _Progress, value);
+    }
+
+    /// <summary>
+    /// A progress of the given number of steps.
+    /// </summary>
+    protected static ProgressViewModel CreateProgress(int total) => new(total);
 }

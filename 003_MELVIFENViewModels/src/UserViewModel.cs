@@ -88,6 +88,44 @@ public sealed class UserViewModel : ViewModelBase
     public BindableObject<eCulture> Language { get; } = new(() => eCulture.FR);
 
     /// <summary>
+    /// The currency, FX pair, equity and commodity that new deals start from: the first of the static data's
+    /// (the euro among the currencies), none while the static data holds none.
+    /// </summary>
+    [Property]
+    public BindableObject<Currency> DefaultCCY { get; } = new(() => FromStaticData(() => Currency.TryGet(nameof(Currency.EUR)) ?? Currency.All.FirstOrDefault()!));
+    [Property]
+    public BindableObject<string> DefaultFxPair { get; } = new(() => FromStaticData(() => FX.GetNames(_ => true).FirstOrDefault() ?? string.Empty));
+    [Property]
+    public BindableObject<string> DefaultEquity { get; } = new(() => FromStaticData(() => Equity.AllNames.FirstOrDefault() ?? string.Empty));
+    [Property]
+    public BindableObject<string> DefaultCommodity { get; } = new(() => FromStaticData(() => Commodity.AllNames.FirstOrDefault() ?? string.Empty));
+
+    /// <summary>
+    /// The asset that new deals of the asset class start from: the default equity or commodity, the first crypto
+    /// currency, else the default FX pair.
+    /// </summary>
+    public string? GetDefaultAsset(eAssetClass assetClass) => assetClass switch
+    {
+        eAssetClass.EQ => DefaultEquity.Value,
+        eAssetClass.CO => DefaultCommodity.Value,
+        eAssetClass.CC => CryptoCurrency.AllNames.FirstOrDefault(),
+        _ => DefaultFxPair.Value,
+    };
+
+    static T FromStaticData<T>(Func<T> read)
+    {
+        try
+        {
+            return DataProvider.Provider is null ? default! : read();
+        }
+        catch (Exception ex)
+        {
+            MELVIFENTrace.Write(ex, "User defaults");
+            return default!;
+        }
+    }
+
+    /// <summary>
     /// The culture that the user's texts are shown in.
     /// </summary>
     public CultureInfo Culture => Language.Value == eCulture.FR ? new CultureInfo("fr-FR") : new CultureInfo("en-US");
@@ -95,6 +133,14 @@ public sealed class UserViewModel : ViewModelBase
     public bool IsDealTypeAuthorized(eDealType dealType) => dealType.IsAuthorized(AuthorizedAssetClasses, MaxDealComplexity);
 
     public bool IsAssetClassAuthorized(eAssetClass assetClass) => AuthorizedAssetClasses?.Contains(assetClass) ?? true;
+
+    /// <summary>
+    /// A field of the close market data sets (those not live), the first by default.
+    /// </summary>
+    public BindableObject<MELVIFENMarketDataSet> CreateCloseSet(bool refreshOnLoad) =>
+        new(() => CloseSets().FirstOrDefault()!, () => CloseSets().ToFrozenOrderedSet(), refreshOnLoad);
+
+    static IEnumerable<MELVIFENMarketDataSet> CloseSets() => Env.DataService.GetAllData<MELVIFENMarketDataSet>().Where(s => !s.IsLive);
 
     /// <summary>
     /// Puts every default back to its initial value.
