@@ -4,3 +4,4 @@ global using System.Numerics;
 global using System.Diagnostics.CodeAnalysis;
 global using System.Runtime.CompilerServices;
 global using MELVIFEN.Data;
+global using System.Collections.Frozen;

@@ -17,6 +17,11 @@ public interface IBindableObject
     bool AllowMultipleChoice { get; }
 
     /// <summary>
+    /// True while the value is the default, not one set.
+    /// </summary>
+    bool IsDefault { get; }
+
+    /// <summary>
     /// The error of the last value given, or null.
     /// </summary>
     string? Error { get; }

@@ -72,6 +72,18 @@ public class MELVIFENMarketDataSet : IEntity, IEquatable<MELVIFENMarketDataSet>
         return current;
     }
 
+    /// <summary>
+    /// True for a root: a set that names itself, or nothing, as its parent.
+    /// </summary>
+    public bool IsRoot() => string.IsNullOrEmpty(Parent) || Parent == Set_;
+
+    /// <summary>
+    /// The set as the user types it: "superset|set".
+    /// </summary>
+    [NotMapped]
+    [JsonIgnore]
+    public string DisplayedKey => $"{SuperSet}|{Set_}";
+
     #region Equality
     public bool Equals(MELVIFENMarketDataSet? other) => other is not null && SuperSet == other.SuperSet && Set_ == other.Set_;
 
