@@ -12,6 +12,11 @@ public abstract class MarketData
     /// </summary>
     public static readonly FrozenSet<eMarketDataType> CurveTypes = new[] { eMarketDataType.Yield_Curve, eMarketDataType.ISDA_Yield_Curve }.ToFrozenSet();
 
+    /// <summary>
+    /// The types of market data that can be chosen (all but None), by name.
+    /// </summary>
+    public static readonly ImmutableArray<eMarketDataType> Types = [.. Enum.GetValues<eMarketDataType>().Where(t => t != eMarketDataType.None).OrderBy(t => t.ToString())];
+
     public MarketDataId Id { get; }
     public Market MarketRef { get; }
 

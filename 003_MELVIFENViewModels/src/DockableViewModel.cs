@@ -19,6 +19,11 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
     [Parent]
     public new ContainerViewModel? Parent => base.Parent as ContainerViewModel;
 
+    /// <summary>
+    /// The name of the group of its window's layout that the panel is docked in.
+    /// </summary>
+    public virtual string TargetName => "layout";
+
     private string? _Caption;
     /// <summary>
     /// The caption of the panel: its title unless one is set.
