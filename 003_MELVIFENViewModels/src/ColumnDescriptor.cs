@@ -21,6 +21,9 @@ public sealed class ColumnDescriptor
         DisplayName = property.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? property.Name;
         PropertyType = property.PropertyType;
         AllowNull = !PropertyType.IsValueType || Nullable.GetUnderlyingType(PropertyType) is not null;
+        IsAssociation = typeof(MELVIFEN.Data.IEntity).IsAssignableFrom(PropertyType)
+            || PropertyType.IsGenericType && typeof(System.Collections.IEnumerable).IsAssignableFrom(PropertyType)
+               && PropertyType.GetGenericArguments().Any(typeof(MELVIFEN.Data.IEntity).IsAssignableFrom);
         IsReadOnly = attribute?.IsReadOnly == true
             || property.SetMethod?.IsPublic != true && !typeof(ViewModels.IBindableObject).IsAssignableFrom(PropertyType);
         if (attribute is null)
@@ -91,4 +94,14 @@ public sealed class ColumnDescriptor
     /// The property the column sorts by, when not its own; null otherwise.
     /// </summary>
     public string? SortMemberPath { get; set; }
+
+    /// <summary>
+    /// The order the grid sorts the column in at first (none by default).
+    /// </summary>
+    public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+
+    /// <summary>
+    /// Whether the property leads to other entities (an entity or a collection of them) rather than holding a value.
+    /// </summary>
+    public bool IsAssociation { get; }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress WPF: a column's sort order.
+// Stand-in for DevExpress.Data: a grid column's sort order.
 
 namespace DevExpress.Data;
 
