@@ -13,10 +13,12 @@ namespace MELVIFEN.ViewModels
         readonly Dictionary<string, string> _errorMessages = [];
         readonly eRateFormat _rateFormat;
 
+        public GenericDeal() { }
+
         /// <summary>
         /// A record whose rates are written in the given format (x100: 5 for 5%).
         /// </summary>
-        public GenericDeal(eRateFormat rateFormat = eRateFormat.x1) => _rateFormat = rateFormat;
+        public GenericDeal(eRateFormat rateFormat) => _rateFormat = rateFormat;
 
         public string Taxonomy { get; set; } = string.Empty;
         public BindableObject<Currency> Currency { get; } = new(() => null!) { PropertyName = nameof(Currency) };
