@@ -57,8 +57,12 @@ public abstract class AssetUnderlyingBase : UnderlyingBase, IAsset, IHasCurrency
     /// The FX pair, equity, commodity, crypto currency or FX basket of that name; throws when
     /// none has it.
     /// </summary>
-    public static AssetUnderlyingBase Get(string name) =>
+    public static AssetUnderlyingBase Get(string name) => TryGet(name) ?? throw new InconsistentUserInputException($"Unknown underlying {name}");
+
+    /// <summary>
+    /// The FX pair, equity, commodity, crypto currency or FX basket of that name; null when none has it.
+    /// </summary>
+    public static AssetUnderlyingBase? TryGet(string name) =>
         (AssetUnderlyingBase?)FX.TryGet(name) ?? (AssetUnderlyingBase?)Equity.TryGet(name) ?? (AssetUnderlyingBase?)Commodity.TryGet(name)
-        ?? (AssetUnderlyingBase?)CryptoCurrency.TryGet(name) ?? (AssetUnderlyingBase?)FXBasket.TryGet(name)
-        ?? throw new InconsistentUserInputException($"Unknown underlying {name}");
+        ?? (AssetUnderlyingBase?)CryptoCurrency.TryGet(name) ?? (AssetUnderlyingBase?)FXBasket.TryGet(name);
 }

@@ -24,7 +24,8 @@ namespace MELVIFEN
         Premium, Protection,
         Swing,
         CALL,
-        PUT
+        PUT,
+        Vanilla
     }
 
     /// <summary>

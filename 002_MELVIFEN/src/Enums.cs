@@ -546,7 +546,16 @@ namespace MELVIFEN
         Equity_OTM_Loan,
         CDSIndexNetting,
         FX_OPTION_BARRIER,
-        UpfrontPayment
+        UpfrontPayment,
+        OneTouchCallSpread,
+        OutPerfCallSpread,
+        VarianceCallSpread,
+        VarianceCallSpreadReverseSplit,
+        OneTouchPutSpread,
+        OutPerfPutSpread,
+        VariancePutSpread,
+        VariancePutSpreadReverseSplit,
+        OneTouchCash
     }
 
     public enum eEntityProperties

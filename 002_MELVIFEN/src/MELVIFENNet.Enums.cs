@@ -37,7 +37,8 @@ namespace MELVIFEN
     [HasDescription]
     public enum eBarrierType { UpAndIn, UpAndOut, DownAndIn, DownAndOut, DoubleAndIn, DoubleAndOut, [Description("Up&In / Up&Out")] UpInAndUpOut, UpInAndDownOut, DownInAndUpOut, DownInAndDownOut,
     D,
-    U }
+    U,
+    Out }
 
     /// <summary>
     /// The labels are day count conventions; the member names are short codes, so use the

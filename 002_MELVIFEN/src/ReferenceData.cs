@@ -639,7 +639,8 @@ namespace MELVIFEN
         ZCSwap,
         RECEIVE,
         CDSINDEX,
-        Cash
+        Cash,
+        DigitalOption
     }
 
     [Serializable]

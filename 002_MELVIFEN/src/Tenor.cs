@@ -27,7 +27,7 @@ public sealed class Tenor : IEquatable<Tenor>
 
     public static Tenor Parse(string tenor) => new(tenor);
 
-    public static explicit operator Tenor(DateTime date) => new(date);
+    public static implicit operator Tenor(DateTime date) => new(date);
 
     public Period? Period { get; }
 

@@ -13,6 +13,20 @@ public static class eTypeExtensions
         or eType.CALL_UP_N_OUT or eType.CALL_UP_N_IN or eType.PUT_DOWN_N_OUT or eType.PUT_DOWN_N_IN or eType.KNOCK_OUT or eType.BARRIER_CALL or eType.BARRIER_PUT
         or eType.CAP_UP_N_OUT or eType.CAP_UP_N_IN or eType.FLOOR_DOWN_N_OUT or eType.FLOOR_DOWN_N_IN;
 
+    /// <summary>
+    /// The type without its barrier: a touch pays as a digital, a barrier option as the option.
+    /// </summary>
+    public static eType RemoveBarrier(this eType type) => type switch
+    {
+        eType.Touch or eType.NoTouch or eType.ContTouch or eType.ContNoTouch or eType.ONE_TOUCH or eType.NO_TOUCH or eType.BARRIER_DIGIT_CALL or eType.BARRIER_DIGIT_PUT or eType.DigitalOutOption => eType.DigitalOption,
+        eType.CALL_UP_N_OUT or eType.CALL_UP_N_IN or eType.BARRIER_CALL => eType.CALL,
+        eType.PUT_DOWN_N_OUT or eType.PUT_DOWN_N_IN or eType.BARRIER_PUT => eType.PUT,
+        eType.CAP_UP_N_OUT or eType.CAP_UP_N_IN => eType.CAP,
+        eType.FLOOR_DOWN_N_OUT or eType.FLOOR_DOWN_N_IN => eType.FLOOR,
+        eType.InBarrier or eType.OutBarrier or eType.DoubleBarrier or eType.UpAndIn or eType.DownAndIn or eType.KNOCK_OUT => eType.OptionFlow,
+        _ => type,
+    };
+
     public static bool IsLookback(this eType type) => type is eType.LOOKBACK_CALL or eType.LOOKBACK_PUT;
 
     public static bool IsDigit(this eType type) => type is eType.DIGIT_CALL or eType.DIGIT_PUT or eType.DIGIT_RANGE or eType.DIGIT_CAP or eType.DIGIT_FLOOR

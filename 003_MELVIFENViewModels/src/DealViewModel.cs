@@ -200,6 +200,10 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public BindableObject<string> DealIdSet { get; } = new("MELVIFEN") { PropertyName = nameof(DealIdSet) };
     public BindableObject<int> ID { get; } = new(0) { PropertyName = nameof(ID) };
     public string Description { get; set; } = string.Empty;
+    /// <summary>
+    /// What the next save of the deal records of why it changed.
+    /// </summary>
+    public string Audit { get; set; } = string.Empty;
     public BindableObject<string> UTI { get; } = new(() => null!) { PropertyName = nameof(UTI) };
     public BindableObject<string> Category1 { get; } = new(() => null!) { PropertyName = nameof(Category1) };
     public BindableObject<string> Category2 { get; } = new(() => null!) { PropertyName = nameof(Category2) };
@@ -360,6 +364,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public MELVIFENDeal ToMELVIFENDeal()
     {
         var legs = Legs.Select(l => l.ToMELVIFENLeg()).ToArray();
+        var maturity = legs.Select(l => l.ScheduleParams?.End_Date ?? l.Flow_End_Date ?? l.Expiry_Date ?? DateTime.MinValue).DefaultIfEmpty().Max();
         return new MELVIFENDeal
         {
             DealIdSet = DealIdSet.Value,
@@ -379,8 +384,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
             Discount = DiscountCurve.Value,
             Main_CCY = Main_CCY.Value?.Name ?? string.Empty,
             Notional = GetNotional(),
-            Maturity = legs.Select(l => l.ScheduleParams?.End_Date ?? l.Flow_End_Date ?? l.Expiry_Date ?? DateTime.MinValue).DefaultIfEmpty().Max(),
+            Maturity = maturity,
+            // The deal is valid from its trade date until it matures, as a portfolio at a date reads it.
+            ValidUntil = maturity,
             Description = Description,
+            Audit = Audit,
             Status = Status.Value,
             AlternateId = AlternateId.Value,
             TradingVenueMIC = TradingVenue.Value?.MIC,
@@ -401,6 +409,22 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         ID.SetValue(saved.DealId);
         return saved;
     }
+
+    /// <summary>
+    /// Saves the deal as <see cref="Save()"/>; with notify, the screen's status tells it.
+    /// </summary>
+    public MELVIFENDeal Save(bool notify)
+    {
+        var saved = Save();
+        if (notify)
+            AddStatus(eSeverity.Information, $"Deal {saved.DealIdSet} {saved.DealId} saved (version {saved.Version})");
+        return saved;
+    }
+
+    /// <summary>
+    /// The deal as the pricer holds it.
+    /// </summary>
+    public Deal ToDeal() => new(ToMELVIFENDeal());
 
     /// <inheritdoc/>
     public PricingParams GetPricingParams(bool onlyPrice = false) => new() { ReportingCurrency = Main_CCY.Value };

@@ -97,6 +97,11 @@ public sealed class UserViewModel : ViewModelBase
     public BindableObject<string> DefaultFxPair { get; } = new(() => FromStaticData(() => FX.GetNames(_ => true).FirstOrDefault() ?? string.Empty));
     [Property]
     public BindableObject<string> DefaultEquity { get; } = new(() => FromStaticData(() => Equity.AllNames.FirstOrDefault() ?? string.Empty));
+    /// <summary>
+    /// The set of the live market: the program's market set (the default super set) unless one is chosen.
+    /// </summary>
+    [Property]
+    public BindableObject<MELVIFENMarketDataSet> DefaultLiveSet { get; } = new(() => FromStaticData(() => new MELVIFENMarketDataSet { Set_ = Env.DataService.DefaultSuperSet }));
     [Property]
     public BindableObject<string> DefaultCommodity { get; } = new(() => FromStaticData(() => Commodity.AllNames.FirstOrDefault() ?? string.Empty));
 

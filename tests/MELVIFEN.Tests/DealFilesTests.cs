@@ -5,7 +5,8 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// Deal screens fed from outside (issue 13), headless, on the deal tests' local store: deals read from a ledger file.
+/// Deal screens that read deals in bulk (issue 13), headless, on the deal tests' local store: deals read from a ledger
+/// file, deals whose barrier is reached rebooked.
 /// </summary>
 [Collection("DataProvider")]
 public class DealFilesTests
@@ -42,5 +43,34 @@ public class DealFilesTests
         Assert.EndsWith("(Book: Jaguar - Equity)", error.Message);
         Assert.Equal([("EUR", 250000m, "Jaguar - Equity"), ("USD", 1000m, "Jaguar - Equity")], deals.Select(d => (d.Main_CCY, d.Notional, d.Book!)));
         Assert.Equal(-15m, screen.Items[1].Fee);
+    }
+
+    [Fact]
+    public void A_deal_whose_barrier_the_live_spot_reached_is_listed_and_rebooked_without_it()
+    {
+        var main = DealViewModelTests.Start();
+        Env.DataService.SaveData([new MELVIFENMarketData { Set_ = Env.DataService.DefaultSuperSet, Date = DateTime.Today, Type = eMarketDataType.FX_Spot, Name = "FX", Data = "Table;Spot|Name;Spot|EURUSD;1.12" }]);
+        var deal = DealViewModel.Create(eDealType.OneTouchCallSpread, main);
+        var leg = deal.Legs[0];
+        leg.Family.SetValue(eFamily.FX);
+        leg.SubType.SetValue(eSubType.FX);
+        leg.Type.SetValue(eType.UpAndIn);
+        leg.Underlying.SetValue("EURUSD");
+        leg.Barrier_Type.SetValue(eBarrierType.UpAndIn);
+        leg.Barrier.SetValue(1.1m);
+        deal.Status.SetValue(eDealStatus.Live);
+        var saved = deal.Save();
+
+        var screen = new RebookReachedBarriersViewModel(new AdminViewModel(main));
+        screen.RunCommand.ExecuteSync();
+        var row = Assert.Single(screen.Items);
+        Assert.Equal((saved.DealId, 0, "EURUSD", eBarrierType.UpAndIn, 1.1), (row.DealId, row.Leg, row.Underlying, row.BarrierType, row.Barrier));
+        screen.Items.SetSelection(screen.Items);
+        screen.ContributeCommand.ExecuteSync();
+
+        Assert.Null(screen.ContributeCommand.Error);
+        var rebooked = DealViewModel.Load(saved.DealIdSet, saved.DealId, main);
+        Assert.Equal((eType.OptionFlow, (eBarrierType?)null), (rebooked.Legs[0].Type_, rebooked.Legs[0].Barrier_Type.Value));
+        Assert.Equal("Barrier reached. Deal is automatically rebooked.", rebooked.MELVIFENDeal!.Audit);
     }
 }
