@@ -141,6 +141,7 @@ public abstract class CurveContribViewModel<T> : DockableViewModel, ICurveContri
         if (md?.Data.ToImmutableDataSet().Tables.FirstOrDefault() is { } table)
             (_tableName, _columns) = (table.Name, table.ColumnNames);
         _ccy = md?.CCY;
+        LastContribution = md?.Last_Update ?? default;
         UpdateFromMarket(new Market(mid));
         NotifyViewRefreshed();
     }
