@@ -98,6 +98,14 @@ public class MarketDataAnalysisTests
         williams.NbDays.Value = 3;
         williams.PreCalculate();
         Assert.Equal(25, williams.CalculateRelativeValue(cell), 9);
+
+        // In the grid's value analysis, each calculated cell gets both scores; 25 is below a Williams %R buy level of 30.
+        williams.BuyLevel.Value = 30;
+        grid.ValueAnalysis.Items.Add(rsi);
+        grid.ValueAnalysis.Items.Add(williams);
+        grid.Refresh();
+        var scores = grid.Grid!.Rows[0].GetField<DataItem>(1).RelativeValues;
+        Assert.Equal([(Math.Round(200.0 / 3, 9), 0.0), (25, -1)], scores.Select(s => (Math.Round(s.RelativeValue, 9), s.BuySell)));
     }
 
     [Fact]
@@ -177,22 +185,32 @@ public class MarketDataAnalysisTests
         Assert.True(outlier.NbStdDev > 100);
     }
 
-    [Fact]
-    public void Carry_and_roll_down_of_a_swap_rate_curve_over_a_year()
+    /// <summary>
+    /// The spot swap rates of the curve "EUR" of zero rates (continuous, 365 days a year) at 1, 2 and 3 years,
+    /// on 20 March 2026.
+    /// </summary>
+    static SpotSwapRatesViewModel OpenSwapGrid(string name, double r1, double r2, double r3)
     {
         var service = new DataService(eDataSource.Local);
         Env.DataService = service;
         DataProvider.Provider = service;
         var day = new DateTime(2026, 3, 20);
-        MELVIFENMarketDataSet root = new() { Set_ = "SWROOT", Parent = "SWROOT" };
+        MELVIFENMarketDataSet root = new() { Set_ = name, Parent = name };
         service.SaveData([root]);
-        // Zero rates (continuous, 365 days a year) of 2%, 3% and 4% at 1, 2 and 3 years.
-        service.SaveData([new MELVIFENMarketData { Set_ = "SWROOT", Date = day, Type = eMarketDataType.Yield_Curve, Name = "EUR", CCY = "EUR", Data = "Table;Curve|Tenor;Rate|1Y;0.02|2Y;0.03|3Y;0.04" }]);
+        service.SaveData([new MELVIFENMarketData { Set_ = name, Date = day, Type = eMarketDataType.Yield_Curve, Name = "EUR", CCY = "EUR",
+            Data = FormattableString.Invariant($"Table;Curve|Tenor;Rate|1Y;{r1}|2Y;{r2}|3Y;{r3}") }]);
         var mda = new MarketDataAnalysisViewModel(new MainViewModel(false));
         mda.MarketDef.Set.Value = root;
         mda.MarketDef.MarketDate.Value = new Tenor(day);
         var grid = new SpotSwapRatesViewModel(mda);
         grid.Refresh();
+        return grid;
+    }
+
+    [Fact]
+    public void Carry_and_roll_down_of_a_swap_rate_curve_over_a_year()
+    {
+        var grid = OpenSwapGrid("SW", 0.02, 0.03, 0.04);
         var rows = grid.Grid!.Rows.Cast<DataRow>().ToArray();
         Assert.Equal(["1Y", "2Y", "3Y"], rows.Select(r => r[0]));
 
@@ -209,5 +227,68 @@ public class MarketDataAnalysisTests
         rollDown.PreCalculate();
         Assert.Equal(s2 - s1, rollDown.CalculateRelativeValue(cell), 12);
         Assert.Equal(SpotSwapRatesViewModel.eOutputType.Rate, grid.OutputType.Value);
+    }
+
+    /// <summary>
+    /// A grid of EURUSD forwards, one row per date: the market's spot plus 0.0001 a day from its pricing date.
+    /// </summary>
+    public sealed class ForwardGrid(MarketDataAnalysisViewModel parent) : MDAnalysisViewModel<ForwardGrid.Row>(parent)
+    {
+        public sealed class Row
+        {
+            public DateTime Date { get; init; }
+            public double Forward { get; init; }
+        }
+
+        static readonly MarketDataId Fx = new(eMarketDataType.FX_Spot, "FX");
+
+        protected override void BuildRows(DataTable dt) => CreateRow(dt, new DateTime(2026, 6, 30));
+
+        public override IEnumerable<MarketDataId> GetRequiredMarketData(Market market) => [Fx];
+
+        public override Row CalculateRow(object row, Market market, PricingParams pricingParams, object tableParam) =>
+            new() { Date = (DateTime)row, Forward = market.GetRawMarketData(Fx).Data.Tables[0].Rows[0].Field<double>("Spot") + 0.0001 * ((DateTime)row - market.PricingDate).Days };
+    }
+
+    [Fact]
+    public void A_historical_forward_chart_draws_a_grid_columns_forwards_as_they_stood_on_each_past_date()
+    {
+        var service = new DataService(eDataSource.Local);
+        Env.DataService = service;
+        DataProvider.Provider = service;
+        MELVIFENMarketDataSet root = new() { Set_ = "HFROOT", Parent = "HFROOT" };
+        service.SaveData([root]);
+        var mda = new MarketDataAnalysisViewModel(new MainViewModel(false));
+        mda.MarketDef.Set.Value = root;
+        mda.MarketDef.MarketDate.Value = new Tenor(new DateTime(2026, 3, 20));
+        // The 3 months back from Friday 20 March 2026 start on Monday 22 December; their month ends follow.
+        DateTime[] histDates = [new(2025, 12, 22), new(2025, 12, 31), new(2026, 1, 30), new(2026, 2, 27), new(2026, 3, 20)];
+        service.SaveData(histDates.Select((d, i) => new MELVIFENMarketData { Set_ = "HFROOT", Date = d, Type = eMarketDataType.FX_Spot, Name = "FX", CCY = "XCCY",
+            Data = FormattableString.Invariant($"Table;FX_Spot|Pair;Spot|EURUSD;{1.10 + 0.01 * i}") }).ToArray());
+        var grid = new ForwardGrid(mda);
+        grid.Refresh();
+
+        var chart = new HistoricalForwardChartViewModel(grid, "Forward", eFormat.N4);
+        chart.Calculate();
+        Assert.Equal(histDates, chart.Items.Select(l => ((HistoricalForwardLineViewModel)l).Date));
+        // The forwards run from the market date to 20 March 2028 through the month ends between.
+        Assert.Equal(26, chart.Inputs.Count);
+        Assert.Equal((new DateTime(2026, 3, 20), new DateTime(2026, 3, 31), new DateTime(2028, 3, 20)), (chart.Inputs[0], chart.Inputs[1], chart.Inputs[^1]));
+        // As of 30 January 2026 (spot 1.12), the forward of 31 March 2026, 60 days on: 1.12 + 0.006.
+        Assert.Equal(1.126, ((HistoricalForwardLineViewModel)chart.Items[2]).Points[new DateTime(2026, 3, 31)], 12);
+        Assert.Equal("30-Jan-2026", chart.Items[2].ToString());
+    }
+
+    [Fact]
+    public void Curve_smoothing_scores_a_swap_rate_by_its_move_on_the_smoothed_curve()
+    {
+        // Zero rates 2%, 4%, 3%: smoothed (parameter 1) they become y - D's, with s = Dy / (1 + 6) and
+        // Dy = 0.02 - 2 x 0.04 + 0.03 = -0.03: 2% + 0.03 / 7 at 1 year.
+        var grid = OpenSwapGrid("SM", 0.02, 0.04, 0.03);
+        var cell = grid.Grid!.Rows[0].GetField<DataItem>(1);
+        var smoothing = new CurveSmoothingViewModel(grid);
+        smoothing.PreCalculate();
+        // The 1 year swap rate is e^r - 1 on a zero rate r.
+        Assert.Equal(Math.Exp(0.02 + 0.03 / 7) - Math.Exp(0.02), smoothing.CalculateRelativeValue(cell), 12);
     }
 }
