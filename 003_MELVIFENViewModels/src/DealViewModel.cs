@@ -422,6 +422,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public Discounter GetDiscounter() => Discounter.Create(DiscountCurve.Value ?? Main_CCY.Value.GetDiscountCurve(SynchronizedMarket), CSA.Entity, GetBreakClauses());
 
     /// <summary>
+    /// The deal as the pricing library holds it, discounted as the screen says.
+    /// </summary>
+    public Deal ToDeal() => new(ToMELVIFENDeal(), GetDiscounter());
+
+    /// <summary>
     /// Prices the deal: the sum of its legs' prices in its market.
     /// </summary>
     void Calculate()

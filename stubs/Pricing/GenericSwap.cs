@@ -10,7 +10,7 @@ namespace MELVIFEN;
 /// margin), a cap or floor (Black on each forward), or an FRA (the settled difference of forward and rate),
 /// each flow discounted to the market's date; the notional's sign says whether it is received or paid.
 /// </summary>
-public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discounter)
+public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discounter) : Instrument
 {
     public MELVIFENLeg Leg { get; } = leg;
     public CRZCSA? CSA { get; } = csa;
@@ -19,7 +19,7 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     /// <summary>
     /// The leg's present value.
     /// </summary>
-    public double Price(Market market, PricingParams pricingParams)
+    public override double Price(Market market, PricingParams pricingParams)
     {
         var notional = (double)Leg.Notional;
         if (Leg.SubType == eSubType.FRA)
