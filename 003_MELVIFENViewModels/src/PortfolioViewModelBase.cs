@@ -32,6 +32,16 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
     protected virtual eDealGranularity MinimumGranularity => eDealGranularity.Deal;
 
     /// <summary>
+    /// Whether the results are summed at the granularity chosen, not kept per deal.
+    /// </summary>
+    protected virtual bool CanCompressInterimResults => true;
+
+    /// <summary>
+    /// How the view's pivot table shows the results.
+    /// </summary>
+    public PivotTableParams PivotTableParams { get; } = new();
+
+    /// <summary>
     /// The scenarios computed, the base one first.
     /// </summary>
     protected virtual IEnumerable<string> ScenarioNames => ["Base"];
@@ -82,7 +92,7 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
         Market = GetMarket();
         Parent_.Load();
         var results = ScenarioNames.SelectMany(scenario => CalculateScenario(Market, scenario)).ToList();
-        Results_ = (Granularity.Value == eDealGranularity.Deal ? results : Granularity.Value.CompressResults(results)).ToArray();
+        Results_ = (Granularity.Value == eDealGranularity.Deal || !CanCompressInterimResults ? results : Granularity.Value.CompressResults(results)).ToArray();
         ResultsReset?.Invoke(this, EventArgs.Empty);
         NotifyViewRefreshed();
     }
