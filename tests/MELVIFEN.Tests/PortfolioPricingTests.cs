@@ -42,6 +42,27 @@ public class PortfolioPricingTests
         Assert.Equal(("EUR", 2 * Math.Abs(pv)), (fx.Ccy, fx.Gross), new ToleranceComparer());
     }
 
+    [Fact]
+    public void A_deals_risk_to_a_curve_moved_as_a_whole_is_the_sum_of_its_risks_to_each_rate()
+    {
+        var main = DealViewModelTests.Start();
+        var deal = DealViewModel.Create(eDealType.Swap, main).ToMELVIFENDeal();
+        (deal.Status, deal.ValidUntil) = (eDealStatus.Live, DateTime.Today.AddYears(1));
+        Env.DataService.SaveDeal(deal);
+        var window = new PortfolioViewModel(main);
+        var risk = new RiskViewModel(window);
+        window.AddChild(risk);
+
+        risk.CalculateCommand.ExecuteSync();
+        var byRate = risk.Results__.GroupBy(r => r.MarketDataItem.Name).ToDictionary(g => g.Key, g => g.Sum(r => r.Risk));
+        risk.IsParallel.Value = true;
+        risk.CalculateCommand.ExecuteSync();
+
+        Assert.Equal(["ESTR", "EURIBOR3M"], byRate.Keys.Order());
+        Assert.All(risk.Results__, r => Assert.Equal(byRate[r.MarketDataItem.Name], r.Risk, Math.Abs(r.Risk) * 0.01));
+        Assert.Equal(2, risk.Results__.Count());
+    }
+
     sealed class ToleranceComparer : IEqualityComparer<(string, double)>
     {
         public bool Equals((string, double) x, (string, double) y) => x.Item1 == y.Item1 && Math.Abs(x.Item2 - y.Item2) < 1e-6;
