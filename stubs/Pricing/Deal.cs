@@ -1,29 +1,46 @@
 // Stand-in for the pricing library (not held by this code base): a saved deal made ready to price, with the
-// members that the view models call. Its legs are GenericSwaps, whose discount factors, forwards and option
-// prices are QLNet's.
+// members that the view models call. Priced in a market, its legs are GenericSwaps, whose discount factors,
+// forwards and option prices are QLNet's; a leg paid on an asset's barrier is a flow.
 using MELVIFEN.Data;
+using MELVIFEN.DealFeeders;
 
 namespace MELVIFEN;
 
 /// <summary>
-/// A saved deal as the pricing library prices it: one instrument per leg of its definition, all discounted alike.
+/// A saved deal as the pricing library holds it: one instrument per leg of its definition, in the legs' order.
 /// </summary>
 public sealed class Deal : IDeal
 {
     public MELVIFENDeal MELVIFENDeal { get; }
 
-    public Discounter Discounter { get; }
+    public Discounter? Discounter { get; }
 
     /// <summary>
     /// Its legs, in the order of the deal definition.
     /// </summary>
     public Instrument[] Legs { get; }
 
-    public Deal(MELVIFENDeal deal, Discounter discounter)
+    /// <summary>
+    /// The deal's legs as flows, for what is checked on them without pricing (barriers reached...).
+    /// </summary>
+    public Deal(MELVIFENDeal deal) : this(deal, null)
+    {
+    }
+
+    public Deal(MELVIFENDeal deal, Discounter? discounter)
     {
         MELVIFENDeal = deal;
         Discounter = discounter;
-        Legs = deal.DealDefinition is null ? [] : [.. deal.GetDealDefinition().Legs.Select(leg => new GenericSwap(leg, deal.CSA, discounter))];
+        Legs = deal.DealDefinition is null ? [] : [.. deal.GetDealDefinition().Legs.Select(leg => ToInstrument(leg, deal.CSA, discounter))];
+    }
+
+    /// <summary>
+    /// A leg paid on an asset's barrier, or any leg when the deal is not priced, is a flow; else a swap leg.
+    /// </summary>
+    static Instrument ToInstrument(MELVIFENLeg leg, CRZCSA? csa, Discounter? discounter)
+    {
+        var flow = Flow.Create(leg);
+        return flow.Coupon is not null || discounter is null ? flow : new GenericSwap(leg, csa, discounter);
     }
 
     /// <summary>
