@@ -34,6 +34,54 @@ public class DealMultiLegViewModel : DealViewModel
     }
 
     /// <summary>
+    /// Whether some notional of NotionalCollection was customized.
+    /// </summary>
+    public BindableObject<bool> HasCustomizedNotionals { get; } = new(false) { PropertyName = nameof(HasCustomizedNotionals) };
+
+    Collection<NotionalViewModel>? _notionals;
+
+    /// <summary>
+    /// The notional from each roll date of the first leg, its notional unless customized: rows are added and
+    /// removed as the schedule changes, and keep their values.
+    /// </summary>
+    public Collection<NotionalViewModel> NotionalCollection
+    {
+        get
+        {
+            _notionals ??= new(eAction.None, eBehaviour.None, null, this);
+            var leg = Legs.FirstOrDefault();
+            var schedule = leg?.ToMELVIFENLeg().ScheduleParams;
+            var rollDates = schedule is null ? [] : Schedule.GetRollDates(schedule.Start_Date, schedule.End_Date, schedule.Period, schedule.Stub, schedule.Schedule_Type ?? eSchedule.STD, false).ToList();
+            var rows = _notionals.ToDictionary(n => n.RollDate);
+            _notionals.Set(rollDates.Select(d => rows.GetValueOrDefault(d) ?? new NotionalViewModel(d, () => leg!.Notional_)));
+            return _notionals;
+        }
+    }
+
+    /// <inheritdoc/>
+    protected override void InitLegs(DealDefinition dealDefinition)
+    {
+        base.InitLegs(dealDefinition);
+        var customized = dealDefinition.CustomizedNotionals.ToDictionary(n => n.Roll_Date, n => n.Notional);
+        if (customized.Count == 0)
+            return;
+        foreach (var row in NotionalCollection)
+            if (customized.TryGetValue(row.RollDate, out var notional))
+                row.Notional.SetValue(notional);
+        HasCustomizedNotionals.SetValue(true);
+    }
+
+    /// <inheritdoc/>
+    public override DealDefinition GetDealDefinition()
+    {
+        var definition = base.GetDealDefinition();
+        if (HasCustomizedNotionals.Value)
+            foreach (var row in NotionalCollection.Where(n => !n.Notional.IsDefault))
+                definition.CustomizedNotionals.Add(new MELVIFENCustomizedNotional { Roll_Date = row.RollDate, Notional = row.Notional.Value });
+        return definition;
+    }
+
+    /// <summary>
     /// The fields that all the legs hold at the same value.
     /// </summary>
     public IEnumerable<string> GetCommonLegProperties() =>

@@ -237,6 +237,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public AsyncRelayCommand CalculateCommand { get; }
 
     /// <summary>
+    /// The solver last opened on the deal, whose settings the next one takes.
+    /// </summary>
+    public SolverViewModel? Solver { get; set; }
+
+    /// <summary>
     /// Turns the deal round: each leg paid becomes received and each received, paid.
     /// </summary>
     public AsyncRelayCommand ReverseCommand { get; }
