@@ -757,7 +757,8 @@ namespace MELVIFEN
         UserView,
         ValueAnalysisView,
         XmlFileOpenView,
-        XmlFileSaveView
+        XmlFileSaveView,
+        CustomizedNotionals
     }
     /// <summary>
     /// Serialized by name, so the file kinds can be reordered without breaking saved JSON, but a

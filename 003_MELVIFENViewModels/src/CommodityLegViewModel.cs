@@ -6,7 +6,7 @@ namespace MELVIFEN.ViewModels;
 /// </summary>
 public sealed class CommodityLegViewModel : LegViewModel
 {
-    public CommodityLegViewModel(DealViewModel dealRef) : base(dealRef) { }
+    public CommodityLegViewModel(DealViewModel dealRef) : base(dealRef) => CommodityParams.Parent = this;
 
     /// <summary>
     /// How the leg averages its fixings.

@@ -4,7 +4,7 @@ namespace MELVIFEN.ViewModels;
 /// How a commodity leg averages its fixings (the deal definition's MELVIFENCommodityParams): the price fixed, the
 /// contract (delivery, nearby lag and roll), the frequency of its notional and the averaging of its FX rate.
 /// </summary>
-public sealed class CommodityParametersViewModel : ViewModelBase
+public sealed class CommodityParametersViewModel : MultiPropertyViewModel
 {
     public BindableObject<eSpecifiedPrice> SpecifiedPrice { get; } = new(default(eSpecifiedPrice)) { PropertyName = nameof(SpecifiedPrice) };
     public BindableObject<eDeliveryType> Delivery { get; } = new(default(eDeliveryType)) { PropertyName = nameof(Delivery) };

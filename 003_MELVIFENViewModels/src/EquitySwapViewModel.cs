@@ -18,7 +18,7 @@ public sealed class EquitySwapViewModel : DealMultiLegViewModel
     protected override void CreateLegs()
     {
         var returnLeg = AssetVarianceSwapViewModel.CreateAssetLeg(this, eSubType.IREquityPerformance, eType.Float, UserViewModel.Instance?.GetDefaultAsset(eAssetClass.EQ));
-        returnLeg.EquityParams = new();
+        returnLeg.EquityParams = new() { Parent = returnLeg };
         returnLeg.Pay_Rec.SetValue(eBuySell.Buy);
         Legs.Add(returnLeg);
         Legs.Add(CreateLeg(eSubType.OIS, eType.Float, eBuySell.Sell));
@@ -29,7 +29,7 @@ public sealed class EquitySwapViewModel : DealMultiLegViewModel
     protected override void InitLegs(DealDefinition dealDefinition)
     {
         base.InitLegs(dealDefinition);
-        RefLeg.EquityParams = new();
+        RefLeg.EquityParams = new() { Parent = RefLeg };
         if (dealDefinition.Legs[0].EquityParams is { } equity)
             RefLeg.EquityParams.IncludeDividends.SetValue(equity.IncludeDividends);
     }
