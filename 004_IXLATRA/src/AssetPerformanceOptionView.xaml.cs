@@ -19,11 +19,11 @@ namespace IXLATRA
             int firstColumnWidth = 140;
             int secondColumnWidth = 140;
             // If Type matches none of the four branches below, the main grid is left empty.
-            if (dvm.Type == eDealType.Asset_Performance_Option)
+            if (dvm.Type == eDealType.Fx_Performance_Option)
             {
                 LegFactory.BuildGrid(gridMain, firstColumnWidth, secondColumnWidth, dvm.Legs[0], ["Buy_Sell", "Type", "Underlying", "StrikeFixingDate", "Expiry_Date", "Strike", "Margin", "Notional", "Notional_CCY"]);
             }
-            else if (dvm.Type == eDealType.Asset_Performance_Option_Commodity)
+            else if (dvm.Type == eDealType.Commodity_Performance_Option)
             {
                 // Label entries line up by position with the property names, so "Amount" at index
                 // 8 sits over Notional.
@@ -31,13 +31,13 @@ namespace IXLATRA
                     ["Buy_Sell", "Type", "Underlying", "Denomination_CCY", "StrikeFixingDate", "Expiry_Date", "Strike", "Margin", "Notional", "Unit"],
                     [null, null, "Commodity", null, null, null, null, null, "Amount", null, null]);
             }
-            else if (dvm.Type == eDealType.Asset_Performance_Option_Equity)
+            else if (dvm.Type == eDealType.Equity_Performance_Option)
             {
                 LegFactory.BuildGrid(gridMain, firstColumnWidth, secondColumnWidth, dvm.Legs[0],
                     ["Buy_Sell", "Type", "Underlying", "Denomination_CCY", "StrikeFixingDate", "Expiry_Date", "Strike", "Margin", "Notional"],
                     [null, null, "Equity", null, null, null, null, null, "Amount"]);
             }
-            else if (dvm.Type == eDealType.Asset_Performance_Option_CryptoCurrency)
+            else if (dvm.Type == eDealType.Crypto_Performance_Option)
             {
                 LegFactory.BuildGrid(gridMain, firstColumnWidth, secondColumnWidth, dvm.Legs[0],
                     ["Buy_Sell", "Type", "Underlying", "Denomination_CCY", "StrikeFixingDate", "Expiry_Date", "Strike", "Margin", "Notional"],
@@ -59,11 +59,11 @@ namespace IXLATRA
             LegFactory.BuildGrid(gridDetails, 100, 110, dvm.Legs[0], ["Settlement", "Pay_CCY", "Payment_Gap", "Calendar", "Fixing_Ref"]);
 
             // Details grid
-            if (dvm.Type == eDealType.Asset_Performance_Option_Commodity)
+            if (dvm.Type == eDealType.Commodity_Performance_Option)
             {
                 LegFactory.BuildGrid(gridAverageDetails, 120, 110, dvm.Legs[0], ["CommodityParams.SpecifiedPrice", "CommodityParams.Delivery", "CommodityParams.NearByLag", "CommodityParams.RollOnLastTradingDay", "CommodityParams.NotionalFrequency"]);
-                // For commodities the averaging section opens only for the Average option style.
-                if (dvm.Legs[0].Option_Style_ == eOptionStyle.Average)
+                // For commodities the averaging section opens only for the Asian (average) option style.
+                if (dvm.Legs[0].Option_Style_ == eOptionStyle.Asian)
                 {
                     averageDetailsExpander.IsExpanded = true;
                 }
