@@ -218,11 +218,11 @@ namespace IXLATRA.Tools
 				// 1.23457, and N3 gives three decimals.
 				if (e.Column.FieldName == "Value" || e.Column.FieldName == "SystemValue" || e.Column.FieldName == "Difference")
 				{
-                    if (dataSource.Parent is SDR_NDFsViewModel || dataSource.Parent is SDR_NDFsViewModel)
+                    if (dataSource.Parent is SDRClose_NDFsViewModel || dataSource.Parent is SDRClose_NDFsViewModel)
                     {
                         e.ColumnDescriptor.StringFormat = "N5";
                     }
-                    else if (dataSource.Parent is SDR_IROptionsViewModel || dataSource.Parent is SDR_IRFlowsViewModel)
+                    else if (dataSource.Parent is SDRClose_IROptionsViewModel || dataSource.Parent is SDRClose_IRFlowsViewModel)
                     {
                         e.ColumnDescriptor.StringFormat = eFormat.Cash.GetFormat(false);
                     }
