@@ -52,8 +52,11 @@ public class DealMultiLegViewModel : DealViewModel
             var leg = Legs.FirstOrDefault();
             var schedule = leg?.ToMELVIFENLeg().ScheduleParams;
             var rollDates = schedule is null ? [] : Schedule.GetRollDates(schedule.Start_Date, schedule.End_Date, schedule.Period, schedule.Stub, schedule.Schedule_Type ?? eSchedule.STD, false).ToList();
-            var rows = _notionals.ToDictionary(n => n.RollDate);
-            _notionals.Set(rollDates.Select(d => rows.GetValueOrDefault(d) ?? new NotionalViewModel(d, () => leg!.Notional_)));
+            if (!rollDates.SequenceEqual(_notionals.Select(n => n.RollDate)))
+            {
+                var rows = _notionals.ToDictionary(n => n.RollDate);
+                _notionals.Set(rollDates.Select(d => rows.GetValueOrDefault(d) ?? new NotionalViewModel(d, () => Legs.FirstOrDefault()?.Notional_ ?? 0m)));
+            }
             return _notionals;
         }
     }
@@ -75,9 +78,8 @@ public class DealMultiLegViewModel : DealViewModel
     public override DealDefinition GetDealDefinition()
     {
         var definition = base.GetDealDefinition();
-        if (HasCustomizedNotionals.Value)
-            foreach (var row in NotionalCollection.Where(n => !n.Notional.IsDefault))
-                definition.CustomizedNotionals.Add(new MELVIFENCustomizedNotional { Roll_Date = row.RollDate, Notional = row.Notional.Value });
+        foreach (var row in _notionals?.Where(n => !n.Notional.IsDefault) ?? [])
+            definition.CustomizedNotionals.Add(new MELVIFENCustomizedNotional { Roll_Date = row.RollDate, Notional = row.Notional.Value });
         return definition;
     }
 

@@ -19,7 +19,6 @@ public class DealMultiLegTests
         Assert.All(rows, r => Assert.Equal(deal.Legs[0].Notional_, r.Notional.Value));
         var rollDate = rows[1].RollDate;
         rows[1].Notional.SetValue(50_000_000m);
-        deal.HasCustomizedNotionals.SetValue(true);
 
         var saved = deal.Save();
         var loaded = (DealMultiLegViewModel)DealViewModel.Load(saved.DealIdSet, saved.DealId, main);
