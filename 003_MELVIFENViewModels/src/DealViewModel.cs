@@ -103,6 +103,10 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.CapFloor => new CapFloorViewModel(parent, enableCalculations),
         eDealType.Basis_Swap => new BasisSwapViewModel(parent, enableCalculations),
         eDealType.Swaption => new SwaptionViewModel(parent, enableCalculations),
+        eDealType.Forward_Swaption => new ForwardSwaptionViewModel(parent, enableCalculations),
+        eDealType.Default_Swaption => new DefaultSwaptionViewModel(parent, enableCalculations),
+        eDealType.Fx_Window_Forward => new FxWindowForwardViewModel(parent, enableCalculations),
+        eDealType.Equity_Swap => new EquitySwapViewModel(parent, enableCalculations),
         eDealType.Fx_Option => new AssetOptionViewModel(parent, enableCalculations),
         eDealType.Equity_Performance_Option => new AssetPerformanceOptionViewModel(parent, enableCalculations),
         eDealType.Bond_Option => new BondOptionViewModel(parent, enableCalculations),
@@ -142,6 +146,10 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.CapFloor => new CapFloorViewModel(deal, parent),
         eDealType.Basis_Swap => new BasisSwapViewModel(deal, parent),
         eDealType.Swaption => new SwaptionViewModel(deal, parent),
+        eDealType.Forward_Swaption => new ForwardSwaptionViewModel(deal, parent),
+        eDealType.Default_Swaption => new DefaultSwaptionViewModel(deal, parent),
+        eDealType.Fx_Window_Forward => new FxWindowForwardViewModel(deal, parent),
+        eDealType.Equity_Swap => new EquitySwapViewModel(deal, parent),
         eDealType.Fx_Option => new AssetOptionViewModel(deal, parent),
         eDealType.Equity_Performance_Option => new AssetPerformanceOptionViewModel(deal, parent),
         eDealType.Bond_Option => new BondOptionViewModel(deal, parent),
@@ -239,6 +247,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public double? Price { get; private set; }
 
     public AsyncRelayCommand CalculateCommand { get; }
+
+    /// <summary>
+    /// The solver last opened on the deal, whose settings the next one takes.
+    /// </summary>
+    public SolverViewModel? Solver { get; set; }
 
     /// <summary>
     /// Turns the deal round: each leg paid becomes received and each received, paid.
