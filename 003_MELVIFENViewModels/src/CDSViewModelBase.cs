@@ -21,12 +21,17 @@ public abstract class CDSViewModelBase : DealViewModel
     public IReadOnlySet<string> HiddenPropertiesToCopy { get; } = FrozenOrderedSet.Create("Underlying", "Notional", "Notional_CCY", "Start_Date", "End_Date", "Calendar", "Restructuring");
 
     /// <inheritdoc/>
-    protected override void CreateLegs()
+    protected override void CreateLegs() => CreateLegs(eFamily.Credit, eType.CDS, eType.CDSINDEX);
+
+    /// <summary>
+    /// The premium leg (bought) and the protection leg (sold) of the family and types, then the upfront payment leg.
+    /// </summary>
+    protected void CreateLegs(eFamily family, eType feeType, eType protectionType)
     {
-        foreach (var (type, payRec) in new[] { (eType.CDS, eBuySell.Buy), (eType.CDSINDEX, eBuySell.Sell) })
+        foreach (var (type, payRec) in new[] { (feeType, eBuySell.Buy), (protectionType, eBuySell.Sell) })
         {
             var leg = new LegViewModel(this);
-            leg.Family.SetValue(eFamily.Credit);
+            leg.Family.SetValue(family);
             leg.Type.SetValue(type);
             leg.Pay_Rec.SetValue(payRec);
             Legs.Add(leg);

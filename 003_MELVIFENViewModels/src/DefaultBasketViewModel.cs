@@ -10,21 +10,5 @@ public sealed class DefaultBasketViewModel : CDSViewModelBase
     public DefaultBasketViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
 
     /// <inheritdoc/>
-    protected override void CreateLegs()
-    {
-        foreach (var payRec in new[] { eBuySell.Buy, eBuySell.Sell })
-        {
-            var leg = new LegViewModel(this);
-            leg.Family.SetValue(eFamily.CDO);
-            leg.Type.SetValue(eType.CDS);
-            leg.Pay_Rec.SetValue(payRec);
-            Legs.Add(leg);
-        }
-        var upfront = new LegViewModel(this);
-        upfront.Family.SetValue(eFamily.Flow);
-        upfront.SubType.SetValue(eSubType.IRCashflow);
-        upfront.Type.SetValue(eType.FixedCashflow);
-        Legs.Add(upfront);
-        ApplyDefaults();
-    }
+    protected override void CreateLegs() => CreateLegs(eFamily.CDO, eType.CDS, eType.CDS);
 }

@@ -10,21 +10,5 @@ public sealed class SingleTrancheViewModel : CDSViewModelBase
     public SingleTrancheViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
 
     /// <inheritdoc/>
-    protected override void CreateLegs()
-    {
-        foreach (var payRec in new[] { eBuySell.Buy, eBuySell.Sell })
-        {
-            var leg = new LegViewModel(this);
-            leg.Family.SetValue(eFamily.CreditTranche);
-            leg.Type.SetValue(eType.Tranche);
-            leg.Pay_Rec.SetValue(payRec);
-            Legs.Add(leg);
-        }
-        var upfront = new LegViewModel(this);
-        upfront.Family.SetValue(eFamily.Flow);
-        upfront.SubType.SetValue(eSubType.IRCashflow);
-        upfront.Type.SetValue(eType.FixedCashflow);
-        Legs.Add(upfront);
-        ApplyDefaults();
-    }
+    protected override void CreateLegs() => CreateLegs(eFamily.CreditTranche, eType.Tranche, eType.Tranche);
 }
