@@ -112,6 +112,11 @@ public sealed class UserViewModel : ViewModelBase
         _ => DefaultFxPair.Value,
     };
 
+    /// <summary>
+    /// The pricing parameters that the user prices with by default.
+    /// </summary>
+    public PricingParamsViewModel DefaultPricingParams { get; } = new();
+
     static T FromStaticData<T>(Func<T> read)
     {
         try
