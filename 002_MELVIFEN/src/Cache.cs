@@ -15,6 +15,16 @@ public sealed class Cache<TKey, TValue>(Func<TKey, TValue> valueFactory) : IEnum
 
     public void Clear() => _map.Clear();
 
+    /// <summary>
+    /// Forgets the key's value; false when the cache holds none. A value not yet built is built to be handed back.
+    /// </summary>
+    public bool TryRemove(TKey key, out TValue value)
+    {
+        var removed = _map.TryRemove(key, out var lazy);
+        value = removed ? lazy!.Value : default!;
+        return removed;
+    }
+
     public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator() =>
         _map.Select(kvp => new KeyValuePair<TKey, TValue>(kvp.Key, kvp.Value.Value)).GetEnumerator();
 

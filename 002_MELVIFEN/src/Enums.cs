@@ -198,6 +198,9 @@ namespace MELVIFEN
         [Description("bp1")] Bps,
         [Description("F2")] F2,
         [Description("N6")] D6,
+        [Description("N0")] Number_0_0,
+        [Description("N6")] Number_6_6_En,
+        [Description("G")] Text,
     }
 
     public enum eFXSwapBuySell

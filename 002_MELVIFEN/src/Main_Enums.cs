@@ -652,7 +652,13 @@ namespace MELVIFEN
         Cash_Flow,
         Cashflow,
         Cash_Remaining_Balance,
-        Remaining
+        Remaining,
+        /// <summary>The underlying level as the deal computes it, titled and formatted by the deal.</summary>
+        ComputedUnderlying,
+        /// <summary>The currency the results are in.</summary>
+        ResCCY,
+        /// <summary>The measure the user defines in the price details parameters.</summary>
+        UserDefinedMeasure
     }
 
     /// <summary>
@@ -1104,7 +1110,9 @@ namespace MELVIFEN
         _,
         Node,
         Scalar,
-        Surface
+        Surface,
+        /// <summary>Results shown at every level, the portfolio's included.</summary>
+        Shared
     }
 
     public enum eScript

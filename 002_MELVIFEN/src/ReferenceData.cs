@@ -105,6 +105,8 @@ namespace MELVIFEN
         Content = 0x40,
         Normal = 0x80,
         Full = Results | Layout | AbsoluteDates,
+        /// <summary>Every level at once.</summary>
+        Complete = Full | Preferences | UserSpecific | State | Content | Normal,
     }
     /// <summary>
     /// Written to JSON by member name, so these names act as stored keys and must stay stable.
@@ -757,7 +759,8 @@ namespace MELVIFEN
         UserView,
         ValueAnalysisView,
         XmlFileOpenView,
-        XmlFileSaveView
+        XmlFileSaveView,
+        MDIChild
     }
     /// <summary>
     /// Serialized by name, so the file kinds can be reordered without breaking saved JSON, but a

@@ -30,6 +30,18 @@ public static class TypeExtensions
     }
 
     /// <summary>
+    /// Whether the type is a number (an integer, float, double or decimal); with includeNullable, also a Nullable of one.
+    /// </summary>
+    public static bool IsNumeric(this Type type, bool includeNullable = false)
+    {
+        if (includeNullable)
+            type = Nullable.GetUnderlyingType(type) ?? type;
+        return Type.GetTypeCode(type) is TypeCode.SByte or TypeCode.Byte or TypeCode.Int16 or TypeCode.UInt16 or TypeCode.Int32
+            or TypeCode.UInt32 or TypeCode.Int64 or TypeCode.UInt64 or TypeCode.Single or TypeCode.Double or TypeCode.Decimal
+            && !type.IsEnum;
+    }
+
+    /// <summary>
     /// Whether a value of the type can be read back from its text: the type (with includeNullable,
     /// or the type that a Nullable wraps) has a public static Parse(string) giving the type.
     /// </summary>

@@ -425,6 +425,16 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         new() { ReportingCurrency = currency as Currency ?? Main_CCY.Value, ValueDateRule = valueDateRule == eValueDateRule.LONGEST ? eValueDateRule.PricingDate : valueDateRule };
 
     /// <summary>
+    /// The title of the computed underlying's result column.
+    /// </summary>
+    public string GetUnderlyingTitle() => nameof(eResult.Underlying);
+
+    /// <summary>
+    /// The format of the computed underlying's result column: the underlying result's.
+    /// </summary>
+    public eFormat GetUnderlyingFormat() => eResult.Underlying.FormatAttr();
+
+    /// <summary>
     /// The break clauses of the deal: none unless the deal type has some.
     /// </summary>
     public virtual IReadOnlyList<DateTime> GetBreakClauses() => [];

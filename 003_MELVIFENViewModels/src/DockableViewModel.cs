@@ -58,6 +58,16 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
     /// <inheritdoc/>
     public void NotifyViewRefreshed() => ViewRefreshed?.Invoke(this, EventArgs.Empty);
 
+    /// <summary>
+    /// The view that shows the panel, as the program attached it.
+    /// </summary>
+    public object? View { get; set; }
+
+    /// <summary>
+    /// The view that shows the panel, if it is a V.
+    /// </summary>
+    public V? GetView<V>() where V : class => View as V;
+
     private ProgressViewModel? _Progress;
     /// <summary>
     /// The progress of the panel's run, if one is shown.

@@ -16,7 +16,6 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.PivotGrid;
 using MELVIFEN;
 using MELVIFEN.Data;
-using MELVIFEN.Utilities.ProtoBufExtension;
 using MELVIFEN.ViewModels;
 using Button = System.Windows.Controls.Button;
 using ComboBox = System.Windows.Controls.ComboBox;
@@ -71,7 +70,7 @@ namespace IXLATRA
                 var deal = lvm.DealRef;
                 // Captured before the next line replaces the solver, so the previous solver's
                 // settings carry over to the new one.
-                var xml = deal.Solver?.Serialize("solver");
+                var xml = deal.Solver?.Serialize("solver", eSerializationLevel.Defaults);
                 deal.Solver = new SolverViewModel(deal, null, null);
                 if (xml != null)
                 {

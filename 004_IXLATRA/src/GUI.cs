@@ -163,6 +163,7 @@ namespace IXLATRA
                     {
                         realWindow = new ModalWindow(view, caption, null);
                     }
+                    if (sender is DockableViewModel dvm) dvm.View = realWindow;
                     if (!String.IsNullOrEmpty(caption))
                     {
                         realWindow.Title = caption;

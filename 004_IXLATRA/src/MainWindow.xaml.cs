@@ -481,7 +481,7 @@ namespace IXLATRA
                 UserWindow win = new UserWindow { DataContext = uVm };
                 if (win.ShowDialog() == true)
                 {
-                    var element = uVm.Serialize("uv", eSerializationLevel.Complet);
+                    var element = uVm.Serialize("uv", eSerializationLevel.Complete);
                     UserViewModel.Instance.ResetDefaults();
                     if (element != null)
                     {

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using MELVIFEN;
 using IXLATRA.Tools;
 using MELVIFEN.ViewModels;
-using MELVIFEN.ViewModels.Trades;
 
 namespace IXLATRA
 {
