@@ -760,6 +760,7 @@ namespace MELVIFEN
         ValueAnalysisView,
         XmlFileOpenView,
         XmlFileSaveView,
+        CustomizedNotionals,
         MDIChild
     }
     /// <summary>
