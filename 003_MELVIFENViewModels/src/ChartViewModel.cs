@@ -14,6 +14,8 @@ public abstract class ChartViewModel<T> : DockableViewModel, IChartViewModel, ID
     {
         Items = new Collection<LineViewModel>(eAction.Remove, eBehaviour.None, null, this);
         CalculateCommand = CreateCommand(Calculate);
+        DuplicateLineCommand = CreateCommand(() => AddLine(SelectedLine.BaseClone(eSerializationLevel.Preferences, this)));
+        EditCommand = CreateCommand(() => SelectedLine.RefreshMarketNameList());
     }
 
     /// <summary>
@@ -61,6 +63,18 @@ public abstract class ChartViewModel<T> : DockableViewModel, IChartViewModel, ID
     /// Calculates the lines.
     /// </summary>
     public AsyncRelayCommand CalculateCommand { get; }
+
+    /// <summary>
+    /// Adds a copy of the selected line (made through its save, with this chart as its constructor's argument).
+    /// </summary>
+    [Command(Category = "SelectedLine", Icon = eIcon.Copy)]
+    public AsyncRelayCommand DuplicateLineCommand { get; }
+
+    /// <summary>
+    /// Lets the selected line's market be chosen among the window's markets.
+    /// </summary>
+    [Command(Category = "SelectedLine", Icon = eIcon.Edit)]
+    public AsyncRelayCommand EditCommand { get; }
 
     /// <inheritdoc/>
     public void AddLine(LineViewModel line)

@@ -5,6 +5,18 @@ namespace MELVIFEN.ViewModels;
 [ViewModel(Category = eViewModelCategory.Tools, Title = "Chart", Icon = eIcon.Chart, ToolTip = nameof(StringId.TT_DealTimeSeries))]
 public sealed class DealTimeSeriesViewModel : ChartViewModel<DateTime>
 {
+    /// <summary>
+    /// An empty chart of the window: the window's set, the year back to the market date and its month ends.
+    /// </summary>
+    public DealTimeSeriesViewModel(MarketDataAnalysisViewModel parent) : base(parent)
+    {
+        Set = new BindableObject<MELVIFENMarketDataSet>(() => parent.MarketDef.Set.Value);
+        DateRange = new DateRangeExtendedViewModel(this, eBackwardForward.Backward, () => new Period(-1, ePeriod.Y), ePeriodicity.Monthly, () => parent.MarketDef.MarketDate.Date, dateLevelMeansEndOfPeriod: true);
+        DateRange.ValueChanged += delegate { RefreshDates(); };
+        RefreshDates();
+        parent.MarketDef.MarketChanged += MarketDef_MarketChanged;
+    }
+
     private void MarketDef_MarketChanged(object sender, EventArgs e) => Tools.ExecuteSafely(() =>
     {
         Set.Refresh();

@@ -72,4 +72,9 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
     /// A progress of the given number of steps.
     /// </summary>
     protected static ProgressViewModel CreateProgress(int total) => new(total);
+
+    /// <summary>
+    /// The view models this one depends on, of the given kind (and theirs, when recursive); none by default.
+    /// </summary>
+    public virtual IEnumerable<DockableViewModel> GetAncestors(eDependencyType type, bool recursive) => [];
 }

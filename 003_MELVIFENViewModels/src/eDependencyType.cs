@@ -14,5 +14,10 @@ public enum eDependencyType
     /// <summary>
     /// The relationship is between two different display models
     /// </summary>
-    Serialization
+    Serialization,
+
+    /// <summary>
+    /// The view models above this one
+    /// </summary>
+    Ancestors
 }
