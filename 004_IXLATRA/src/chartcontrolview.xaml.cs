@@ -92,7 +92,7 @@ namespace IXLATRA
                 series.CrosshairLabelPattern = "{S} : {V:" + lvm.ValueFormat.GetFormat(true) + "}";
 
             series.SetBinding(SeriesBase.DataSourceProperty,
-                new Binding($"{nameof(lvm.Points)}")
+                new Binding("Points")
                 {
                     Mode = BindingMode.OneWay
                 });
