@@ -105,6 +105,8 @@ namespace MELVIFEN
         Content = 0x40,
         Normal = 0x80,
         Full = Results | Layout | AbsoluteDates,
+        /// <summary>Every level at once.</summary>
+        Complete = Full | Preferences | UserSpecific | State | Content | Normal,
     }
     /// <summary>
     /// Written to JSON by member name, so these names act as stored keys and must stay stable.
@@ -758,7 +760,9 @@ namespace MELVIFEN
         UserView,
         ValueAnalysisView,
         XmlFileOpenView,
-        XmlFileSaveView
+        XmlFileSaveView,
+        CustomizedNotionals,
+        MDIChild
     }
     /// <summary>
     /// Serialized by name, so the file kinds can be reordered without breaking saved JSON, but a

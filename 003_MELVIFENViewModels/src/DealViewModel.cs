@@ -103,6 +103,10 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.CapFloor => new CapFloorViewModel(parent, enableCalculations),
         eDealType.Basis_Swap => new BasisSwapViewModel(parent, enableCalculations),
         eDealType.Swaption => new SwaptionViewModel(parent, enableCalculations),
+        eDealType.Forward_Swaption => new ForwardSwaptionViewModel(parent, enableCalculations),
+        eDealType.Default_Swaption => new DefaultSwaptionViewModel(parent, enableCalculations),
+        eDealType.Fx_Window_Forward => new FxWindowForwardViewModel(parent, enableCalculations),
+        eDealType.Equity_Swap => new EquitySwapViewModel(parent, enableCalculations),
         eDealType.Fx_Option => new AssetOptionViewModel(parent, enableCalculations),
         eDealType.Equity_Performance_Option => new AssetPerformanceOptionViewModel(parent, enableCalculations),
         eDealType.Bond_Option => new BondOptionViewModel(parent, enableCalculations),
@@ -142,6 +146,10 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.CapFloor => new CapFloorViewModel(deal, parent),
         eDealType.Basis_Swap => new BasisSwapViewModel(deal, parent),
         eDealType.Swaption => new SwaptionViewModel(deal, parent),
+        eDealType.Forward_Swaption => new ForwardSwaptionViewModel(deal, parent),
+        eDealType.Default_Swaption => new DefaultSwaptionViewModel(deal, parent),
+        eDealType.Fx_Window_Forward => new FxWindowForwardViewModel(deal, parent),
+        eDealType.Equity_Swap => new EquitySwapViewModel(deal, parent),
         eDealType.Fx_Option => new AssetOptionViewModel(deal, parent),
         eDealType.Equity_Performance_Option => new AssetPerformanceOptionViewModel(deal, parent),
         eDealType.Bond_Option => new BondOptionViewModel(deal, parent),
@@ -239,6 +247,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public double? Price { get; private set; }
 
     public AsyncRelayCommand CalculateCommand { get; }
+
+    /// <summary>
+    /// The solver last opened on the deal, whose settings the next one takes.
+    /// </summary>
+    public SolverViewModel? Solver { get; set; }
 
     /// <summary>
     /// Turns the deal round: each leg paid becomes received and each received, paid.
@@ -421,11 +434,6 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         return saved;
     }
 
-    /// <summary>
-    /// The deal as the pricer holds it.
-    /// </summary>
-    public Deal ToDeal() => new(ToMELVIFENDeal());
-
     /// <inheritdoc/>
     public PricingParams GetPricingParams(bool onlyPrice = false) => new() { ReportingCurrency = Main_CCY.Value };
 
@@ -436,6 +444,16 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         new() { ReportingCurrency = currency as Currency ?? Main_CCY.Value, ValueDateRule = valueDateRule == eValueDateRule.LONGEST ? eValueDateRule.PricingDate : valueDateRule };
 
     /// <summary>
+    /// The title of the computed underlying's result column.
+    /// </summary>
+    public string GetUnderlyingTitle() => nameof(eResult.Underlying);
+
+    /// <summary>
+    /// The format of the computed underlying's result column: the underlying result's.
+    /// </summary>
+    public eFormat GetUnderlyingFormat() => eResult.Underlying.FormatAttr();
+
+    /// <summary>
     /// The break clauses of the deal: none unless the deal type has some.
     /// </summary>
     public virtual IReadOnlyList<DateTime> GetBreakClauses() => [];
@@ -444,6 +462,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// What discounts the deal's flows: its discount curve, else the main currency's, under its CSA.
     /// </summary>
     public Discounter GetDiscounter() => Discounter.Create(DiscountCurve.Value ?? Main_CCY.Value.GetDiscountCurve(SynchronizedMarket), CSA.Entity, GetBreakClauses());
+
+    /// <summary>
+    /// The deal as the pricing library holds it, discounted as the screen says.
+    /// </summary>
+    public Deal ToDeal() => new(ToMELVIFENDeal(), GetDiscounter());
 
     /// <summary>
     /// Prices the deal: the sum of its legs' prices in its market.

@@ -63,6 +63,16 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
     /// <inheritdoc/>
     public void NotifyViewRefreshed() => ViewRefreshed?.Invoke(this, EventArgs.Empty);
 
+    /// <summary>
+    /// The view that shows the panel, as the program attached it.
+    /// </summary>
+    public object? View { get; set; }
+
+    /// <summary>
+    /// The view that shows the panel, if it is a V.
+    /// </summary>
+    public V? GetView<V>() where V : class => View as V;
+
     private ProgressViewModel? _Progress;
     /// <summary>
     /// The progress of the panel's run, if one is shown.
@@ -87,4 +97,9 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
     /// A progress of the given number of steps.
     /// </summary>
     protected static ProgressViewModel CreateProgress(int total) => new(total);
+
+    /// <summary>
+    /// The view models this one depends on, of the given kind (and theirs, when recursive); none by default.
+    /// </summary>
+    public virtual IEnumerable<DockableViewModel> GetAncestors(eDependencyType type, bool recursive) => [];
 }

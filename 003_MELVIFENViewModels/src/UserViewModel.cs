@@ -106,11 +106,6 @@ public sealed class UserViewModel : ViewModelBase
     public BindableObject<string> DefaultCommodity { get; } = new(() => FromStaticData(() => Commodity.AllNames.FirstOrDefault() ?? string.Empty));
 
     /// <summary>
-    /// The pricing parameters that the user prices with by default.
-    /// </summary>
-    public PricingParamsViewModel DefaultPricingParams { get; } = new();
-
-    /// <summary>
     /// The asset that new deals of the asset class start from: the default equity or commodity, the first crypto
     /// currency, else the default FX pair.
     /// </summary>
@@ -121,6 +116,11 @@ public sealed class UserViewModel : ViewModelBase
         eAssetClass.CC => CryptoCurrency.AllNames.FirstOrDefault(),
         _ => DefaultFxPair.Value,
     };
+
+    /// <summary>
+    /// The pricing parameters that the user prices with by default.
+    /// </summary>
+    public PricingParamsViewModel DefaultPricingParams { get; } = new();
 
     static T FromStaticData<T>(Func<T> read)
     {

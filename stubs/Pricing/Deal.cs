@@ -1,26 +1,61 @@
-// Stand-in for the pricing library (not held by this code base): a deal as the pricer holds it, with the members
-// that the view models call: its saved form and its legs.
+// Stand-in for the pricing library (not held by this code base): a saved deal made ready to price, with the
+// members that the view models call. Priced in a market, its legs are GenericSwaps, whose discount factors,
+// forwards and option prices are QLNet's; a leg paid on an asset's barrier is a flow.
 using MELVIFEN.Data;
+using MELVIFEN.DealFeeders;
 
 namespace MELVIFEN;
 
 /// <summary>
-/// A saved deal made ready to price: one flow a leg of its definition, in the legs' order.
+/// A saved deal as the pricing library holds it: one instrument per leg of its definition, in the legs' order.
 /// </summary>
-public sealed class Deal
+public sealed class Deal : IDeal
 {
-    public Deal(MELVIFENDeal deal)
-    {
-        MELVIFENDeal = deal;
-        Legs = DealDefinition.Deserialize(deal.DealDefinition?.Definition!).Legs.Select(Flow.Create).ToArray();
-    }
-
     public MELVIFENDeal MELVIFENDeal { get; }
 
+    public Discounter? Discounter { get; }
+
     /// <summary>
-    /// The deal's id set and id.
+    /// Its legs, in the order of the deal definition.
     /// </summary>
+    public Instrument[] Legs { get; }
+
+    /// <summary>
+    /// The deal's legs as flows, for what is checked on them without pricing (barriers reached...).
+    /// </summary>
+    public Deal(MELVIFENDeal deal) : this(deal, null)
+    {
+    }
+
+    public Deal(MELVIFENDeal deal, Discounter? discounter)
+    {
+        MELVIFENDeal = deal;
+        Discounter = discounter;
+        Legs = deal.DealDefinition is null ? [] : [.. deal.GetDealDefinition().Legs.Select(leg => ToInstrument(leg, deal.CSA, discounter))];
+    }
+
+    /// <summary>
+    /// A leg paid on an asset's barrier, or any leg when the deal is not priced, is a flow; else a swap leg.
+    /// </summary>
+    static Instrument ToInstrument(MELVIFENLeg leg, CRZCSA? csa, Discounter? discounter)
+    {
+        var flow = Flow.Create(leg);
+        return flow.Coupon is not null || discounter is null ? flow : new GenericSwap(leg, csa, discounter);
+    }
+
+    /// <summary>
+    /// The deal discounted on its own discount curve, else its main currency's, under its CSA.
+    /// </summary>
+    public static Deal Create(MELVIFENDeal deal, Market market) =>
+        new(deal, Discounter.Create(string.IsNullOrEmpty(deal.Discount) ? Currency.Get(deal.Main_CCY).GetDiscountCurve(market) : deal.Discount, deal.CSA, null));
+
     public (string DealIdSet, int DealId) Id => (MELVIFENDeal.DealIdSet, MELVIFENDeal.DealId);
 
-    public Flow[] Legs { get; }
+    /// <inheritdoc/>
+    public Deal? TryGetDealAtDate(DateTime date) => MELVIFENDeal.ValidFrom <= date && (MELVIFENDeal.ValidUntil == default || date <= MELVIFENDeal.ValidUntil) ? this : null;
+
+    /// <summary>
+    /// Its present value: the sum of its legs'.
+    /// </summary>
+    public double Price(Market market, PricingParams pricingParams) => Legs.Sum(leg => leg.Price(market, pricingParams));
 }

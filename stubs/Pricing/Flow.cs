@@ -7,7 +7,7 @@ namespace MELVIFEN;
 /// <summary>
 /// A leg paid once, on its pay date, of an amount its coupon (if any) sets.
 /// </summary>
-public sealed class Flow(Coupon? coupon, DateTime payDate)
+public sealed class Flow(Coupon? coupon, DateTime payDate) : Instrument
 {
     public Coupon? Coupon { get; } = coupon;
     public DateTime PayDate { get; } = payDate;
@@ -23,4 +23,10 @@ public sealed class Flow(Coupon? coupon, DateTime payDate)
             coupon = new AssetBarrierCoupon(und, barrierType, (double)barrier, (double)(leg.Barrier2 ?? leg.Barrier.Value), (double)(leg.Strike ?? 0));
         return new(coupon, payDate);
     }
+
+    /// <summary>
+    /// A flow is priced with its deal in a market (Deal.Create), as a leg of its own; taken alone it has no price here.
+    /// </summary>
+    public override double Price(Market market, PricingParams pricingParams) =>
+        throw new NotSupportedException("The pricing stand-in prices a deal's legs in a market (Deal.Create).");
 }
