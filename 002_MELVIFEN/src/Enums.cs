@@ -44,7 +44,14 @@ namespace MELVIFEN
         [Description("Xml Files (.xml)")]
         XML,
         [Description("Zip Files (.zip)")]
-        ZIP
+        ZIP,
+        /// <summary>
+        /// Any file: its extension is ".*".
+        /// </summary>
+        [Description("All Files (.*)")]
+        ALL,
+        [Description("Internal Files (.dev_internal)")]
+        dev_INTERNAL
     }
 
     public enum eFileExtensionDetail

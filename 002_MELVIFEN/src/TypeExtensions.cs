@@ -13,8 +13,13 @@ public static class TypeExtensions
     /// most derived one (where GetProperty would throw an ambiguous match). Throws when none.
     /// </summary>
     public static PropertyInfo GetPropertySafe(this Type type, string name) =>
-        type.GetInstanceProperties().Where(p => p.Name == name).OrderByDescending(p => Depth(p.DeclaringType)).FirstOrDefault()
-        ?? throw new ArgumentException($"{type.Name} has no property {name}", nameof(name));
+        type.TryGetPropertySafe(name) ?? throw new ArgumentException($"{type.Name} has no property {name}", nameof(name));
+
+    /// <summary>
+    /// As GetPropertySafe, but null when the type has no public instance property of that name.
+    /// </summary>
+    public static PropertyInfo? TryGetPropertySafe(this Type type, string name) =>
+        type.GetInstanceProperties().Where(p => p.Name == name).OrderByDescending(p => Depth(p.DeclaringType)).FirstOrDefault();
 
     /// <summary>The types of the assembly that load; those that fail to load are left out.</summary>
     public static IEnumerable<Type> GetLoadableTypes(this Assembly assembly)

@@ -5,13 +5,14 @@ namespace MELVIFEN
         /// <summary>
         /// Filter builds a file-dialog filter such as "description|*.xlsx"; Detailed falls back to
         /// the enum name when there is no description; any other detail gives the lowercase
-        /// extension with a leading dot.
+        /// extension with a leading dot (".*" for ALL).
         /// </summary>
         public static string GetString(this eFileExtension fileExtension, eFileExtensionDetail detail = eFileExtensionDetail.Extension)
             => detail switch
                {
                  eFileExtensionDetail.Detailed          => fileExtension.DescriptionAttr() ?? fileExtension.ToString(),
                  eFileExtensionDetail.Filter            => fileExtension.GetString(eFileExtensionDetail.Detailed) + "|*" + fileExtension.GetString(),
+                 _ when fileExtension == eFileExtension.ALL => ".*",
                  eFileExtensionDetail.Extension or 
                      eFileExtensionDetail.Action or 
                      var _                              => "." + fileExtension.ToString().ToLowerInvariant()

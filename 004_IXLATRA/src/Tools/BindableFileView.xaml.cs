@@ -61,11 +61,11 @@ namespace IXLATRA.Tools
                     // The first filter joins every pattern with ';', so all the listed types show
                     // together before the single-type filters.
                     file.Filters.Add(new CommonFileDialogFilter("All files", string.Join(";", AllRequestedExtensions
-                                                                                .Select(w => $@"*{w.GetString(eFileExtensionDetail.EXT)}"))));
+                                                                                .Select(w => $@"*{w.GetString(eFileExtensionDetail.Extension)}"))));
 
                     foreach (var ext in AllRequestedExtensions) {
-                        file.Filters.Add(new CommonFileDialogFilter(ext.GetString(eFileExtensionDetail.FRIENDLYNAME),
-                                                                    $@"*{ext.GetString(eFileExtensionDetail.EXT)}"));
+                        file.Filters.Add(new CommonFileDialogFilter(ext.GetString(eFileExtensionDetail.Detailed),
+                                                                    $@"*{ext.GetString(eFileExtensionDetail.Extension)}"));
                     }
 
                     if (file.ShowDialog() == CommonFileDialogResult.Ok) {
