@@ -48,6 +48,21 @@ public class MarketDefinitionViewModel : StructuredViewModel
     [Property]
     public BindableDate MarketDate { get; }
 
+    private MarketViewModel? _MarketViewModel;
+    /// <summary>
+    /// The market window that the definition's own window shows, null until InitMarketViewModel makes it.
+    /// </summary>
+    public MarketViewModel? MarketViewModel
+    {
+        get => _MarketViewModel;
+        private set => SetValue(ref _MarketViewModel, value);
+    }
+
+    /// <summary>
+    /// Makes the market window of the definition, in the given main view model.
+    /// </summary>
+    public void InitMarketViewModel(MainViewModel context) => MarketViewModel = new(context);
+
     /// <summary>
     /// The name of a customized market (a scenario), null for a plain one.
     /// </summary>
