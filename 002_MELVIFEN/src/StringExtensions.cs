@@ -5,6 +5,9 @@ namespace MELVIFEN;
 
 public static class StringExtensions
 {
+    /// <summary>A stream reading the string's UTF-8 bytes from the start.</summary>
+    public static Stream ToStream(this string str) => new MemoryStream(System.Text.Encoding.UTF8.GetBytes(str));
+
     /// <summary>The first length characters (the whole string when shorter).</summary>
     public static string Left(this string str, int length) => str[..Math.Clamp(length, 0, str.Length)];
 

@@ -18,6 +18,21 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
     /// </summary>
     public abstract IEnumerable<ViewModelBase> ChildItems { get; }
 
+    /// <summary>
+    /// The children shown as panels, in the order they were added.
+    /// </summary>
+    public IReadOnlyList<DockableViewModel> Children => ChildItems.OfType<DockableViewModel>().ToList();
+
+    /// <summary>
+    /// Whether activating a panel brings its settings tab in front; closing a panel then also removes it from the children.
+    /// </summary>
+    public bool ActivateConfigTab { get; set; } = true;
+
+    /// <summary>
+    /// Whether the container is removing all its children as its window closes: its panels are then not brought in front.
+    /// </summary>
+    public bool IsClosing { get; private set; }
+
     /// <inheritdoc/>
     public IEnumerable<IMarketRefreshable> MarketRefreshables => ChildItems.OfType<IMarketRefreshable>();
 
@@ -40,8 +55,16 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
     /// <inheritdoc/>
     public void RemoveAllChildren()
     {
-        foreach (var child in ChildItems.ToList())
-            RemoveChild(child);
+        IsClosing = true;
+        try
+        {
+            foreach (var child in ChildItems.ToList())
+                RemoveChild(child);
+        }
+        finally
+        {
+            IsClosing = false;
+        }
     }
 
     /// <summary>

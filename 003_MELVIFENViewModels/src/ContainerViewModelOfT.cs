@@ -10,7 +10,7 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
     /// <summary>
     /// The children, in the order they were added.
     /// </summary>
-    public ObservableCollection<T> Children { get; } = [];
+    public new ObservableCollection<T> Children { get; } = [];
 
     /// <inheritdoc/>
     public override IEnumerable<ViewModelBase> ChildItems => Children;

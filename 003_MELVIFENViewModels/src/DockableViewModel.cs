@@ -34,6 +34,12 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
         set => SetValue(ref _Caption, value);
     }
 
+    /// <summary>
+    /// The key of the panel in its container, saved with it, that its view's saved state is matched by.
+    /// </summary>
+    [SerializeIf(eSerializationCondition.Always)]
+    public string Id { get; set; } = Guid.NewGuid().ToString();
+
     private bool _IsHidden;
     /// <summary>
     /// Whether the panel is hidden from its window (still a child of it).
@@ -102,4 +108,10 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
     /// The view models this one depends on, of the given kind (and theirs, when recursive); none by default.
     /// </summary>
     public virtual IEnumerable<DockableViewModel> GetAncestors(eDependencyType type, bool recursive) => [];
+
+    /// <summary>
+    /// The other panels of the container that rest on this one for the given kind of dependency.
+    /// </summary>
+    public IEnumerable<DockableViewModel> GetDependencies(eDependencyType type) =>
+        Parent?.Children.Where(c => c != this && c.GetAncestors(type, true).Contains(this)) ?? [];
 }

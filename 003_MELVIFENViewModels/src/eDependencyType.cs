@@ -19,5 +19,10 @@ public enum eDependencyType
     /// <summary>
     /// The view models above this one
     /// </summary>
-    Ancestors
+    Ancestors,
+
+    /// <summary>
+    /// The view models that closing this one would leave without what they rest on
+    /// </summary>
+    Closing
 }
