@@ -16,6 +16,17 @@ public static class TypeExtensions
         type.GetInstanceProperties().Where(p => p.Name == name).OrderByDescending(p => Depth(p.DeclaringType)).FirstOrDefault()
         ?? throw new ArgumentException($"{type.Name} has no property {name}", nameof(name));
 
+    /// <summary>The property that GetPropertySafe gives, or null when the type has none of that name.</summary>
+    public static PropertyInfo? TryGetPropertySafe(this Type type, string name) =>
+        type.GetInstanceProperties().Where(p => p.Name == name).OrderByDescending(p => Depth(p.DeclaringType)).FirstOrDefault();
+
+    /// <summary>The enum type, when the type is an enum or a Nullable of one; null otherwise.</summary>
+    public static Type? IsEnumOrNullableEnum(this Type type) =>
+        (Nullable.GetUnderlyingType(type) ?? type) is { IsEnum: true } e ? e : null;
+
+    /// <summary>The type that a Nullable wraps, or the type itself.</summary>
+    public static Type GetNonNullableType(this Type type) => Nullable.GetUnderlyingType(type) ?? type;
+
     /// <summary>The types of the assembly that load; those that fail to load are left out.</summary>
     public static IEnumerable<Type> GetLoadableTypes(this Assembly assembly)
     {

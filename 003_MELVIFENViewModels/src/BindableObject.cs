@@ -103,6 +103,22 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     /// <inheritdoc/>
     public object? GetValue() => Value;
 
+    /// <inheritdoc/>
+    public Type UndType => typeof(T);
+
+    /// <inheritdoc/>
+    public void SetValueAsObject(object? value, bool validate)
+    {
+        if (validate)
+        {
+            Value = (T)value!;
+            return;
+        }
+        IsDefault = false;
+        if (SetValue(ref _value, (T)value!, nameof(Value)))
+            OnValueChanged();
+    }
+
     /// <summary>
     /// The eligible values, or null when any value goes; set, they are fixed.
     /// </summary>

@@ -42,14 +42,9 @@ public class Collection<T> : CollectionViewModel, IList<T>
     public T? SelectedItem => Selection.FirstOrDefault();
 
     /// <summary>
-    /// Adds a new row from the creator.
-    /// </summary>
-    public AsyncRelayCommand AddCommand { get; }
-
-    /// <summary>
     /// The last row, or the default of T when there is none.
     /// </summary>
-    public T? GetLast() => _items.LastOrDefault();
+    public new T? GetLast() => _items.LastOrDefault();
 
     /// <summary>
     /// Replaces the rows with items.

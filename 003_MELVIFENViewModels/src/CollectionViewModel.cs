@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Specialized;
 
 namespace MELVIFEN.ViewModels;
@@ -29,4 +30,14 @@ public abstract class CollectionViewModel : PropertyViewModel, INotifyCollection
     /// How the grid behaves.
     /// </summary>
     public eBehaviour Behaviour { get; }
+
+    /// <summary>
+    /// Adds a new row.
+    /// </summary>
+    public AsyncRelayCommand AddCommand { get; protected init; } = null!;
+
+    /// <summary>
+    /// The last row, or null when there is none.
+    /// </summary>
+    public object? GetLast() => (this as IEnumerable)?.Cast<object?>().LastOrDefault();
 }

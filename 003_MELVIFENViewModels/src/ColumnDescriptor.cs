@@ -26,6 +26,7 @@ public sealed class ColumnDescriptor
                && PropertyType.GetGenericArguments().Any(typeof(MELVIFEN.Data.IEntity).IsAssignableFrom);
         IsReadOnly = attribute?.IsReadOnly == true
             || property.SetMethod?.IsPublic != true && !typeof(ViewModels.IBindableObject).IsAssignableFrom(PropertyType);
+        IsSummary = property.IsDefined(typeof(SummaryAttribute), false);
         if (attribute is null)
             return;
         Width = attribute.Width;
@@ -89,6 +90,26 @@ public sealed class ColumnDescriptor
     public int Order { get; set; }
     public bool CanUserSort { get; set; } = true;
     public bool AllowNull { get; set; }
+
+    /// <summary>
+    /// Whether the numeric values are edited through a mask made from the format.
+    /// </summary>
+    public bool UseMask { get; set; }
+
+    /// <summary>
+    /// The binding path of the values the column's editor offers, or null for free input.
+    /// </summary>
+    public string? EligibleItems { get; set; }
+
+    /// <summary>
+    /// Whether the column stays fixed at the left of the grid.
+    /// </summary>
+    public bool IsFixed { get; set; }
+
+    /// <summary>
+    /// Whether the grid sums the column per group: a property marked [Summary].
+    /// </summary>
+    public bool IsSummary { get; set; }
 
     /// <summary>
     /// The property the column sorts by, when not its own; null otherwise.

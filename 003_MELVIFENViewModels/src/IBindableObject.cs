@@ -35,4 +35,14 @@ public interface IBindableObject
     /// The value, boxed.
     /// </summary>
     object? GetValue();
+
+    /// <summary>
+    /// The type of the value.
+    /// </summary>
+    Type UndType { get; }
+
+    /// <summary>
+    /// Sets the value, boxed: checked as the setter does when validate, else taken as it is.
+    /// </summary>
+    void SetValueAsObject(object? value, bool validate);
 }

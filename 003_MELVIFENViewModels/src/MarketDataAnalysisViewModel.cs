@@ -51,4 +51,15 @@ public class MarketDataAnalysisViewModel : ContainerViewModel<DockableViewModel>
     /// </summary>
     public Market[] GetMarkets(string marketName, bool subtractBase = false) =>
         GetMarketDefinitions(marketName, subtractBase).Select(m => m.GetMarket()).ToArray();
+
+    /// <summary>
+    /// Inserts a copy of the row of an analysis table just above it.
+    /// </summary>
+    public static void InsertRow(System.Data.DataRow row)
+    {
+        var table = row.Table;
+        var copy = table.NewRow();
+        copy.ItemArray = row.ItemArray;
+        table.Rows.InsertAt(copy, table.Rows.IndexOf(row));
+    }
 }
