@@ -43,6 +43,10 @@ public static class StaticData
     public static MELVIFENCounterparty? TryGetCounterparty(string? id) => TryGetOne<MELVIFENCounterparty>("ID", id);
     public static MELVIFENCounterparty? TryGetCounterpartyFromLEI(string? lei) => TryGetOne<MELVIFENCounterparty>("LEI", lei);
     public static MELVIFENCounterparty[] GetAllCounterparties() => All<MELVIFENCounterparty>();
+    /// <summary>
+    /// The keys (IDs) of the counterparties, as deals and results name them.
+    /// </summary>
+    public static IEnumerable<string> GetMainCounterpartyKeys() => GetAllCounterparties().Select(c => c.ID);
 
     public static MELVIFENCreditRef GetCreditRef(MELVIFENCounterparty counterparty) =>
         TryGetOne<MELVIFENCreditRef>("CreditRefId", counterparty.CreditRefId) ?? throw new InconsistentUserInputException($"No credit reference for {counterparty.ID}");

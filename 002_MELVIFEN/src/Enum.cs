@@ -16,6 +16,9 @@ public static class Enum<T> where T : struct, Enum
 
     public static string[] GetNames() => Enum.GetNames<T>();
 
+    /// <summary>The member names, in alphabetical order when sorted, else in declaration order.</summary>
+    public static string[] GetNames(bool sorted) => sorted ? GetNames().Order(StringComparer.Ordinal).ToArray() : GetNames();
+
     public static IEnumerable<string> GetNamesExcept(params T[] except) => GetValuesExcept(except).Select(v => v.ToString());
 
     public static IEnumerable<T> GetValuesExcept(params T[] except) => Values.Where(v => !except.Contains(v));

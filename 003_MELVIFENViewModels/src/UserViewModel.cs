@@ -48,6 +48,7 @@ public sealed class UserViewModel : ViewModelBase
         MaxDealComplexity = roles.Where(r => r.Type == ComplexityRole).Select(r => Enum<eDealComplexity>.Parse(r.Value))
             .DefaultIfEmpty(Enum.GetValues<eDealComplexity>().Max()).Max();
         ReadAccessParties = string.IsNullOrEmpty(User.AccessRule) ? null : Env.DataService.GetFilteredData<MELVIFENCounterparty>(User.AccessRule);
+        DefaultParty = new(() => FromStaticData(() => (ReadAccessParties ?? StaticData.GetAllCounterparties()).FirstOrDefault()!));
 
         if (!resetDefaults && !string.IsNullOrEmpty(User.Defaults))
         {
@@ -102,6 +103,12 @@ public sealed class UserViewModel : ViewModelBase
     /// </summary>
     [Property]
     public BindableObject<MELVIFENMarketDataSet> DefaultLiveSet { get; } = new(() => FromStaticData(() => new MELVIFENMarketDataSet { Set_ = Env.DataService.DefaultSuperSet }));
+    /// <summary>
+    /// The party that the user works for by default: the first of the parties the user may read (all
+    /// counterparties when the user has no access rule).
+    /// </summary>
+    [Property]
+    public BindableObject<MELVIFENCounterparty> DefaultParty { get; }
     [Property]
     public BindableObject<string> DefaultCommodity { get; } = new(() => FromStaticData(() => Commodity.AllNames.FirstOrDefault() ?? string.Empty));
 
