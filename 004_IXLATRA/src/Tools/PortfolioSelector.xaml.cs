@@ -50,7 +50,7 @@ namespace IXLATRA.Tools
         /// tree's root nodes. This is a lazy iterator, so the tree is read when the result is
         /// enumerated, not when the method is called.
         /// </summary>
-        public IEnumerable<MELVIFENPortfolio> GetPortfoliosFromCheckedNodes(IEnumerable<TreeListNode> nodes)
+        public IEnumerable<MELVIFENPortfolio> GetPortfoliosFromCheckedNodes(IEnumerable<TreeListNode> nodes = null)
         {
             if (nodes == null)
             {
