@@ -20,8 +20,16 @@ public sealed record ScenarioItem(eScenario Scenario, double Value, CriteriaOper
     public RawMarketData Apply(RawMarketData raw) => Scenario switch
     {
         eScenario.CurveSmoothingParam => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(Smooth)])),
+        eScenario.ParallelYieldCurve when raw.Id.Type == eMarketDataType.Yield_Curve => raw.With(new ImmutableDataSet([Shift(raw.Data.Tables[0]), .. raw.Data.Tables.Skip(1)])),
+        eScenario.ParallelYieldCurve => raw,
         _ => throw new NotSupportedException($"Scenario {Scenario}"),
     };
+
+    /// <summary>
+    /// The curve's table with each rate (its second column) moved by the value.
+    /// </summary>
+    ImmutableDataTable Shift(ImmutableDataTable table) => new(table.Name, table.ColumnNames, table.TableInfo.ColumnTypes,
+        table.Rows.Select(r => (object[])[r[0], r.Field<double>(1) + Value, .. r.ItemArray.Skip(2)]));
 
     /// <summary>
     /// Each number column of the table (of 3 rows or more) smoothed down its rows: the values z closest to

@@ -43,4 +43,11 @@ public static class EnumerableExtensions
         foreach (var item in source)
             action(item);
     }
+
+    /// <summary>Adds the items to the bag.</summary>
+    public static void AddRange<T>(this System.Collections.Concurrent.ConcurrentBag<T> bag, IEnumerable<T> items)
+    {
+        foreach (var item in items)
+            bag.Add(item);
+    }
 }

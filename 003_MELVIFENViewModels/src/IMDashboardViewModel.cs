@@ -39,8 +39,8 @@ namespace MELVIFEN.ViewModels
 
         #region Results
         /// <summary>
-        /// The results of every non-empty margin source are merged into one collection. The
-        /// scenario and market arguments are not used here.
+        /// The results of every non-empty margin source under the scenario are merged into one
+        /// collection. The market argument is not used here.
         /// </summary>
         protected override ConcurrentBag<IMResult> CalculateOneScenario(Market market, string scenarioName, ePopulation population)
         {
@@ -67,6 +67,9 @@ namespace MELVIFEN.ViewModels
             {
                 results.AddRange(Scheduled_Source.Source.GlobalResults__);
             }
+
+            // The sources hold the results of every scenario: only this scenario's are kept.
+            results = new(results.Where(e => e.Scenario == scenarioName));
 
             // Cash benchmarks should not be part of the Exposure and IM dashboards
             // They will however be associated to the Party MELVIFEN Deals so we need to make sure they are excluded from the view

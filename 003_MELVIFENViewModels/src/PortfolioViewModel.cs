@@ -15,6 +15,7 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
         Context = context;
         MarketSet = new(() => Sets().FirstOrDefault()!, () => Sets().ToFrozenOrderedSet());
         LoadCommand = CreateCommand(Load);
+        ScenarioSet = new(this);
         ChildAdded += (_, _) => OnPropertyChanged(nameof(IsLocalPortfolio));
     }
 
@@ -39,6 +40,11 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
     /// The pricing parameters that the portfolio's deals are priced with.
     /// </summary>
     public PricingParamsViewModel PricingParamsViewModel { get; } = new();
+
+    /// <summary>
+    /// The scenarios that the portfolio's screens compute under when they use scenarios.
+    /// </summary>
+    public ScenariosViewModel ScenarioSet { get; }
 
     /// <summary>
     /// The market of the set at the portfolio's date.

@@ -42,9 +42,16 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
     public PivotTableParams PivotTableParams { get; } = new();
 
     /// <summary>
+    /// Whether the results are computed under the window's scenarios too, not under the base market
+    /// alone.
+    /// </summary>
+    [Property(Category = "Portfolio")]
+    public BindableObject<bool> UseScenarios { get; } = new(false);
+
+    /// <summary>
     /// The scenarios computed, the base one first.
     /// </summary>
-    protected virtual IEnumerable<string> ScenarioNames => ["Base"];
+    protected virtual IEnumerable<string> ScenarioNames => UseScenarios.Value ? ["Base", .. Parent_.ScenarioSet.Scenarios.Select(s => s.Name)] : ["Base"];
 
     /// <summary>
     /// The market of the last computation.
@@ -85,13 +92,14 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
     public AsyncRelayCommand CalculateCommand { get; }
 
     /// <summary>
-    /// Loads the portfolio, computes each scenario's results and keeps them at the granularity.
+    /// Loads the portfolio, computes each scenario's results in its market and keeps them at the
+    /// granularity.
     /// </summary>
     public void Calculate()
     {
         Market = GetMarket();
         Parent_.Load();
-        var results = ScenarioNames.SelectMany(scenario => CalculateScenario(Market, scenario)).ToList();
+        var results = ScenarioNames.SelectMany(scenario => CalculateScenario(Parent_.ScenarioSet.GetMarket(Market, scenario), scenario)).ToList();
         Results_ = (Granularity.Value == eDealGranularity.Deal || !CanCompressInterimResults ? results : Granularity.Value.CompressResults(results)).ToArray();
         ResultsReset?.Invoke(this, EventArgs.Empty);
         NotifyViewRefreshed();

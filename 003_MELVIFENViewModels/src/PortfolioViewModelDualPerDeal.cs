@@ -7,7 +7,7 @@ namespace MELVIFEN.ViewModels;
 /// library, gives its interim results (T); the interim results of a population and scenario then give the
 /// aggregate results (U), computed for the group at once.
 /// </summary>
-public abstract class PortfolioViewModelDualPerDeal<T, U>(PortfolioViewModel parent) : PortfolioViewModelBase(parent)
+public abstract class PortfolioViewModelDualPerDeal<T, U>(PortfolioViewModel parent) : PortfolioViewModelBase(parent), IPortfolioViewModelDual<U>
     where T : PortfolioResultItem where U : PortfolioAggregateItem
 {
     readonly ConcurrentDictionary<string, U[]> _globalResults = new();

@@ -62,4 +62,9 @@ public sealed class SourceViewModel<T>(PortfolioViewModelBase owner, bool isMand
     /// The source's results of type T; none without a source.
     /// </summary>
     public IEnumerable<T> Results => SourceViewModel_?.Results_.OfType<T>() ?? [];
+
+    /// <summary>
+    /// The source as a two-level screen whose aggregate results are of type T; null without one.
+    /// </summary>
+    public IPortfolioViewModelDual<T>? Source => SourceViewModel_ as IPortfolioViewModelDual<T>;
 }
