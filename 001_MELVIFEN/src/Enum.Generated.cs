@@ -303,7 +303,17 @@ public enum eBBGField
 	[Type(Type = typeof(double))]
 	YLD_YTM_MID,
 	[Type(Type = typeof(double)), Description("Mid Simple Yield (Japanese)")]
-	YLD_SPL_JPN_MID
+	YLD_SPL_JPN_MID,
+	FUTURES_PRIMARY_CALENDAR_NAME,
+	[Type(Type = typeof(double))]
+	NOMINAL_CPN,
+	[Type(Type = typeof(double))]
+	CPN_EST,
+	[Type(Type = typeof(int))]
+	UNDL_YRS_PER_FLAG,
+	UNDL_YRS_PER2_FLAG,
+	FUT_EXCH_NAME,
+	FEB_EXCHANGE_CODE
 }public enum eBBGYellowKey {
 	None,
 	/// <summary>

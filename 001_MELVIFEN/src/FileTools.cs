@@ -10,7 +10,7 @@ public static class FileTools
     /// <summary>
     /// The lines of a file, read even while another program (a spreadsheet) holds it open.
     /// </summary>
-    public static string[] ReadAllLines(string fileName)
+    public static string[] ReadAllLines(this string fileName)
     {
         using var reader = Open(fileName);
         var lines = new List<string>();

@@ -27,6 +27,43 @@ public sealed class FlatFileFormat
         !string.IsNullOrEmpty(Quote) && text.Length >= 2 * Quote.Length && text.StartsWith(Quote, StringComparison.Ordinal) && text.EndsWith(Quote, StringComparison.Ordinal)
             ? text[Quote.Length..^Quote.Length] : text;
 
+    /// <summary>
+    /// The cells of a line: split at each separator that is not between quotes; with unquote, each
+    /// cell without its quotes (a doubled quote inside standing for one). A quote left open throws,
+    /// naming the line by its number.
+    /// </summary>
+    public string[] SplitLine(string line, int lineNumber, bool unquote)
+    {
+        var cells = new List<string>();
+        var cell = new System.Text.StringBuilder();
+        var quoted = false;
+        for (var i = 0; i < line.Length; i++)
+        {
+            if (!string.IsNullOrEmpty(Quote) && string.CompareOrdinal(line, i, Quote, 0, Quote.Length) == 0)
+            {
+                var doubled = quoted && string.CompareOrdinal(line, i + Quote.Length, Quote, 0, Quote.Length) == 0;
+                if (!unquote || doubled)
+                    cell.Append(Quote);
+                if (doubled && !unquote)
+                    cell.Append(Quote);
+                if (!doubled)
+                    quoted = !quoted;
+                i += (doubled ? 2 * Quote.Length : Quote.Length) - 1;
+            }
+            else if (line[i] == Separator && !quoted)
+            {
+                cells.Add(cell.ToString());
+                cell.Clear();
+            }
+            else
+                cell.Append(line[i]);
+        }
+        if (quoted)
+            throw new FormatException($"Line {lineNumber}: a quote is not closed");
+        cells.Add(cell.ToString());
+        return [.. cells];
+    }
+
     public DateTime? TryGetDate(string text)
     {
         text = Unquote(text.Trim());

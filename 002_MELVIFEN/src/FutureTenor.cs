@@ -95,6 +95,9 @@ public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<Futur
 
     public override string ToString() => $"{FutureMonth}{Year % 100:00}";
 
+    /// <summary>The month code and the last digit of the year, as Bloomberg names a contract ("Z5" of "TYZ5 Comdty").</summary>
+    public string BloombergName => $"{FutureMonth}{Year % 10}";
+
     /// <summary>The month code and the four-digit year ("Z2025"), which TryParse reads back.</summary>
     public string LongName => $"{FutureMonth}{Year}";
 }

@@ -31,7 +31,7 @@ public sealed class BondFutureTypeAdminViewModel : AdminViewModelEntity<MELVIFEN
 	{
 		// All selected types are queried with the same next quarterly contract suffix, derived
 		// from the pricing date.
-		var tenor = FutureTenor.GetNextFuture(Parent.Context.MarketDef.PricingDate, eSchedule.Quarterly, null, false);
+		var tenor = FutureTenor.GetNextFuture(Parent.Context.MarketDef.PricingDate.Date, eSchedule.Quarterly, null, false);
 		// Keyed by Name, so two selected items with the same Name make ToDictionary throw before
 		// any request is sent.
 		var tickers = Items.Selection.ToDictionary(e => e.Name, e => e.BloombergCode + tenor.BloombergName);
@@ -163,7 +163,7 @@ public sealed class BondFutureTypeAdminViewModel : AdminViewModelEntity<MELVIFEN
 	{
         foreach (var item in Items.Selection)
         {
-            var bond = (BondFutureViewModel)DealViewModel.Create(eDealType.BondFuture, Parent.Context);
+            var bond = (BondFutureViewModel)DealViewModel.Create(eDealType.Bond_Future, Parent.Context);
             bond.Underlying.Value = item.Name;
             Parent.Context.AddChild(bond);
         }

@@ -120,6 +120,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.Fx_Outright => new AssetOutrightViewModel(parent, enableCalculations),
         eDealType.Commodity_Swing => new CommoditySwingViewModel(parent, enableCalculations),
         eDealType.Bond_Lock => new BondLockViewModel(parent, enableCalculations),
+        eDealType.Bond_Future => new BondFutureViewModel(parent, enableCalculations),
         _ => new DealMultiLegViewModel(type, parent, enableCalculations),
     };
 
@@ -163,6 +164,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.Fx_Outright => new AssetOutrightViewModel(deal, parent),
         eDealType.Commodity_Swing => new CommoditySwingViewModel(deal, parent),
         eDealType.Bond_Lock => new BondLockViewModel(deal, parent),
+        eDealType.Bond_Future => new BondFutureViewModel(deal, parent),
         _ => new DealMultiLegViewModel(deal, parent),
     };
 

@@ -86,7 +86,7 @@ public static class ICEWebsiteTools
 			str = items[^1];
 
 			// A word that ParseInt does not know gives -1 here.
-			period = new(ParseInt(str));
+			period = new(ParseInt(str), ePeriod.B);
 			}
 
 		return period;
