@@ -208,6 +208,8 @@ namespace MELVIFEN
         [Description("N0")] Number_0_0,
         [Description("N6")] Number_6_6_En,
         [Description("G")] Text,
+        /// <summary>Cash amounts, with cents.</summary>
+        [Description("N2")] Cash,
     }
 
     public enum eFXSwapBuySell

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using MELVIFEN.Data.Properties;
 
 namespace MELVIFEN.ViewModels;
 
@@ -11,4 +12,10 @@ public sealed class AdditionalMarketsViewModel : ViewModelBase
     /// The additional markets.
     /// </summary>
     public ObservableCollection<MarketDefinitionViewModel> Items { get; } = [];
+
+    /// <summary>
+    /// Opens the additional markets in a window of their own, where the user edits them.
+    /// </summary>
+    public AsyncRelayCommand OpenCommand => _OpenCommand ??= CreateCommand(() => ShowWindow(true, eWindow.ConfigWindow, Resources.AdditionalMarkets));
+    private AsyncRelayCommand? _OpenCommand;
 }

@@ -37,6 +37,11 @@ public abstract class CollectionViewModel : PropertyViewModel, INotifyCollection
     public AsyncRelayCommand AddCommand { get; protected init; } = null!;
 
     /// <summary>
+    /// The commands of the rows' context menu, each run on the row clicked.
+    /// </summary>
+    public List<AsyncRelayCommand> MenuContextCommands { get; } = [];
+
+    /// <summary>
     /// The last row, or null when there is none.
     /// </summary>
     public object? GetLast() => (this as IEnumerable)?.Cast<object?>().LastOrDefault();

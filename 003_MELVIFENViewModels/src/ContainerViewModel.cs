@@ -24,6 +24,11 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
     public IReadOnlyList<DockableViewModel> Children => ChildItems.OfType<DockableViewModel>().ToList();
 
     /// <summary>
+    /// The macros of the window: its children that are jobs.
+    /// </summary>
+    public IEnumerable<JobViewModel> Macros => ChildItems.OfType<JobViewModel>();
+
+    /// <summary>
     /// Whether activating a panel brings its settings tab in front; closing a panel then also removes it from the children.
     /// </summary>
     public bool ActivateConfigTab { get; set; } = true;

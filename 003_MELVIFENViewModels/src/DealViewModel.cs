@@ -169,8 +169,20 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// <summary>
     /// The deal screen of a deal saved through Env.DataService, in its last version.
     /// </summary>
-    public static DealViewModel Load(string dealIdSet, int dealId, MainViewModel parent) =>
-        Create(Env.DataService.LoadDeal(dealIdSet, dealId) ?? throw new InconsistentUserInputException($"No deal {dealIdSet} {dealId}"), parent);
+    public static DealViewModel Load(string dealIdSet, int dealId, MainViewModel parent) => Create(dealIdSet, dealId, null, null, parent);
+
+    /// <summary>
+    /// The deal screen of a deal saved through Env.DataService: the version given, else the last one committed on
+    /// or before the date, else the last one.
+    /// </summary>
+    public static DealViewModel Create(string dealIdSet, int dealId, int? version, DateTime? date, MainViewModel parent) =>
+        Create(Env.DataService.LoadDeal(dealIdSet, dealId, null, version, date) ?? throw new InconsistentUserInputException($"No deal {dealIdSet} {dealId}"), parent);
+
+    /// <summary>
+    /// The deal screen of the deal of that alternate id (its id in another system), as <see cref="Create(string, int, int?, DateTime?, MainViewModel)"/> finds it.
+    /// </summary>
+    public static DealViewModel CreateFromAlternateId(string dealIdSet, string alternateId, int? version, DateTime? date, MainViewModel parent) =>
+        Create(Env.DataService.LoadDeal(dealIdSet, 0, alternateId, version, date) ?? throw new InconsistentUserInputException($"No deal {dealIdSet} {alternateId}"), parent);
 
     /// <summary>
     /// The main view model that holds the deal.

@@ -1,12 +1,72 @@
+using System.Collections.ObjectModel;
+using System.Reflection;
 using MELVIFEN.Data.Properties;
 
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// The market data viewer's model: the market and static data screens opened in it, as its children.
+/// The market data viewer's model: the market and static data screens opened in it, as its children, from the
+/// market data explorer (the market data that the data service holds) and the list of static data screens.
 /// </summary>
 [ViewModel(Title = nameof(Resources.Market_Data_Viewer))]
 public class MarketViewModel : ContainerViewModel<DockableViewModel>
 {
     public MarketViewModel(MainViewModel context) => Context = context;
+
+    /// <summary>
+    /// The static data screens, each a node whose tag is the screen's type; filled by UpdateStaticData.
+    /// </summary>
+    public ObservableCollection<Node> StaticDataItems { get; } = [];
+
+    /// <summary>
+    /// Lists the static data screens: the view models of the StaticData category.
+    /// </summary>
+    public void UpdateStaticData()
+    {
+        StaticDataItems.Clear();
+        foreach (var type in typeof(MarketViewModel).Assembly.GetTypes()
+            .Where(t => !t.IsAbstract && typeof(DockableViewModel).IsAssignableFrom(t) && t.GetCustomAttribute<ViewModelAttribute>()?.Category == eViewModelCategory.StaticData))
+            StaticDataItems.Add(new Node(nameof(eViewModelCategory.StaticData), type.Name, type));
+    }
+
+    /// <summary>
+    /// Opens the static data screen of the node given as a child.
+    /// </summary>
+    public AsyncRelayCommand AddStaticDataCommand => _AddStaticDataCommand ??= CreateCommand(arg => AddChild((DockableViewModel)Activator.CreateInstance((Type)((Node)arg!).Tag!, this)!));
+    private AsyncRelayCommand? _AddStaticDataCommand;
+
+    /// <summary>
+    /// The roots of the market data explorer: the sets of the default superset that hold market data; filled by
+    /// UpdateMarketDataExplorer.
+    /// </summary>
+    public ObservableCollection<MarketDataExplorerItem> MarketDataExplorerRootItems { get; } = [];
+
+    /// <summary>
+    /// Reads the roots of the market data explorer again.
+    /// </summary>
+    public void UpdateMarketDataExplorer()
+    {
+        var superSet = Env.DataService.DefaultSuperSet;
+        MarketDataExplorerRootItems.Clear();
+        foreach (var set in Env.DataService.GetMarketDataNodes(superSet, null!, null!, null!))
+            MarketDataExplorerRootItems.Add(new(superSet, null, set));
+    }
+
+    /// <summary>
+    /// Opens the market data of the explorer's node given (a name, or one of its dates) as a child, read in the
+    /// node's set, on the node's date for a date.
+    /// </summary>
+    public AsyncRelayCommand AddMarketDataCommand => _AddMarketDataCommand ??= CreateCommand(arg => AddMarketData((MarketDataExplorerItem)arg!));
+    private AsyncRelayCommand? _AddMarketDataCommand;
+
+    void AddMarketData(MarketDataExplorerItem item)
+    {
+        if (item.MarketDataId is not { } id)
+            return;
+        var screen = new MarketDataViewModel(this, id);
+        screen.MarketDef.Set.Value = Env.DataService.GetSet(item.SuperSet, item.Set);
+        if (item.Date is { } date)
+            screen.MarketDef.MarketDate.SetValue(date);
+        AddChild(screen);
+    }
 }

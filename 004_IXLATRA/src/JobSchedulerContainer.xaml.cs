@@ -13,7 +13,7 @@ public partial class JobSchedulerContainerView
     /// Only these columns are generated. Use and Comment are pinned first and second; the rest keep
     /// their generated order.
     /// </summary>
-    private static readonly FrozenSet<string> props = MELVIFEN.FrozenSet.Create("Use", "Comment", nameof(JobSchedulerViewModel.NextTrigger), nameof(JobSchedulerViewModel.Last_Run), nameof(JobSchedulerViewModel.Last_Calculation_Time), nameof(JobSchedulerViewModel.Last_Status));
+    private static readonly FrozenSet<string> props = FrozenSet.Create("Use", "Comment", nameof(JobSchedulerViewModel.NextTrigger), nameof(JobSchedulerViewModel.Last_Run), nameof(JobSchedulerViewModel.Last_Calculation_Time), nameof(JobSchedulerViewModel.Last_Status));
     public JobSchedulerContainerView(JobSchedulerContainer vm) //with ViewModel
     {
         InitializeComponent();

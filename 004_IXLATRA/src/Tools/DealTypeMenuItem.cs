@@ -8,12 +8,12 @@ namespace IXLATRA.Tools
     public class DealTypeMenuItem : MenuItemWithCodeRecording
     {
         /// <summary>
-        /// Defaults to ATM. The callback runs only when DealType changes, so an item left at ATM
+        /// Defaults to None. The callback runs only when DealType changes, so an item left at None
         /// gets no header or command parameter.
         /// </summary>
         public static readonly DependencyProperty DealTypeProperty =
             DependencyProperty.Register("DealType", typeof(MELVIFEN.eDealType), typeof(DealTypeMenuItem),
-            new FrameworkPropertyMetadata(eDealType.ATM, OnItemsSourceChanged));
+            new FrameworkPropertyMetadata(eDealType.None, OnItemsSourceChanged));
 
         public MELVIFEN.eDealType DealType
         {

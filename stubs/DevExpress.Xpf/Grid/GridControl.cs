@@ -30,6 +30,21 @@ public class GridControl : DataControlBase
     public void RefreshData() { }
 
     /// <summary>
+    /// Groups the rows by the column of that field, after the groups already set.
+    /// </summary>
+    public void GroupBy(string fieldName)
+    {
+        var column = Columns.FirstOrDefault(c => c.FieldName == fieldName);
+        if (column is not null && column.GroupIndex < 0)
+            column.GroupIndex = Columns.Count(c => c.GroupIndex >= 0);
+    }
+
+    /// <summary>
+    /// Opens every group; with no rows there is nothing to open.
+    /// </summary>
+    public void ExpandAllGroups() { }
+
+    /// <summary>
     /// Writes the columns' layout (field name, visibility, order, width, pinning) as XML.
     /// </summary>
     public void SaveLayoutToStream(Stream stream) => Layout.Save(stream, "$GridControl", "Columns", Columns.Select(c => (c.FieldName,
