@@ -22,6 +22,12 @@ public static class LiveFeedFactory
     }
 
     /// <summary>
+    /// The feed of a commodity's future contract: the daily close of its main future.
+    /// </summary>
+    public static ILiveFeed? CreateCOFuture(Commodity commodity, FutureTenor tenor, eProvider provider) =>
+        CreateFutureClose(commodity.MainFuture.Value.Name, tenor, provider);
+
+    /// <summary>
     /// The feed of an equity's daily close from Bloomberg (its name), null for another
     /// provider.
     /// </summary>

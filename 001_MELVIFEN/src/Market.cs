@@ -16,6 +16,11 @@ public class Market
 
     public DateTime PricingDate => Id.Date;
 
+    /// <summary>
+    /// The date the curves are stripped from: the pricing date.
+    /// </summary>
+    public DateTime StrippingDate => PricingDate;
+
     public Market(MarketId id)
     {
         Id = id;
@@ -117,6 +122,16 @@ public class Market
         var und = RateUnderlying.Get(name);
         return new YieldCurveDefinition(name, default, und.Ccy, und, null, RateUnderlying.Get(und.Ccy.GetDiscountCurve(this)), default);
     }
+
+    /// <summary>
+    /// The definition of a commodity's curve, from the market data CommodityCurveDefinitions (a row per
+    /// commodity: Name, Instruments, the eligible instruments comma separated, the default first, and BaseCurve,
+    /// the commodity it is a spread to, empty for none); an outright curve of futures when it holds no row.
+    /// </summary>
+    public CommodityCurveDefinition GetCommodityCurveDefinition(Commodity commodity) =>
+        TryGetRawMarketData(MarketDataId.CommodityCurveDefinitions)?.Data.Tables[0].Rows.FirstOrDefault(r => r.GetField<string>(0) == commodity.Name) is { } row
+            ? new(commodity, [.. row.Field<string>("Instruments").Split(',').Select(i => Enum<eInstrument>.Parse(i.Trim()))], Commodity.TryGet(row.Field<string>("BaseCurve")))
+            : new(commodity, [eInstrument.FUT], null);
 
     internal void AddRawMarketData(RawMarketData rmd) => _rawMarketData[rmd.Id] = rmd;
 

@@ -12,6 +12,11 @@ public sealed record MarketDataId(eMarketDataType Type, string Name)
     public static MarketDataId Dummy { get; } = new(eMarketDataType.None, string.Empty);
 
     /// <summary>
+    /// The definitions of the commodity curves (see Market.GetCommodityCurveDefinition).
+    /// </summary>
+    public static MarketDataId CommodityCurveDefinitions { get; } = new(eMarketDataType.Market_Structure, "CommodityCurveDefinitions");
+
+    /// <summary>
     /// The criteria that this id alone meets: its type and its name.
     /// </summary>
     public DevExpress.Data.Filtering.CriteriaOperator AsCriteria() =>

@@ -18,6 +18,11 @@ public class RawMarketData
     /// </summary>
     public Currency? Ccy => Currency.TryGet(_ccy);
 
+    /// <summary>
+    /// When the stored market data was last saved; default for one that was never stored.
+    /// </summary>
+    public DateTime LastUpdate { get; private init; }
+
     public RawMarketData(MarketId mid, MarketDataId id, ImmutableDataSet data, Currency? ccy = null)
         : this(mid, id, data, ccy?.Name)
     {
@@ -30,6 +35,7 @@ public class RawMarketData
     public RawMarketData(MarketId mid, MELVIFENMarketData md)
         : this(mid, new MarketDataId(md.Type, md.Name), md.Data.ToImmutableDataSet(), md.CCY)
     {
+        LastUpdate = md.Last_Update;
     }
 
     /// <summary>

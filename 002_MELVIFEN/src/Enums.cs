@@ -208,6 +208,10 @@ namespace MELVIFEN
         [Description("N0")] Number_0_0,
         [Description("N6")] Number_6_6_En,
         [Description("G")] Text,
+        /// <summary>A price of a commodity future: four decimals.</summary>
+        [Description("N4")] Price,
+        /// <summary>A number as it is quoted: four decimals.</summary>
+        [Description("N4")] Number,
     }
 
     public enum eFXSwapBuySell

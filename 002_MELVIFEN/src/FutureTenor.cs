@@ -93,6 +93,10 @@ public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<Futur
 
     public int CompareTo(FutureTenor? other) => other is null ? 1 : GetFirstDayOfMonth().CompareTo(other.GetFirstDayOfMonth());
 
+    public static bool operator <(FutureTenor left, FutureTenor right) => left.CompareTo(right) < 0;
+
+    public static bool operator >(FutureTenor left, FutureTenor right) => left.CompareTo(right) > 0;
+
     public override string ToString() => $"{FutureMonth}{Year % 100:00}";
 
     /// <summary>The month code and the four-digit year ("Z2025"), which TryParse reads back.</summary>

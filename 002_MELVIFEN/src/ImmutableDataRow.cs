@@ -39,4 +39,13 @@ public sealed class ImmutableDataRow(object[] itemArray, ImmutableDataRow.Info t
     public T Field<T>(int index) => GetField<T>(index);
 
     public T GetField<T>(string column) => GetField<T>(TableInfo.IndexOf(column));
+
+    public T GetField<T>(eColumn column) => GetField<T>(column.ToString());
+
+    /// <summary>The cell of the column, an enum member's name, read as that member.</summary>
+    public T ParseField<T>(eColumn column) where T : struct, Enum => Enum<T>.Parse(GetField<string>(column));
+
+    /// <summary>The cell of the column converted to T; null when the row has no such column or the cell is empty.</summary>
+    public T? TryParseValue<T>(eColumn column) where T : struct =>
+        TableInfo.ColumnNames.IndexOf(column.ToString()) is var i && i >= 0 && this[i] is not (null or DBNull or "") ? GetField<T>(i) : null;
 }

@@ -14,6 +14,11 @@ public sealed class ImmutableDataSet(ImmutableArray<ImmutableDataTable> tables)
     public ImmutableArray<ImmutableDataTable> Tables { get; } = tables;
 
     /// <summary>
+    /// The table of that name, null when the set has none.
+    /// </summary>
+    public ImmutableDataTable? this[string name] => Tables.FirstOrDefault(t => t.Name == name);
+
+    /// <summary>
     /// Tables from delimited lines. A line "Table;name" starts a table of that name, whose column
     /// names stand on the next line and rows on the lines after; lines without it make one table
     /// "Table" with its column names on the first line. A cell that reads as a number (invariant

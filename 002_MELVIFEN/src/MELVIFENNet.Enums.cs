@@ -113,7 +113,8 @@ namespace MELVIFEN
     public enum eColumn
     {
         AdjustmentType, ATM_Ref, BespokeMapping, Category, Category1, Category2, ConvenienceYield, ConvexityIncluded, Coupon, Currency, Date, DiscreteUntil, Dynamics, Event, ExoticModel, Extrapolate, FlyConvention, FutureFamily, HasDefaulted, Instrument, InstrumentType, Interpolation, ISDARecovery, IsPseudoDelta, Lambda, Maturity, MaxEventWeightTenor,
-        MixingFactor, Model, Name, PricingMethod, Rate, RateType, Recovery, Restructuring, Seniority, SmileExtrapolation, Spline, Spot_Ref, StrikeType, TwoSwaps, Type, Value, VanillaModel, Weight, WrongWayCorrel
+        MixingFactor, Model, Name, PricingMethod, Rate, RateType, Recovery, Restructuring, Seniority, SmileExtrapolation, Spline, Spot_Ref, StrikeType, TwoSwaps, Type, Value, VanillaModel, Weight, WrongWayCorrel,
+        Tenor
     }
 
     public enum eCommodityFRTBCategory

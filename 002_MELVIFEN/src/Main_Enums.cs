@@ -53,7 +53,11 @@ namespace MELVIFEN
         FX_BasketVolatility,
         CompositeAsset_Volatility,
         Calendar,
-        Equity
+        Equity,
+        /// <summary>
+        /// A commodity curve as contributed at the close: its futures' and swaps' prices by tenor.
+        /// </summary>
+        CommodityCurveOvernightContribution
     }
 
     /// <summary>

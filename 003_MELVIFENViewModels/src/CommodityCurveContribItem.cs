@@ -34,7 +34,7 @@ namespace MELVIFEN.ViewModels
             // builds the instrument from it directly instead of calling Build.
             Definition = ccd;
             var market = ((IHasMarket)Parent).GetMarket();
-            _instrument = ccd.CreateInstrument(instr, new ExtendedTenor(Tenor), rate.ToDouble(), market.StrippingDate);
+            _instrument = ccd.CreateInstrument(instr, new Tenor(Tenor), rate.ToDouble(), market.StrippingDate);
             UpdateLiveFeeds(false);
         }
 

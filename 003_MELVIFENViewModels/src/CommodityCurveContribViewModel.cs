@@ -9,7 +9,7 @@ using FileInfo = MELVIFEN.SPAN.FileInfo;
 
 namespace MELVIFEN.ViewModels
 {
-    [ViewModel(Category = eViewModelCategory.RealTimeContribution, AssetClass = eAssetClass.Commodity, ToolTip = nameof(Resources.TT_CommodityCurveContribViewModel))]
+    [ViewModel(Category = eViewModelCategory.RealTimeContribution, AssetClass = eAssetClass.CO, ToolTip = nameof(Resources.TT_CommodityCurveContribViewModel))]
     public sealed class CommodityCurveContribViewModel : CurveContribViewModel<CommodityCurveContribItem>
     {
         public CommodityCurveDefinition? Definition { get; private set; }
@@ -92,7 +92,7 @@ namespace MELVIFEN.ViewModels
                     var mb = new MessageBoxViewModel($"The commodity curve {MarketDataId.Name} needs to be rolled. Roll the curve?", MarketDataId.ToString(),
                         eMessageBoxButton.YesNo, eMessageBoxResult.Yes);
 
-                    mb.ShowWindow(true, eWindow.MessageBox, MarketDataId.ToString());
+                    mb.ShowWindow(true, eWindow.MessageBoxWindow, MarketDataId.ToString());
                     // When the user applies the answer to all, later curves reuse it without
                     // showing the prompt again.
                     if (mb.ApplyToAll)
@@ -151,7 +151,7 @@ namespace MELVIFEN.ViewModels
             {
                 // Rows whose contract month has no settlement price in the file keep their value
                 // and stay unselected.
-                if (prices.TryGetValue(FutureTenor.Get(row.Tenor), out double price))
+                if (prices.TryGetValue(FutureTenor.Parse(row.Tenor), out double price))
                 {
                     row.Instrument = nameof(eInstrument.FUT);
                     row.Value.Value = price.ToDecimal();
@@ -165,7 +165,7 @@ namespace MELVIFEN.ViewModels
 
         private int GetNbRolls()
         {
-            return CommodityCurve.GetNbRolls(Items.Where(i => i.Instrument == nameof(eInstrument.FUT)).Select(i => FutureTenor.Get(i.Tenor)).ToArray(), Commodity, GetMarketDate());
+            return CommodityCurve.GetNbRolls(Items.Where(i => i.Instrument == nameof(eInstrument.FUT)).Select(i => FutureTenor.Parse(i.Tenor)).ToArray(), Commodity, GetMarketDate());
         }
 
         private void RollCurve()
@@ -173,7 +173,7 @@ namespace MELVIFEN.ViewModels
             // Only selected future rows are rolled, in display order, so the tenors returned by
             // RollCurve line up with rows by index.
             var rows = GetOrderedSelectedItems().Where(i => i.Instrument == nameof(eInstrument.FUT)).ToArray();
-            var tenors = rows.Select(i => FutureTenor.Get(i.Tenor)).ToArray();
+            var tenors = rows.Select(i => FutureTenor.Parse(i.Tenor)).ToArray();
             // Tenors are written back only when RollCurve reports a change.
             if (CommodityCurve.RollCurve(tenors, Commodity, GetMarketDate()))
             {
@@ -194,7 +194,7 @@ namespace MELVIFEN.ViewModels
 
                 // Raw data for the whole date range is loaded once before the loop fetches one
                 // market per date.
-                MarketFactory.PreloadRawMarketDataRange(parent.HistoricalSet.Value, parent.DateRange.FirstDate.Date, parent.DateRange.LastDate.Date, ids);
+                MarketFactory.PreloadRawMarketDataRange(parent.HistoricalSet.Value, parent.DateRange.StartDate.Date, parent.DateRange.EndDate.Date, ids);
 
                 foreach (DateTime date in parent.GetRelevantDatesForHistoricalContribution(MarketDataId, Ccy))
                 {
@@ -231,7 +231,7 @@ namespace MELVIFEN.ViewModels
             return TransformInstruments(selectedItems, spotDate, date);
         }
 
-        protected override (eSchedule Schedule, IReadOnlyList<eMonth> EligibleMonths, int MinDays) RollParams => (eSchedule.IMMBusinessDay, Commodity.Contracts.Value, 0);
+        protected override (eSchedule Schedule, IReadOnlyList<eMonth> EligibleMonths, int MinDays) RollParams => (eSchedule.IMM, Commodity.Contracts.Value, 0);
 
         public sealed class SetFuturesCommand_ : ParametricCommand
         {
@@ -255,7 +255,7 @@ namespace MELVIFEN.ViewModels
                 // One year more than requested is generated so that, after dropping contracts up
                 // to the prompt, NbYears full years remain. Example: 5 years and 4 contract months
                 // give 24 tenors, of which at most 20 are kept after the prompt.
-                FutureTenor[] curveTenors = Enumerable.Range(date.Year, NbYears + 1).SelectMany(year => activeContracts.Select(c => new FutureTenor(year, c))).ToArray();
+                FutureTenor[] curveTenors = Enumerable.Range(date.Year, NbYears + 1).SelectMany(year => activeContracts.Select(c => new FutureTenor(year, (eFutureMonth)c))).ToArray();
                 int promptIndex = Array.IndexOf(curveTenors, promptMonth);
                 // If the prompt contract is not in the generated list, no contracts are skipped or
                 // trimmed.

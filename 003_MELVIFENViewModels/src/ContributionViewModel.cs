@@ -17,6 +17,12 @@ public class ContributionViewModel : ContainerViewModel<DockableViewModel>, IDis
     public FeedSources Sources { get; } = new();
 
     /// <summary>
+    /// Whether the curves that need it are rolled as they open: false never, true without asking, null after
+    /// asking for each curve.
+    /// </summary>
+    public bool? RollAllCurves { get; set; }
+
+    /// <summary>
     /// Releases what the children hold, as the window closes: its market data screens (their live feeds).
     /// </summary>
     public void Dispose()

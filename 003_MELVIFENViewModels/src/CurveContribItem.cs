@@ -8,6 +8,11 @@ public abstract class CurveContribItem : GenericContribItem
     LiveFeedViewModel? _feed;
 
     /// <summary>
+    /// The row's pillar as its curve's definition builds it, null until it is built.
+    /// </summary>
+    protected (eInstrument Instrument, DateTime Maturity, double Quote)? _instrument;
+
+    /// <summary>
     /// Creates a row with default values.
     /// </summary>
     protected CurveContribItem(IGenericContribViewModel parent) : base(parent)

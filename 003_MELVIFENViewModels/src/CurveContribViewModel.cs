@@ -272,6 +272,49 @@ public abstract class CurveContribViewModel<T> : DockableViewModel, ICurveContri
     }
 
     /// <summary>
+    /// Hooks the screen to the events it follows (activate), or unhooks it; false when it follows none.
+    /// </summary>
+    protected virtual bool SetEvents(bool activate) => false;
+
+    /// <summary>
+    /// Whether the rows' tenors move with the date over the historical contribution's range: those of futures do.
+    /// </summary>
+    protected virtual bool AreTenorsRolling => Items.Any(i => FutureTenor.TryParse(i.Tenor) is not null);
+
+    /// <summary>
+    /// How futures roll: the schedule of their expiries, the months listed and the days before the expiry that a
+    /// contract is rolled.
+    /// </summary>
+    protected virtual (eSchedule Schedule, IReadOnlyList<eMonth> EligibleMonths, int MinDays) RollParams => (eSchedule.IMM, FutureTenor.QuarterlyMonths, 0);
+
+    /// <summary>
+    /// The rows contributed on a date of the historical contribution: the selected rows as they stand on it.
+    /// </summary>
+    internal virtual IEnumerable<T> GetHistoricalItems(DateTime date) => TransformInstruments(GetOrderedSelectedItems().ToArray(), GetMarketDate(), date);
+
+    /// <summary>
+    /// The rows, read on spotDate, as they stand on date: when the tenors roll, each future is moved to the contract
+    /// that stands as far from the first one not rolled on date as it does from the first one not rolled on spotDate.
+    /// </summary>
+    protected IEnumerable<T> TransformInstruments(IEnumerable<T> items, DateTime spotDate, DateTime date)
+    {
+        if (!AreTenorsRolling)
+            return items;
+        var (schedule, months, minDays) = RollParams;
+        FutureTenor First(DateTime d) => FutureTenor.GetNextFuture(d.AddDays(minDays), t => t.GetIMMDateOfTheMonth(schedule), months, false);
+        var (from, to) = (First(spotDate), First(date));
+        return items.Select(item =>
+        {
+            if (FutureTenor.TryParse(item.Tenor) is not { } tenor || tenor < from)
+                return item;
+            var moved = to;
+            for (var t = from; t < tenor; t = t.GetNextFuture(months))
+                moved = moved.GetNextFuture(months);
+            return moved.Equals(tenor) ? item : (T)item.ChangeTenor(moved.LongName, date);
+        });
+    }
+
+    /// <summary>
     /// Stops and releases the rows' feeds.
     /// </summary>
     public void Dispose()
