@@ -210,6 +210,10 @@ namespace MELVIFEN
         [Description("G")] Text,
         /// <summary>Cash amounts, with cents.</summary>
         [Description("N2")] Cash,
+        /// <summary>A price of a commodity future: four decimals.</summary>
+        [Description("N4")] Price,
+        /// <summary>A number as it is quoted: four decimals.</summary>
+        [Description("N4")] Number,
     }
 
     public enum eFXSwapBuySell
