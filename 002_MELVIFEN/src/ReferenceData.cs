@@ -85,6 +85,7 @@ namespace MELVIFEN
         ExceptPreferences,
         LocalOnly,
         Unequal,
+        ForDisk,
     }
     /// <summary>
     /// Levels combine as bits; Defaults is zero and so means that no optional content is included.
