@@ -55,6 +55,21 @@ public sealed class Commodity : AssetUnderlyingBase
     public static Commodity Get(string name) => TryGet(name) ?? throw new InconsistentUserInputException($"Unknown commodity {name}");
 
     /// <summary>
+    /// The root of the Bloomberg tickers of its forwards: its main future's Bloomberg code.
+    /// </summary>
+    public string BloombergForwardCode => MainFuture.Value.BloombergCode;
+
+    /// <summary>
+    /// The first day of the delivery month of the prompt contract on the date (the first listed contract
+    /// not yet expired) with includePrompt, else of the contract after it, the first the forwards quote.
+    /// </summary>
+    public DateTime GetPromptDate(DateTime date, bool includePrompt)
+    {
+        var prompt = GetPromptContract(date);
+        return (includePrompt ? prompt : prompt.GetNextFuture(Contracts.Value)).GetFirstDayOfMonth();
+    }
+
+    /// <summary>
     /// The first listed contract of the main future not yet expired on the date.
     /// </summary>
     public FutureTenor GetPromptContract(DateTime date)

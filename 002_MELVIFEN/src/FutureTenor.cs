@@ -4,6 +4,9 @@ namespace MELVIFEN;
 [Immutable]
 public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<FutureTenor>, IComparable<FutureTenor>
 {
+    /// <summary>The contract of a year and a calendar month.</summary>
+    public FutureTenor(int year, eMonth month) : this(year, (eFutureMonth)(int)month) { }
+
     public int Year { get; } = year;
 
     public eFutureMonth FutureMonth { get; } = month;
@@ -75,6 +78,9 @@ public sealed class FutureTenor(int year, eFutureMonth month) : IEquatable<Futur
         TryParse(text) ?? throw new FormatException($"'{text}' is not a contract month");
 
     public DateTime GetFirstDayOfMonth() => new(Year, Month, 1);
+
+    /// <summary>The code of the contract from the root code of its future: the root then the contract ("CO" gives "COZ26").</summary>
+    public string ParseCode(string code) => code + ToString();
 
     /// <summary>A date of the contract month by a rule (see Date.ParseRule), from its first day.</summary>
     public DateTime ParseRule(string rule, Calendar calendar) => Date.ParseRule(GetFirstDayOfMonth(), rule, calendar);

@@ -10,6 +10,49 @@ namespace MELVIFEN.Tests;
 public class SeasonalityAndSdrTests
 {
     [Fact]
+    public void A_commodity_seasonality_is_estimated_from_its_Bloomberg_forwards_contributed_and_read_back()
+    {
+        // Brent's forwards from May 2026 (the contract after the prompt, April, on 2 March): a 0.2% a month
+        // trend, 5% up in winter (December to February) and 5% down in summer (June to August).
+        var day = new DateTime(2026, 3, 2);
+        var service = new DataService(eDataSource.Local);
+        service.SaveData([new MELVIFENMarketDataSet { Set_ = "ROOT", Parent = "ROOT" }, new MELVIFENMarketDataSet { Set_ = "EOD", Parent = "ROOT" }]);
+        service.SaveData([
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Currencies), Name = "CurrencyDefaults", Data =
+                "Code;Calendar;Deliverability;Offshore;HasCurve;HasVolatility;IsPreciousMetal|USD;WE;Deliverable;;true;true;false" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Commodities", Data =
+                "Name;Ccy;Unit;Family;Type;FRTBCategory;Region;HasSeasonality;HasVolatility;MainFuture|BRENT;USD;BBL;Energy;Energy_Oil;LiquidCombustibles;Europe;true;false;CO" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Rates", Data = "Name;Ccy;Type;Tenor;Calendar;FixingCalendar;FixingGap;FamilyName;IsRegular;HasCurve;BloombergTicker" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Inflation", Data = "Name;Ccy;Calendar;IsdaName;Interpolation;IsDefault" }]);
+        service.SaveData([new MELVIFENCommodityFutureType { Name = "CO", Commodity = "BRENT", Calendar = "WE", Contracts = "FGHJKMNQUVXZ", FutureExpiryRule = "-1M EOM", BloombergCode = "CO", SpanCode = "", SpanCombinedCode = "" }]);
+        Env.DataService = service;
+        DataProvider.Provider = service;
+        var contracts = Enumerable.Range(0, 24).Select(i => day.AddMonths(2 + i)).ToArray();
+        double season(int month) => month is 12 or 1 or 2 ? 0.05 : month is 6 or 7 or 8 ? -0.05 : 0;
+        Bloomberg.ReferenceDataService.File = Path.Combine(Directory.CreateTempSubdirectory().FullName, "ReferenceData.csv");
+        File.WriteAllLines(Bloomberg.ReferenceDataService.File, contracts.Select((m, i) =>
+            FormattableString.Invariant($"CO{new FutureTenor(m.Year, (eMonth)m.Month)} Comdty;PX_LAST;{70 * Math.Exp(0.002 * i + season(m.Month))}")));
+        var window = new ContributionViewModel(new MainViewModel(false));
+        var eod = service.GetAllData<MELVIFENMarketDataSet>().Single(s => s.Set_ == "EOD");
+
+        var vm = new CommoditySeasonalityContributionViewModel(window, "BRENT");
+        vm.MarketDef.Set.Value = eod;
+        vm.MarketDef.PricingDate.Value = new Tenor(day);
+        vm.FirstDate.Value = day;
+        vm.LastDate.Value = day.AddYears(1);
+        vm.EstimateCommand.ExecuteSync();
+        vm.SaveCommand.ExecuteSync();
+
+        var back = new CommoditySeasonalityContributionViewModel(window, "BRENT");
+        back.MarketDef.Set.Value = eod;
+        back.MarketDef.PricingDate.Value = new Tenor(day);
+        var factors = back.Data.Tables["Seasonality"]!.Rows.Cast<System.Data.DataRow>().ToDictionary(r => Enum.Parse<eMonth>((string)r["Month"]), r => Convert.ToDouble(r["Value"]));
+        Assert.Equal(Enum.GetValues<eMonth>(), factors.Keys);
+        Assert.All(factors, f => Assert.Equal(season((int)f.Key), f.Value, 1e-6));
+        Assert.Equal(0, factors.Values.Sum(), 1e-6);
+    }
+
+    [Fact]
     public void SDR_close_items_are_read_from_a_repository_report_and_the_bad_row_is_reported()
     {
         var window = new ContributionViewModel(DealViewModelTests.Start());
