@@ -33,7 +33,7 @@ public class SDRCloseViewModel<T> : DockableViewModel, ISDRViewModel where T : S
     /// <summary>
     /// The repositories whose reports the screen takes.
     /// </summary>
-    [Property(Category = nameof(MELVIFEN.Data.Properties.Resources.SDR), ToolTip = nameof(MELVIFEN.Data.Properties.Resources.SDRSource))]
+    [Property(Category = nameof(MELVIFEN.Data.Properties.Resources.SDR), Title = nameof(MELVIFEN.Data.Properties.Resources.SDRSource))]
     public BindableMulti<eSDR> Source { get; protected set; } = new(() => []);
 
     /// <summary>
