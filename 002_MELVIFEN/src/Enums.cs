@@ -567,7 +567,8 @@ namespace MELVIFEN
         OutPerfPutSpread,
         VariancePutSpread,
         VariancePutSpreadReverseSplit,
-        OneTouchCash
+        OneTouchCash,
+        Collateral
     }
 
     public enum eEntityProperties

@@ -642,7 +642,8 @@ namespace MELVIFEN
         RECEIVE,
         CDSINDEX,
         Cash,
-        DigitalOption
+        DigitalOption,
+        American
     }
 
     [Serializable]

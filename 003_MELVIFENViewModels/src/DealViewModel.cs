@@ -66,7 +66,9 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         if (deal.CFI is not null) CFI.SetValue(deal.CFI);
         Product.SetValue(deal.Product);
         Description = deal.Description;
-        InitLegs(DealDefinition.Deserialize(deal.DealDefinition?.Definition));
+        var definition = DealDefinition.Deserialize(deal.DealDefinition?.Definition);
+        ETO.FromCRZETO(definition.ETO);
+        InitLegs(definition);
     }
 
     /// <summary>
@@ -225,6 +227,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
 
     public ObservableCollection<LegViewModel> Legs { get; } = [];
 
+    /// <summary>
+    /// The deal's break clauses.
+    /// </summary>
+    public ETOViewModel ETO { get; } = new();
+
     public BindableObject<Currency> Main_CCY { get; }
     public BindableObject<string> DiscountCurve { get; }
     /// <summary>
@@ -319,6 +326,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     }
 
     /// <summary>
+    /// Computes the defaults of the legs' fields that are not set, before the deal is shown.
+    /// </summary>
+    public void InitProperties() => ApplyDefaults();
+
+    /// <summary>
     /// Computes the defaults of every leg's fields that are not set.
     /// </summary>
     public void ApplyDefaults()
@@ -366,7 +378,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// </summary>
     public virtual DealDefinition GetDealDefinition()
     {
-        var definition = new DealDefinition();
+        var definition = new DealDefinition { ETO = ETO.ToCRZETO()! };
         definition.Legs.AddRange(Legs.Select(l => l.ToMELVIFENLeg()));
         return definition;
     }

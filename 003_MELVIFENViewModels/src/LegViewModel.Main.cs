@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using MELVIFEN;
 using MELVIFEN.Data;
@@ -62,6 +63,14 @@ namespace MELVIFEN.ViewModels
             Fixing_Gap = Field<Period?>(nameof(Fixing_Gap));
             Interpolated_Fixing = Field<bool?>(nameof(Interpolated_Fixing));
             Restructuring = Field<eRestructuring?>(nameof(Restructuring));
+            // The amortisation runs over the leg's schedule at its period unless set otherwise.
+            Amort_Type = Field<eAmortization>(nameof(Amort_Type));
+            Amort_Start = DateField(nameof(Amort_Start), () => Start_Date_);
+            Amort_End = DateField(nameof(Amort_End), () => End_Date_);
+            Amort_Period = new(() => Period__) { PropertyName = nameof(Amort_Period), IsEnabledFunc = () => IsEnabled(nameof(Amort_Period)) };
+            Amort_Amount = Field<decimal?>(nameof(Amort_Amount));
+            Amort_End_Notional = Field<decimal?>(nameof(Amort_End_Notional));
+            Amort_Rate = Field<decimal?>(nameof(Amort_Rate));
         }
 
         /// <summary>
@@ -222,6 +231,27 @@ namespace MELVIFEN.ViewModels
         public BindableObject<bool?> Interpolated_Fixing { get; }
         public bool? Interpolated_Fixing_ => Interpolated_Fixing.Value;
         public BindableObject<eRestructuring?> Restructuring { get; }
+        /// <summary>
+        /// How the notional amortises (none by default), from when to when, how often, and by what amount, down to
+        /// what notional or at what rate, as the type needs.
+        /// </summary>
+        public BindableObject<eAmortization> Amort_Type { get; }
+        public BindableDate Amort_Start { get; }
+        public BindableDate Amort_End { get; }
+        public BindableObject<Period> Amort_Period { get; }
+        public BindableObject<decimal?> Amort_Amount { get; }
+        public BindableObject<decimal?> Amort_End_Notional { get; }
+        public BindableObject<decimal?> Amort_Rate { get; }
+
+        /// <summary>
+        /// Whether an option leg's strike is set at a later date, when the leg has forward start parameters.
+        /// </summary>
+        public BindableObject<bool>? IsForwardStart => ForwardStartingParams?.IsForwardStart;
+
+        /// <summary>
+        /// The leg's flows, as UpdateFlowCollection last computed them.
+        /// </summary>
+        public ObservableCollection<LegFlow> Flows { get; } = [];
 
         /// <summary>
         /// The schedule's parameters, the forward start's and the equity's, where the leg has them.
@@ -234,7 +264,7 @@ namespace MELVIFEN.ViewModels
         /// The names of the leg's fields, in the order they are defaulted.
         /// </summary>
         public static readonly IReadOnlyList<string> AllProperties = typeof(LegViewModel).GetProperties()
-            .Where(p => typeof(IBindableObject).IsAssignableFrom(p.PropertyType) && p.CanWrite is false && p.Name != nameof(Buy_Sell)).Select(p => p.Name).ToArray();
+            .Where(p => typeof(IBindableObject).IsAssignableFrom(p.PropertyType) && p.CanWrite is false && p.Name is not (nameof(Buy_Sell) or nameof(IsForwardStart))).Select(p => p.Name).ToArray();
 
         /// <summary>
         /// The names of the leg's fields.
@@ -260,7 +290,7 @@ namespace MELVIFEN.ViewModels
         /// <summary>
         /// Whether the fields are all at their defaults.
         /// </summary>
-        public bool AreAllDefaultProperties(IEnumerable<string> properties) => properties.All(p => string.IsNullOrEmpty(p) || IsDefault(GetProperty(p)));
+        public bool AreAllDefaultProperties(params IEnumerable<string> properties) => properties.All(p => string.IsNullOrEmpty(p) || IsDefault(GetProperty(p)));
 
         /// <summary>
         /// Computes the defaults of the fields that are not set, in order, each seeing those before it.
@@ -270,6 +300,32 @@ namespace MELVIFEN.ViewModels
             foreach (var name in PropertyList)
                 if (GetProperty(name) is PropertyViewModel property && IsDefault(property))
                     property.Refresh(true);
+        }
+
+        /// <summary>
+        /// Computes the defaults of the fields that are not set, before the leg is first shown.
+        /// </summary>
+        public void InitProperties() => ApplyDefaults();
+
+        /// <summary>
+        /// Computes again each field's eligible values and whether it applies, and the defaults of those not set:
+        /// what was changed elsewhere shows.
+        /// </summary>
+        public void UpdateProperties()
+        {
+            foreach (var name in PropertyList)
+                if (GetProperty(name) is PropertyViewModel property)
+                    property.Refresh(true);
+        }
+
+        /// <summary>
+        /// Computes the leg's flows in the deal's market, from its fields as they stand.
+        /// </summary>
+        public void UpdateFlowCollection()
+        {
+            Flows.Clear();
+            foreach (var flow in new GenericSwap(ToMELVIFENLeg(), DealRef.CSA.Entity, DealRef.GetDiscounter()).GetFlows(DealRef.SynchronizedMarket))
+                Flows.Add(flow);
         }
 
         /// <summary>
@@ -288,6 +344,7 @@ namespace MELVIFEN.ViewModels
             nameof(Unit) => Underlying.Und is Commodity,
             nameof(Margin) => SubType_ != eSubType.IRFixed,
             nameof(Strike) => SubType_ == eSubType.IRFixed || Type_ != eType.Float,
+            nameof(Amort_Start) or nameof(Amort_End) or nameof(Amort_Period) or nameof(Amort_Amount) or nameof(Amort_End_Notional) or nameof(Amort_Rate) => Amort_Type.Value != eAmortization.None,
             _ => true,
         };
 
@@ -373,6 +430,7 @@ namespace MELVIFEN.ViewModels
             Fixing_Gap = Fixing_Gap_,
             Interpolated_Fixing = Interpolated_Fixing_?.ToString(),
             Restructuring = Restructuring.IsEnabled ? Restructuring.Value : null,
+            AmortParams = Amort_Type.Value == eAmortization.None ? null : new MELVIFENAmortization { Type = Amort_Type.Value, Start = Amort_Start.Date, End = Amort_End.Date, Period = Amort_Period.Value, Amount = Amort_Amount.Value, End_Notional = Amort_End_Notional.Value, Rate = Amort_Rate.Value },
             ScheduleParams = Start_Date_ is { } start && End_Date_ is { } end ? new MELVIFENScheduleParams { Start_Date = start, End_Date = end, Period = Period__, Basis = Basis_, Stub = Stub.Value } : null,
         };
 
@@ -421,6 +479,16 @@ namespace MELVIFEN.ViewModels
                 Set(Period_, schedule.Period);
                 Set(Basis, schedule.Basis);
                 Stub.SetValue(schedule.Stub);
+            }
+            if (leg.AmortParams is { } amortization)
+            {
+                Amort_Type.SetValue(amortization.Type);
+                Amort_Start.SetValue(amortization.Start);
+                Amort_End.SetValue(amortization.End);
+                Set(Amort_Period, amortization.Period);
+                Set(Amort_Amount, amortization.Amount);
+                Set(Amort_End_Notional, amortization.End_Notional);
+                Set(Amort_Rate, amortization.Rate);
             }
         }
 

@@ -1,3 +1,4 @@
+using MELVIFEN;
 using MELVIFEN.ViewModels;
 using System;
 using System.Collections.Generic;
@@ -30,7 +31,7 @@ namespace IXLATRA
 
             // Only these four deal types get a main grid. For any other type gridMain keeps
             // whatever the XAML declares.
-            if ( dvm.Type == MELVIFEN.eDealType.ASSET_VANILLA )
+            if ( dvm.Type == MELVIFEN.eDealType.Fx_Option )
             {
                 // Asset vanillas pass no second list. They show Notional_CCY where the other types
                 // show Denomination_CCY.
@@ -50,7 +51,7 @@ namespace IXLATRA
                     null
                 );
             }
-            else if ( dvm.Type == MELVIFEN.eDealType.COMMODITY_VANILLA )
+            else if ( dvm.Type == MELVIFEN.eDealType.Commodity_Option )
             {
                 // The second list lines up with the field names by position, and a null entry adds
                 // nothing for its field. Commodity vanillas are the only option type that also
@@ -85,7 +86,7 @@ namespace IXLATRA
                     }
                 );
             }
-            else if ( dvm.Type == MELVIFEN.eDealType.EQUITY_VANILLA )
+            else if ( dvm.Type == MELVIFEN.eDealType.Equity_Option )
             {
                 LegFactory.BuildGrid( gridMain, w, h, dvm.Legs[ 0 ],
                     new List<string>
@@ -114,7 +115,7 @@ namespace IXLATRA
                     }
                 );
             }
-            else if( dvm.Type == MELVIFEN.eDealType.CRYPTOCURRENCY_OPTION )
+            else if( dvm.Type == MELVIFEN.eDealType.Crypto_Option )
             {
                 LegFactory.BuildGrid( gridMain, w, h, dvm.Legs[ 0 ],
                     new List<string>
@@ -193,7 +194,7 @@ namespace IXLATRA
             // The averaging fields are nested under CommodityParams. They are therefore passed as
             // dotted strings, which nameof cannot produce, and a renamed property there will not
             // be caught at compile time.
-            if (dvm.Type == MELVIFEN.eDealType.COMMODITY_VANILLA)
+            if (dvm.Type == MELVIFEN.eDealType.Commodity_Option)
             {
 
                 LegFactory.BuildGrid( gridAverageDetails, 120, 110,
@@ -210,7 +211,7 @@ namespace IXLATRA
                 );
                 // The section starts open only for average-rate commodity options. Other commodity
                 // styles still get the grid, but collapsed.
-                if ( dvm.Legs[ 0 ].Option_Style_ == MELVIFEN.eOptionStyle.AVERAGE_RATE)
+                if ( dvm.Legs[ 0 ].Option_Style_ == MELVIFEN.eOptionStyle.Asian)
                 {
                     averageDetailsExpander.IsExpanded = true;
                 }

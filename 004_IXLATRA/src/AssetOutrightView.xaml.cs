@@ -24,9 +24,9 @@ namespace IXLATRA
             InitializeComponent();
 
             this.DataContext = dvm;
-            // ASSET_OUTRIGHT gets a narrower 110 by 110 grid and shows Margin and Notional_CCY.
+            // Fx_Outright gets a narrower 110 by 110 grid and shows Margin and Notional_CCY.
             // Every other type uses 140 by 120 and shows Denomination_CCY instead.
-            if (dvm.Type == MELVIFEN.eDealType.ASSET_OUTRIGHT)
+            if (dvm.Type == MELVIFEN.eDealType.Fx_Outright)
             {
                 // End_Date is paired with Settlement_Date and Notional with Nominal in the second
                 // list, so positions matter when editing either list.
@@ -53,7 +53,7 @@ namespace IXLATRA
                     }
                 );
             }
-            else if (dvm.Type == MELVIFEN.eDealType.EQUITY_OUTRIGHT) 
+            else if (dvm.Type == MELVIFEN.eDealType.Equity_Outright) 
             {
                 LegFactory.BuildGrid(gridMain, 140, 120, dvm.Legs[0],
                     new List<string>
@@ -76,7 +76,7 @@ namespace IXLATRA
                     }
                 );
             }
-            else if (dvm.Type == MELVIFEN.eDealType.CRYPTOCURRENCY_OUTRIGHT)
+            else if (dvm.Type == MELVIFEN.eDealType.Crypto_Outright)
             {
                 LegFactory.BuildGrid(gridMain, 140, 120, dvm.Legs[0],
                     new List<string>

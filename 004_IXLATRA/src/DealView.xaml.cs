@@ -106,7 +106,7 @@ namespace IXLATRA
                         }
                         break;
 
-                    case eDealType.ScriptBased:
+                    case eDealType.ScriptBasedTemplate:
                         {
                             ScriptBasedDealTemplateView view = new ScriptBasedDealTemplateView() { DataContext = DealViewModel };
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -127,7 +127,7 @@ namespace IXLATRA
                             AddTab(legDetailsFloat, MELVIFEN.Data.Properties.Resources.Float_Schedule, 3);
                         }
                         break;
-                    case eDealType.BasisSwap:
+                    case eDealType.Basis_Swap:
                         {
                             BasisSwap basisSwapView = new BasisSwap() { DataContext = DealViewModel };
                             AddTab(basisSwapView, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -140,7 +140,7 @@ namespace IXLATRA
                             AddTab(legDetailsFloat, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
-                    case eDealType.Loan:
+                    case eDealType.Loan_Fixed:
                         {
                             LoanFixed loanView = new LoanFixed() { DataContext = DealViewModel };
                             AddTab(loanView, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -149,7 +149,7 @@ namespace IXLATRA
                             AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
-                    case eDealType.LoanFloat:
+                    case eDealType.Loan_Float:
                         {
                             LoanFloat loanView = new LoanFloat() { DataContext = DealViewModel };
                             AddTab(loanView, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -158,7 +158,7 @@ namespace IXLATRA
                             AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
-                    case eDealType.MultiLeg:
+                    case eDealType.Multi_Leg:
                         {
                             MultiLegDeal view = new MultiLegDeal((DealMultiLegViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -178,11 +178,11 @@ namespace IXLATRA
 
                         }
                         break;
-                    case eDealType.Autocallable:
-                    case eDealType.Memory:
-                    case eDealType.Napoleon:
-                    case eDealType.Reverse:
-                    case eDealType.ReverseMemory:
+                    case eDealType.AutoCallable:
+                    case eDealType.Fx_AutoCallable:
+                    case eDealType.Equity_AutoCallable:
+                    case eDealType.Commodity_AutoCallable:
+                    case eDealType.Crypto_AutoCallable:
                         {
                             // All five autocall variants share AutoCallableViewModel.
                             MultiLegDeal view = new MultiLegDeal((AutoCallableViewModel)DealViewModel);
@@ -208,7 +208,7 @@ namespace IXLATRA
 
                         }
                         break;
-                    case eDealType.ConvertibleBond:
+                    case eDealType.Convertible_Bond:
                         {
                             Deal.ConvertibleBondView convertView = new Deal.ConvertibleBondView() { DataContext = DealViewModel };
                             // This view goes under the Clause header, and no separate Main tab is
@@ -216,10 +216,10 @@ namespace IXLATRA
                             AddTab(convertView, MELVIFEN.Data.Properties.Resources.Clause, 0);
                         }
                         break;
-                    case eDealType.AssetOutright:
-                    case eDealType.Forward:
-                    case eDealType.ExoticAssetOutright:
-                    case eDealType.UpAndInFwd:
+                    case eDealType.Fx_Outright:
+                    case eDealType.Equity_Outright:
+                    case eDealType.Commodity_Outright:
+                    case eDealType.Crypto_Outright:
                         {
                             
                             AssetOutrightView surface3DView = new AssetOutrightView((AssetOutrightViewModel)DealViewModel);
@@ -227,7 +227,7 @@ namespace IXLATRA
                             
                         }
                         break;
-                    case eDealType.FxSwap:
+                    case eDealType.Fx_Swap:
                         {
 
                             FxSwapView surface3DView = new FxSwapView((FxSwapViewModel)DealViewModel);
@@ -235,7 +235,7 @@ namespace IXLATRA
 
                         }
                         break;
-                    case eDealType.CommoditySwap:
+                    case eDealType.Commodity_Swap:
                         {
 
                             CommoditySwapView view = new CommoditySwapView((CommoditySwapViewModel)DealViewModel);
@@ -243,7 +243,7 @@ namespace IXLATRA
 
                         }
                         break;
-                    case eDealType.CommoditySwaption:
+                    case eDealType.Commodity_Swaption:
                         {
 
                             CommoditySwaptionView view = new CommoditySwaptionView((CommoditySwaptionViewModel)DealViewModel);
@@ -251,62 +251,62 @@ namespace IXLATRA
 
                         }
                         break;
-                    case eDealType.CommodityDailySwing:
+                    case eDealType.Commodity_Swing:
                         {
                             CommoditySwingView view = new CommoditySwingView((CommoditySwingViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.FxWindowFwd:
+                    case eDealType.Fx_Window_Forward:
                         {
                             FxWindowForwardView view = new FxWindowForwardView((FxWindowForwardViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.AssetOption:
-                    case eDealType.ExoticAssetOption:
-                    case eDealType.AssetDiscreteLookback:
-                    case eDealType.UpAndInOption:
+                    case eDealType.Fx_Option:
+                    case eDealType.Equity_Option:
+                    case eDealType.Commodity_Option:
+                    case eDealType.Crypto_Option:
                         {
                             AssetOptionView surface3DView = new AssetOptionView((AssetOptionViewModel)DealViewModel);
                             AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.AssetPerformanceOption:
-                    case eDealType.ExoticAssetPerfOption:
-                    case eDealType.AssetCliquet:
-                    case eDealType.AssetPendulum:
+                    case eDealType.Fx_Performance_Option:
+                    case eDealType.Equity_Performance_Option:
+                    case eDealType.Commodity_Performance_Option:
+                    case eDealType.Crypto_Performance_Option:
                         {
                             AssetPerformanceOptionView surface3DView = new AssetPerformanceOptionView((AssetPerformanceOptionViewModel)DealViewModel);
                             AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.AssetVarianceSwap:
-                    case eDealType.ExoticAssetVariance:
-                    case eDealType.AssetCapFloorVarianceSwap:
-                    case eDealType.AssetCLV:
+                    case eDealType.Fx_Variance_Swap:
+                    case eDealType.Equity_Variance_Swap:
+                    case eDealType.Commodity_Variance_Swap:
+                    case eDealType.Crypto_Variance_Swap:
                         {
                             AssetVarianceSwapView surface3DView = new AssetVarianceSwapView((AssetVarianceSwapViewModel)DealViewModel);
                             AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.AssetCorrelationSwap:
+                    case eDealType.Fx_Correlation_Swap:
                         {
                             AssetCorrelationSwapView surface3DView = new AssetCorrelationSwapView((AssetCorrelationSwapViewModel)DealViewModel);
                             AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.AssetDigital:
-                    case eDealType.ExoticAssetDigital:
-                    case eDealType.AssetHindsight:
-                    case eDealType.AssetTaRF:
+                    case eDealType.Fx_FVA:
+                    case eDealType.Equity_FVA:
+                    case eDealType.Commodity_FVA:
+                    case eDealType.Crypto_FVA:
                         {
                             AssetFVAView surface3DView = new AssetFVAView((AssetFVAViewModel)DealViewModel);
                             AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.AssetBestOfPerfOption:
-                    case eDealType.AssetDiffPerfOption:
+                    case eDealType.Fx_BestOf:
+                    case eDealType.Equity_BestOf:
                         {
                             AssetBestOfView surface3DView = new AssetBestOfView((AssetBestOfViewModel)DealViewModel);
                             AddTab(surface3DView, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -318,7 +318,7 @@ namespace IXLATRA
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.ZCInflationSwap:
+                    case eDealType.ZC_Inflation_Swap:
                         {
                             ZCInflationSwapView view = new ZCInflationSwapView((ZCInflationSwapViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -326,8 +326,7 @@ namespace IXLATRA
                         break;
 
                     case eDealType.CDS:
-                    case eDealType.CDSOption:
-                    case eDealType.MiddleMarket:
+                    case eDealType.CDS_Index:
                         {
                             CDSView view = new CDSView((CDSViewModelBase)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -336,13 +335,13 @@ namespace IXLATRA
                             AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
-                    case eDealType.DefaultSwaption:
+                    case eDealType.Default_Swaption:
                         {
                             DefaultSwaptionView view = new DefaultSwaptionView((DefaultSwaptionViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.RecoverySwap:
+                    case eDealType.Recovery_Swap:
                         {
                             RecoverySwapView view = new RecoverySwapView((RecoverySwapViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -364,13 +363,13 @@ namespace IXLATRA
                             AddTab(legDetails, MELVIFEN.Data.Properties.Resources.Schedule, 2);
                         }
                         break;
-                    case eDealType.SLSO:
+                    case eDealType.SingleLookSpreadOption:
                         {
                             SingleLookSpreadOptionView view = new SingleLookSpreadOptionView((SingleLookSpreadOptionViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.ForwardSwaption:
+                    case eDealType.Forward_Swaption:
                         {
                             ForwardSwaptionView view = new ForwardSwaptionView((ForwardSwaptionViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -383,19 +382,19 @@ namespace IXLATRA
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.BondLock:
+                    case eDealType.Bond_Lock:
                         {
                             BondLockView view = new BondLockView((BondLockViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.BondOption:
+                    case eDealType.Bond_Option:
                         {
                             BondOptionView view = new BondOptionView((BondOptionViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
                         }
                         break;
-                    case eDealType.XccySwap:
+                    case eDealType.Cross_Currency_Swap:
                         {
                             XccySwapView view = new XccySwapView((XccySwapViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -409,7 +408,7 @@ namespace IXLATRA
                             AddTab(legDetails1, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
-                    case eDealType.NDSwap:
+                    case eDealType.Non_Deliverable_Swap:
                         {
                             NDSwapView view = new NDSwapView((NDSwapViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -421,7 +420,7 @@ namespace IXLATRA
                             AddTab(legDetails1, MELVIFEN.Data.Properties.Resources.Leg_2_Schedule, 3);
                         }
                         break;
-                    case eDealType.NDXCCY:
+                    case eDealType.Non_Deliverable_Xccy_Swap:
                         {
                             NDXccySwapView view = new NDXccySwapView((NDXccySwapViewModel)DealViewModel);
                             AddTab(view, MELVIFEN.Data.Properties.Resources.Main, 0);
@@ -434,7 +433,7 @@ namespace IXLATRA
                         }
                         break;
 
-                    case eDealType.EquitySwap:
+                    case eDealType.Equity_Swap:
                         {
                             
 

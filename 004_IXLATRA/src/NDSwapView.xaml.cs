@@ -54,7 +54,7 @@ namespace IXLATRA
                 LegFactory.AddViewCustomizedNotionalsButton(gridAmort);
                 // Amortisation settings open only when an amortisation type other than None is
                 // set.
-                amortExpander.IsExpanded = leg.Amort_Type.Value != CashType.None;
+                amortExpander.IsExpanded = leg.Amort_Type.Value != eAmortization.None;
                 schedExpander.IsExpanded = !leg.AreAllDefaultProperties(nameof(Leg.Calendar), nameof(Leg.Roll_Convention), nameof(Leg.Schedule_Type), nameof(Leg.Stub), nameof(Leg.FirstRegularRollDate));
             }
             catch (Exception ex)

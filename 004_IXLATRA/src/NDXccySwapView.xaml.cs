@@ -48,7 +48,7 @@ namespace IXLATRA
                 LegFactory.BuildGrid(gridAmort, 100, 110, leg, new[] { nameof(Leg.Amort_Type), nameof(Leg.Amort_Start), nameof(Leg.Amort_End), nameof(Leg.Amort_Period), nameof(Leg.Amort_Amount), nameof(Leg.Amort_End_Notional), nameof(Leg.Amort_Rate) }, new[] { nameof(Leg.Type), nameof(Leg.Start_Date), nameof(Leg.End_Date), nameof(Leg.Periodicity), nameof(Leg.Amount), nameof(Leg.Final_Notional), nameof(Leg.Rate) });
                 // Must follow the gridAmort build because it extends that grid.
                 LegFactory.AddViewCustomizedNotionalsButton(gridAmort);
-                amortExpander.IsExpanded = leg.Amort_Type.Value != CashType.None;
+                amortExpander.IsExpanded = leg.Amort_Type.Value != eAmortization.None;
                 // The default check uses the same five fields as the auxiliary grid above.
                 schedExpander.IsExpanded = !leg.AreAllDefaultProperties(nameof(Leg.Calendar), nameof(Leg.Roll_Convention), nameof(Leg.Schedule_Type), nameof(Leg.Stub), nameof(Leg.FirstRegularRollDate));
             }

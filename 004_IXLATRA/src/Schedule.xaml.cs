@@ -82,7 +82,7 @@ namespace IXLATRA
                     LegFactory.AddViewCustomizedNotionalsButton(gridAmort);
                 }
               
-                amortExpander.IsExpanded = leg.Amort_Type.Value != CashType.None;
+                amortExpander.IsExpanded = leg.Amort_Type.Value != eAmortization.None;
                 // Checks the union of both auxiliary layouts, so a non-default field that is not
                 // displayed can still open the expander.
                 schedExpander.IsExpanded = !leg.AreAllDefaultProperties(nameof(Leg.Calendar), nameof(Leg.Payment_Gap), nameof(Leg.Roll_Convention), nameof(Leg.Schedule_Type), nameof(Leg.Stub), nameof(Leg.FirstRegularRollDate));

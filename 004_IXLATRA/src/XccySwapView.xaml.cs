@@ -51,9 +51,7 @@ namespace IXLATRA
 
                 LegFactory.BuildGrid(this.gridAmort, 100, 110, leg, new string[] { "Amort_Type", "Amort_Start", "Amort_End", "Amort_Period", "Amort_Amount", "Amort_End_Notional", "Amort_Rate" }, new string[] { "Type", "Start_Date", "End_Date", "Periodicity", "Amount", "Final_Notional", "Rate" });
                 LegFactory.AddViewCustomizedNotionalsButton(this.gridAmort);
-                // If Amort_Type does not hold an AmortizationType, the cast throws and the
-                // schedule expander below is left unset.
-                this.amortExpander.IsExpanded = (AmortizationType)leg.Amort_Type.Value != AmortizationType.None;
+                this.amortExpander.IsExpanded = leg.Amort_Type.Value != eAmortization.None;
                 this.schedExpander.IsExpanded = !leg.AreAllDefaultProperties("Calendar", "Payment_Gap", "Roll_Convention", "Schedule_Type", "Stub", "FirstRegularRollDate");
             }
             catch (Exception ex)

@@ -43,6 +43,19 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
         return T.CreateChecked(floating / annuity);
     }
 
+    /// <summary>
+    /// The leg's flows, period by period, those already paid included.
+    /// </summary>
+    public IEnumerable<LegFlow> GetFlows(Market market)
+    {
+        var notional = (double)Leg.Notional;
+        foreach (var period in GetPeriods())
+        {
+            var rate = GetRate(market, period);
+            yield return new LegFlow(period.Start, period.End, period.Pay, period.Coverage, notional, rate, notional * period.Coverage * rate, Discounter.GetDiscountFactor(market, period.Pay));
+        }
+    }
+
     double Strike => (double)(Leg.Strike ?? 0m);
 
     eBasis Basis => Leg.ScheduleParams?.Basis ?? Leg.Flow_Basis ?? eBasis.MM;
