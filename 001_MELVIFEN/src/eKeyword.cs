@@ -73,7 +73,12 @@ namespace MELVIFEN
         FVAStrike,
 
         I,
-        Digital
+        Digital,
+        PV,
+        EXPOSURE,
+        OUT_FUNCTION_DISCRETE,
+        PERFORMANCE,
+        PERFORMANCE_BASKET
     }
 
     /// <summary>

@@ -12,6 +12,9 @@ public static class EnumerableExtensions
 
     public static bool None<T>(this IEnumerable<T> source) => !source.Any();
 
+    /// <summary>Whether no element of the source matches the predicate.</summary>
+    public static bool None<T>(this IEnumerable<T> source, Func<T, bool> predicate) => !source.Any(predicate);
+
     public static int IndexOf<T>(this T[] array, T item) => Array.IndexOf(array, item);
 
     /// <summary>The items of the array but the one at the index.</summary>

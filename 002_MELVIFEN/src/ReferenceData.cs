@@ -458,7 +458,8 @@ namespace MELVIFEN
         Yoy,
         ZCSwap,
         Zc,
-        FRA
+        FRA,
+        VARIANCE
     }
     [Serializable]
     public enum eSwapLoan
@@ -643,7 +644,10 @@ namespace MELVIFEN
         CDSINDEX,
         Cash,
         DigitalOption,
-        American
+        American,
+        VOLATILITY_SWAP_YANG_ZHANG,
+        VOLATILITY_SWAP_REALIZED_YANG_ZHANG,
+        PROTECTION_ACCRUAL
     }
 
     [Serializable]

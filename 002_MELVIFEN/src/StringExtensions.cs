@@ -14,6 +14,9 @@ public static class StringExtensions
     /// <summary>The last length characters (the whole string when shorter).</summary>
     public static string Right(this string str, int length) => str[^Math.Clamp(length, 0, str.Length)..];
 
+    /// <summary>The string without its digits ("Credit_Notional2" gives "Credit_Notional").</summary>
+    public static string RemoveDigits(this string str) => string.Concat(str.Where(c => !char.IsDigit(c)));
+
     /// <summary>Removes the suffix from the end of the string, as often as it ends with it.</summary>
     public static string TrimEnd(this string str, string suffix, StringComparison comparison)
     {

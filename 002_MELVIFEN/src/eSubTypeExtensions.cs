@@ -43,7 +43,12 @@ public static class eSubTypeExtensions
     public static bool IsPerformance(this eSubType subType) => subType is eSubType.FX_PERFORMANCE or eSubType.EQ_PERFORMANCE or eSubType.CO_PERFORMANCE or eSubType.CC_PERFORMANCE
         or eSubType.Performance or eSubType.PerformanceBasket or eSubType.IREquityPerformance or eSubType.PMCCommodityPerformance or eSubType.PMIRPerformance;
 
-    public static bool IsBestOfOrPerformance(this eSubType subType) => subType.IsPerformance() || subType is eSubType.FX_BESTOF or eSubType.FX_WORSTOF or eSubType.EQ_BESTOF or eSubType.EQ_WORSTOF
+    public static bool IsBestOfOrPerformance(this eSubType subType) => subType.IsPerformance() || subType.IsBestOf();
+
+    /// <summary>
+    /// Whether the leg pays the best (or worst) performance of a basket.
+    /// </summary>
+    public static bool IsBestOf(this eSubType subType) => subType is eSubType.FX_BESTOF or eSubType.FX_WORSTOF or eSubType.EQ_BESTOF or eSubType.EQ_WORSTOF
         or eSubType.BestEquityBasket or eSubType.BestFXBasket or eSubType.CliquetBestOf;
 
     public static bool IsBond(this eSubType subType) => subType is eSubType.BOND or eSubType.Bond or eSubType.ILBond or eSubType.ILVBond or eSubType.ILNBond or eSubType.IRBond

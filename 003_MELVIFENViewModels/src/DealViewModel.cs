@@ -122,6 +122,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.Fx_Outright => new AssetOutrightViewModel(parent, enableCalculations),
         eDealType.Commodity_Swing => new CommoditySwingViewModel(parent, enableCalculations),
         eDealType.Bond_Lock => new BondLockViewModel(parent, enableCalculations),
+        eDealType.Script => new ScriptDealViewModel(type, parent, enableCalculations),
         _ => new DealMultiLegViewModel(type, parent, enableCalculations),
     };
 
@@ -165,6 +166,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.Fx_Outright => new AssetOutrightViewModel(deal, parent),
         eDealType.Commodity_Swing => new CommoditySwingViewModel(deal, parent),
         eDealType.Bond_Lock => new BondLockViewModel(deal, parent),
+        eDealType.Script => new ScriptDealViewModel(deal, parent),
         _ => new DealMultiLegViewModel(deal, parent),
     };
 
@@ -231,6 +233,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// The deal's break clauses.
     /// </summary>
     public ETOViewModel ETO { get; } = new();
+
+    /// <summary>
+    /// The cash flows the deal pays besides its legs.
+    /// </summary>
+    public ObservableCollection<LegViewModel> CashFlows { get; } = [];
 
     public BindableObject<Currency> Main_CCY { get; }
     public BindableObject<string> DiscountCurve { get; }

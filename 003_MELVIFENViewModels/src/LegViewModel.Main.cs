@@ -71,6 +71,7 @@ namespace MELVIFEN.ViewModels
             Amort_Amount = Field<decimal?>(nameof(Amort_Amount));
             Amort_End_Notional = Field<decimal?>(nameof(Amort_End_Notional));
             Amort_Rate = Field<decimal?>(nameof(Amort_Rate));
+            Include_First_Fixing = Field<bool?>(nameof(Include_First_Fixing));
         }
 
         /// <summary>
@@ -254,11 +255,20 @@ namespace MELVIFEN.ViewModels
         public ObservableCollection<LegFlow> Flows { get; } = [];
 
         /// <summary>
+        /// Whether the first fixing of the schedule is kept.
+        /// </summary>
+        public BindableObject<bool?> Include_First_Fixing { get; }
+
+        /// <summary>
         /// The schedule's parameters, the forward start's and the equity's, where the leg has them.
         /// </summary>
         public ScheduleParamsViewModel? ScheduleParams { get; set; }
         public ForwardStartingParamsViewModel? ForwardStartingParams { get; set; }
         public EquityParamsViewModel? EquityParams { get; set; }
+        /// <summary>
+        /// The credit contingent parameters of a leg paid unless its reference entity defaults.
+        /// </summary>
+        public CreditContingentParamsViewModel? CreditContingentParams { get; set; }
 
         /// <summary>
         /// The names of the leg's fields, in the order they are defaulted.
@@ -394,6 +404,11 @@ namespace MELVIFEN.ViewModels
         public bool IsLookback => Type_.IsLookback();
 
         /// <summary>
+        /// What the leg pays on its underlying, its barrier observed at fixing unless continuously.
+        /// </summary>
+        public PayOff GetPayOff() => Enums.GetPayOff(Type_, Barrier_Type.Value, Barrier_Observation.Value == eBarrierObservation.Continuous);
+
+        /// <summary>
         /// The leg as the deal definition holds it.
         /// </summary>
         public virtual MELVIFENLeg ToMELVIFENLeg() => new()
@@ -431,7 +446,8 @@ namespace MELVIFEN.ViewModels
             Interpolated_Fixing = Interpolated_Fixing_?.ToString(),
             Restructuring = Restructuring.IsEnabled ? Restructuring.Value : null,
             AmortParams = Amort_Type.Value == eAmortization.None ? null : new MELVIFENAmortization { Type = Amort_Type.Value, Start = Amort_Start.Date, End = Amort_End.Date, Period = Amort_Period.Value, Amount = Amort_Amount.Value, End_Notional = Amort_End_Notional.Value, Rate = Amort_Rate.Value },
-            ScheduleParams = Start_Date_ is { } start && End_Date_ is { } end ? new MELVIFENScheduleParams { Start_Date = start, End_Date = end, Period = Period__, Basis = Basis_, Stub = Stub.Value } : null,
+            ScheduleParams = Start_Date_ is { } start && End_Date_ is { } end ? new MELVIFENScheduleParams { Start_Date = start, End_Date = end, Period = Period__, Basis = Basis_, Stub = Stub.Value, Include_First_Fixing = Include_First_Fixing.Value } : null,
+            CreditContingentParams = CreditContingentParams?.ToMELVIFENCreditContingentParams(),
         };
 
         /// <summary>
@@ -479,6 +495,7 @@ namespace MELVIFEN.ViewModels
                 Set(Period_, schedule.Period);
                 Set(Basis, schedule.Basis);
                 Stub.SetValue(schedule.Stub);
+                Set(Include_First_Fixing, schedule.Include_First_Fixing);
             }
             if (leg.AmortParams is { } amortization)
             {
@@ -490,6 +507,7 @@ namespace MELVIFEN.ViewModels
                 Set(Amort_End_Notional, amortization.End_Notional);
                 Set(Amort_Rate, amortization.Rate);
             }
+            if (leg.CreditContingentParams is { } credit) CreditContingentParams = CreditContingentParamsViewModel.From(credit);
         }
 
         static void Set<T>(BindableObject<T> field, T value)

@@ -9,7 +9,7 @@ namespace MELVIFEN.ViewModels {
         /// first, then each leg becomes script parameters, helper functions and calculation-table
         /// rows, and callable, autocallable or phoenix features reshape the table afterwards.
         /// </summary>
-        public ScriptDealViewModel(DealViewModel dvm) : this(eDealType.SCRIPTED_PAYOFF, dvm.Parent_, dvm.EnableCalculations) {
+        public ScriptDealViewModel(DealViewModel dvm) : this(eDealType.Script, dvm.Parent_, dvm.EnableCalculations) {
             Main_CCY.Value = dvm.Main_CCY.Value;
             DiscountCurve.Value = dvm.DiscountCurve.Value;
             Product.Value = dvm.Product.Value;
@@ -52,14 +52,15 @@ namespace MELVIFEN.ViewModels {
                 var lvm = legs[i];
                 // Cash legs are copied as plain cash flows and get no suffix, so their entries in
                 // suffixes and amounts stay null.
-                if (lvm.SubType_ == eSubType.CASH) AddCashFlow(lvm.Copy(this));
+                if (lvm.SubType_ == eSubType.IRCashflow) AddCashFlow(lvm.Copy(this));
                 else {
                     var suffix = (i + 1).ToString();
                     // A single non-cash leg drops the numeric suffix so variables read as "Strike"
                     // rather than "Strike1"; autocallables keep the suffix because their clause
                     // formulas always reference indexed names.
-                    if (legs.Count(x => x.SubType_ != eSubType.CASH) == 1 && dvm is not AutoCallableViewModel) suffix = string.Empty;
+                    if (legs.Count(x => x.SubType_ != eSubType.IRCashflow) == 1 && dvm is not AutoCallableViewModel) suffix = string.Empty;
                     suffixes[i] = suffix;
+                    SetLeg(lvm, suffix);
                     // Maps a base property name to its per-leg script name, e.g. "Strike" with
                     // suffix "2" becomes "Strike2".
                     var variableNames = new ImmutableCache<string, string>(x => x + suffix);
@@ -83,7 +84,7 @@ namespace MELVIFEN.ViewModels {
                     var und = variableNames["Underlying"];
                     var cashFlow = "PayOffs" + suffix;
                     var rec = lvm.Pay_Rec.Value;
-                    var sign = rec.ToString();
+                    var sign = (rec == eBuySell.Sell ? eKeyword.Pay : eKeyword.Receive).ToString();
                     // When the pay currency is not editable and the underlying is an asset,
                     // payment is in the underlying's domestic currency, so the formula uses its
                     // DOM member instead of a Pay_CCY variable.
@@ -97,23 +98,23 @@ namespace MELVIFEN.ViewModels {
                         var schedule = "Schedule" + suffix;
                         // The first-fixing flag is forwarded from the leg only when the leg
                         // exposes it; otherwise the first fixing is always included.
-                        if (lvm.Include_First_Fixing.IsEnabled) Params.Rows.Add(schedule, $"{eKeyword.ADD_FIRST_FIXING}({startDate}, {endDate}, {period}, {basis}, {calendar}, {rollConvention}, {stub}, {scheduleType}, {paymentGap}, {includeFirstFixing})");
-                        else Params.Rows.Add(schedule, $"{eKeyword.ADD_FIRST_FIXING}({startDate}, {endDate}, {period}, {basis}, {calendar}, {rollConvention}, {stub}, {scheduleType}, {paymentGap}, true)");
+                        if (lvm.Include_First_Fixing.IsEnabled) Params.Rows.Add(schedule, $"{eKeyword.Schedule}({startDate}, {endDate}, {period}, {basis}, {calendar}, {rollConvention}, {stub}, {scheduleType}, {paymentGap}, {includeFirstFixing})");
+                        else Params.Rows.Add(schedule, $"{eKeyword.Schedule}({startDate}, {endDate}, {period}, {basis}, {calendar}, {rollConvention}, {stub}, {scheduleType}, {paymentGap}, true)");
                         var amortizedNotionals = "AmortizedNotionals" + suffix;
                         // Amortization is applied only when the field is enabled and not NONE; the
-                        // extra parameter depends on the scheme: an amount for ETEF and ITIF, a
-                        // final notional for ETEP, a rate for the rest.
-                        if (lvm.Amort_Type.IsEnabled && lvm.Amort_Type.Value != eAmortization.NONE) {
+                        // extra parameter depends on the scheme: an amount for Constant, a
+                        // final notional for Linear, a rate for the rest.
+                        if (lvm.Amort_Type.IsEnabled && lvm.Amort_Type.Value != eAmortization.None) {
                             var amortType = variableNames["Amort_Type"];
                             var amortStart = variableNames["Amort_Start"];
                             var amortEnd = variableNames["Amort_End"];
                             var amortPeriod = variableNames["Amort_Period"];
                             var amortParam = lvm.Amort_Type.Value switch {
-                                eAmortization.ETEF or eAmortization.ITIF => variableNames["Amort_Amount"],
-                                eAmortization.ETEP => variableNames["Amort_End_Notional"],
+                                eAmortization.Constant => variableNames["Amort_Amount"],
+                                eAmortization.Linear => variableNames["Amort_End_Notional"],
                                 _ => variableNames["Amort_Rate"],
                             };
-                            Params.Rows.Add(amortizedNotionals, $"{eKeyword.PERIODIC_AMORTIZATION}({schedule}, {amortType}, {amortStart}, {amortEnd}, {amortPeriod}, {notional} * {leverage}, {amortParam})");
+                            Params.Rows.Add(amortizedNotionals, $"{eKeyword.Amort}({schedule}, {amortType}, {amortStart}, {amortEnd}, {amortPeriod}, {notional} * {leverage}, {amortParam})");
                         }
                         var length = schedule + ".Length";
                         var startDates = "StartDates" + suffix;
@@ -139,25 +140,25 @@ namespace MELVIFEN.ViewModels {
                             // Fixings are taken from period start when the fixing type is 'ADV'
                             // (in advance), otherwise from period end, then shifted by the fixing
                             // gap on the fixing calendar.
-                            Params.Rows.Add(fixingDates, DateList("fd", $"{eKeyword.APPLY_BDA}(if({fixingType}=='ADV', {startDates}[], {endDates}[]), {fixingGap}, {fixingCalendar})", length));
+                            Params.Rows.Add(fixingDates, DateList("fd", $"{eKeyword.AddPeriod}(if({fixingType}=='ADV', {startDates}[], {endDates}[]), {fixingGap}, {fixingCalendar})", length));
                         }
                         // From here notional holds an expression, not a name: the amortized array
                         // element, or the scalar notional times leverage.
-                        if (lvm.Amort_Type.IsEnabled && lvm.Amort_Type.Value != eAmortization.NONE) notional = amortizedNotionals + "[]";
+                        if (lvm.Amort_Type.IsEnabled && lvm.Amort_Type.Value != eAmortization.None) notional = amortizedNotionals + "[]";
                         else notional = $"{notional} * {leverage}";
                         // When notional is exchanged in a currency other than the pay currency
                         // (cap/floors excluded), each period's notional is converted at the FX
                         // forward for that period's start plus the fixing gap.
-                        if (lvm.Notional_Exchange.Value != eNotionalExchange.None && lvm.Notional_CCY_ != lvm.Pay_CCY_.Name && lvm.Family_ != eFamily.CAPFLOOR) {
+                        if (lvm.Notional_Exchange.Value is not (null or eNotionalExchange.None) && lvm.Notional_CCY_ != lvm.Pay_CCY_?.Name && !lvm.IsCapFloor()) {
                             var fxFixingGap = variableNames["Notional_Fixing_Gap"];
                             var fxFixingCalendar = variableNames["Notional_Fixing_Calendar"];
                             var fxFixingDates = "FxFixingDates" + suffix;
                             var fxFixings = "FxFixings" + suffix;
-                            Params.Rows.Add(fxFixingDates, DateList("ffd", $"{eKeyword.APPLY_BDA}({startDates}[], {fxFixingGap}, {fxFixingCalendar})", length));
+                            Params.Rows.Add(fxFixingDates, DateList("ffd", $"{eKeyword.AddPeriod}({startDates}[], {fxFixingGap}, {fxFixingCalendar})", length));
                             // The currency pair is written as notional currency then pay currency,
                             // e.g. 'EURUSD', so the forward converts notional units into
                             // pay-currency units.
-                            Params.Rows.Add(fxFixings, DateList("ff", $"{eKeyword.FORWARD}('{lvm.Notional_CCY_}{lvm.Pay_CCY_}', {fxFixingDates}[])", length));
+                            Params.Rows.Add(fxFixings, DateList("ff", $"{eKeyword.Asset}('{lvm.Notional_CCY_}{lvm.Pay_CCY_}', {fxFixingDates}[])", length));
                             notional = $"{notional} * {fxFixings}[]";
                         }
                         Params.Rows.Add(notionals, DateList("n", notional, length));
@@ -165,19 +166,19 @@ namespace MELVIFEN.ViewModels {
                         if (lvm.Family.Value == eFamily.CDS) {
                             var creditRef = variableNames["CreditRef"];
                             var recovery = variableNames["Recovery"];
-                            Process("CreditRef", $"{eKeyword.BOND}('{lvm.CreditContingentParams.ReferenceEntity}', '{lvm.CreditContingentParams.EntitySeniority}')");
-                            Params.Rows.Add(survivals, DateList("sp", $"{eKeyword.SURVIVAL_PROBABILITIES}({creditRef}, {endDates}[])", length));
-                            if (lvm.Notional_Exchange.Value != eNotionalExchange.None) {
+                            Process("CreditRef", $"{eKeyword.CreditReference}('{lvm.CreditContingentParams.ReferenceEntity}', '{lvm.CreditContingentParams.EntitySeniority}')");
+                            Params.Rows.Add(survivals, DateList("sp", $"{eKeyword.Survival}({creditRef}, {endDates}[])", length));
+                            if (lvm.Notional_Exchange.Value is not (null or eNotionalExchange.None)) {
                                 // Survival0 is the probability at the leg start; it supplies the
                                 // previous-period survival for the first period in the recovery
                                 // formula and the initial exchange.
-                                Params.Rows.Add("Survival0" + suffix, $"{eKeyword.SURVIVAL_PROBABILITIES}({creditRef}, {startDate})");
-                                Process("Recovery", $"{eKeyword.RECOVERY_CURVE}({creditRef}, {payCcy}, '{lvm.CreditContingentParams.EntityRestructuring}')");
+                                Params.Rows.Add("Survival0" + suffix, $"{eKeyword.Survival}({creditRef}, {startDate})");
+                                Process("Recovery", $"{eKeyword.Recovery}({creditRef}, {payCcy}, '{lvm.CreditContingentParams.EntityRestructuring}')");
                                 // Recovery paid in a period is recovery times notional times the
                                 // default probability within that period, i.e. previous survival
                                 // minus current survival; with survivals 1.0 to 0.97 to 0.95 and
                                 // recovery 0.4, periods pay 0.4·N·0.03 then 0.4·N·0.02.
-                                Params.Rows.Add(restoredAmounts, $"{eKeyword.RANGE}('ra{suffix}', 0, {length}, {recovery} * Notionals{suffix}[ra{suffix}] * if(ra{suffix} == 0, Survival0{suffix} - Survivals{suffix}[ra{suffix}], Survivals{suffix}[ra{suffix}-1] - Survivals{suffix}[ra{suffix}]))");
+                                Params.Rows.Add(restoredAmounts, $"{eKeyword.Vector}('ra{suffix}', 0, {length}, {recovery} * Notionals{suffix}[ra{suffix}] * if(ra{suffix} == 0, Survival0{suffix} - Survivals{suffix}[ra{suffix}], Survivals{suffix}[ra{suffix}-1] - Survivals{suffix}[ra{suffix}]))");
                             }
                         }
                         if (lvm.SubType_ != eSubType.VARIANCE) Params.Rows.Add("Unds" + suffix, DateList("ud", Underlyings(lvm.SubType_, fixingDates + "[]", startDates + "[]", endDates + "[]", payDates + "[]"), length));
@@ -185,7 +186,7 @@ namespace MELVIFEN.ViewModels {
                             // The realized Yang-Zhang volatility swap scales the strike by one
                             // plus the realized volatility measured from the leg start to each
                             // period end.
-                            if (lvm.Type_ == eType.VOLATILITY_SWAP_REALIZED_YANG_ZHANG) Params.Rows.Add(cashFlow, DateList("po", $"{strike} * (1 + {eKeyword.YANG_ZHANG_VOL}({und}, {startDate}, {endDates}[], {variableNames["Fixing_Gap"]}, {variableNames["Interpolated_Fixing"]}))", length));
+                            if (lvm.Type_ == eType.VOLATILITY_SWAP_REALIZED_YANG_ZHANG) Params.Rows.Add(cashFlow, DateList("po", $"{strike} * (1 + {eKeyword.AssetVol}({und}, {startDate}, {endDates}[], {variableNames["Fixing_Gap"]}, {variableNames["Interpolated_Fixing"]}))", length));
                             else Params.Rows.Add(cashFlow, DateList("po", strike, length));
                         }
                         else {
@@ -196,22 +197,22 @@ namespace MELVIFEN.ViewModels {
                         }
                         // Cap/floor legs settle in the notional currency; all other legs settle in
                         // the pay currency.
-                        var settlementCcy = lvm.Family_ == eFamily.CAPFLOOR ? variableNames["Notional_CCY"] : payCcy;
+                        var settlementCcy = lvm.IsCapFloor() ? variableNames["Notional_CCY"] : payCcy;
                         string exposure;
                         if (lvm.Family.Value != eFamily.CDS) {
                             // With notional exchange on both ends, each period pays notional plus
                             // coupon at its pay date and receives back the notional at the
                             // previous pay date, or at the leg start for the first period.
-                            if (lvm.Notional_Exchange.Value == eNotionalExchange.BOTH) exposure = $"{sign}({notionals}[] * (1 + {coverages}[] * {cashFlow}[]), {payDates}[], {settlementCcy}) - {sign}({notionals}[], if(i{suffix} == 0, {startDate}, {payDates}[i{suffix}-1]), {settlementCcy})";
-                            else if (lvm.Notional_Exchange.Value == eNotionalExchange.UNADJUSTED_RATE) exposure = $"{sign}({notionals}[] * (1 + {coverages}[] * {cashFlow}[]), {payDates}[], {settlementCcy}) - if(i{suffix} == 0, 0, {sign}({notionals}[], {payDates}[i{suffix}-1], {settlementCcy}))";
+                            if (lvm.Notional_Exchange.Value == eNotionalExchange.Both) exposure = $"{sign}({notionals}[] * (1 + {coverages}[] * {cashFlow}[]), {payDates}[], {settlementCcy}) - {sign}({notionals}[], if(i{suffix} == 0, {startDate}, {payDates}[i{suffix}-1]), {settlementCcy})";
+                            else if (lvm.Notional_Exchange.Value == eNotionalExchange.Final) exposure = $"{sign}({notionals}[] * (1 + {coverages}[] * {cashFlow}[]), {payDates}[], {settlementCcy}) - if(i{suffix} == 0, 0, {sign}({notionals}[], {payDates}[i{suffix}-1], {settlementCcy}))";
                             else exposure = $"{sign}({notionals}[] * {coverages}[] * {cashFlow}[], {payDates}[], {settlementCcy})";
                         }
                         else {
                             // With in-fine recovery, recovery amounts are paid at the leg end date
                             // rather than at each period's pay date.
                             var dt = (bool)lvm.CreditContingentParams.InFineRecovery ? endDate : payDates + "[]";
-                            if (lvm.Notional_Exchange.Value == eNotionalExchange.BOTH) exposure = $"{sign}({notionals}[] * (1 + {coverages}[] * {cashFlow}[]) * {survivals}[], {payDates}[], {settlementCcy}) + {sign}({restoredAmounts}[], {dt}, {settlementCcy}) - {sign}({notionals}[] * if(i{suffix} == 0, Survival0{suffix}, {survivals}[i{suffix}-1]), if(i{suffix} == 0, {startDate}, {payDates}[i{suffix}-1]), {settlementCcy})";
-                            else if (lvm.Notional_Exchange.Value == eNotionalExchange.UNADJUSTED_RATE) exposure = $"{sign}({notionals}[] * (1 + {coverages}[] * {cashFlow}[]) * {survivals}[], {payDates}[], {settlementCcy}) + {sign}({restoredAmounts}[], {dt}, {settlementCcy}) - if(i{suffix} == 0, 0, {sign}({notionals}[] * {survivals}[i{suffix}-1], {payDates}[i{suffix}-1], {settlementCcy}))";
+                            if (lvm.Notional_Exchange.Value == eNotionalExchange.Both) exposure = $"{sign}({notionals}[] * (1 + {coverages}[] * {cashFlow}[]) * {survivals}[], {payDates}[], {settlementCcy}) + {sign}({restoredAmounts}[], {dt}, {settlementCcy}) - {sign}({notionals}[] * if(i{suffix} == 0, Survival0{suffix}, {survivals}[i{suffix}-1]), if(i{suffix} == 0, {startDate}, {payDates}[i{suffix}-1]), {settlementCcy})";
+                            else if (lvm.Notional_Exchange.Value == eNotionalExchange.Final) exposure = $"{sign}({notionals}[] * (1 + {coverages}[] * {cashFlow}[]) * {survivals}[], {payDates}[], {settlementCcy}) + {sign}({restoredAmounts}[], {dt}, {settlementCcy}) - if(i{suffix} == 0, 0, {sign}({notionals}[] * {survivals}[i{suffix}-1], {payDates}[i{suffix}-1], {settlementCcy}))";
                             else exposure = $"{sign}({notionals}[] * {coverages}[] * {cashFlow}[] * {survivals}[], {payDates}[], {settlementCcy})";
                         }
                         // Every open index "[]" is bound to this leg's loop variable, e.g.
@@ -226,38 +227,38 @@ namespace MELVIFEN.ViewModels {
                         // the exercise table instead.
                         if (dvm is not CallableViewModel { Exercise.IsRightToEnter: true } && dvm is not AutoCallableViewModel) {
                             var row = Table.NewRow();
-                            row["Exposure"] = $"{eKeyword.RANGE}('i{suffix}', 0, {length}, {exposure})";
-                            row["PV"] = $"{eKeyword.SUM}(Exposure(row))";
+                            row["Exposure"] = $"{eKeyword.Vector}('i{suffix}', 0, {length}, {exposure})";
+                            row["PV"] = $"{eKeyword.Sum}(Exposure(row))";
                             Table.Rows.Add(row);
                         }
                         #endregion
 
                     }
-                    else if (lvm.Family_ == eFamily.EQUITY_DERIVATIVE) {
+                    else if (lvm.Family_ == eFamily.Swaption) {
                         #region Equity derivative
                         // Equity-derivative legs in this branch are swaptions-like and require a
                         // rate underlying; the cast throws if the underlying is of another kind.
                         var rateUnd = (RateUnderlying)lvm.Underlying.Und;
                         var fixedSchedule = "FixedSchedule" + suffix;
                         var floatSchedule = "FloatSchedule" + suffix;
-                        Params.Rows.Add(fixedSchedule, $"{eKeyword.ADD_FIRST_FIXING}({startDate}, {endDate}, {period}, {basis}, {calendar}, {rollConvention}, {stub}, {scheduleType}, {paymentGap}, true)");
+                        Params.Rows.Add(fixedSchedule, $"{eKeyword.Schedule}({startDate}, {endDate}, {period}, {basis}, {calendar}, {rollConvention}, {stub}, {scheduleType}, {paymentGap}, true)");
                         // The float schedule uses the rate underlying's own frequency and basis,
                         // so the two legs can have different lengths.
-                        Params.Rows.Add(floatSchedule, $"{eKeyword.ADD_FIRST_FIXING}({startDate}, {endDate}, {und}.FloatFrequency, {und}.FloatBasis, {calendar}, {rollConvention}, {stub}, {scheduleType}, {paymentGap}, true)");
+                        Params.Rows.Add(floatSchedule, $"{eKeyword.Schedule}({startDate}, {endDate}, {und}.FloatFrequency, {und}.FloatBasis, {calendar}, {rollConvention}, {stub}, {scheduleType}, {paymentGap}, true)");
                         var fixedAmortizedNotionals = "FixedAmortizedNotionals" + suffix;
                         var floatAmortizedNotionals = "FloatAmortizedNotionals" + suffix;
-                        if (lvm.Amort_Type.IsEnabled && lvm.Amort_Type.Value != eAmortization.NONE) {
+                        if (lvm.Amort_Type.IsEnabled && lvm.Amort_Type.Value != eAmortization.None) {
                             var amortType = variableNames["Amort_Type"];
                             var amortStart = variableNames["Amort_Start"];
                             var amortEnd = variableNames["Amort_End"];
                             var amortPeriod = variableNames["Amort_Period"];
                             var amortParam = lvm.Amort_Type.Value switch {
-                                eAmortization.ETEF or eAmortization.ITIF => variableNames["Amort_Amount"],
-                                eAmortization.ETEP => variableNames["Amort_End_Notional"],
+                                eAmortization.Constant => variableNames["Amort_Amount"],
+                                eAmortization.Linear => variableNames["Amort_End_Notional"],
                                 _ => variableNames["Amort_Rate"],
                             };
-                            Params.Rows.Add(fixedAmortizedNotionals, $"{eKeyword.PERIODIC_AMORTIZATION}({fixedSchedule}, {amortType}, {amortStart}, {amortEnd}, {amortPeriod}, {notional} * {leverage}, {amortParam})");
-                            Params.Rows.Add(floatAmortizedNotionals, $"{eKeyword.PERIODIC_AMORTIZATION}({floatSchedule}, {amortType}, {amortStart}, {amortEnd}, {amortPeriod}, {notional} * {leverage}, {amortParam})");
+                            Params.Rows.Add(fixedAmortizedNotionals, $"{eKeyword.Amort}({fixedSchedule}, {amortType}, {amortStart}, {amortEnd}, {amortPeriod}, {notional} * {leverage}, {amortParam})");
+                            Params.Rows.Add(floatAmortizedNotionals, $"{eKeyword.Amort}({floatSchedule}, {amortType}, {amortStart}, {amortEnd}, {amortPeriod}, {notional} * {leverage}, {amortParam})");
                         }
                         var fixedLength = fixedSchedule + ".Length";
                         var fixedEndDates = "FixedEndDates" + suffix;
@@ -284,9 +285,9 @@ namespace MELVIFEN.ViewModels {
                         var fixingType = variableNames["Fixing_Type"];
                         var fixingGap = variableNames["Fixing_Gap"];
                         var fixingCalendar = variableNames["Fixing_Calendar"];
-                        Params.Rows.Add(floatFixingDates, DateList("fd", $"{eKeyword.APPLY_BDA}(if({fixingType}=='ADV', {floatStartDates}[], {floatEndDates}[]), {fixingGap}, {fixingCalendar})", floatLength));
+                        Params.Rows.Add(floatFixingDates, DateList("fd", $"{eKeyword.AddPeriod}(if({fixingType}=='ADV', {floatStartDates}[], {floatEndDates}[]), {fixingGap}, {fixingCalendar})", floatLength));
                         #endregion Perf (float rate leg)
-                        if (lvm.Amort_Type.IsEnabled && lvm.Amort_Type.Value != eAmortization.NONE) {
+                        if (lvm.Amort_Type.IsEnabled && lvm.Amort_Type.Value != eAmortization.None) {
                             Params.Rows.Add(fixedNotionals, DateList("n", fixedAmortizedNotionals + "[]", fixedLength));
                             Params.Rows.Add(floatNotionals, DateList("n", floatAmortizedNotionals + "[]", floatLength));
                         }
@@ -303,8 +304,8 @@ namespace MELVIFEN.ViewModels {
                         floatSwapLeg = floatSwapLeg.Replace("[]", $"[i{suffix}]");
                         // PV01 is the fixed leg annuity: the discounted sum of notional times
                         // coverage over the fixed periods.
-                        Params.Rows.Add("PV01" + suffix, $"{eKeyword.SUM}({eKeyword.RANGE}('i{suffix}', 0, {fixedLength}, {fixedSwapLeg}))");
-                        var floatLegPv = $"{eKeyword.SUM}({eKeyword.RANGE}('i{suffix}', 0, {floatLength}, {floatSwapLeg}))";
+                        Params.Rows.Add("PV01" + suffix, $"{eKeyword.Sum}({eKeyword.Vector}('i{suffix}', 0, {fixedLength}, {fixedSwapLeg}))");
+                        var floatLegPv = $"{eKeyword.Sum}({eKeyword.Vector}('i{suffix}', 0, {floatLength}, {floatSwapLeg}))";
                         // The forward swap rate is the float leg value divided by the annuity,
                         // e.g. float PV 0.03 over PV01 0.75 gives 0.04.
                         Params.Rows.Add("SwapRate" + suffix, $"{floatLegPv} / PV01{suffix}");
@@ -321,31 +322,31 @@ namespace MELVIFEN.ViewModels {
                         Table.Rows.Add(row);
                         #endregion Equity derivative
                     }
-                    else if (lvm.Family_ == eFamily.EQUITY) {
+                    else if (lvm.Family_ == eFamily.Equity) {
                         #region Equity
                         // Without an explicit expiry, expiry is the underlying's spot date from
                         // the start date for FRAs and from the end date otherwise.
                         if (!lvm.Expiry_Date.IsEnabled) {
-                            if (lvm.SubType_ == eSubType.FRA) expiryDate = $"{eKeyword.SPOT_DATE}({und}, {startDate})";
-                            else expiryDate = $"{eKeyword.SPOT_DATE}({und}, {endDate})";
+                            if (lvm.SubType_ == eSubType.FRA) expiryDate = $"{eKeyword.SpotDate}({und}, {startDate})";
+                            else expiryDate = $"{eKeyword.SpotDate}({und}, {endDate})";
                         }
                         string settlementDate;
                         if (lvm.End_Date.IsEnabled) settlementDate = endDate;
-                        else if (lvm.Payment_Gap.IsEnabled && lvm.Calendar.IsEnabled) settlementDate = $"{eKeyword.ADD_BDA}({expiryDate}, {paymentGap}, {calendar})";
+                        else if (lvm.Payment_Gap.IsEnabled && lvm.Calendar.IsEnabled) settlementDate = $"{eKeyword.AddPeriod}({expiryDate}, {paymentGap}, {calendar})";
                         else settlementDate = $"{und}.GetSpotDate({expiryDate})";
                         // Path-dependent payoffs (vol or variance swaps, total return swaps,
                         // lookbacks, continuous barriers) settle from the end of the observation
                         // period, not from expiry.
-                        if (lvm.SubType_.IsVolOrVarianceSwap(true) || lvm.IsTRS || lvm.Type_.IsLookback() || lvm.Barrier_Style_ == eOptionStyle.CONTINUOUS) {
-                            if (lvm.Payment_Gap.IsEnabled && lvm.Calendar.IsEnabled) settlementDate = $"{eKeyword.ADD_BDA}({endDate}, {paymentGap}, {calendar})";
+                        if (lvm.SubType_.IsVolOrVarianceSwap() || lvm.IsTRS || lvm.Type_.IsLookback() || lvm.Barrier_Observation.Value == eBarrierObservation.Continuous) {
+                            if (lvm.Payment_Gap.IsEnabled && lvm.Calendar.IsEnabled) settlementDate = $"{eKeyword.AddPeriod}({endDate}, {paymentGap}, {calendar})";
                             else settlementDate = $"{und}.GetSpotDate({endDate})";
                         }
-                        else if (lvm.SubType_ == eSubType.FRA && lvm.Type_ == default) settlementDate = $"{eKeyword.ADD_BDA}({startDate}, {paymentGap}, {calendar})";
+                        else if (lvm.SubType_ == eSubType.FRA && lvm.Type_ == default) settlementDate = $"{eKeyword.AddPeriod}({startDate}, {paymentGap}, {calendar})";
                         // Variance and gamma swaps are quoted in volatility, so the strike is
                         // squared to match realized variance.
                         if (lvm.SubType_.IsVarianceSwap() || lvm.SubType_.IsGammaSwap()) strike = $"Pow({strike}, 2)";
-                        else if (lvm.SubType_ == eSubType.INFLATION_SWAP) strike = $"(Pow(1 + {strike}, {eKeyword.YEARS}({startDate}, {endDate}, '{InflationIndex.Get(lvm.Underlying_).ZCRateBasis}')) - 1)";
-                        else if (lvm.SubType_ == eSubType.VARIANCE && lvm.Type_ != eType.VOLATILITY_SWAP_YANG_ZHANG) strike = $"(Pow(1 + {strike}, {eKeyword.YEARS}({startDate}, {endDate}, {basis})) - 1)";
+                        else if (lvm.SubType_ == eSubType.ZC_INFLATION) strike = $"(Pow(1 + {strike}, {eKeyword.DayCount}({startDate}, {endDate}, '{InflationIndex.Get(lvm.Underlying_).ZCRateBasis}')) - 1)";
+                        else if (lvm.SubType_ == eSubType.VARIANCE && lvm.Type_ != eType.VOLATILITY_SWAP_YANG_ZHANG) strike = $"(Pow(1 + {strike}, {eKeyword.DayCount}({startDate}, {endDate}, {basis})) - 1)";
                         // Forward-start legs replace strike and margin with values fixed at the
                         // strike fixing date.
                         if (lvm.ForwardStartingParams?.IsForwardStart.Value ?? false) {
@@ -353,7 +354,7 @@ namespace MELVIFEN.ViewModels {
                             var strikeFixing = "StrikeFixing";
                             if (lvm.SubType_.IsFVA()) {
                                 Params.Rows.Add(strikeFixing, Underlyings(lvm.SubType_, expiryDate, startDate, endDate, settlementDate, fixingDate));
-                                Params.Rows.Add("ActualStrike", $"{strikeFixing} * {eKeyword.PERF_FVA}({strike}, {fixingDate}, {expiryDate})");
+                                Params.Rows.Add("ActualStrike", $"{strikeFixing} * {eKeyword.FVAStrike}({strike}, {fixingDate}, {expiryDate})");
                                 strike = "ActualStrike";
                             }
                             else if (lvm.SubType_.IsBestOf()) {
@@ -362,22 +363,22 @@ namespace MELVIFEN.ViewModels {
                                 // evaluated for each basket member.
                                 startDate = $"{eKeyword.PERFORMANCE}({und}[i], {fixingDate})";
                                 endDate = $"{eKeyword.PERFORMANCE}({und}[i], {expiryDate})";
-                                settlementDate = $"{eKeyword.ADD_BDA}({expiryDate}, {paymentGap}, {calendar})";
-                                var perf = $"{eKeyword.RETURN}({und}[i], {startDate}, {endDate}, {settlementDate}, {und}[i].Gap, {und}[i].Calendar";
+                                settlementDate = $"{eKeyword.AddPeriod}({expiryDate}, {paymentGap}, {calendar})";
+                                var perf = $"{eKeyword.AssetReturn}({und}[i], {startDate}, {endDate}, {settlementDate}, {und}[i].Gap, {und}[i].Calendar";
                                 if (lvm.Denomination_CCY.IsEnabled) perf += $", {variableNames["Denomination_CCY"]}";
-                                if (lvm.IncludeDividends?.IsEnabled ?? false) perf += $", {variableNames["IncludeDividends"]}";
+                                if (lvm.EquityParams?.IncludeDividends.IsEnabled ?? false) perf += $", {variableNames["IncludeDividends"]}";
                                 perf += ")";
                                 Functions.Rows.Add("Return" + suffix, "i", perf);
-                                Params.Rows.Add("Returns" + suffix, $"{eKeyword.RANGE}('ud{suffix}', 0, Length({und}), Return{suffix}(ud{suffix}))");
+                                Params.Rows.Add("Returns" + suffix, $"{eKeyword.Vector}('ud{suffix}', 0, Length({und}), Return{suffix}(ud{suffix}))");
                             }
                             else if (!lvm.SubType_.IsPerformance()) {
-                                if (lvm.ForwardStartingParams.StrikeRef.Value == eSpotForward.SFWD) Params.Rows.Add(strikeFixing, $"{eKeyword.FORWARD}({und}, {fixingDate})");
+                                if (lvm.ForwardStartingParams.StrikeRef.Value == eSpotForward.Forward) Params.Rows.Add(strikeFixing, $"{eKeyword.Asset}({und}, {fixingDate})");
                                 else Params.Rows.Add(strikeFixing, Underlyings(lvm.SubType_, expiryDate, startDate, endDate, settlementDate, fixingDate));
                                 // An additive strike type adds to the fixing; otherwise strike and
                                 // margin are multiplicative, e.g. fixing 100 and strike 0.9 give
                                 // 90.
-                                Params.Rows.Add("ActualStrike", lvm.ForwardStartingParams.StrikeType.Value == eAdditiveMultiplicative.ADDITIVE ? $"{strikeFixing} + {strike}" : $"{strikeFixing} * {strike}");
-                                Params.Rows.Add("ActualMargin", lvm.ForwardStartingParams.StrikeType.Value == eAdditiveMultiplicative.ADDITIVE ? $"{strikeFixing} + {margin}" : $"{strikeFixing} * {margin}");
+                                Params.Rows.Add("ActualStrike", lvm.ForwardStartingParams.StrikeType.Value == eAdditiveMultiplicative.Additive ? $"{strikeFixing} + {strike}" : $"{strikeFixing} * {strike}");
+                                Params.Rows.Add("ActualMargin", lvm.ForwardStartingParams.StrikeType.Value == eAdditiveMultiplicative.Additive ? $"{strikeFixing} + {margin}" : $"{strikeFixing} * {margin}");
                                 strike = "ActualStrike";
                                 margin = "ActualMargin";
                             }
@@ -386,12 +387,12 @@ namespace MELVIFEN.ViewModels {
                         if (lvm.SubType_.IsBestOf()) {
                             // Best-of takes the maximum return and worst-of the minimum; adding 1
                             // turns the return into a performance level.
-                            var outFunc = lvm.SubType_.ToString().Contains("BESTOF") ? eKeyword.MAX : eKeyword.MIN;
+                            var outFunc = lvm.SubType_.ToString().Contains("BESTOF") ? eKeyword.Maximum : eKeyword.Minimum;
                             Params.Rows.Add(unds, $"{outFunc}(Returns{suffix}) + 1");
                         }
                         else if (lvm.SubType_ != eSubType.VARIANCE) Params.Rows.Add(unds, Underlyings(lvm.SubType_, expiryDate, startDate, endDate, settlementDate));
                         string payoff;
-                        if (lvm.Barrier.IsEnabled && lvm.Barrier_Style_ == eOptionStyle.CONTINUOUS) {
+                        if (lvm.Barrier.IsEnabled && lvm.Barrier_Observation.Value == eBarrierObservation.Continuous) {
                             var barrier2 = variableNames["Barrier2"];
                             payoff = Enums.GetPayOff((eType)lvm.Type, (eBarrierType?)lvm.Barrier_Type, true).GetPayOffString(
                                 unds,
@@ -407,7 +408,7 @@ namespace MELVIFEN.ViewModels {
                         }
                         else if (lvm.Type_.IsLookback()) {
                             var optionType = lvm.Type_ == eType.CALL ? "Call" : "Put";
-                            payoff = $"{eKeyword.LOOKBACK}('{optionType}', {und}, {startDate}, {endDate}, {strike})";
+                            payoff = $"{eKeyword.Lookback}('{optionType}', {und}, {startDate}, {endDate}, {strike})";
                         }
                         else if (lvm.SubType_.IsFVA()) payoff = "Abs(" + unds + " - StrikeFixing) - " + strike;
                         else payoff = lvm.GetPayOff().GetPayOffString(
@@ -418,13 +419,13 @@ namespace MELVIFEN.ViewModels {
                         if (lvm.SubType_ == eSubType.FRA) {
                             if (lvm.Type_ != default) Params.Rows.Add("StartDate", $"GetSpotDate({und}, {expiryDate})");
                             Params.Rows.Add("EndDate", "AddTenor(" + und + ", StartDate)");
-                            Params.Rows.Add("Coverage", $"{eKeyword.YEARS}(StartDate, EndDate, {und}.FloatBasis)");
+                            Params.Rows.Add("Coverage", $"{eKeyword.DayCount}(StartDate, EndDate, {und}.FloatBasis)");
                             // The FRA payoff is scaled by the coverage and discounted from the end
                             // date to the start date at the fixed rate, the usual
                             // settle-in-advance convention.
                             payoff = $"({payoff}) * Coverage / (1 + Coverage * {unds})";
                         }
-                        else if (lvm.SubType_ == eSubType.INFLATION_SWAP && lvm.Type_ == eType.REALIZED) payoff = unds;
+                        else if (lvm.SubType_ == eSubType.ZC_INFLATION && lvm.Type_ == eType.REAL) payoff = unds;
                         Params.Rows.Add(cashFlow, payoff);
                         var row = Table.NewRow();
                         // The single equity cash flow is notional times leverage times payoff,
@@ -435,7 +436,7 @@ namespace MELVIFEN.ViewModels {
                         Table.Rows.Add(row);
                         #endregion Equity
                     }
-                    else if (lvm.Family.Value == eFamily.CREDIT) {
+                    else if (lvm.Family.Value == eFamily.Credit) {
                         #region Credit
                         var creditRef = variableNames["CreditRef"];
                         var recovery = variableNames["Recovery"];
@@ -444,27 +445,27 @@ namespace MELVIFEN.ViewModels {
                         // Variance credit legs reference the senior bond and take their recovery
                         // from the barrier value.
                         if (lvm.SubType_ == eSubType.VARIANCE) {
-                            Process("CreditRef", $"{eKeyword.BOND}({und}, 'SEN')");
+                            Process("CreditRef", $"{eKeyword.CreditReference}({und}, 'SEN')");
                             Process("Recovery", barrier);
                         }
                         else {
-                            Process("CreditRef", $"{eKeyword.BOND}({und}, '{lvm.SubType_}')");
+                            Process("CreditRef", $"{eKeyword.CreditReference}({und}, '{lvm.SubType_}')");
                             if (lvm.CreditContingentParams != null) restructuring = ScriptedPayoff.GetAsString(lvm.CreditContingentParams.EntityRestructuring);
                             else restructuring = variableNames["Restructuring"];
-                            Process("Recovery", $"{eKeyword.RECOVERY_CURVE}({creditRef}, {payCcy}, {restructuring})");
+                            Process("Recovery", $"{eKeyword.Recovery}({creditRef}, {payCcy}, {restructuring})");
                         }
                         if (lvm.Type_ == eType.PROTECTION_ACCRUAL) {
                             // Paying protection negates the exposure.
-                            var coefficient = lvm.Pay_Rec.Value == ePayReceive.PAY ? "-" : "";
+                            var coefficient = lvm.Pay_Rec.Value == eBuySell.Sell ? "-" : "";
                             coefficient += $"{notional} * {leverage} * {margin} * ";
-                            exposure = coefficient + $"{eKeyword.PROT_AND_PREMIUM_PV}({creditRef}, {payCcy}, {startDate}, {endDate})";
+                            exposure = coefficient + $"{eKeyword.Premium}({creditRef}, {payCcy}, {startDate}, {endDate})";
                         }
                         else {
-                            var coefficient = lvm.Pay_Rec.Value == ePayReceive.PAY ? "-" : "";
+                            var coefficient = lvm.Pay_Rec.Value == eBuySell.Sell ? "-" : "";
                             // Protection is valued on the loss given default, notional times
                             // leverage times one minus recovery.
                             coefficient += $"{notional} * {leverage} * (1 - {recovery}) * ";
-                            exposure = coefficient + $"{eKeyword.PROT_VALUE}({creditRef}, {payCcy}, {startDate}, {endDate})";
+                            exposure = coefficient + $"{eKeyword.Protection}({creditRef}, {payCcy}, {startDate}, {endDate})";
                         }
                         var row = Table.NewRow();
                         row["Exposure"] = exposure;
@@ -519,7 +520,7 @@ namespace MELVIFEN.ViewModels {
                             // Index finds the first schedule period at or after the roll date, so
                             // Leg sums the exposures of the periods between this roll date and the
                             // next, or to the schedule end on the last row.
-                            row["Index" + suffix] = $"{eKeyword.LOOKUP}(Schedule{suffix}, RollDates(row))";
+                            row["Index" + suffix] = $"{eKeyword.FirstIndexAboveOrEqual}(Schedule{suffix}, RollDates(row))";
                             if (!lastRow) row["Leg" + suffix] = putSign + $"Sum('i{suffix}', Index{suffix}(row), Index{suffix}(row + 1), {amounts[j]})";
                             else row["Leg" + suffix] = putSign + $"Sum('i{suffix}', Index{suffix}(row), Schedule{suffix}.Length, {amounts[j]})";
                         }
@@ -533,23 +534,23 @@ namespace MELVIFEN.ViewModels {
                     // zero.
                     row["PayoutValue"] = $"Max(UnderlyingValue(row){ssum}, 0)";
                     if (lastRow) {
-                        row["UnderlyingValue"] = $"{eKeyword.EXPECTATION}({settlementCcy}, ExerciseDates(row))";
+                        row["UnderlyingValue"] = $"{eKeyword.Expectation}({settlementCcy}, ExerciseDates(row))";
                         row["ExerciseValue"] = "PayoutValue(row)";
                     }
                     else {
                         // Backward induction: UnderlyingValue accumulates leg values from this row
                         // onward, and ExerciseValue is the greater of exercising now and the
                         // conditional expectation of continuing.
-                        row["UnderlyingValue"] = $"{eKeyword.EXPECTATION}({settlementCcy} + UnderlyingValue(row + 1), ExerciseDates(row))";
-                        row["ExerciseValue"] = $"Max(PayoutValue(row), {eKeyword.EXPECTATION}(ExerciseValue(row + 1), ExerciseDates(row), PayoutValue(row)))";
+                        row["UnderlyingValue"] = $"{eKeyword.Expectation}({settlementCcy} + UnderlyingValue(row + 1), ExerciseDates(row))";
+                        row["ExerciseValue"] = $"Max(PayoutValue(row), {eKeyword.Expectation}(ExerciseValue(row + 1), ExerciseDates(row), PayoutValue(row)))";
                     }
                 }
                 // Cancellable deals keep their leg rows at the top, so the exercise exposure and
                 // PV are written after them.
-                var shift = callable.Exercise.IsRightToEnter ? 0 : legs.Count(x => x.SubType_ != eSubType.CASH);
-                Table.SetCellValue(shift, "Exposure", $"{eKeyword.EXPOSURE}({eKeyword.RANGE}('j', 0, {callable.Exercise.ExerciseDates.Count}, {exSign}ExerciseValue(j), false))", true);
+                var shift = callable.Exercise.IsRightToEnter ? 0 : legs.Count(x => x.SubType_ != eSubType.IRCashflow);
+                Table.SetCellValue(shift, "Exposure", $"{eKeyword.EXPOSURE}({eKeyword.Vector}('j', 0, {callable.Exercise.ExerciseDates.Count}, {exSign}ExerciseValue(j), false))", true);
                 // PV is the exercise value at the first exercise date after the pricing date.
-                Table.SetCellValue(shift, "PV", $"{exSign}ExerciseValue({eKeyword.NEXT_INDEX}(ExerciseDates, PricingDate))", true);
+                Table.SetCellValue(shift, "PV", $"{exSign}ExerciseValue({eKeyword.RollDateIndex}(ExerciseDates, PricingDate))", true);
             }
             if (dvm is AutoCallableViewModel autocallable) {
                 var clause = autocallable.ToDeal().Legs.OfType<AutoCallClause>().First();
@@ -562,22 +563,22 @@ namespace MELVIFEN.ViewModels {
                     var suffix = suffixes[i];
                     // Row r covers schedule periods from the index of the previous roll date to
                     // this one: zero on row 0 and the full schedule length on the last row.
-                    Functions.Rows.Add("Index" + suffix, "r", $"if(r = 0, 0, if(r < RowCount, {eKeyword.LOOKUP}(Schedule{suffix}, RollDates(r - 1)), Schedule{suffix}.Length))");
-                    Functions.Rows.Add("Leg" + suffix, "r", $"{eKeyword.SUM}('i{suffix}', Index{suffix}(r), Index{suffix}(r + 1), {amounts[i]})");
+                    Functions.Rows.Add("Index" + suffix, "r", $"if(r = 0, 0, if(r < RowCount, {eKeyword.FirstIndexAboveOrEqual}(Schedule{suffix}, RollDates(r - 1)), Schedule{suffix}.Length))");
+                    Functions.Rows.Add("Leg" + suffix, "r", $"{eKeyword.Sum}('i{suffix}', Index{suffix}(r), Index{suffix}(r + 1), {amounts[i]})");
                 }
                 if (clause.KnockOut != null) {
                     columns.Add("KONotReached");
                     columns.Add("KOBarrier");
                     Params.Rows.Add("KOUnd", ScriptedPayoff.GetAsString(clause.KnockOut.Underlying.Name));
                     Params.Rows.Add("KOCondition", ScriptedPayoff.GetAsString(clause.KnockOut.Condition));
-                    if (clause.KnockOut.StrikeType == eAbsoluteRelative.RELATIVE) {
+                    if (clause.KnockOut.StrikeType == eAbsoluteRelative.Relative) {
                         Params.Rows.Add("StrikeFixingDate", ScriptedPayoff.GetAsString(clause.KnockOut.StrikeFixingDate.Value));
                         // With a relative strike, Und0 is the reference level and barriers are
                         // read as fractions of it.
-                        Params.Rows.Add("Und0", $"{eKeyword.FORWARD}(KOUnd, StrikeFixingDate)");
+                        Params.Rows.Add("Und0", $"{eKeyword.Asset}(KOUnd, StrikeFixingDate)");
                     }
                     Params.Rows.Add("KOObservation", ScriptedPayoff.GetAsString(clause.KnockOut.Observation));
-                    if (clause.KnockOut.Observation == eDiscreteContinuous.DISCRETE) {
+                    if (clause.KnockOut.Observation == eDiscreteContinuous.Discrete) {
                         Params.Rows.Add("KOGap", ScriptedPayoff.GetAsString(clause.KnockOut.Gap));
                         Params.Rows.Add("KOCalendar", ScriptedPayoff.GetAsString(clause.KnockOut.Calendar));
                     }
@@ -592,7 +593,7 @@ namespace MELVIFEN.ViewModels {
                             var leg = (i + 1).ToString();
                             var suffix = suffixes[i];
                             var index = "i" + leg;
-                            Functions.Rows.Add("Coupon" + leg, "r", $"{eKeyword.SUM}('{index}', Index{suffix}(r), Index{suffix}(r + 1), Coverages{leg}[{index}] * PayOffs{leg}[{index}])");
+                            Functions.Rows.Add("Coupon" + leg, "r", $"{eKeyword.Sum}('{index}', Index{suffix}(r), Index{suffix}(r + 1), Coverages{leg}[{index}] * PayOffs{leg}[{index}])");
                             couponLeg.Add("Coupon" + leg + "(r)");
                         }
                     }
@@ -617,34 +618,34 @@ namespace MELVIFEN.ViewModels {
                         var legIndices = Enumerable.Range(0, legs.Count).Where(i => !couponLegIndices.Contains(i));
                         // Non-coupon legs pay only while the note is alive, i.e. not called on the
                         // previous row.
-                        var annotation = string.Join(line, legIndices.Select(i => legs[i].SubType_ == eSubType.CASH ? $"{amounts[i]}" : $"{eKeyword.SUM}({suffixes[i]})"));
+                        var annotation = string.Join(line, legIndices.Select(i => legs[i].SubType_ == eSubType.IRCashflow ? $"{amounts[i]}" : $"{eKeyword.Sum}({suffixes[i]})"));
                         if (index > 0) annotation = "(" + annotation + ") * IsAlive(row - 1)";
                         pvs.Add(annotation);
                     }
                     if (schedule.CouponRollDates.Contains(row) && !clause.HasTarget && !clause.InFinePayment) {
                         var line = " + ";
                         var legIndices = Enumerable.Range(0, legs.Count).Where(couponLegIndices.Contains);
-                        var annotation = string.Join(line, legIndices.Select(i => legs[i].SubType_ == eSubType.CASH ? $"{amounts[i]}" : $"{eKeyword.SUM}({suffixes[i]})"));
+                        var annotation = string.Join(line, legIndices.Select(i => legs[i].SubType_ == eSubType.IRCashflow ? $"{amounts[i]}" : $"{eKeyword.Sum}({suffixes[i]})"));
                         if (index > 0) annotation = "(" + annotation + ") * IsAlive(row - 1)";
                         pvs.Add(annotation);
                     }
                     if (clause.KnockOut != null) {
                         calcRow["KOBarrier"] = ScriptedPayoff.GetAsString(cashFlows.KnockOutBarrier);
                         string koNotReached = string.Empty;
-                        if (clause.KnockOut.Observation == eDiscreteContinuous.CONTINUOUS) {
+                        if (clause.KnockOut.Observation == eDiscreteContinuous.Continuous) {
                             // Continuous monitoring with a relative strike uses the out function
                             // on the path between the previous and the current performance level.
-                            if (clause.KnockOut.StrikeType == eAbsoluteRelative.RELATIVE) koNotReached = $"{eKeyword.OUT_FUNCTION}(KOUnd, '{clause.KnockOut.Condition.Invert()}', KOBarrier(row), Und0, if(row>0, Perf(row-1) * Und0, Und0), Perf(row) * Und0)";
-                            else koNotReached = $"{eKeyword.BARRIER_TOUCH}('{(clause.KnockOut.Condition == eBelowAbove.ABOVE ? eBarrierType.UP_IN : eBarrierType.DOWN_IN)}', KOUnd, if(row > 0, RollDates(row - 1), StartDates1), RollDates(row), KOBarrier(row))";
+                            if (clause.KnockOut.StrikeType == eAbsoluteRelative.Relative) koNotReached = $"{eKeyword.NoTouchPerformance}(KOUnd, '{clause.KnockOut.Condition.Invert()}', KOBarrier(row), Und0, if(row>0, Perf(row-1) * Und0, Und0), Perf(row) * Und0)";
+                            else koNotReached = $"{eKeyword.OneTouch}('{(clause.KnockOut.Condition == eBelowAbove.Above ? eBarrierType.UpAndIn : eBarrierType.DownAndIn)}', KOUnd, if(row > 0, RollDates(row - 1), StartDates1), RollDates(row), KOBarrier(row))";
                         }
                         else {
                             if (schedule.RollDates.Contains(row)) {
-                                var sign = clause.KnockOut.Condition.Invert().ToSign();
+                                var sign = clause.KnockOut.Condition.Invert().ToSign(false);
                                 // Discrete knock-out compares the forward at the observation date
                                 // (roll date plus gap) with the barrier, divided by Und0 for a
                                 // relative barrier.
-                                koNotReached = $"{eKeyword.BARRIER_NOT_REACHED}(KOUnd, '{clause.KnockOut.Condition.Invert()}', KOBarrier(row), {eKeyword.FORWARD}(KOUnd, {eKeyword.APPLY_BDA}(RollDates(row), KOGap, KOCalendar))";
-                                if (clause.KnockOut.StrikeType == eAbsoluteRelative.RELATIVE) koNotReached += " / Und0)";
+                                koNotReached = $"{eKeyword.NoTouch}(KOUnd, '{clause.KnockOut.Condition.Invert()}', KOBarrier(row), {eKeyword.Asset}(KOUnd, {eKeyword.AddPeriod}(RollDates(row), KOGap, KOCalendar))";
+                                if (clause.KnockOut.StrikeType == eAbsoluteRelative.Relative) koNotReached += " / Und0)";
                                 else koNotReached += ")";
                             }
                             else koNotReached = "1.0";
@@ -666,7 +667,7 @@ namespace MELVIFEN.ViewModels {
                         if (clause.KnockOut != null && index > 0) annotation += " * IsAlive(row - 1)";
                         var cumulatedCoupon = index > 0 ? "CumulatedCoupon(row - 1) + " + annotation : annotation;
                         if (clause.HasTarget) {
-                            calcRow["TargetReached"] = $"{eKeyword.IF}({cumulatedCoupon} >= Target)";
+                            calcRow["TargetReached"] = $"{eKeyword.I}({cumulatedCoupon} >= Target)";
                             // The target test uses the uncapped cumulative coupon; capping applies
                             // only to the amount paid.
                             if (clause.CouponsCappedAtTarget) cumulatedCoupon = "Min(Target, " + cumulatedCoupon + ")";
@@ -705,8 +706,8 @@ namespace MELVIFEN.ViewModels {
                     var suffix = suffixes[i];
                     // Unlike the autocallable functions, row r here starts at its own roll date
                     // and the last row runs to the schedule end.
-                    Functions.Rows.Add("Index" + suffix, "r", $"if(r < RowCount-1, {eKeyword.LOOKUP}(Schedule{suffix}, RollDates(r)), Schedule{suffix}.Length)");
-                    Functions.Rows.Add("Leg" + suffix, "r", $"{eKeyword.SUM}('i{suffix}', Index{suffix}(r), Index{suffix}(r + 1), {amounts[i]})");
+                    Functions.Rows.Add("Index" + suffix, "r", $"if(r < RowCount-1, {eKeyword.FirstIndexAboveOrEqual}(Schedule{suffix}, RollDates(r)), Schedule{suffix}.Length)");
+                    Functions.Rows.Add("Leg" + suffix, "r", $"{eKeyword.Sum}('i{suffix}', Index{suffix}(r), Index{suffix}(r + 1), {amounts[i]})");
                 }
                 if (clause.Phoenix != null) {
                     List<string> coupons = [];
@@ -714,7 +715,7 @@ namespace MELVIFEN.ViewModels {
                         var k = (i + 1).ToString();
                         var suffix = suffixes[i];
                         var index = "i" + k;
-                        Functions.Rows.Add("Coupon" + k, "r", $"{eKeyword.SUM}('{index}', Index{suffix}(r), Index{suffix}(r + 1), Coverages[{index}] * PayOffs[{index}])");
+                        Functions.Rows.Add("Coupon" + k, "r", $"{eKeyword.Sum}('{index}', Index{suffix}(r), Index{suffix}(r + 1), Coverages[{index}] * PayOffs[{index}])");
                         coupons.Add("Coupon" + k + "(r)");
                     }
 
@@ -724,20 +725,20 @@ namespace MELVIFEN.ViewModels {
                     Params.Rows.Add("CapitalProtectionBarrier", ScriptedPayoff.GetAsString(clause.Phoenix.CapitalProtectionBarrier));
                     Params.Rows.Add("ObservationGap", ScriptedPayoff.GetAsString(clause.Phoenix.FixingGap));
                     Params.Rows.Add("ObservationCalendar", ScriptedPayoff.GetAsString(clause.Phoenix.FixingCalendar));
-                    Functions.Rows.Add("ObservationDates", "r", $"{eKeyword.APPLY_BDA}(RollDates(r), ObservationGap, ObservationCalendar)");
+                    Functions.Rows.Add("ObservationDates", "r", $"{eKeyword.AddPeriod}(RollDates(r), ObservationGap, ObservationCalendar)");
                     columns.Add("AutoCallBarrier");
                     columns.Add("CouponBarrier");
                     columns.Add("PaidCoupon");
                     columns.Add("PaidPrincipal");
-                    if (clause.Phoenix.Underlyings.Length == 1) Functions.Rows.Add("Perf", "r", $"{eKeyword.FORWARD}(PhoenixUnd, ObservationDates(r+1)) / PhoenixUnd0");
-                    else Functions.Rows.Add("Perf", "r", $"{eKeyword.MIN}('u', 0, {clause.Phoenix.Underlyings.Length}, {eKeyword.FORWARD}(PhoenixUnd[u], ObservationDates(r+1)) / PhoenixUnd0[u])");
+                    if (clause.Phoenix.Underlyings.Length == 1) Functions.Rows.Add("Perf", "r", $"{eKeyword.Asset}(PhoenixUnd, ObservationDates(r+1)) / PhoenixUnd0");
+                    else Functions.Rows.Add("Perf", "r", $"{eKeyword.Minimum}('u', 0, {clause.Phoenix.Underlyings.Length}, {eKeyword.Asset}(PhoenixUnd[u], ObservationDates(r+1)) / PhoenixUnd0[u])");
                     // With memory, missed coupons accumulate and are paid with the next coupon
                     // above the barrier; row −1 ends the recursion at zero.
-                    if (clause.Phoenix.MemoryEffect) Functions.Rows.Add("UnpaidCoupon", "r", $"if(r >= 0, {eKeyword.IF}(Perf(r) < CouponBarrier(r)) * (Coupon(r) + UnpaidCoupon(r-1)), 0)");
+                    if (clause.Phoenix.MemoryEffect) Functions.Rows.Add("UnpaidCoupon", "r", $"if(r >= 0, {eKeyword.I}(Perf(r) < CouponBarrier(r)) * (Coupon(r) + UnpaidCoupon(r-1)), 0)");
                     else Functions.Rows.Add("UnpaidCoupon", "r", "0");
                     // Called is sticky: once a performance reaches the autocall barrier it stays
                     // 1.
-                    Functions.Rows.Add("Called", "r", $"if(r >= 0, Min(1, {eKeyword.IF}(Perf(r) >= AutoCallBarrier(r)) + Called(r-1)), 0)");
+                    Functions.Rows.Add("Called", "r", $"if(r >= 0, Min(1, {eKeyword.I}(Perf(r) >= AutoCallBarrier(r)) + Called(r-1)), 0)");
                     string performanceToUse;
                     // A geared put divides the performance by the protection barrier, so the loss
                     // starts from the barrier rather than from the initial level.
@@ -745,9 +746,9 @@ namespace MELVIFEN.ViewModels {
                     else performanceToUse = "Perf(r)";
                     var firstPerformance = "PhoenixUnd";
                     if (clause.Phoenix.Underlyings.Length > 1) firstPerformance += "[0]";
-                    if (clause.Phoenix.PutStyle == eOptionStyle.CONTINUOUS) Functions.Rows.Add("KiPutNotReached", "r", $"{eKeyword.OUT_FUNCTION}({firstPerformance}, '{eBelowAbove.BELOW}', CapitalProtectionBarrier, PhoenixUnd0, if(r>0, Perf(r-1) * PhoenixUnd0, PhoenixUnd0), Perf(r) * PhoenixUnd0) * if(r>0, KiPutNotReached(r-1), 1)");
-                    else Functions.Rows.Add("KiPutNotReached", "r", $"{eKeyword.OUT_FUNCTION_DISCRETE}({firstPerformance}, '{eBelowAbove.BELOW}', CapitalProtectionBarrier, Perf(r), Perf(r))");
-                    Functions.Rows.Add("CommonCoupon", "r", $"(1 - Called(r-1)) * {eKeyword.IF}(Perf(r) >= CouponBarrier(r)) * (Coupon(r) + UnpaidCoupon(r-1))");
+                    if (clause.Phoenix.PutStyle == eBarrierObservation.Continuous) Functions.Rows.Add("KiPutNotReached", "r", $"{eKeyword.NoTouchPerformance}({firstPerformance}, '{eBelowAbove.Below}', CapitalProtectionBarrier, PhoenixUnd0, if(r>0, Perf(r-1) * PhoenixUnd0, PhoenixUnd0), Perf(r) * PhoenixUnd0) * if(r>0, KiPutNotReached(r-1), 1)");
+                    else Functions.Rows.Add("KiPutNotReached", "r", $"{eKeyword.OUT_FUNCTION_DISCRETE}({firstPerformance}, '{eBelowAbove.Below}', CapitalProtectionBarrier, Perf(r), Perf(r))");
+                    Functions.Rows.Add("CommonCoupon", "r", $"(1 - Called(r-1)) * {eKeyword.I}(Perf(r) >= CouponBarrier(r)) * (Coupon(r) + UnpaidCoupon(r-1))");
                     Functions.Rows.Add("LastCoupon", "r", $"CommonCoupon(r) * KiPutNotReached(r)");
                     Functions.Rows.Add("CommonPrincipal", "r", $"Called(r) - Called(r-1)");
                     // On the final row, if not already called, principal is repaid in full unless
@@ -764,9 +765,9 @@ namespace MELVIFEN.ViewModels {
                 columns.Add("PV");
                 Columns.Value = string.Join(",", columns);
                 if (clause.Phoenix != null) {
-                    Params.Rows.Add("StrikeFixingDate", $"{eKeyword.APPLY_BDA}(RollDates(0), ObservationGap, ObservationCalendar)");
-                    if (clause.Phoenix.Underlyings.Length == 1) Params.Rows.Add("PhoenixUnd0", $"{eKeyword.FORWARD}(PhoenixUnd, StrikeFixingDate)");
-                    else Params.Rows.Add("PhoenixUnd0", $"{eKeyword.RANGE}('u0', 0, {clause.Phoenix.Underlyings.Length}, {eKeyword.FORWARD}(PhoenixUnd[u0], StrikeFixingDate))");
+                    Params.Rows.Add("StrikeFixingDate", $"{eKeyword.AddPeriod}(RollDates(0), ObservationGap, ObservationCalendar)");
+                    if (clause.Phoenix.Underlyings.Length == 1) Params.Rows.Add("PhoenixUnd0", $"{eKeyword.Asset}(PhoenixUnd, StrikeFixingDate)");
+                    else Params.Rows.Add("PhoenixUnd0", $"{eKeyword.Vector}('u0', 0, {clause.Phoenix.Underlyings.Length}, {eKeyword.Asset}(PhoenixUnd[u0], StrikeFixingDate))");
                 }
                 // With a phoenix clause the last combined date is excluded from the loop because
                 // each row reads barrier data from the next date.

@@ -31,7 +31,20 @@ public sealed class Deal : IDeal
     {
         MELVIFENDeal = deal;
         Discounter = discounter;
-        Legs = deal.DealDefinition is null ? [] : [.. deal.GetDealDefinition().Legs.Select(leg => ToInstrument(leg, deal.CSA, discounter))];
+        var definition = deal.DealDefinition is null ? null : deal.GetDealDefinition();
+        Legs = definition is null ? [] : [.. definition.Legs.Select(leg => ToInstrument(leg, deal.CSA, discounter)), .. GetClauses(definition)];
+    }
+
+    /// <summary>
+    /// The autocall clause of an autocallable deal and the clause of a phoenix deal, on their coupon legs (numbered
+    /// from 1 in the definition).
+    /// </summary>
+    static IEnumerable<Instrument> GetClauses(DealDefinition definition)
+    {
+        static IEnumerable<int> Positions(string? legs) => (legs ?? string.Empty).Split([',', ';', ' '], StringSplitOptions.RemoveEmptyEntries)
+            .Select(l => int.TryParse(l, out var n) ? n - 1 : -1).Where(i => i >= 0);
+        if (definition.Target is { } target) yield return new AutoCallClause(definition.Legs, Positions(target.CouponLegs));
+        if (definition.Phoenix is { } phoenix) yield return new PhoenixClause(definition.Legs, Positions(phoenix.CouponLegs));
     }
 
     /// <summary>
