@@ -322,7 +322,7 @@ namespace MELVIFEN.ViewModels {
                         Table.Rows.Add(row);
                         #endregion Equity derivative
                     }
-                    else if (lvm.Family_ == eFamily.Equity) {
+                    else if (lvm.Family_ is eFamily.Flow or eFamily.INT) {
                         #region Equity
                         // Without an explicit expiry, expiry is the underlying's spot date from
                         // the start date for FRAs and from the end date otherwise.
