@@ -573,7 +573,8 @@ namespace MELVIFEN
         OutPerfPutSpread,
         VariancePutSpread,
         VariancePutSpreadReverseSplit,
-        OneTouchCash
+        OneTouchCash,
+        Collateral
     }
 
     public enum eEntityProperties

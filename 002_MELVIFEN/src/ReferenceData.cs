@@ -459,7 +459,8 @@ namespace MELVIFEN
         Yoy,
         ZCSwap,
         Zc,
-        FRA
+        FRA,
+        VARIANCE
     }
     [Serializable]
     public enum eSwapLoan
@@ -643,7 +644,11 @@ namespace MELVIFEN
         RECEIVE,
         CDSINDEX,
         Cash,
-        DigitalOption
+        DigitalOption,
+        American,
+        VOLATILITY_SWAP_YANG_ZHANG,
+        VOLATILITY_SWAP_REALIZED_YANG_ZHANG,
+        PROTECTION_ACCRUAL
     }
 
     [Serializable]

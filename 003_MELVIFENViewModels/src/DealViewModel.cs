@@ -66,7 +66,9 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         if (deal.CFI is not null) CFI.SetValue(deal.CFI);
         Product.SetValue(deal.Product);
         Description = deal.Description;
-        InitLegs(DealDefinition.Deserialize(deal.DealDefinition?.Definition));
+        var definition = DealDefinition.Deserialize(deal.DealDefinition?.Definition);
+        ETO.FromCRZETO(definition.ETO);
+        InitLegs(definition);
     }
 
     /// <summary>
@@ -121,6 +123,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.Commodity_Swing => new CommoditySwingViewModel(parent, enableCalculations),
         eDealType.Bond_Lock => new BondLockViewModel(parent, enableCalculations),
         eDealType.Bond_Future => new BondFutureViewModel(parent, enableCalculations),
+        eDealType.Script => new ScriptDealViewModel(type, parent, enableCalculations),
         _ => new DealMultiLegViewModel(type, parent, enableCalculations),
     };
 
@@ -165,6 +168,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.Commodity_Swing => new CommoditySwingViewModel(deal, parent),
         eDealType.Bond_Lock => new BondLockViewModel(deal, parent),
         eDealType.Bond_Future => new BondFutureViewModel(deal, parent),
+        eDealType.Script => new ScriptDealViewModel(deal, parent),
         _ => new DealMultiLegViewModel(deal, parent),
     };
 
@@ -238,6 +242,16 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public BindableObject<DateTime> Commit_Date { get; } = new(() => DateTime.Today) { PropertyName = nameof(Commit_Date) };
 
     public ObservableCollection<LegViewModel> Legs { get; } = [];
+
+    /// <summary>
+    /// The deal's break clauses.
+    /// </summary>
+    public ETOViewModel ETO { get; } = new();
+
+    /// <summary>
+    /// The cash flows the deal pays besides its legs.
+    /// </summary>
+    public ObservableCollection<LegViewModel> CashFlows { get; } = [];
 
     public BindableObject<Currency> Main_CCY { get; }
     public BindableObject<string> DiscountCurve { get; }
@@ -333,6 +347,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     }
 
     /// <summary>
+    /// Computes the defaults of the legs' fields that are not set, before the deal is shown.
+    /// </summary>
+    public void InitProperties() => ApplyDefaults();
+
+    /// <summary>
     /// Computes the defaults of every leg's fields that are not set.
     /// </summary>
     public void ApplyDefaults()
@@ -380,7 +399,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// </summary>
     public virtual DealDefinition GetDealDefinition()
     {
-        var definition = new DealDefinition();
+        var definition = new DealDefinition { ETO = ETO.ToCRZETO()! };
         definition.Legs.AddRange(Legs.Select(l => l.ToMELVIFENLeg()));
         return definition;
     }
