@@ -41,7 +41,10 @@ public static class FlatFileParser
         }
     }
 
-    static object? Convert(string cell, Type type, FlatFileFormat format)
+    /// <summary>
+    /// The cell's value as the type, in the file's format: an empty cell gives null (the empty text for a text).
+    /// </summary>
+    public static object? Convert(string cell, Type type, FlatFileFormat format)
     {
         var underlying = Nullable.GetUnderlyingType(type);
         if (cell.Length == 0 && (underlying is not null || !type.IsValueType))
