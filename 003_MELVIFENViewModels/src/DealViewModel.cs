@@ -122,6 +122,8 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.Fx_Outright => new AssetOutrightViewModel(parent, enableCalculations),
         eDealType.Commodity_Swing => new CommoditySwingViewModel(parent, enableCalculations),
         eDealType.Bond_Lock => new BondLockViewModel(parent, enableCalculations),
+        eDealType.Crypto_Future => new CryptoFutureViewModel(parent, enableCalculations),
+        eDealType.Crypto_Future_Option => new CryptoFutureOptionViewModel(parent, enableCalculations),
         _ => new DealMultiLegViewModel(type, parent, enableCalculations),
     };
 
@@ -165,6 +167,8 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.Fx_Outright => new AssetOutrightViewModel(deal, parent),
         eDealType.Commodity_Swing => new CommoditySwingViewModel(deal, parent),
         eDealType.Bond_Lock => new BondLockViewModel(deal, parent),
+        eDealType.Crypto_Future => new CryptoFutureViewModel(deal, parent),
+        eDealType.Crypto_Future_Option => new CryptoFutureOptionViewModel(deal, parent),
         _ => new DealMultiLegViewModel(deal, parent),
     };
 
