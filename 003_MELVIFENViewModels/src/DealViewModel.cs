@@ -124,6 +124,8 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.Bond_Lock => new BondLockViewModel(parent, enableCalculations),
         eDealType.Bond_Future => new BondFutureViewModel(parent, enableCalculations),
         eDealType.Script => new ScriptDealViewModel(type, parent, enableCalculations),
+        eDealType.Crypto_Future => new CryptoFutureViewModel(parent, enableCalculations),
+        eDealType.Crypto_Future_Option => new CryptoFutureOptionViewModel(parent, enableCalculations),
         _ => new DealMultiLegViewModel(type, parent, enableCalculations),
     };
 
@@ -169,6 +171,8 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         eDealType.Bond_Lock => new BondLockViewModel(deal, parent),
         eDealType.Bond_Future => new BondFutureViewModel(deal, parent),
         eDealType.Script => new ScriptDealViewModel(deal, parent),
+        eDealType.Crypto_Future => new CryptoFutureViewModel(deal, parent),
+        eDealType.Crypto_Future_Option => new CryptoFutureOptionViewModel(deal, parent),
         _ => new DealMultiLegViewModel(deal, parent),
     };
 
