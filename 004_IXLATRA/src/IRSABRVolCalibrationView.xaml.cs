@@ -24,7 +24,7 @@ namespace IXLATRA
         {
             try
             {
-                e.ColumnDescriptor.StringFormat = eFormat.eFormat11.GetFormat(false);
+                e.ColumnDescriptor.StringFormat = eFormat.SabrParam.GetFormat(false);
                 e.ColumnDescriptor.Width = 60;
             }
             catch (Exception ex)
