@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using MELVIFEN;
 using MELVIFEN.ViewModels;
-using AsyncDataLoader;
 
 namespace IXLATRA
 {
