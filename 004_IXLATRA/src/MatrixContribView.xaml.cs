@@ -45,7 +45,7 @@ namespace IXLATRA
                 {
                     // Any other property type becomes a generic template column formatted as a
                     // percentage.
-                    e.Column = Program.GetDataGridTemplateColumn(e.PropertyName, e.PropertyType, true, false, true, eFormat.eFormatPercentage);
+                    e.Column = Program.GetDataGridTemplateColumn(e.PropertyName, e.PropertyType, true, false, true, eFormat.p2);
                 }
             }
             catch (Exception ex)
