@@ -18,7 +18,7 @@ public interface IPortfolioViewModelBase : IDockable
     Observable<string> Status2 { get; }
 
     PricingParams GetPricingParams();
-    void ExportToExcel(Microsoft.Office.Interop.Excel.Workbook wb, eFieldChoice fieldChoice);
+    void ExportToExcel(ClosedXML.Excel.IXLWorkbook wb, eFieldChoice fieldChoice);
     /// <summary>
     /// A double rather than an int, so the count can bind to numeric displays.
     /// </summary>

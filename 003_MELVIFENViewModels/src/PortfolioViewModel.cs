@@ -15,6 +15,7 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
         Context = context;
         MarketSet = new(() => Sets().FirstOrDefault()!, () => Sets().ToFrozenOrderedSet());
         LoadCommand = CreateCommand(Load);
+        ScenarioSet = new(this);
         ChildAdded += (_, _) => OnPropertyChanged(nameof(IsLocalPortfolio));
     }
 
@@ -34,6 +35,11 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
 
     [Property(Category = "Market")]
     public BindableObject<MELVIFENMarketDataSet> MarketSet { get; }
+
+    /// <summary>
+    /// The scenarios that the window's screens are computed under.
+    /// </summary>
+    public ScenariosViewModel ScenarioSet { get; }
 
     /// <summary>
     /// The pricing parameters that the portfolio's deals are priced with.

@@ -1,4 +1,6 @@
 using System.Collections;
+using ClosedXML.Excel;
+using DevExpress.Data.Filtering;
 using MELVIFEN.Data;
 
 namespace MELVIFEN.ViewModels;
@@ -7,12 +9,13 @@ namespace MELVIFEN.ViewModels;
 /// A portfolio screen of a portfolio window: the results computed for the window's portfolio,
 /// scenario by scenario, kept at the granularity chosen.
 /// </summary>
-public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
+public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket, IPortfolioViewModelBase
 {
     protected PortfolioViewModelBase(PortfolioViewModel parent) : base(parent)
     {
         Granularity = new(() => MinimumGranularity);
         CalculateCommand = CreateCommand(Calculate);
+        DrilldownCommand = CreateCommand(info => Parent_.AddChild(Drilldown((DrilldownInfo)info!)));
     }
 
     /// <summary>
@@ -66,6 +69,27 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
     /// </summary>
     public PortfolioResultItem[] Results_ { get; private set; } = [];
 
+    IEnumerable<PortfolioResultItem> IPortfolioViewModelBase.Results_ => Results_;
+
+    /// <inheritdoc/>
+    public Observable<string> Status2 { get; } = new(string.Empty);
+
+    /// <summary>
+    /// The number of results of the last computation.
+    /// </summary>
+    public Observable<double> ItemsCount { get; } = new(0);
+
+    /// <summary>
+    /// The fields of the view's pivot table, those of the results' type.
+    /// </summary>
+    public List<PivotViewModel> Pivots => _Pivots ??= PivotViewModel.GetPivots(UnderlyingType);
+    private List<PivotViewModel>? _Pivots;
+
+    /// <summary>
+    /// The pivot areas that the view's fields open in, by "field|interval": none but a viewer's.
+    /// </summary>
+    public virtual Dictionary<string, eArea> DrilldownInstructions => [];
+
     /// <summary>
     /// The rows that the view shows: the results.
     /// </summary>
@@ -85,6 +109,46 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
     public AsyncRelayCommand CalculateCommand { get; }
 
     /// <summary>
+    /// Opens a viewer of the results of a cell of the view's table (a <see cref="DrilldownInfo"/>).
+    /// </summary>
+    public AsyncRelayCommand DrilldownCommand { get; }
+
+    /// <summary>
+    /// A viewer of the results that the drill-down's filter keeps, computed.
+    /// </summary>
+    public PortfolioViewModelBase Drilldown(DrilldownInfo info)
+    {
+        var viewer = new PtfViewAggregationViewModel(this, info.Filter, info.DrilldownInstructions, info.IsAggregate).Aggregate();
+        viewer.Calculate();
+        return viewer;
+    }
+
+    /// <summary>
+    /// A viewer of the results of a composition that starts from this view.
+    /// </summary>
+    public virtual PortfolioViewModelBase CreateViewer(PtfViewAggregationViewModel composer) => new PortfolioViewerViewModel(Parent_, composer);
+
+    /// <summary>
+    /// Writes the results to a sheet of the workbook named after the view: a header of the fields chosen, then a
+    /// line per result.
+    /// </summary>
+    public void ExportToExcel(IXLWorkbook wb, eFieldChoice fieldChoice)
+    {
+        var fields = Pivots.Where(p => fieldChoice switch
+        {
+            eFieldChoice.ActiveFields => p.Visible,
+            eFieldChoice.AllMeasureFields => p.Visible || p.Area == eArea.DataArea,
+            _ => true,
+        }).ToArray();
+        var sheet = wb.Worksheets.Add(Caption);
+        for (int j = 0; j < fields.Length; j++)
+            sheet.Cell(1, j + 1).Value = fields[j].Title;
+        for (int i = 0; i < Results_.Length; i++)
+            for (int j = 0; j < fields.Length; j++)
+                sheet.Cell(i + 2, j + 1).Value = XLCellValue.FromObject(InMemoryDataService.Evaluate(new OperandProperty(fields[j].Name), Results_[i]));
+    }
+
+    /// <summary>
     /// Loads the portfolio, computes each scenario's results and keeps them at the granularity.
     /// </summary>
     public void Calculate()
@@ -93,6 +157,7 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket
         Parent_.Load();
         var results = ScenarioNames.SelectMany(scenario => CalculateScenario(Market, scenario)).ToList();
         Results_ = (Granularity.Value == eDealGranularity.Deal || !CanCompressInterimResults ? results : Granularity.Value.CompressResults(results)).ToArray();
+        ItemsCount.Value = Results_.Length;
         ResultsReset?.Invoke(this, EventArgs.Empty);
         NotifyViewRefreshed();
     }

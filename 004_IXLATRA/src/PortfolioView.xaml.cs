@@ -2,13 +2,6 @@ namespace IXLATRA {
 	using MELVIFEN;
 	using MELVIFEN.Data;
 	using MELVIFEN.ViewModels;
-	using MELVIFEN.ViewModels.Converters;
-	using MELVIFEN.ViewModels.Portfolio;
-	using MELVIFEN.ViewModels.Portfolio.Instruments;
-	using MELVIFEN.ViewModels.Portfolio.Position;
-	using MELVIFEN.ViewModels.Portfolio.Trade;
-	using MELVIFEN.ViewModels.Utils;
-	using MELVIFENUtilities;
 	using DevExpress.Data.Filtering;
 	using Microsoft.Win32;
 	using System;

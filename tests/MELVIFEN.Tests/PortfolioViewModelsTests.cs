@@ -14,7 +14,7 @@ public class PortfolioViewModelsTests(DataServerFixture server) : IClassFixture<
     /// <summary>
     /// The local store as the data service and the portfolio window, in a main view model.
     /// </summary>
-    static PortfolioViewModel OpenPortfolioWindow()
+    internal static PortfolioViewModel OpenPortfolioWindow()
     {
         Env.DataService = new DataService(eDataSource.Local);
         DataProvider.Provider = Env.DataService;
@@ -112,7 +112,7 @@ public class PortfolioViewModelsTests(DataServerFixture server) : IClassFixture<
         Assert.All(exposures.Results__, i => Assert.Equal(("CPTY", null), (i.MELVIFENDeal.CounterpartyId, i.MELVIFENDeal.Book)));
     }
 
-    static void PortfolioResult(int days, string ee, string book = "") => Env.DataService.SaveData([new MELVIFENPortfolioResult
+    internal static void PortfolioResult(int days, string ee, string book = "") => Env.DataService.SaveData([new MELVIFENPortfolioResult
     {
         Type = nameof(ExposureItem.EE), PartyId = "BANK", Book = book, CounterpartyId = "CPTY", Set_ = "CLOSE", SuperSet = "MELVIFEN",
         Date = DateTime.Today.AddDays(days), Result = ee

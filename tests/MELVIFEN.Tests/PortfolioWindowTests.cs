@@ -1,0 +1,31 @@
+using DevExpress.Data.Filtering;
+using MELVIFEN.ViewModels;
+using static MELVIFEN.Tests.PortfolioViewModelsTests;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// The portfolio window's screens (issue 14), headless, over the local store.
+/// </summary>
+[Collection(nameof(Env))]
+public class PortfolioWindowTests
+{
+    [Fact]
+    public void A_drilldown_opens_a_viewer_of_the_results_of_the_cell()
+    {
+        var window = OpenPortfolioWindow();
+        PortfolioResult(200, "80", "B1");
+        PortfolioResult(200, "15", "B2");
+        PortfolioResult(500, "150", "B2");
+        var exposures = new ExposuresViewModel(window);
+        window.AddChild(exposures);
+        exposures.CalculateCommand.ExecuteSync();
+
+        exposures.DrilldownCommand.ExecuteSync(new DrilldownInfo(CriteriaOperator.Parse("[MELVIFENDeal.Book] = 'B2'")));
+
+        var viewer = Assert.IsType<PortfolioViewerViewModel>(window.ActiveView);
+        Assert.Same(exposures, viewer.Composer.Items[0].View.ViewModel);
+        Assert.Equal([15.0, 150.0], viewer.Results_.OfType<ExposureItem>().Select(i => i.EE).Order());
+        Assert.Equal(2, viewer.ItemsCount.Value);
+    }
+}
