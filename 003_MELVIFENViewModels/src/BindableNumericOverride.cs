@@ -5,4 +5,15 @@ namespace MELVIFEN.ViewModels;
 /// </summary>
 public class BindableNumericOverride<T> : BindableNumeric<T> where T : struct, IComparable<T>
 {
+    public BindableNumericOverride(T value = default, eFormat? format = null) : base(value, format) { }
+
+    private bool _Override;
+    /// <summary>
+    /// Whether the value overrides the default.
+    /// </summary>
+    public bool Override
+    {
+        get => _Override;
+        set => SetValue(ref _Override, value);
+    }
 }

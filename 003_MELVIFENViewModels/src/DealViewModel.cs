@@ -124,6 +124,12 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     };
 
     /// <summary>
+    /// The deal screen of the deal saved under the id (in its version, when given), or under the alternate id.
+    /// </summary>
+    public static DealViewModel Create(string dealIdSet, int dealId, string? alternateId, int? version, MainViewModel parent) =>
+        Create(Env.DataService.LoadDeal(dealIdSet, dealId, alternateId, version), parent);
+
+    /// <summary>
     /// The deal screen of a saved deal, as its type shows it.
     /// </summary>
     public static DealViewModel Create(MELVIFENDeal deal, MainViewModel parent) => deal.Type switch

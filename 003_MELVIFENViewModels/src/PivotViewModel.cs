@@ -27,6 +27,38 @@ public sealed class PivotViewModel
     /// </summary>
     public bool Aggregate { get; init; } = true;
 
+    /// <summary>
+    /// How the field's values aggregate in a cell.
+    /// </summary>
+    public eAggregationType AggregationType { get; init; } = eAggregationType.Sum;
+
+    /// <summary>
+    /// The fields that the rows of a cell must agree on for it to show an aggregate.
+    /// </summary>
+    public string[] PropertiesRequiredToAggregate { get; init; } = [];
+
+    /// <summary>
+    /// The field that weighs the values of a weighted aggregate.
+    /// </summary>
+    public string? WeightField { get; init; }
+
+    /// <summary>
+    /// Whether a date shows as its year and month too.
+    /// </summary>
+    public bool SplitDate { get; init; }
+
+    public bool IsRightAligned { get; init; }
+
+    /// <summary>
+    /// The width of the field's column (0: the table's).
+    /// </summary>
+    public double Width { get; init; }
+
+    /// <summary>
+    /// The folder of the field in the field list: the object of the results that holds it.
+    /// </summary>
+    public string? Folder { get; init; }
+
     public eArea Area { get; set; }
 
     /// <summary>
@@ -51,7 +83,7 @@ public sealed class PivotViewModel
             {
                 pivots.AddRange(type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
                     .Where(p => p.GetIndexParameters().Length == 0 && (p.PropertyType.IsValueType || p.PropertyType == typeof(string)))
-                    .Select(p => new PivotViewModel { Name = $"{property.Name}.{p.Name}", Title = p.Name, Type = p.PropertyType, Area = eArea.FilterArea }));
+                    .Select(p => new PivotViewModel { Name = $"{property.Name}.{p.Name}", Title = p.Name, Type = p.PropertyType, Area = eArea.FilterArea, Folder = property.Name }));
                 continue;
             }
             var pivot = property.GetCustomAttribute<PivotAttribute>();

@@ -91,9 +91,43 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket, IP
     public virtual Dictionary<string, eArea> DrilldownInstructions => [];
 
     /// <summary>
-    /// The rows that the view shows: the results.
+    /// The rows that the view shows: the results summed over the deals that agree on the deal fields shown.
     /// </summary>
-    public IList ResultsToDisplay => Results_;
+    public IList ResultsToDisplay { get; private set; } = Array.Empty<PortfolioResultItem>();
+
+    HashSet<string>? _displayedDealProperties;
+
+    /// <summary>
+    /// Makes the rows shown for the deal fields that the view shows (by name), unless they are those of the
+    /// rows already made and the results are the same (neither refreshed nor init); true when it made them.
+    /// </summary>
+    public bool CalculateDisplayResults(HashSet<string> visibleDealProperties, bool refreshed, bool init)
+    {
+        if (!refreshed && !init && _displayedDealProperties is not null && _displayedDealProperties.SetEquals(visibleDealProperties) && ResultsToDisplay.Count > 0)
+            return false;
+        _displayedDealProperties = visibleDealProperties;
+        var granularity = Enum.GetValues<eDealGranularity>().Where(g => visibleDealProperties.Contains(g.ToString())).Aggregate(eDealGranularity.None, (a, g) => a | g);
+        ResultsToDisplay = !CanCompressInterimResults || visibleDealProperties.Contains(nameof(MELVIFENDeal.DealId)) ? Results_ : granularity.CompressResults(Results_).ToArray();
+        return true;
+    }
+
+    /// <summary>
+    /// Tells that the rows shown were made again.
+    /// </summary>
+    public void OnDisplayedResultsRefreshed() => OnPropertyChanged(nameof(ResultsToDisplay));
+
+    /// <summary>
+    /// Whether the results show the scenario they were computed under.
+    /// </summary>
+    [Property(Category = "Portfolio")]
+    public BindableObject<bool> UseScenarios { get; } = new(false);
+
+    /// <summary>
+    /// The sum, count and average of the numbers of the cells selected in the view.
+    /// </summary>
+    public Observable<double> SelectedCellsSum { get; } = new(0);
+    public Observable<int> SelectedCellsCount { get; } = new(0);
+    public Observable<double> SelectedCellsAverage { get; } = new(0);
 
     /// <summary>
     /// The type of the results.

@@ -8,8 +8,6 @@ using DevExpress.Xpf.Grid;
 
 namespace IXLATRA {
 	using MELVIFEN;
-	using MELVIFEN.ViewModels.Assessment;
-	using MELVIFEN.ViewModels.Portfolio;
 
 	/// <summary>
 	/// Interaction logic for PortfolioDashboardView.xaml

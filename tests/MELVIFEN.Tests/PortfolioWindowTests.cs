@@ -28,4 +28,22 @@ public class PortfolioWindowTests
         Assert.Equal([15.0, 150.0], viewer.Results_.OfType<ExposureItem>().Select(i => i.EE).Order());
         Assert.Equal(2, viewer.ItemsCount.Value);
     }
+
+    [Fact]
+    public void The_rows_shown_add_up_the_results_of_the_deals_that_agree_on_the_deal_fields_shown()
+    {
+        var window = OpenPortfolioWindow();
+        PortfolioResult(200, "80", "B1");
+        PortfolioResult(200, "15", "B2");
+        PortfolioResult(500, "150", "B2");
+        var exposures = new ExposuresViewModel(window);
+        window.AddChild(exposures);
+        exposures.CalculateCommand.ExecuteSync();
+
+        Assert.True(exposures.CalculateDisplayResults([], true, true));
+        Assert.Equal([95.0, 150.0], exposures.ResultsToDisplay.Cast<ExposureItem>().Select(i => i.EE).Order());
+        Assert.False(exposures.CalculateDisplayResults([], false, false));
+        Assert.True(exposures.CalculateDisplayResults(["Book"], false, false));
+        Assert.Equal([("B1", 80.0), ("B2", 15.0), ("B2", 150.0)], exposures.ResultsToDisplay.Cast<ExposureItem>().Select(i => (i.MELVIFENDeal.Book, i.EE)).Order());
+    }
 }

@@ -311,10 +311,10 @@ namespace IXLATRA.Tools
 				else
 				{
 					var deal =
-						((PortfolioViewModelBase)DataContext).Parent_.Deals.FirstOrDefault(d => d.Id == (Env.DataService.DefaultSuperSet, dealId));
+						((PortfolioViewModelBase)DataContext).Parent_.Deals.FirstOrDefault(d => d.Id() == (Env.DataService.DefaultSuperSet, dealId));
 					if (deal != null)
 					{
-						var dvm = DealViewModel.Create(((Instrument)deal.GetLatestDeal()).MELVIFENDeal, MainViewModel.Instance);
+						var dvm = DealViewModel.Create(deal, MainViewModel.Instance);
 						MainViewModel.Instance.AddChild(dvm);
 					}
 
@@ -604,7 +604,7 @@ namespace IXLATRA.Tools
 
 				foreach (var state in _collapsedStates)
 				{
-					collapsedStates.Add(state.Serialize("Item", eSerializationLevel.All));
+					collapsedStates.Add(state.Serialize("Item", eSerializationLevel.Complete));
 				}
 			}
 
