@@ -124,12 +124,6 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     };
 
     /// <summary>
-    /// The deal screen of the deal saved under the id (in its version, when given), or under the alternate id.
-    /// </summary>
-    public static DealViewModel Create(string dealIdSet, int dealId, string? alternateId, int? version, MainViewModel parent) =>
-        Create(Env.DataService.LoadDeal(dealIdSet, dealId, alternateId, version), parent);
-
-    /// <summary>
     /// The deal screen of a saved deal, as its type shows it.
     /// </summary>
     public static DealViewModel Create(MELVIFENDeal deal, MainViewModel parent) => deal.Type switch
@@ -175,8 +169,14 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// <summary>
     /// The deal screen of a deal saved through Env.DataService, in its last version.
     /// </summary>
-    public static DealViewModel Load(string dealIdSet, int dealId, MainViewModel parent) =>
-        Create(Env.DataService.LoadDeal(dealIdSet, dealId) ?? throw new InconsistentUserInputException($"No deal {dealIdSet} {dealId}"), parent);
+    public static DealViewModel Load(string dealIdSet, int dealId, MainViewModel parent) => Create(dealIdSet, dealId, null, null, parent);
+
+    /// <summary>
+    /// The deal screen of a deal saved through Env.DataService: the version given, else the last one committed on
+    /// or before the date, else the last one.
+    /// </summary>
+    public static DealViewModel Create(string dealIdSet, int dealId, int? version, DateTime? date, MainViewModel parent) =>
+        Create(Env.DataService.LoadDeal(dealIdSet, dealId, null, version, date) ?? throw new InconsistentUserInputException($"No deal {dealIdSet} {dealId}"), parent);
 
     /// <summary>
     /// The main view model that holds the deal.

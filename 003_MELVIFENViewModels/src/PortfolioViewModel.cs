@@ -37,14 +37,14 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
     public BindableObject<MELVIFENMarketDataSet> MarketSet { get; }
 
     /// <summary>
-    /// The scenarios that the window's screens are computed under.
-    /// </summary>
-    public ScenariosViewModel ScenarioSet { get; }
-
-    /// <summary>
     /// The pricing parameters that the portfolio's deals are priced with.
     /// </summary>
     public PricingParamsViewModel PricingParamsViewModel { get; } = new();
+
+    /// <summary>
+    /// The scenarios that the portfolio's screens compute under when they use scenarios.
+    /// </summary>
+    public ScenariosViewModel ScenarioSet { get; }
 
     /// <summary>
     /// The market of the set at the portfolio's date.

@@ -45,9 +45,16 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket, IP
     public PivotTableParams PivotTableParams { get; } = new();
 
     /// <summary>
+    /// Whether the results are computed under the window's scenarios too, not under the base market
+    /// alone.
+    /// </summary>
+    [Property(Category = "Portfolio")]
+    public BindableObject<bool> UseScenarios { get; } = new(false);
+
+    /// <summary>
     /// The scenarios computed, the base one first.
     /// </summary>
-    protected virtual IEnumerable<string> ScenarioNames => ["Base"];
+    protected virtual IEnumerable<string> ScenarioNames => UseScenarios.Value ? ["Base", .. Parent_.ScenarioSet.Scenarios.Select(s => s.Name)] : ["Base"];
 
     /// <summary>
     /// The market of the last computation.
@@ -117,12 +124,6 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket, IP
     public void OnDisplayedResultsRefreshed() => OnPropertyChanged(nameof(ResultsToDisplay));
 
     /// <summary>
-    /// Whether the results show the scenario they were computed under.
-    /// </summary>
-    [Property(Category = "Portfolio")]
-    public BindableObject<bool> UseScenarios { get; } = new(false);
-
-    /// <summary>
     /// The sum, count and average of the numbers of the cells selected in the view.
     /// </summary>
     public Observable<double> SelectedCellsSum { get; } = new(0);
@@ -168,12 +169,7 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket, IP
     /// </summary>
     public void ExportToExcel(IXLWorkbook wb, eFieldChoice fieldChoice)
     {
-        var fields = Pivots.Where(p => fieldChoice switch
-        {
-            eFieldChoice.ActiveFields => p.Visible,
-            eFieldChoice.AllMeasureFields => p.Visible || p.Area == eArea.DataArea,
-            _ => true,
-        }).ToArray();
+        var fields = GetFields(Pivots, fieldChoice);
         var sheet = wb.Worksheets.Add(Caption);
         for (int j = 0; j < fields.Length; j++)
             sheet.Cell(1, j + 1).Value = fields[j].Title;
@@ -183,18 +179,29 @@ public abstract class PortfolioViewModelBase : DockableViewModel, IHasMarket, IP
     }
 
     /// <summary>
-    /// Loads the portfolio, computes each scenario's results and keeps them at the granularity.
+    /// Loads the portfolio, computes each scenario's results in its market and keeps them at the
+    /// granularity.
     /// </summary>
     public void Calculate()
     {
         Market = GetMarket();
         Parent_.Load();
-        var results = ScenarioNames.SelectMany(scenario => CalculateScenario(Market, scenario)).ToList();
+        var results = ScenarioNames.SelectMany(scenario => CalculateScenario(Parent_.ScenarioSet.GetMarket(Market, scenario), scenario)).ToList();
         Results_ = (Granularity.Value == eDealGranularity.Deal || !CanCompressInterimResults ? results : Granularity.Value.CompressResults(results)).ToArray();
         ItemsCount.Value = Results_.Length;
         ResultsReset?.Invoke(this, EventArgs.Empty);
         NotifyViewRefreshed();
     }
+
+    /// <summary>
+    /// The fields of the choice: those shown, those shown and the measures, or all.
+    /// </summary>
+    protected static PivotViewModel[] GetFields(List<PivotViewModel> pivots, eFieldChoice fieldChoice) => pivots.Where(p => fieldChoice switch
+    {
+        eFieldChoice.ActiveFields => p.Visible,
+        eFieldChoice.AllMeasureFields => p.Visible || p.Area == eArea.DataArea,
+        _ => true,
+    }).ToArray();
 
     /// <summary>
     /// The results of one scenario.

@@ -9,7 +9,7 @@ public class PortfolioViewerViewModel(PortfolioViewModel parent, PtfViewAggregat
     /// <inheritdoc/>
     public PtfViewAggregationViewModel Composer { get; } = composer;
 
-    public override Type UnderlyingType => Composer.Source.UnderlyingType;
+    public override Type UnderlyingType => Composer.IsAggregate && Composer.Source is IPortfolioViewModelDual dual ? dual.AggregateUnderlyingType : Composer.Source.UnderlyingType;
 
     public override Dictionary<string, eArea> DrilldownInstructions => Composer.DrilldownInstructions;
 

@@ -54,9 +54,10 @@ public class PtfViewAggregationViewModel : ViewModelBase
     public PortfolioViewModelBase Aggregate() => Source.CreateViewer(this);
 
     /// <summary>
-    /// The fields of a group (a pivot table's) of a screen.
+    /// A group of fields of a screen's pivot table.
     /// </summary>
-    public sealed class FieldGroupInfo
+    public sealed class FieldGroupInfo(PivotViewModel[] fields)
     {
+        public PivotViewModel[] Fields { get; } = fields;
     }
 }

@@ -1,19 +1,20 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A scenario of a scenario set: its name and description, and whether it starts from the base market.
+/// A scenario of a portfolio window: a name and the moves (scenario items) that its market is the
+/// base market under.
 /// </summary>
 public sealed class ScenarioViewModel : ViewModelBase
 {
-    [Property]
-    public BindableObject<string> Name { get; } = new(string.Empty);
-
-    [Property]
-    public BindableObject<string> Description { get; } = new(string.Empty);
+    public string Name { get; set; } = string.Empty;
 
     /// <summary>
-    /// Whether the scenario's market is the base market with the scenario applied.
+    /// The moves applied to the base market, in turn.
     /// </summary>
-    [Property]
-    public BindableObject<bool> InheritsFromBaseMarket { get; } = new(true);
+    public List<ScenarioItem> Items { get; } = [];
+
+    /// <summary>
+    /// The base market as the scenario's moves leave it.
+    /// </summary>
+    public Market GetMarket(Market market) => market.GetDerivedMarket([.. Items]);
 }
