@@ -1,3 +1,5 @@
+using MELVIFEN.Data.Properties;
+
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
@@ -10,9 +12,16 @@ public sealed class ScenariosViewModel : ViewModelBase
     {
         Parent = parent;
         Scenarios = new(eAction.All, eBehaviour.CanAddNewRow, () => new ScenarioViewModel(), this);
+        OpenCommand = CreateCommand(() => ShowWindow(true, eWindow.ScenarioView, Resources.Scenarios));
     }
 
     public Collection<ScenarioViewModel> Scenarios { get; }
+
+    /// <summary>
+    /// Opens the set in the scenario window.
+    /// </summary>
+    [Command]
+    public AsyncRelayCommand OpenCommand { get; }
 
     /// <summary>
     /// The market of the scenario of that name: the base market moved by it; the base market itself
