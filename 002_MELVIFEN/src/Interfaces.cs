@@ -107,9 +107,10 @@ public interface IGUI
     void CommandHookEventHandler(EventHandler handler, bool add);
     void InvalidateRequerySuggested();
     /// <summary>
-    /// Nullable string entries allow for missing paths in the returned array.
+    /// Nullable string entries allow for missing paths in the returned array. With no arguments, one
+    /// XML file (a saved view) is asked for.
     /// </summary>
-    string?[] OpenFileDialog(string? fileName, eFileExtension extension, bool multiSelect);
+    string?[] OpenFileDialog(string? fileName = null, eFileExtension extension = eFileExtension.XML, bool multiSelect = false);
     string? SaveFileDialog(string? fileName, eFileExtension extension);
     string[] OpenMultiFileDialog(eFileExtension extension);
     /// <summary>

@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using DevExpress.Data.Filtering;
 using MELVIFEN.Data;
 using MELVIFEN.Data.Properties;
@@ -59,6 +60,18 @@ public sealed class JobSchedulerViewModel : DockableViewModel, IDisposable
     /// </summary>
     [Property]
     public string? FileName { get; set; }
+
+    /// <summary>
+    /// The view of the job's file, read anew (not opened), that the view selector shows with its
+    /// screens; null while the job has no file.
+    /// </summary>
+    public ContainerViewModel? ViewModel => File.Exists(FileName) ? Parent!.Context.ReadView(XElement.Load(FileName!), FileName!) : null;
+
+    /// <summary>
+    /// The screens of the job's view chosen in the view selector. A view read from a file has no
+    /// screens while containers do not save their children, so nothing is chosen yet.
+    /// </summary>
+    public List<object> ViewModelChildren { get; set; } = [];
 
     /// <summary>
     /// When the job is sent next; after each run, the next day at the same time.

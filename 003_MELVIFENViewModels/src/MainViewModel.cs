@@ -99,14 +99,23 @@ public sealed class MainViewModel : ContainerViewModel<DockableViewModel>
     public void CreateViewFromFile(string file, bool newOne)
     {
         var root = XElement.Load(file);
+        var container = ReadView(root, file);
+        if (!newOne)
+            container.Path = file;
+        Containers.Add(container);
+        OpenedContainer?.Invoke(container, new EventArgs<XElement>(root));
+    }
+
+    /// <summary>
+    /// The container saved in the root element of a file, read but not added to the containers.
+    /// </summary>
+    public ContainerViewModel ReadView(XElement root, string file)
+    {
         var type = typeof(MainViewModel).Assembly.GetType($"{typeof(MainViewModel).Namespace}.{root.Name.LocalName}")
                    ?? throw new InconsistentUserInputException($"{file} holds no view: {root.Name.LocalName}");
         var container = (ContainerViewModel)Activator.CreateInstance(type, this)!;
         if (root.Element("ViewModel") is { } xml)
             container.Deserialize(xml);
-        if (!newOne)
-            container.Path = file;
-        Containers.Add(container);
-        OpenedContainer?.Invoke(container, new EventArgs<XElement>(root));
+        return container;
     }
 }

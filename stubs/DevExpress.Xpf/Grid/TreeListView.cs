@@ -6,4 +6,5 @@ namespace DevExpress.Xpf.Grid;
 public class TreeListView : DataViewBase
 {
     public ObservableCollection<TreeListNode> Nodes { get; } = new();
+    public bool ShowCheckboxes { get; set; }
 }
