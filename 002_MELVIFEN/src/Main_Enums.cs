@@ -57,7 +57,15 @@ namespace MELVIFEN
         /// <summary>
         /// A commodity curve as contributed at the close: its futures' and swaps' prices by tenor.
         /// </summary>
-        CommodityCurveOvernightContribution
+        CommodityCurveOvernightContribution,
+        /// <summary>
+        /// A volatility surface of no particular asset class, shown as a matrix.
+        /// </summary>
+        VolSurface,
+        /// <summary>
+        /// A matrix of values named by the user (a matrix named "Yield Curves" holds yield curves).
+        /// </summary>
+        Matrix
     }
 
     /// <summary>

@@ -230,16 +230,16 @@ namespace IXLATRA
                 {
                     switch (enmType)
                     {
-                        case eMarketDataType.CreditCurve:
+                        case eMarketDataType.Credit_Curve:
                             return typeof(IXLATRA.Doc.CreditCurveDocView);
-                        case eMarketDataType.YieldCurve:
+                        case eMarketDataType.Yield_Curve:
                             return typeof(IXLATRA.Doc.YieldCurveDocView);
                         case eMarketDataType.Seasonality:
                             return typeof(IXLATRA.Doc.SeasonalityDocView);
-                        case eMarketDataType.AssetVolMatrix:
+                        case eMarketDataType.EQ_Volatility:
                         case eMarketDataType.VolSurface:
-                        case eMarketDataType.DividendMatrix:
-                        case eMarketDataType.FXVolSurface: 
+                        case eMarketDataType.EQ_Dividends:
+                        case eMarketDataType.FX_Volatility: 
                             return typeof(IXLATRA.Doc.AssetVolMatrixContribDocView);
                         case eMarketDataType.Correlation:
                             return typeof(IXLATRA.Doc.CorrelContribDocView);
