@@ -61,6 +61,11 @@ public sealed class Currency : ICurrency, IAsset
         (type == eRateType.Overnight ? RateUnderlying.GetAll(r => r.Ccy == this && r.Type == eRateType.OIS).FirstOrDefault() : null) ?? GetMainSwapCurve(market);
 
     /// <summary>
+    /// The rate the underlying swap of its swaptions of that tenor floats on: its main swap curve, for every tenor.
+    /// </summary>
+    public RateUnderlying GetSwaptionUnderlying(Period underlying, Market market) => GetMainSwapCurve(market);
+
+    /// <summary>
     /// The rate its long caps and floors are written on: its IBOR or term rate of the longest tenor with a curve.
     /// </summary>
     public RateUnderlying? GetLongCfUnderlying(Market market) =>

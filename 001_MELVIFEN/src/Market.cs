@@ -110,6 +110,11 @@ public class Market
     public CreditCurve GetCreditCurve(string name) => new(GetRawMarketData(new MarketDataId(eMarketDataType.Credit_Curve, name)));
 
     /// <summary>
+    /// The swaption volatility of the currency in the market.
+    /// </summary>
+    public IRVolatility GetIRVolatility(Currency ccy) => new(GetRawMarketData(ccy.IRVolatilityId), this);
+
+    /// <summary>
     /// The definition of a rate's yield curve: the rate, discounted on its currency's discount curve.
     /// </summary>
     public YieldCurveDefinition GetYieldCurveDefinition(string name)

@@ -51,6 +51,12 @@ public sealed class RateUnderlying : UnderlyingBase, IHasCurrency, IRateOrSpread
     public RateUnderlying? TryGetCMSFamily(bool shortTerm) =>
         GetAll(r => r.Ccy == Ccy && r.Type.IsCMSorCMT()).OrderBy(r => shortTerm ? r.Tenor.ToYearFraction() : -r.Tenor.ToYearFraction()).FirstOrDefault();
 
+    /// <summary>
+    /// The expiry date of a swaption on it: the tenor from the pricing date, moved to the next business day of
+    /// its currency's expiry calendar.
+    /// </summary>
+    public DateTime GetSwaptionExpiry(DateTime pricingDate, Tenor expiry) => Ccy.ExpiryCalendar.DateAdjust(expiry.GetDate(pricingDate), eRoll.Following);
+
     readonly string _calendar;
     readonly string _fixingCalendar;
 

@@ -68,10 +68,10 @@ public sealed class SmileLineViewModel : LineViewModel<double>, IMarketLine {
                     value += multiplier * smile.GetVolatility(eVolType.Log, k);
                     break;
                 case eDistributionType.NormalVol:
-                    value += multiplier * smile.GetVolatility(eVolType.Normal, k);
+                    value += multiplier * smile.GetVolatility(eVolType.Norm, k);
                     break;
                 case eDistributionType.ShiftedVol:
-                    value += multiplier * smile.GetVolatility(eVolType.Shifted, k);
+                    value += multiplier * smile.GetVolatility(eVolType.ShiftedLog, k);
                     break;
                 case eDistributionType.Density:
                     value += multiplier * smile.Density(k, 5e-05);

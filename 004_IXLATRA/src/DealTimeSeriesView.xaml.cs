@@ -1,6 +1,10 @@
 namespace IXLATRA
 {
+    using System;
+    using System.Windows;
     using System.Windows.Controls;
+    using MELVIFEN;
+    using MELVIFEN.ViewModels;
 
     /// <summary>Interaction logic for <see cref="DealTimeSeriesView.xaml"/>.</summary>
 
@@ -18,6 +22,20 @@ namespace IXLATRA
 
         #endregion
 
-         
+        /// <summary>
+        /// Builds the chart of the deal's prices over dates on each DataContext change, as the time series
+        /// view does; a failure is logged.
+        /// </summary>
+        private void UserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            try
+            {
+                chartView.Build((ChartViewModel<DateTime>)DataContext, null);
+            }
+            catch (Exception ex)
+            {
+                MELVIFENTrace.Write(ex);
+            }
+        }
     }
 }

@@ -11,4 +11,6 @@ public class ChartControl : Control
     public static readonly DependencyProperty DiagramProperty = DependencyProperty.Register(nameof(Diagram), typeof(Diagram), typeof(ChartControl));
 
     public Diagram Diagram { get => (Diagram)GetValue(DiagramProperty); set => SetValue(DiagramProperty, value); }
+
+    public CrosshairOptions CrosshairOptions { get; set; } = new();
 }

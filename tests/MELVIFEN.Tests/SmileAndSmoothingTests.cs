@@ -1,0 +1,65 @@
+using MELVIFEN.Data;
+using MELVIFEN.ViewModels;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// The smile chart's lines and the smoothing scores (issue 15), on market data saved in the local store.
+/// </summary>
+[Collection(nameof(Env))]
+public class SmileAndSmoothingTests
+{
+    static readonly DateTime Day = new(2026, 3, 20);
+
+    /// <summary>
+    /// A local store with the euro and its 3M IBOR, their flat 3% curve and a 20% swaption volatility for 1 year
+    /// into 1 year on Day; a market data analysis window on it.
+    /// </summary>
+    static MarketDataAnalysisViewModel OpenWindow(string name)
+    {
+        TestCalendars.Install();
+        var service = new DataService(eDataSource.Local);
+        Env.DataService = service;
+        DataProvider.Provider = service;
+        service.SaveData([
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Currencies), Name = "CurrencyDefaults", Data =
+                "Code;Calendar;Deliverability;Offshore;HasCurve;HasVolatility;IsPreciousMetal|EUR;TARGET;Deliverable;;true;true;false" },
+            new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Rates", Data =
+                "Name;Ccy;Type;Tenor;Calendar;FixingCalendar;FixingGap;FamilyName;IsRegular;HasCurve;BloombergTicker|EURIBOR3M;EUR;IBOR;3M;TARGET;TARGET;2B;EURIBOR;true;true;EUR003M" }]);
+        MELVIFENMarketDataSet root = new() { Set_ = name, Parent = name };
+        service.SaveData([root]);
+        service.SaveData([
+            new MELVIFENMarketData { Set_ = name, Date = Day, Type = eMarketDataType.Yield_Curve, Name = "EURIBOR3M", CCY = "EUR", Data = "Table;Zero|Tenor;Rate|1Y;0.03|30Y;0.03" },
+            new MELVIFENMarketData { Set_ = name, Date = Day, Type = eMarketDataType.IR_Volatility, Name = "EUR", CCY = "EUR", Data = "Table;ATM|Tenor;_1Y|1Y;0.2" }]);
+        var mda = new MarketDataAnalysisViewModel(new MainViewModel(false));
+        mda.MarketDef.Set.Value = root;
+        mda.MarketDef.MarketDate.Value = new Tenor(Day);
+        return mda;
+    }
+
+    [Fact]
+    public void A_smile_line_draws_the_swaption_smile_of_its_model_that_reprices_the_at_the_money_straddle()
+    {
+        var chart = new SmileChartViewModel(OpenWindow("SMILE"));
+        chart.Inputs = [0.02, 0.03, 0.04];
+        var logNormal = new SmileLineViewModel(Currency.EUR, Tenor.Parse("1Y"), Period.Parse("1Y"), eVolModel.LogNormal, eFormat.p2, chart);
+        var normal = new SmileLineViewModel(Currency.EUR, Tenor.Parse("1Y"), Period.Parse("1Y"), eVolModel.Normal, eFormat.p2, chart);
+        chart.AddLine(logNormal);
+        chart.AddLine(normal);
+        chart.Calculate();
+
+        // Expiry Saturday 20 March 2027, on Monday 22nd (367 days); the swap pays once, 366 days later, on the
+        // flat 3% curve: its forward is (e^(0.03 x 366/365) - 1) / (366/365).
+        double t = 367 / 365.0, tau = 366 / 365.0, forward = (Math.Exp(0.03 * tau) - 1) / tau;
+        Assert.Equal(forward, logNormal.MainPoints.Keys.Single(), 12);
+        // The lognormal model's smile is flat at the quoted 20%; the normal one's meets it at the money only.
+        Assert.All(logNormal.Points.Values, v => Assert.Equal(0.2, v, 5));
+        Assert.Equal(0.2, normal.MainPoints.Values.Single(), 5);
+        Assert.True(normal.Points[0.02] > 0.2 && normal.Points[0.04] < 0.2);
+
+        // The distribution at the forward: N(sigma sqrt(t) / 2) under the lognormal model.
+        chart.Output.Value = eDistributionType.Distribution;
+        chart.Calculate();
+        Assert.Equal(MathNet.Numerics.Distributions.Normal.CDF(0, 1, 0.2 * Math.Sqrt(t) / 2), logNormal.MainPoints.Values.Single(), 5);
+    }
+}
