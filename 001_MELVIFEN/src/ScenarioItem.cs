@@ -20,6 +20,9 @@ public sealed record ScenarioItem(eScenario Scenario, double Value, CriteriaOper
     public RawMarketData Apply(RawMarketData raw) => Scenario switch
     {
         eScenario.CurveSmoothingParam => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(Smooth)])),
+        eScenario.LocalVolSmoothingParam when raw.Id.Type is eMarketDataType.EQ_Volatility or eMarketDataType.FX_Volatility or eMarketDataType.CO_Volatility or eMarketDataType.CC_Volatility
+            => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(Smooth)])),
+        eScenario.LocalVolSmoothingParam => raw,
         eScenario.ParallelYieldCurve when raw.Id.Type == eMarketDataType.Yield_Curve => raw.With(new ImmutableDataSet([Shift(raw.Data.Tables[0]), .. raw.Data.Tables.Skip(1)])),
         eScenario.ParallelYieldCurve => raw,
         _ => throw new NotSupportedException($"Scenario {Scenario}"),

@@ -208,6 +208,7 @@ namespace MELVIFEN
         [Description("N0")] Number_0_0,
         [Description("N6")] Number_6_6_En,
         [Description("G")] Text,
+        [Description("F4")] F4,
     }
 
     public enum eFXSwapBuySell

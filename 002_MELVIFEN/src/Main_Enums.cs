@@ -1067,7 +1067,9 @@ namespace MELVIFEN
         [Description("TT_RedefineParam")]
         MonteCarloParams,
         [Description("TT_CurveSmoothing")]
-        CurveSmoothingParam
+        CurveSmoothingParam,
+        [Description("TT_LocalVolSmoothing")]
+        LocalVolSmoothingParam
     }
 
     /// <summary>

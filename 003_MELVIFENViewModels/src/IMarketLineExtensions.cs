@@ -14,8 +14,8 @@ public static class IMarketLineExtensions {
         var issues = new List<MarketStatusItem>();
         foreach (var md in _this.GetMarketDefinitions().ToArray()) {
             if (md.MarketStatus is MarketStatusViewModelBase mse) {
-                var m = MarketFactory.GetMarket(md.ToMarketDefinition());
-                var mds = m.EnrichSensitiveRawMarketData(_this.GetRequiredMarketData(m), true);
+                var m = md.GetMarket();
+                var mds = Market.EnrichSensitiveRawMarketData(m.Id.Set, m.PricingDate, m.PricingDate, _this.GetRequiredMarketData(m).ToHashSet());
                 mse.RefreshCommand.ExecuteSync();
                 Tools.ExecuteSafely(() => issues.AddRange(mse.Items.ToArray().Where(i => i.Status != eSeverity.Success && mds.Contains(i.Id))));
             }

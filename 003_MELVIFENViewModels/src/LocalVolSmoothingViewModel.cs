@@ -25,7 +25,7 @@ public sealed class LocalVolSmoothingViewModel : ValueAnalysisFromScenarioViewMo
 
     protected override Market TransformMarket(Market marketRef,
                                               DataItem dataItem)
-        => marketRef.GetDerivedMarket(eScenario.LocalVolSmoothingParam.Create(SmoothingParam.Value!.Value));
+        => marketRef.GetDerivedMarket(eScenario.LocalVolSmoothingParam.Create(SmoothingParam.Value));
 
     public override double GetDefaultBuyLevel()
         => 0.01;

@@ -1,3 +1,4 @@
+using System.Data;
 using MELVIFEN.Data;
 using MELVIFEN.ViewModels;
 
@@ -61,5 +62,47 @@ public class SmileAndSmoothingTests
         chart.Output.Value = eDistributionType.Distribution;
         chart.Calculate();
         Assert.Equal(MathNet.Numerics.Distributions.Normal.CDF(0, 1, 0.2 * Math.Sqrt(t) / 2), logNormal.MainPoints.Values.Single(), 5);
+    }
+
+    /// <summary>
+    /// A grid of an equity volatility surface "SX5E": one row per expiry, its at-the-money volatility.
+    /// </summary>
+    public sealed class VolGrid(MarketDataAnalysisViewModel parent) : MDAnalysisViewModel<VolGrid.Row>(parent)
+    {
+        public sealed class Row
+        {
+            public string Expiry { get; init; } = string.Empty;
+            public double Vol { get; init; }
+        }
+
+        static readonly MarketDataId Surface = new(eMarketDataType.EQ_Volatility, "SX5E");
+
+        protected override void BuildRows(DataTable dt)
+        {
+            foreach (var row in ActiveMarketDef.GetMarket().GetRawMarketData(Surface).Data.Tables[0].Rows)
+                CreateRow(dt, row.Field<string>(0));
+        }
+
+        public override IEnumerable<MarketDataId> GetRequiredMarketData(Market market) => [Surface];
+
+        public override Row CalculateRow(object row, Market market, PricingParams pricingParams, object tableParam) =>
+            new() { Expiry = (string)row, Vol = market.GetRawMarketData(Surface).Data.Tables[0].Rows.Single(r => r.Field<string>(0) == (string)row).Field<double>("ATM") };
+    }
+
+    [Fact]
+    public void Local_vol_smoothing_scores_a_volatility_by_its_move_on_the_smoothed_surface()
+    {
+        var mda = OpenWindow("LVS");
+        Env.DataService.SaveData([new MELVIFENMarketData { Set_ = "LVS", Date = Day, Type = eMarketDataType.EQ_Volatility, Name = "SX5E", CCY = "EUR",
+            Data = "Table;Surface|Expiry;ATM|1Y;0.2|2Y;0.3|3Y;0.25" }]);
+        var grid = new VolGrid(mda);
+        grid.Refresh();
+        var smoothing = new LocalVolSmoothingViewModel(grid);
+        smoothing.PreCalculate();
+
+        // Smoothed with 0.5: second difference Dy = 0.2 - 2 x 0.3 + 0.25 = -0.15, s = Dy / (1 + 6 x 0.5) = -0.0375,
+        // z = y - 0.5 D's: the 2 year volatility moves by 2 x 0.5 x s, the 1 year one by -0.5 x s.
+        Assert.Equal(-0.0375, smoothing.CalculateRelativeValue(grid.Grid!.Rows[1].GetField<DataItem>(1)), 12);
+        Assert.Equal(0.01875, smoothing.CalculateRelativeValue(grid.Grid!.Rows[0].GetField<DataItem>(1)), 12);
     }
 }
