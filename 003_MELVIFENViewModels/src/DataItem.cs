@@ -59,5 +59,10 @@ public sealed class DataItem : ViewModelBase
         set => SetValue(ref _RelativeValues, value);
     }
 
+    /// <summary>
+    /// What the cell's tooltip shows, worked out when asked.
+    /// </summary>
+    public DataItemToolTipViewModel ToolTip => new(this);
+
     public override string ToString() => Value?.Format(Format) ?? string.Empty;
 }

@@ -193,6 +193,11 @@ public abstract class MDAnalysisViewModel<T> : MDAnalysisViewModelBase
     }
 
     /// <summary>
+    /// A row is calculated whole, from the table's parameters alone.
+    /// </summary>
+    protected sealed override object? PreCalculateCellParam(object row, Market market, PricingParams pricingParams, object? tableParam) => tableParam;
+
+    /// <summary>
     /// Row calculation goes through CalculateRow, so the per-cell hooks of the base must never be
     /// reached.
     /// </summary>

@@ -163,6 +163,34 @@ public abstract class MDAnalysisViewModelBase : DockableViewModel
     }
 
     /// <summary>
+    /// The cell's value under each measure of the grid (one column per member of its IHasSeveralMeasures
+    /// enum), on the market chosen by MarketName; no column when the grid has one measure.
+    /// </summary>
+    public DataTable GetMeasuresTable(DataItem item)
+    {
+        var table = new DataTable(item.Column);
+        var measures = GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IHasSeveralMeasures<>));
+        if (measures is null)
+            return table;
+        var market = ActiveMarketDef.GetMarket();
+        var pricingParams = GetPricingParams();
+        var row = GetRowHeader(item.Row);
+        var param = PreCalculateCellParam(row, market, pricingParams, PreCalculateTable(market, pricingParams));
+        var calculateCell = measures.GetMethod(nameof(IHasSeveralMeasures<eFormat>.CalculateCell))!;
+        var values = Enum.GetValues(measures.GetGenericArguments()[0]).Cast<object>().ToArray();
+        foreach (var measure in values)
+            table.Columns.Add(measure.ToString(), typeof(double));
+        table.Rows.Add([.. values.Select(m => calculateCell.Invoke(this, [m, row, item.Column, market, pricingParams, param]))]);
+        return table;
+    }
+
+    /// <summary>
+    /// What a cell of the row is calculated from: the row's own worked out parameters.
+    /// </summary>
+    protected virtual object? PreCalculateCellParam(object row, Market market, PricingParams pricingParams, object? tableParam) =>
+        PreCalculateRow(row, market, pricingParams, tableParam);
+
+    /// <summary>
     /// The pricing parameters the cells are calculated with.
     /// </summary>
     protected virtual PricingParams GetPricingParams() => PricingParams.Default;

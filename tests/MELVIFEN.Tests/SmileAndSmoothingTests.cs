@@ -105,4 +105,24 @@ public class SmileAndSmoothingTests
         Assert.Equal(-0.0375, smoothing.CalculateRelativeValue(grid.Grid!.Rows[1].GetField<DataItem>(1)), 12);
         Assert.Equal(0.01875, smoothing.CalculateRelativeValue(grid.Grid!.Rows[0].GetField<DataItem>(1)), 12);
     }
+
+    [Fact]
+    public void A_cells_tooltip_shows_its_value_under_each_measure_of_its_grid()
+    {
+        var mda = OpenWindow("TT");
+        Env.DataService.SaveData([new MELVIFENMarketData { Set_ = "TT", Date = Day, Type = eMarketDataType.Yield_Curve, Name = "EUR", CCY = "EUR",
+            Data = "Table;Curve|Tenor;Rate|1Y;0.02|2Y;0.03|3Y;0.04" }]);
+        var grid = new SpotSwapRatesViewModel(mda);
+        grid.Refresh();
+
+        // The 2 year swap rate, its carry and roll-down over a year, as the carry test works them out.
+        double df1 = Math.Exp(-0.02 * 365 / 365), df2 = Math.Exp(-0.03 * 731 / 365), df3 = Math.Exp(-0.04 * 1096 / 365);
+        double s1 = (1 - df1) / df1, s2 = (1 - df2) / (df1 + 366.0 / 365 * df2), f12 = (df1 - df3) / (366.0 / 365 * df2 + df3);
+        var table = grid.Grid!.Rows[1].GetField<DataItem>(1).ToolTip.Table;
+        Assert.Equal(Enum.GetNames<SpotSwapRatesViewModel.eOutputType>(), table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        var values = table.Rows[0].ItemArray.Cast<double>().ToArray();
+        Assert.Equal(s2, values[(int)SpotSwapRatesViewModel.eOutputType.Rate], 12);
+        Assert.Equal(s2 - f12, values[(int)SpotSwapRatesViewModel.eOutputType.Carry], 12);
+        Assert.Equal(s2 - s1, values[(int)SpotSwapRatesViewModel.eOutputType.Roll_Down], 12);
+    }
 }
