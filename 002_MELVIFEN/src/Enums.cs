@@ -214,6 +214,7 @@ namespace MELVIFEN
         [Description("N4")] Price,
         /// <summary>A number as it is quoted: four decimals.</summary>
         [Description("N4")] Number,
+        [Description("F4")] F4,
     }
 
     public enum eFXSwapBuySell

@@ -1079,7 +1079,9 @@ namespace MELVIFEN
         [Description("TT_RedefineParam")]
         MonteCarloParams,
         [Description("TT_CurveSmoothing")]
-        CurveSmoothingParam
+        CurveSmoothingParam,
+        [Description("TT_LocalVolSmoothing")]
+        LocalVolSmoothingParam
     }
 
     /// <summary>
