@@ -19,6 +19,10 @@ public sealed class Equity : AssetUnderlyingBase
 
     public override Currency Ccy { get; }
     public override eAssetClass AssetClass => eAssetClass.EQ;
+    /// <summary>
+    /// The market data of its dividends, named after it.
+    /// </summary>
+    public MarketDataId DividendsId => new(eMarketDataType.EQ_Dividends, Name);
     public override Calendar Calendar => Ccy.Calendar;
     public override Period SpotGap => _equity.Gap;
     public eEquityType Type => _equity.Type;

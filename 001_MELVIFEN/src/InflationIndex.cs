@@ -22,6 +22,13 @@ public sealed class InflationIndex : UnderlyingBase, IHasCurrency, IAsset
     public Period FixingGap => Period._3M;
     public eBasis ZCRateBasis => eBasis.NONE;
     public eAssetClass AssetClass => eAssetClass.IR;
+    /// <summary>
+    /// The market data of its curve, seasonality, and zero-coupon and year-on-year volatilities, named after it.
+    /// </summary>
+    public MarketDataId InflationId => new(eMarketDataType.Inflation, Name);
+    public MarketDataId SeasonalityId => new(eMarketDataType.Seasonality, Name);
+    public MarketDataId CPIVolatilityId => new(eMarketDataType.CPI_Volatility, Name);
+    public MarketDataId YOYVolatilityId => new(eMarketDataType.YOY_Volatility, Name);
 
     readonly string _calendar;
 

@@ -124,6 +124,11 @@ public class Market
     }
 
     /// <summary>
+    /// The definitions of the market's yield curves.
+    /// </summary>
+    public YieldCurveDefinitions GetYieldCurveDefinitions() => new(this);
+
+    /// <summary>
     /// The definition of a commodity's curve, from the market data CommodityCurveDefinitions (a row per
     /// commodity: Name, Instruments, the eligible instruments comma separated, the default first, and BaseCurve,
     /// the commodity it is a spread to, empty for none); an outright curve of futures when it holds no row.

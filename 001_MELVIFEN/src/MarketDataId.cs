@@ -17,6 +17,30 @@ public sealed record MarketDataId(eMarketDataType Type, string Name)
     public static MarketDataId CommodityCurveDefinitions { get; } = new(eMarketDataType.Market_Structure, "CommodityCurveDefinitions");
 
     /// <summary>
+    /// The factors of the CDS proxies, by region and by sector.
+    /// </summary>
+    public static MarketDataId CDSProxyFactors { get; } = new(eMarketDataType.Market_Structure, "CDSProxyFactors");
+
+    /// <summary>
+    /// The asset class of the market data, from its type (a seasonality is a commodity's when named after one);
+    /// Unknown for a type of none or of several (correlations, market structure, calendars...).
+    /// </summary>
+    public eAssetClass AssetClass => Type switch
+    {
+        eMarketDataType.Yield_Curve or eMarketDataType.ISDA_Yield_Curve or eMarketDataType.IR_Volatility or eMarketDataType.Inflation or eMarketDataType.CPI_Volatility
+            or eMarketDataType.YOY_Volatility or eMarketDataType.Livret_Volatility or eMarketDataType.Yield_Curve_Group or eMarketDataType.Yield_Curve_SOR_Group
+            or eMarketDataType.Bond or eMarketDataType.Bond_Future_Vol => eAssetClass.IR,
+        eMarketDataType.Seasonality => Commodity.TryGet(Name) is null ? eAssetClass.IR : eAssetClass.CO,
+        eMarketDataType.Credit_Curve or eMarketDataType.CR_Volatility or eMarketDataType.Base_Correlation => eAssetClass.CR,
+        eMarketDataType.EQ_Dividends or eMarketDataType.EQ_Spot or eMarketDataType.EQ_Volatility or eMarketDataType.EQ_MartingaleVolatility
+            or eMarketDataType.EQ_BasketVolatility or eMarketDataType.Equity => eAssetClass.EQ,
+        eMarketDataType.FX_Spot or eMarketDataType.FX_Volatility or eMarketDataType.FX_BasketVolatility => eAssetClass.FX,
+        eMarketDataType.Commodity_Curve or eMarketDataType.CO_Volatility or eMarketDataType.CommodityCurveOvernightContribution => eAssetClass.CO,
+        eMarketDataType.Crypto_Curve or eMarketDataType.CC_Volatility => eAssetClass.CC,
+        _ => eAssetClass.Unknown,
+    };
+
+    /// <summary>
     /// The criteria that this id alone meets: its type and its name.
     /// </summary>
     public DevExpress.Data.Filtering.CriteriaOperator AsCriteria() =>

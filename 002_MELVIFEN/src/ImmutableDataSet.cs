@@ -13,6 +13,18 @@ public sealed class ImmutableDataSet(ImmutableArray<ImmutableDataTable> tables)
 {
     public ImmutableArray<ImmutableDataTable> Tables { get; } = tables;
 
+    public ImmutableDataSet(ImmutableDataTable table, params ImmutableDataTable[] others) : this([table, .. others])
+    {
+    }
+
+    /// <summary>
+    /// A set built from its tables' builders.
+    /// </summary>
+    public sealed class Builder(params ImmutableDataTable.Builder[] tables)
+    {
+        public ImmutableDataSet ToImmutable() => new([.. tables.Select(t => t.ToImmutable())]);
+    }
+
     /// <summary>
     /// The table of that name, null when the set has none.
     /// </summary>

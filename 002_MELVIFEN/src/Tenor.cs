@@ -29,6 +29,10 @@ public sealed class Tenor : IEquatable<Tenor>
 
     public static implicit operator Tenor(DateTime date) => new(date);
 
+    public static implicit operator Tenor(Period period) => new(period);
+
+    Tenor(Period period) => Period = period;
+
     public Period? Period { get; }
 
     public FutureTenor? FutureTenor { get; }

@@ -46,11 +46,11 @@ public sealed partial class AddMarketDataFromICEDataXViewModel : AddMarketDataFr
     {
         FXVolatilityDeltas = new BindableObject<string>("10,25", validation: validateFXVolatilityDeltas);
 
-        IRVolatilityExpiries = new BindableMulti<Period>(() => [.. Constants.OISVolExpiryPillars], validation: v => v > Period.Empty);
+        IRVolatilityExpiries = new BindableMulti<Period>(() => [.. Period.RegularExpiries], validation: v => v > Period._0D);
 
-        IRVolatilityTenors = new BindableMulti<Period>(() => [.. Constants.OISVolTenorPillars], validation: v => v > Period.Empty);
+        IRVolatilityTenors = new BindableMulti<Period>(() => [.. Period.RegularMaturities], validation: v => v > Period._0D);
 
-        CreditCurveSpline = new BindableObject<eSpline>(eSpline.Linear);
+        CreditCurveSpline = new BindableObject<eSpline>(eSpline.LinearOnDF);
 
         CalibrateSeniorityRecoveryRatios = new BindableObject<bool>(true);
 
@@ -129,7 +129,7 @@ public sealed partial class AddMarketDataFromICEDataXViewModel : AddMarketDataFr
                     // The factor is the inverse of the fitted slope, rounded to two decimals; a
                     // slope of 0.8 gives 1.25. A slope equal to 1 within tolerance is stored as
                     // exactly 1 so rounding noise never shows up.
-                    if (DoubleComparer.IsEqual(proxyResults.Value.Score.Slope, 1))
+                    if (proxyResults.Value.Score.Slope.IsEqual(1))
                         newData.CDSProxyFactor = 1;
                     else
                         newData.CDSProxyFactor = Math.Round(1 / proxyResults.Value.Score.Slope, 2);
@@ -155,7 +155,7 @@ public sealed partial class AddMarketDataFromICEDataXViewModel : AddMarketDataFr
 
         foreach (var token in tokens)
         {
-            if (!StringEx.TryParseInt(token, out int i))
+            if (!int.TryParse(token, out int i))
                 return false;
 
             // Each delta is a whole number from 0 to 100 inclusive.

@@ -66,7 +66,7 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                         // Here it runs after the ordering, so the ordering uses
                                         // the tenor as read from the file.
                                         r.PostProcess();
-                                        dataTableBuilder.AddRow(eInstrument.SWAP, r.Tenor, r.Rate);
+                                        dataTableBuilder.AddRow(eInstrument.SW, r.Tenor, r.Rate);
                                     }
                                     ImmutableDataSet.Builder dataSetBuilder = new ImmutableDataSet.Builder(dataTableBuilder);
                                     RawMarketData marketData = new RawMarketData(mid, inflationId, dataSetBuilder.ToImmutable(), inflationUnderlying.Ccy);
@@ -102,7 +102,7 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                     // is never post-processed.
                                     var seasonalities = gIndex.Select(r => ((eMonth)month++, Math.Round(r.SeasonalityFactor * 0.01, 8))).ToArray();
                                     var sesonalityId = inflationUnderlying.SeasonalityId;
-                                    ImmutableDataTable dataTable = new ImmutableDataTable(sesonalityId.Type, ["Month", "Value"],
+                                    ImmutableDataTable dataTable = new ImmutableDataTable(sesonalityId.Type.ToString(), ["Month", "Value"],
                                                                                           ImmutableDataTable.DefaultColumnTypes,
                                                                                           seasonalities.Select(d => new object[] { d.Item1.ToString(), d.Item2 }));
 
@@ -178,9 +178,9 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                     // Maturities that TryGetExtendedTenor cannot read are dropped
                                     // rather than reported. Every remaining point is stored as a
                                     // DEPO instrument.
-                                    CurveItem[] curveItems = gIndex.Select(p => (p.Rate, PeriodExtensions.TryGetExtendedTenor(p.Maturity)))
+                                    CurveItem[] curveItems = gIndex.Select(p => (p.Rate, Period.TryParse(p.Maturity)))
                                                                    .Where(p => p.Item2 != null)
-                                                                   .Select(p => new CurveItem { Instrument = eInstrument.DEPO, Maturity = p.Item2, Rate = p.Rate })
+                                                                   .Select(p => new CurveItem { Instrument = eInstrument.MM, Maturity = p.Item2, Rate = p.Rate })
                                                                    .ToArray();
                                     // ValidateCurveItems may replace the array, which is why it is
                                     // passed by ref. Its result is what gets written.
@@ -199,12 +199,12 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                     // An OIS curve is declared as a discount curve that discounts
                                     // on its own underlying.
                                     result.YieldCurveDefinitions.Add(new YieldCurveDefinition(underlying: rateUnderlying.Name,
-                                                                                              type: eCurveType.Discount,
+                                                                                              type: eCurveType.Yield_Curve,
                                                                                               ccy: rateUnderlying.Ccy,
                                                                                               und: rateUnderlying,
                                                                                               und2: null,
                                                                                               discount: rateUnderlying,
-                                                                                              mainInstrument: eInstrument.DEPO));
+                                                                                              mainInstrument: eInstrument.MM));
                                 }
                             }
                         }
@@ -236,7 +236,7 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                 {
                                     var ycd = ycDefs.Get(rateUnderlying.Name);
                                     var id = rateUnderlying.YieldCurveId;
-                                    CurveItem[] curveItems = gIndex.Select(p => (p, PeriodExtensions.TryGetExtendedTenor(p.Maturity)))
+                                    CurveItem[] curveItems = gIndex.Select(p => (p, Period.TryParse(p.Maturity)))
                                                                    .Where(p => p.Item2 != null)
                                                                    .Select(p => new CurveItem { Instrument = ParseInstrument(p.p.Instrument), Maturity = p.Item2, Rate = p.p.Rate })
                                                                    .ToArray();
@@ -252,12 +252,12 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                     // underlying's own setting in the market md, not from the
                                     // underlying itself.
                                     result.YieldCurveDefinitions.Add(new YieldCurveDefinition(underlying: rateUnderlying.Name,
-                                                                                              type: eCurveType.Discount,
+                                                                                              type: eCurveType.Yield_Curve,
                                                                                               ccy: rateUnderlying.Ccy,
                                                                                               und: rateUnderlying.Name,
                                                                                               und2: string.Empty,
-                                                                                              discount: rateUnderlying.GetDiscountCurve(md),
-                                                                                              mainInstrument: eInstrument.DEPO));
+                                                                                              discount: rateUnderlying.Ccy.GetDiscountCurve(md),
+                                                                                              mainInstrument: eInstrument.MM));
 
                                 } else if (RateUnderlying.TryGet(gIndex.Key) == null)
                                 {
@@ -301,12 +301,12 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                     // type, and has the first index as its Index2. This stops
                                     // quotes from landing on a curve with different legs.
                                     var ycd = ycDefs.TryGet(rateUnderlying2.Name);
-                                    if ((ycd != null) && (ycd.Type == eCurveType.Basis) && (RateUnderlying.Get(ycd.Index2) == rateUnderlying1))
+                                    if ((ycd != null) && (ycd.Type == eCurveType.Spread_Curve) && (RateUnderlying.Get(ycd.Index2) == rateUnderlying1))
                                     {
                                         var id = ycd.YieldCurveId;
-                                        CurveItem[] curveItems = gIndex.Select(p => (p.Rate, PeriodExtensions.TryGetExtendedTenor(p.Maturity)))
+                                        CurveItem[] curveItems = gIndex.Select(p => (p.Rate, Period.TryParse(p.Maturity)))
                                                                        .Where(p => p.Item2 != null)
-                                                                       .Select(p => new CurveItem { Instrument = eInstrument.BASIS_SWAP, Maturity = p.Item2, Rate = p.Rate })
+                                                                       .Select(p => new CurveItem { Instrument = eInstrument.BS, Maturity = p.Item2, Rate = p.Rate })
                                                                        .ToArray();
                                         ValidateCurveItems(ref curveItems, ycd);
                                         ImmutableDataTable.Builder dataTableBuilder = new ImmutableDataTable.Builder(ycd.Type, YieldCurve.ColumnNames, YieldCurve.ColumnTypes);
@@ -356,9 +356,9 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                 if ((ycd != null) && ycd.Type.IsXCCY() && (RateUnderlying.Get(ycd.Discount).Ccy == ccy2) && (ycd.Und == rateUnderlying1) && (ycd.Und2 == rateUnderlying2))
                                 {
                                     var id = ycd.YieldCurveId;
-                                    CurveItem[] curveItems = gIndex.Select(p => (p.Rate, PeriodExtensions.TryGetExtendedTenor(p.Maturity)))
+                                    CurveItem[] curveItems = gIndex.Select(p => (p.Rate, Period.TryParse(p.Maturity)))
                                                                    .Where(p => p.Item2 != null)
-                                                                   .Select(p => new CurveItem { Instrument = eInstrument.CCY_BASIS_SWAP, Maturity = p.Item2, Rate = p.Rate })
+                                                                   .Select(p => new CurveItem { Instrument = eInstrument.CC, Maturity = p.Item2, Rate = p.Rate })
                                                                    .ToArray();
                                     ValidateCurveItems(ref curveItems, ycd);
                                     ImmutableDataTable.Builder dataTableBuilder = new ImmutableDataTable.Builder(ycd.Type, YieldCurve.ColumnNames, YieldCurve.ColumnTypes);
@@ -388,7 +388,7 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                                                .ToArray();
 
                         // The DN fly convention is shared by every pair and date in this section.
-                        var paramsTableBuilder = ImmutableDataTable.BuildParamsTable(new Dictionary<eColumn, object> { [eColumn.VolPillar] = eFlyConvention.DN });
+                        var paramsTableBuilder = ImmutableDataTable.BuildParamsTable(new Dictionary<eColumn, object> { [eColumn.FlyConvention] = eFlyConvention.Simple });
                         foreach (var gvd in FlatFileParser.Parse<FXVolatilityRow>(lines, flatFileFormat)
                                                           .Where(r => r.Status == "Succeeded")
                                                           .ToArray()
@@ -443,8 +443,8 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                         // Butterfly is the call/put average minus ATM. For
                                         // example, (10.5 + 11.2) / 2 - 10.6 gives 0.25.
                                         double[] bfVols = deltas.Select(d => 0.5 * (call[d] + put[d]) - atmVol).ToArray();
-                                        rrTableBuilder.AddNumericRow(expiry.AsString(), rrVols, eFormat.Volatility);
-                                        bfVolTableBuilder.AddNumericRow(expiry.AsString(), bfVols, eFormat.Volatility);
+                                        rrTableBuilder.AddNumericRow(expiry.AsString(), rrVols, eFormat.LogVol);
+                                        bfVolTableBuilder.AddNumericRow(expiry.AsString(), bfVols, eFormat.LogVol);
                                     }
 
                                     ImmutableDataSet.Builder dataSetBuilder = new ImmutableDataSet.Builder(atmTableBuilder, bfVolTableBuilder, rrTableBuilder, paramsTableBuilder);
@@ -492,8 +492,8 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
 
                                     foreach (var r in gEquity.GroupBy(e => e.ExpiryDate).OrderBy(g => g.Key))
                                     {
-                                        // Expiry dates are written as yearly future tenors.
-                                        var expiry = new FutureTenor(eFuturePeriod.YEARLY, r.Key).ToString();
+                                        // Expiry dates are written as the contract month they fall in.
+                                        var expiry = new FutureTenor(r.Key.Year, (eMonth)r.Key.Month).ToString();
                                         // The values are matched to the columns by position. An
                                         // expiry missing some strikes gives a shorter row, and
                                         // TryAddNumericRow decides whether that row is kept. Vols
@@ -532,7 +532,7 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                 var inflationUnderlying = TryGetInflationUnderlying(gIndex.Key);
                                 if (inflationUnderlying != null)
                                 {
-                                    var paramsTableBuilder = ImmutableDataTable.BuildParamsTable(new Dictionary<eColumn, object> { [eColumn.VolSurfaceType] = eAbsoluteRelative.Absolute });
+                                    var paramsTableBuilder = ImmutableDataTable.BuildParamsTable(new Dictionary<eColumn, object> { [eColumn.StrikeType] = eAbsoluteRelative.Absolute });
                                     Dictionary<(Period, double), double> dict = new();
                                     foreach (var r in gIndex)
                                     {
@@ -584,7 +584,7 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                 var inflationUnderlying = TryGetInflationUnderlying(gIndex.Key);
                                 if (inflationUnderlying != null)
                                 {
-                                    var paramsTableBuilder = ImmutableDataTable.BuildParamsTable(new Dictionary<eColumn, object> { [eColumn.VolSurfaceType] = eAbsoluteRelative.Absolute });
+                                    var paramsTableBuilder = ImmutableDataTable.BuildParamsTable(new Dictionary<eColumn, object> { [eColumn.StrikeType] = eAbsoluteRelative.Absolute });
                                     Dictionary<(Period, double), double> dict = new();
                                     foreach (var r in gIndex)
                                     {
@@ -804,15 +804,15 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                     }
                                 }
 
-                                // Factors are rounded with eFormat.Factor and listed in enum
+                                // Factors are rounded with eFormat.CDSProxyFactor and listed in enum
                                 // order.
                                 var regionTable = new ImmutableDataTable("Regions", ["Region", "Factor"], [typeof(string), typeof(double)],
                                                                          regions.OrderBy(kvp => kvp.Key)
-                                                                                .Select(kvp => new object[] { kvp.Key.EnumToString(), kvp.Value.Round(eFormat.Factor) }));
+                                                                                .Select(kvp => new object[] { kvp.Key.EnumToString(), kvp.Value.Round(eFormat.CDSProxyFactor) }));
 
                                 var sectorTable = new ImmutableDataTable("Sectors", ["Sector", "Factor"], [typeof(string), typeof(double)],
                                                                          sectors.OrderBy(kvp => kvp.Key)
-                                                                                .Select(kvp => new object[] { kvp.Key.EnumToString(), kvp.Value.Round(eFormat.Factor) }));
+                                                                                .Select(kvp => new object[] { kvp.Key.EnumToString(), kvp.Value.Round(eFormat.CDSProxyFactor) }));
 
                                 var dataSet = new ImmutableDataSet(regionTable, sectorTable);
                                 // Proxy factors have no currency, which is why null is passed.

@@ -6,13 +6,14 @@ namespace MELVIFEN.ViewModels;
 public enum eCalibrationType
 {
     /// <summary>
-    /// Declaration order gives the stored integers 0 to 4.
+    /// Declaration order gives the stored integers 0 to 5.
     /// </summary>
     NonParametric,
     LinearSpline,
     CubicSpline,
     SVI,
-    AFI
+    AFI,
+    Automatic
 }
 
 /// <summary>
