@@ -1,0 +1,42 @@
+using MELVIFEN.ViewModels;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// Market data loaded from an ICE DataX file (issue 16), headless, on the local store.
+/// </summary>
+[Collection(nameof(Env))]
+public class ICEDataXTests
+{
+    [Fact]
+    public void A_yield_curve_is_loaded_from_an_ICE_DataX_file_and_saved_and_an_unknown_rate_is_reported()
+    {
+        var main = DealViewModelTests.Start();
+        var date = DateTime.Today.AddDays(-1);
+        var path = Path.Combine(Path.GetTempPath(), $"icedatax-{Guid.NewGuid():N}.csv");
+        File.WriteAllLines(path, [
+            "DataType,ValuationDate,Status,Currency,Index,Instrument,Maturity,Rate",
+            $"IR_YC,{date:yyyy-MM-dd},Succeeded,EUR,IBOR3M,Swap,2Y,3.25",
+            $"IR_YC,{date:yyyy-MM-dd},Succeeded,EUR,IBOR3M,Deposit,3M,3.1",
+            $"IR_YC,{date:yyyy-MM-dd},Failed,EUR,IBOR3M,Swap,5Y,9",
+            $"IR_YC,{date:yyyy-MM-dd},Succeeded,EUR,IBOR12M,Swap,2Y,3.5"]);
+        var vm = new AddMarketDataFromICEDataXViewModel(new ContributionViewModel(main));
+        vm.Files.Value = path;
+        try
+        {
+            vm.RunCommand.ExecuteSync();
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+        vm.SaveCommand.ExecuteSync();
+
+        Assert.Contains(vm.StatusItems, s => s.Severity == eSeverity.Error && s.Message == "Rate underlying EURIBOR12M does not exist");
+        var mid = new MarketId(vm.DefaultSet.Value, date);
+        var saved = new RawMarketData(mid, Env.DataService.QueryMarketData(mid, new MarketDataId(eMarketDataType.Yield_Curve, "EURIBOR3M"), eMarketDataInheritance.None));
+        var rows = saved.Data.Tables.Single().Rows;
+        Assert.Equal([("MM", "3M"), ("SW", "2Y")], rows.Select(r => (r.Field<string>("Instrument"), r.Field<string>("Tenor"))));
+        Assert.Equal([0.031, 0.0325], rows.Select(r => r.Field<double>("Rate")), (a, b) => Math.Abs(a - b) < 1e-12);
+    }
+}
