@@ -124,7 +124,7 @@ public class Market
     }
 
     /// <summary>
-    /// The definitions of the market's yield curves.
+    /// The definitions of the market's yield curves, those it holds or those of its rates.
     /// </summary>
     public YieldCurveDefinitions GetYieldCurveDefinitions() => new(this);
 

@@ -17,6 +17,11 @@ public sealed record MarketDataId(eMarketDataType Type, string Name)
     public static MarketDataId CommodityCurveDefinitions { get; } = new(eMarketDataType.Market_Structure, "CommodityCurveDefinitions");
 
     /// <summary>
+    /// The definitions of the yield curves (see Market.GetYieldCurveDefinitions).
+    /// </summary>
+    public static MarketDataId YieldCurveDefinitions { get; } = new(eMarketDataType.Market_Structure, "YieldCurveDefinitions");
+
+    /// <summary>
     /// The factors of the CDS proxies, by region and by sector.
     /// </summary>
     public static MarketDataId CDSProxyFactors { get; } = new(eMarketDataType.Market_Structure, "CDSProxyFactors");

@@ -1,12 +1,25 @@
 namespace MELVIFEN;
 
 /// <summary>
-/// The definitions of a market's yield curves, by name: one for each rate that has a curve
-/// (see Market.GetYieldCurveDefinition).
+/// The definitions of a market's yield curves, by name: those of its market data YieldCurveDefinitions (a row
+/// per curve, of the columns ColumnNames), else one for each rate that has a curve (see
+/// Market.GetYieldCurveDefinition).
 /// </summary>
 public sealed class YieldCurveDefinitions(Market market)
 {
-    public YieldCurveDefinition? TryGet(string name) => RateUnderlying.TryGet(name) is { HasCurve: true } ? market.GetYieldCurveDefinition(name) : null;
+    public static ImmutableArray<string> ColumnNames { get; } = ["Name", "Type", "Ccy", "Index", "Index2", "Discount", "Instrument"];
+
+    public YieldCurveDefinition? TryGet(string name) =>
+        market.TryGetRawMarketData(MarketDataId.YieldCurveDefinitions)?.Data.Tables[0].Rows.FirstOrDefault(r => r.GetField<string>(0) == name) is { } row
+            ? new(name, Enum<eCurveType>.Parse(row.Field<string>("Type")), Currency.Get(row.Field<string>("Ccy")), row.Field<string>("Index"), row.Field<string>("Index2") ?? string.Empty,
+                row.Field<string>("Discount"), Enum<eInstrument>.Parse(row.Field<string>("Instrument")))
+            : RateUnderlying.TryGet(name) is { HasCurve: true } ? market.GetYieldCurveDefinition(name) : null;
 
     public YieldCurveDefinition Get(string name) => TryGet(name) ?? throw new InconsistentUserInputException($"No yield curve {name} in {market}");
+
+    /// <summary>
+    /// The row of a definition.
+    /// </summary>
+    public static object[] ToRow(YieldCurveDefinition ycd) =>
+        [ycd.Name, ycd.Type.ToString(), ycd.Ccy.Name, ycd.Index, ycd.Index2, ycd.Discount, ycd.Instrument.ToString()];
 }

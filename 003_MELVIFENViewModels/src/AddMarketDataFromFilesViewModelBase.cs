@@ -5,7 +5,8 @@ namespace MELVIFEN.ViewModels;
 /// <summary>
 /// A contribution screen that reads market data from vendor files: each file read gives the rows of Items (the
 /// market data of the asset classes the user may see, in DefaultSet on the dates the file gives), the problems met
-/// are reported as errors of the screen's status, and the rows selected are saved to the data service.
+/// are reported as errors of the screen's status, and the rows selected are saved to the data service, then
+/// handed to AfterSave.
 /// </summary>
 public abstract class AddMarketDataFromFilesViewModelBase : DockableViewModel
 {
@@ -26,7 +27,7 @@ public abstract class AddMarketDataFromFilesViewModelBase : DockableViewModel
     /// <summary>
     /// The files read.
     /// </summary>
-    [Property(ToolTip = "TT_BindablePathSingle")]
+    [Property]
     public BindablePath Files { get; }
 
     /// <summary>
@@ -90,8 +91,17 @@ public abstract class AddMarketDataFromFilesViewModelBase : DockableViewModel
 
     void SaveSelection()
     {
-        foreach (var item in Items.Selection.ToArray())
+        var items = Items.Selection.ToArray();
+        foreach (var item in items)
             Save(item);
+        AfterSave(items.OfType<MELVIFENMarketData>().ToArray());
+    }
+
+    /// <summary>
+    /// What follows the save of the market data selected.
+    /// </summary>
+    protected virtual void AfterSave(IReadOnlyCollection<MELVIFENMarketData> saved)
+    {
     }
 
     /// <summary>

@@ -4,7 +4,7 @@ namespace MELVIFEN.ViewModels;
 
 /// <summary>
 /// A screen that reads market data from vendor files, curves among them: the definitions of the yield curves read
-/// are kept beside the rows, and the vendor's names of indices, instruments, tenors, ratings, regions and sectors
+/// are kept beside the rows and saved with them into their markets' YieldCurveDefinitions, and the vendor's names of indices, instruments, tenors, ratings, regions and sectors
 /// are read as the program's. Credit curves are built from CDS quotes.
 /// </summary>
 public abstract class AddMarketDataFromFilesViewModelWithCurves : AddMarketDataFromFilesViewModelBase
@@ -39,6 +39,26 @@ public abstract class AddMarketDataFromFilesViewModelWithCurves : AddMarketDataF
     {
         base.Init();
         _ycds.Clear();
+    }
+
+    /// <summary>
+    /// Puts the definitions of the yield curves saved in the YieldCurveDefinitions of each market they were saved
+    /// in, in place of those of the same name.
+    /// </summary>
+    protected override void AfterSave(IReadOnlyCollection<MELVIFENMarketData> saved)
+    {
+        foreach (var market in saved.Where(md => md.Type == eMarketDataType.Yield_Curve).GroupBy(md => new MarketId(md.MarketDataSet ?? DefaultSet.Value, md.Date)))
+        {
+            var ycds = _ycds.Where(d => market.Any(md => md.Name == d.Name)).DistinctBy(d => d.Name).ToDictionary(d => d.Name);
+            if (ycds.Count == 0)
+                continue;
+            var stored = Env.DataService.QueryMarketData(market.Key, MarketDataId.YieldCurveDefinitions, eMarketDataInheritance.None) is { } md
+                ? new RawMarketData(market.Key, md).Data.Tables[0].Rows.Where(r => !ycds.ContainsKey(r.GetField<string>(0))).Select(r => r.ItemArray.ToArray())
+                : [];
+            var table = new ImmutableDataTable("YieldCurveDefinitions", YieldCurveDefinitions.ColumnNames, YieldCurveDefinitions.ColumnNames.Select(_ => typeof(string)),
+                stored.Concat(ycds.Values.Select(YieldCurveDefinitions.ToRow)));
+            Save(new RawMarketData(market.Key, MarketDataId.YieldCurveDefinitions, new(table)).ToMELVIFENMarketData(false));
+        }
     }
 
     /// <summary>

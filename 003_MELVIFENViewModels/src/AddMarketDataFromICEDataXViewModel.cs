@@ -175,9 +175,9 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                 {
                                     var id = rateUnderlying.YieldCurveId;
                                     var ycd = ycDefs.Get(rateUnderlying.Name);
-                                    // Maturities that TryGetExtendedTenor cannot read are dropped
+                                    // Maturities that Period.TryParse cannot read are dropped
                                     // rather than reported. Every remaining point is stored as a
-                                    // DEPO instrument.
+                                    // money market (MM) instrument.
                                     CurveItem[] curveItems = gIndex.Select(p => (p.Rate, Period.TryParse(p.Maturity)))
                                                                    .Where(p => p.Item2 != null)
                                                                    .Select(p => new CurveItem { Instrument = eInstrument.MM, Maturity = p.Item2, Rate = p.Rate })
@@ -297,7 +297,7 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                 if ((rateUnderlying1 != null) && (rateUnderlying2 != null))
                                 {
                                     // The basis curve is looked up under the second index's name.
-                                    // It is only filled when that definition exists, is of Basis
+                                    // It is only filled when that definition exists, is of spread curve
                                     // type, and has the first index as its Index2. This stops
                                     // quotes from landing on a curve with different legs.
                                     var ycd = ycDefs.TryGet(rateUnderlying2.Name);
@@ -387,7 +387,7 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                                                                .OrderDescending()
                                                                .ToArray();
 
-                        // The DN fly convention is shared by every pair and date in this section.
+                        // The simple fly convention is shared by every pair and date in this section.
                         var paramsTableBuilder = ImmutableDataTable.BuildParamsTable(new Dictionary<eColumn, object> { [eColumn.FlyConvention] = eFlyConvention.Simple });
                         foreach (var gvd in FlatFileParser.Parse<FXVolatilityRow>(lines, flatFileFormat)
                                                           .Where(r => r.Status == "Succeeded")

@@ -9,7 +9,7 @@ namespace MELVIFEN.Tests;
 public class ICEDataXTests
 {
     [Fact]
-    public void A_yield_curve_is_loaded_from_an_ICE_DataX_file_and_saved_and_an_unknown_rate_is_reported()
+    public void A_yield_curve_is_loaded_from_an_ICE_DataX_file_and_saved_with_its_definition_and_an_unknown_rate_is_reported()
     {
         var main = DealViewModelTests.Start();
         var date = DateTime.Today.AddDays(-1);
@@ -38,5 +38,7 @@ public class ICEDataXTests
         var rows = saved.Data.Tables.Single().Rows;
         Assert.Equal([("MM", "3M"), ("SW", "2Y")], rows.Select(r => (r.Field<string>("Instrument"), r.Field<string>("Tenor"))));
         Assert.Equal([0.031, 0.0325], rows.Select(r => r.Field<double>("Rate")), (a, b) => Math.Abs(a - b) < 1e-12);
+        var definitions = Env.DataService.QueryMarketData(mid, MarketDataId.YieldCurveDefinitions, eMarketDataInheritance.None);
+        Assert.Equal("Table;YieldCurveDefinitions|Name;Type;Ccy;Index;Index2;Discount;Instrument|EURIBOR3M;Yield_Curve;EUR;EURIBOR3M;;ESTR;MM", definitions.Data);
     }
 }
