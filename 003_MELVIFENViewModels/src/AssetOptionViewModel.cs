@@ -5,7 +5,7 @@ namespace MELVIFEN.ViewModels;
 /// </summary>
 public sealed class AssetOptionViewModel : OptionViewModel
 {
-    public AssetOptionViewModel(MainViewModel parent, bool enableCalculations) : base(eDealType.Fx_Option, parent, enableCalculations) { }
+    public AssetOptionViewModel(eDealType type, MainViewModel parent, bool enableCalculations) : base(type, parent, enableCalculations) { }
     public AssetOptionViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
 
     /// <inheritdoc/>

@@ -5,7 +5,7 @@ namespace MELVIFEN.ViewModels;
 /// </summary>
 public sealed class AssetOutrightViewModel : DealViewModel
 {
-    public AssetOutrightViewModel(MainViewModel parent, bool enableCalculations) : base(eDealType.Fx_Outright, parent, enableCalculations) { }
+    public AssetOutrightViewModel(eDealType type, MainViewModel parent, bool enableCalculations) : base(type, parent, enableCalculations) { }
     public AssetOutrightViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
 
     /// <inheritdoc/>

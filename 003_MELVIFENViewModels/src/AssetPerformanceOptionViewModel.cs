@@ -5,7 +5,7 @@ namespace MELVIFEN.ViewModels;
 /// </summary>
 public sealed class AssetPerformanceOptionViewModel : OptionViewModel
 {
-    public AssetPerformanceOptionViewModel(MainViewModel parent, bool enableCalculations) : base(eDealType.Equity_Performance_Option, parent, enableCalculations) { }
+    public AssetPerformanceOptionViewModel(eDealType type, MainViewModel parent, bool enableCalculations) : base(type, parent, enableCalculations) { }
     public AssetPerformanceOptionViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
 
     /// <inheritdoc/>

@@ -1,0 +1,25 @@
+using MELVIFEN.Data;
+using MELVIFEN.ViewModels;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// The deal types that DealView shows through a product view model of another type's name (issue 13), headless,
+/// in DealViewModelTests' local store.
+/// </summary>
+[Collection("DataProvider")]
+public class DealTypesTests
+{
+    [Fact]
+    public void A_new_equity_option_and_a_saved_CDS_open_on_the_view_models_their_views_take()
+    {
+        var main = DealViewModelTests.Start();
+        var option = Assert.IsType<AssetOptionViewModel>(DealViewModel.Create(eDealType.Equity_Option, main));
+        Assert.Equal(eDealType.Equity_Option, option.Type);
+
+        var saved = DealViewModel.Create(eDealType.CDS, main).Save();
+        var cds = Assert.IsAssignableFrom<CDSViewModelBase>(DealViewModel.Create(Env.DataService.LoadDeal(saved.DealIdSet, saved.DealId, null, null, null)!, main));
+        Assert.Equal(eDealType.CDS, cds.Type);
+        Assert.Equal(3, cds.Legs.Count);
+    }
+}
