@@ -29,11 +29,11 @@ namespace MELVIFEN
             if (leg.AmortParams == null) { return new Schedule(leg); }
 
             // A double stub cannot be used when amortization starts before the leg schedule. A
-            // single short stub is used instead: ShortStubDouble becomes ShortFirst, and any other
-            // double stub becomes ShortLast.
-            if (leg.ScheduleParams.Stub.IsDouble() && leg.AmortParams.Start < leg.ScheduleParams.Start_Date)
+            // single short stub is used instead: DoubleShortEnd becomes ShortStart, and any other
+            // double stub becomes ShortEnd.
+            if (leg.ScheduleParams.Stub is eStub.DoubleShortEnd or eStub.DoubleLongEnd && leg.AmortParams.Start < leg.ScheduleParams.Start_Date)
             {
-                var stub = leg.ScheduleParams.Stub == eStub.ShortStubDouble ? eStub.ShortFirst : eStub.ShortLast;
+                var stub = leg.ScheduleParams.Stub == eStub.DoubleShortEnd ? eStub.ShortStart : eStub.ShortEnd;
 
                 return new Schedule(leg.AmortParams.Start, leg.AmortParams.End,
                     leg.AmortParams.Period, leg.ScheduleParams.Basis.GetValueOrDefault(), leg.Calendar, leg.Calendar,
@@ -64,7 +64,7 @@ namespace MELVIFEN
             {
                 // Without amortization parameters the notional stays constant over the reference
                 // schedule.
-                Type = eAmortization.BulletEndCollateral;
+                Type = eAmortization.None;
                 StartDate = refSchedule.StartDate;
                 EndDate = refSchedule.EndDate;
                 Period = refSchedule.Period;
@@ -87,7 +87,7 @@ namespace MELVIFEN
 
             switch (Type)
             {
-                case eAmortization.BulletEndCollateral:
+                case eAmortization.None or eAmortization.Manual:
                     {
                         for (int i = 0; i < arrayNotionals.Length; i++)
                         {
@@ -95,7 +95,7 @@ namespace MELVIFEN
                         }
                         break;
                     }
-                case eAmortization.DegressedAmount:
+                case eAmortization.Constant:
                     {
                         var projNotional = InitialNotional;
 
@@ -106,7 +106,7 @@ namespace MELVIFEN
                         }
                         break;
                     }
-                case eAmortization.DegressedLinear:
+                case eAmortization.Linear:
                     {
                         // Example: 1,000,000 down to 200,000 over 4 periods takes off 200,000 each
                         // step. The last entry is 200,000.
@@ -120,7 +120,7 @@ namespace MELVIFEN
                         }
                         break;
                     }
-                case eAmortization.AnnuitizedRate:
+                case eAmortization.Annuity:
                     {
                         if (Rate == null || Rate == 0.0)
                         {
@@ -141,7 +141,7 @@ namespace MELVIFEN
                             // 3-month period gives 0.015. The annuity then brings the notional to
                             // about zero after nbPeriods steps.
                             var rate = Rate.Value * Period.ToYearFraction();
-                            var annuity = InitialNotional * rate / (1.0 - Math_.Pow(1.0 + rate, -nbPeriods));
+                            var annuity = InitialNotional * rate / (1.0 - Math.Pow(1.0 + rate, -nbPeriods));
                             var projNotional = InitialNotional;
 
                             for (int i = 0; i < arrayNotionals.Length; i++)
@@ -152,13 +152,13 @@ namespace MELVIFEN
                         }
                         break;
                     }
-                case eAmortization.AnnuitizedAmount:
+                case eAmortization.PrincipalPlusInterest:
                     {
                         var projNotional = InitialNotional;
                         // Solves for the per-period rate at which Amount is the level payment that
                         // repays InitialNotional over nbPeriods, starting from 1%.
-                        var solverFunc = new Func<double, double>(x => InitialNotional * x - Amount.Value * (1.0 - Math_.Pow(1.0 + x, -nbPeriods)));
-                        var rate = Solver.Newton(solverFunc, 0.01, format: eFormat.Instrument);
+                        var solverFunc = new Func<double, double>(x => InitialNotional * x - Amount.Value * (1.0 - Math.Pow(1.0 + x, -nbPeriods)));
+                        var rate = MathNet.Numerics.RootFinding.NewtonRaphson.FindRootNearGuess(solverFunc, MathNet.Numerics.Differentiate.FirstDerivativeFunc(solverFunc), 0.01);
 
                         // Only an exact zero rate switches to straight-line repayment.
                         if (rate == 0.0)
@@ -181,7 +181,7 @@ namespace MELVIFEN
                         }
                         break;
                     }
-                case eAmortization.AccretingRate:
+                case eAmortization.Accreting:
                     {
                         // The notional grows by the per-period rate each step and is never repaid.
                         var rate = Rate.Value * Period.ToYearFraction();
@@ -216,11 +216,11 @@ namespace MELVIFEN
 
         bool IsInvalid()
         {
-            if (Type == eAmortization.Invalid) { return true; }
-            if (Type == eAmortization.DegressedAmount && !Amount.HasValue) { return true; }
-            if (Type == eAmortization.AnnuitizedAmount && !Amount.HasValue) { return true; }
-            if (Type == eAmortization.DegressedLinear && !FinalNotional.HasValue) { return true; }
-            if (Type == eAmortization.AccretingRate && !Rate.HasValue) { return true; }
+            if (!Enum.IsDefined(Type)) { return true; }
+            if (Type == eAmortization.Constant && !Amount.HasValue) { return true; }
+            if (Type == eAmortization.PrincipalPlusInterest && !Amount.HasValue) { return true; }
+            if (Type == eAmortization.Linear && !FinalNotional.HasValue) { return true; }
+            if (Type == eAmortization.Accreting && !Rate.HasValue) { return true; }
             return false;
         }
 

@@ -17,6 +17,9 @@ public static class EnumerableExtensions
 
     public static int IndexOf<T>(this T[] array, T item) => Array.IndexOf(array, item);
 
+    /// <summary>The index of the first item that matches, -1 when none does.</summary>
+    public static int IndexOf<T>(this IEnumerable<T> source, Func<T, bool> predicate) => source.Select((item, i) => (item, i)).FirstOrDefault(p => predicate(p.item), (default!, -1)).i;
+
     /// <summary>The items of the array but the one at the index.</summary>
     public static IEnumerable<T> RemoveAt<T>(this T[] array, int index) => array.Where((_, i) => i != index);
 

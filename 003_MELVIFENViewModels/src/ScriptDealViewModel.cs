@@ -102,7 +102,7 @@ namespace MELVIFEN.ViewModels {
                         else Params.Rows.Add(schedule, $"{eKeyword.Schedule}({startDate}, {endDate}, {period}, {basis}, {calendar}, {rollConvention}, {stub}, {scheduleType}, {paymentGap}, true)");
                         var amortizedNotionals = "AmortizedNotionals" + suffix;
                         // Amortization is applied only when the field is enabled and not NONE; the
-                        // extra parameter depends on the scheme: an amount for Constant, a
+                        // extra parameter depends on the scheme: an amount for Constant and PrincipalPlusInterest, a
                         // final notional for Linear, a rate for the rest.
                         if (lvm.Amort_Type.IsEnabled && lvm.Amort_Type.Value != eAmortization.None) {
                             var amortType = variableNames["Amort_Type"];
@@ -110,7 +110,7 @@ namespace MELVIFEN.ViewModels {
                             var amortEnd = variableNames["Amort_End"];
                             var amortPeriod = variableNames["Amort_Period"];
                             var amortParam = lvm.Amort_Type.Value switch {
-                                eAmortization.Constant => variableNames["Amort_Amount"],
+                                eAmortization.Constant or eAmortization.PrincipalPlusInterest => variableNames["Amort_Amount"],
                                 eAmortization.Linear => variableNames["Amort_End_Notional"],
                                 _ => variableNames["Amort_Rate"],
                             };
@@ -253,7 +253,7 @@ namespace MELVIFEN.ViewModels {
                             var amortEnd = variableNames["Amort_End"];
                             var amortPeriod = variableNames["Amort_Period"];
                             var amortParam = lvm.Amort_Type.Value switch {
-                                eAmortization.Constant => variableNames["Amort_Amount"],
+                                eAmortization.Constant or eAmortization.PrincipalPlusInterest => variableNames["Amort_Amount"],
                                 eAmortization.Linear => variableNames["Amort_End_Notional"],
                                 _ => variableNames["Amort_Rate"],
                             };

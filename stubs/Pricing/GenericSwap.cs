@@ -8,7 +8,8 @@ namespace MELVIFEN;
 /// <summary>
 /// Prices one leg of a deal definition: a fixed leg (notional × rate × coverage), a floating leg (forward plus
 /// margin), a cap or floor (Black on each forward), or an FRA (the settled difference of forward and rate),
-/// each flow discounted to the market's date; the notional's sign says whether it is received or paid.
+/// each flow discounted to the market's date; the notional's sign says whether it is received or paid, and an
+/// amortizing leg's notional is its Amortization's in each period.
 /// </summary>
 public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discounter) : Instrument
 {
@@ -29,7 +30,8 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
             var forward = GetForward(market, start, end, tau);
             return notional * tau * (forward - Strike) / (1 + tau * forward) * Discounter.GetDiscountFactor(market, start);
         }
-        return GetPeriods().Where(p => p.Pay > market.PricingDate).Sum(p => notional * p.Coverage * GetRate(market, p) * Discounter.GetDiscountFactor(market, p.Pay));
+        var periods = GetPeriods();
+        return periods.Zip(GetNotionals(periods)).Where(p => p.First.Pay > market.PricingDate).Sum(p => p.Second * p.First.Coverage * GetRate(market, p.First) * Discounter.GetDiscountFactor(market, p.First.Pay));
     }
 
     /// <summary>
@@ -48,13 +50,20 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     /// </summary>
     public IEnumerable<LegFlow> GetFlows(Market market)
     {
-        var notional = (double)Leg.Notional;
-        foreach (var period in GetPeriods())
+        var periods = GetPeriods();
+        foreach (var (period, notional) in periods.Zip(GetNotionals(periods)))
         {
             var rate = GetRate(market, period);
             yield return new LegFlow(period.Start, period.End, period.Pay, period.Coverage, notional, rate, notional * period.Coverage * rate, Discounter.GetDiscountFactor(market, period.Pay));
         }
     }
+
+    /// <summary>
+    /// The notional of each period: the leg's, or, when it amortizes, its amortization's projected on the periods.
+    /// </summary>
+    double[] GetNotionals(IEnumerable<SchedulePeriod> periods) => Leg.AmortParams is not null && periods is Schedule schedule
+        ? new Amortization(Leg).ProjectNotionals(schedule, Leg.Notional < 0)
+        : [.. periods.Select(_ => (double)Leg.Notional)];
 
     double Strike => (double)(Leg.Strike ?? 0m);
 

@@ -22,4 +22,20 @@ public class DealTypesTests
         Assert.Equal(eDealType.CDS, cds.Type);
         Assert.Equal(3, cds.Legs.Count);
     }
+
+    [Fact]
+    public void A_leg_amortizing_linearly_shows_its_flows_on_notionals_falling_to_its_end_notional()
+    {
+        var main = DealViewModelTests.Start();
+        var fixedLeg = DealViewModel.Create(eDealType.Swap, main).Legs[0];
+        fixedLeg.Amort_Type.SetValue(eAmortization.Linear);
+        fixedLeg.Amort_End_Notional.SetValue(20000000m);
+        fixedLeg.UpdateFlowCollection();
+
+        var notionals = fixedLeg.Flows.Select(f => f.Notional).ToArray();
+        Assert.True(notionals.Length > 2);
+        Assert.Equal(100000000, notionals[0]);
+        Assert.All(notionals.Zip(notionals.Skip(1)), p => Assert.True(p.Second < p.First));
+        Assert.Equal(20000000 + 80000000.0 / notionals.Length, notionals[^1], 1e-3);
+    }
 }
