@@ -63,6 +63,12 @@ public abstract class DockableViewModel : StructuredViewModel, IDockable
     /// <inheritdoc/>
     public void AddStatus(eSeverity severity, string message) => StatusItems.Add(new Status(severity, message));
 
+    /// <summary>
+    /// Reports in the status lines what the screen lacks to run (the market data its commands need): nothing unless
+    /// the screen says.
+    /// </summary>
+    public virtual void CheckStatus() { }
+
     /// <inheritdoc/>
     public event EventHandler? ViewRefreshed;
 

@@ -1,9 +1,5 @@
 using MELVIFEN;
 using MELVIFEN.Data;
-using MELVIFEN.Trade;
-using MELVIFEN.TypeExtensions;
-using MELVIFEN.UI;
-using MELVIFEN.ViewModels.Validation;
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel;
@@ -39,7 +35,7 @@ public abstract class ExoticBlotterViewModelBase<T> : DockableViewModel, IBlotte
     [SerializeIf(eSerializationCondition.Never)]
     public Collection<T> Items { get; }
 
-    [Command(Category = nameof(WithSelection), CheckStatus = true, Icon = eIcon.Refresh)]
+    [Command(Category = "WithSelection", CheckStatus = true, Icon = eIcon.Refresh)]
     public AsyncRelayCommand CalculateCommand { get; }
     void Calculate()
     {
