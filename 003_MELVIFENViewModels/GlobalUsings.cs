@@ -7,3 +7,5 @@ global using MELVIFEN.Data;
 global using RegexPatternAttribute = JetBrains.Annotations.RegexPatternAttribute;
 // The resource texts, under the name the enums' [Description] keys take them from.
 global using LocalizationService = MELVIFEN.Data.Properties.Resources;
+// The same texts, under the name the SDR screens' attributes take them from.
+global using Strings = MELVIFEN.Data.Properties.Resources;

@@ -136,9 +136,25 @@ public class Market
     internal void AddRawMarketData(RawMarketData rmd) => _rawMarketData[rmd.Id] = rmd;
 
     /// <summary>
-    /// The market data of the id, built on first use from its raw market data.
+    /// The market data of the id, built on first use from its raw market data: a yield curve stripped, a group of
+    /// curves, else its risk matrices.
     /// </summary>
-    public MarketData GetMarketData(MarketDataId id) => _marketData.GetOrAdd(id, i => new RiskyMarketData(GetRawMarketData(i), this));
+    public MarketData GetMarketData(MarketDataId id) => _marketData.GetOrAdd(id, i => i.Type switch
+    {
+        eMarketDataType.Yield_Curve => new CurveStripped(GetRawMarketData(i), this),
+        eMarketDataType.Yield_Curve_Group => new YieldCurveGroup(GetRawMarketData(i), this),
+        _ => new RiskyMarketData(GetRawMarketData(i), this)
+    });
+
+    /// <summary>
+    /// The market as it stands now: its raw market data read once, kept apart from later contributions.
+    /// </summary>
+    public DerivedMarket CreateSnapshot() => new(this, GetAllRawMarketData().ToArray());
+
+    /// <summary>
+    /// The definitions of the market's yield curves, and their groups.
+    /// </summary>
+    public YieldCurveDefinitions GetYieldCurveDefinitions() => new(this);
 
     /// <summary>
     /// The market as the scenarios leave it: each raw market data they apply to, in turn, replaced.

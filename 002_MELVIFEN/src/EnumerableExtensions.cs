@@ -12,6 +12,21 @@ public static class EnumerableExtensions
 
     public static bool None<T>(this IEnumerable<T> source) => !source.Any();
 
+    /// <summary>
+    /// The items, each after those whose keys the comparer puts before its own (a partial order: 0 for keys it does
+    /// not order); items otherwise keep their order, and a cycle is broken at its first item.
+    /// </summary>
+    public static IEnumerable<T> PartialOrderBy<T, TKey>(this IEnumerable<T> source, Func<T, TKey> keySelector, IComparer<TKey> comparer)
+    {
+        var left = source.Select(i => (Item: i, Key: keySelector(i))).ToList();
+        while (left.Count != 0)
+        {
+            var k = Math.Max(0, left.FindIndex(i => !left.Any(o => comparer.Compare(o.Key, i.Key) < 0)));
+            yield return left[k].Item;
+            left.RemoveAt(k);
+        }
+    }
+
     public static int IndexOf<T>(this T[] array, T item) => Array.IndexOf(array, item);
 
     /// <summary>The items of the array but the one at the index.</summary>

@@ -141,7 +141,7 @@ namespace MELVIFEN
     public enum eDataProviderContext { Server, Client }
     public enum eDatabaseProvider { SqlServer, SqLite }
     public enum eDealComplexity { Linear, Option, Exotic,
-    Complex }
+    Complex, Manual }
     /// <summary>
     /// Cancelled, Expired and Aggregate carry no Description, so they have no label key.
     /// </summary>

@@ -57,7 +57,11 @@ namespace MELVIFEN
         /// <summary>
         /// A commodity curve as contributed at the close: its futures' and swaps' prices by tenor.
         /// </summary>
-        CommodityCurveOvernightContribution
+        CommodityCurveOvernightContribution,
+        /// <summary>
+        /// A rate index's own quotes (its fixings), as a repository trade or a curve may quote them.
+        /// </summary>
+        IndexDetail
     }
 
     /// <summary>

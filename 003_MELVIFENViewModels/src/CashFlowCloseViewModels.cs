@@ -9,7 +9,7 @@ using MELVIFEN.Data;
 
 namespace MELVIFEN.ViewModels
 {
-	[ViewModel(Category = eViewModelCategory.SDR_Close, AssetClass = eAssetClass.IR, Title = nameof(Strings.IRSwaps), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
+	[ViewModel(Category = eViewModelCategory.SDR, AssetClass = eAssetClass.IR, Title = nameof(Strings.IRSwaps), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
 	public sealed class SDRClose_IRFlowsViewModel : SDRCloseViewModel<SDR_IRFlowTrade>
 	{
 		[Command(Category = nameof(Strings.Contribution), Icon = eIcon.Contribute)]
@@ -28,7 +28,7 @@ namespace MELVIFEN.ViewModels
 
 			// The half-life sets how fast trade weights decay with trade age during calibration;
 			// MinValue keeps it above zero.
-			HalfLifeInHours = new BindableNumeric<double>(0.5, eFormat.Integer2) { MinValue = 0.01 };
+			HalfLifeInHours = new BindableNumeric<double>(0.5, eFormat.N2) { MinValue = 0.01 };
 		}
 
 		public override eAssetClass AssetClass => eAssetClass.IR;
@@ -37,7 +37,7 @@ namespace MELVIFEN.ViewModels
 
 		protected override void Contribute()
 		{
-			var market = MarketFactory.GetMarket(MarketId.Id);
+			var market = MarketFactory.GetMarket(MarketDef.MarketId);
 			CalibrateAll(Items.Selection, null, Parent_, market.CreateSnapshot(), true, HalfLifeInHours);
 		}
 
@@ -63,7 +63,7 @@ namespace MELVIFEN.ViewModels
 					if (RateUnderlying.TryGet(id.Name) is RateUnderlying ru && ru.Type == eRateType.IBOR)
 					{
 						double? value = null;
-						var dt = refMarket.Definition.PricingDate;
+						var dt = refMarket.PricingDate;
 						int k = 0;
 						// Tries the pricing date, then steps back one fixing-calendar business day
 						// at a time, for at most 3 dates in all; k ends as the number of steps
@@ -83,10 +83,10 @@ namespace MELVIFEN.ViewModels
 							{
 								Type = eMarketDataType.IndexDetail,
 								Name = ru.Name,
-								Instrument = eInstrument.SWAP,				// as if a fixing swap
+								Instrument = eInstrument.SW,				// as if a fixing swap
 								Start = Period._0D,
 								End = ru.Tenor,
-								Schedule = eSchedule._01Y,
+								Schedule = Period._1Y,
 								Value = value.Value,
 								Notional = 1e9 * Math.Exp(-0.5 * k) * (FX.TryGet(Currency.EUR, ru.Ccy)?.GetSpot(refMarket) ?? 1.0),
 								TimeStamp = DateTime.UtcNow
@@ -184,7 +184,7 @@ namespace MELVIFEN.ViewModels
 
 	}
 
-	[ViewModel(Category = eViewModelCategory.SDR_Close, AssetClass = eAssetClass.IR, Complexity = eDealComplexity.Manual, Title = nameof(Strings.IROptions), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
+	[ViewModel(Category = eViewModelCategory.SDR, AssetClass = eAssetClass.IR, Complexity = eDealComplexity.Manual, Title = nameof(Strings.IROptions), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
 	public sealed class SDRClose_IROptionsViewModel : SDRCloseViewModel<SDR_IROptionTrade>
 	{
 		public SDRClose_IROptionsViewModel(ContainerViewModel parent) : base(parent)
@@ -199,7 +199,7 @@ namespace MELVIFEN.ViewModels
 	}
 
 
-	[ViewModel(Category = eViewModelCategory.SDR_Close, AssetClass = eAssetClass.FX, Complexity = eDealComplexity.Manual, Title = nameof(Strings.FXOptions), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
+	[ViewModel(Category = eViewModelCategory.SDR, AssetClass = eAssetClass.FX, Complexity = eDealComplexity.Manual, Title = nameof(Strings.FXOptions), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
 	public sealed class SDRClose_FXOptionsViewModel : SDRCloseViewModel<SDR_FXOptionTrade>
 	{
 		public SDRClose_FXOptionsViewModel(ContainerViewModel parent) : base(parent)
@@ -213,7 +213,7 @@ namespace MELVIFEN.ViewModels
 		protected override void CreateViews() => SDR_FXOptionTrade.CreateViews(Items.Selection, Parent_);
 	}
 
-	[ViewModel(Category = eViewModelCategory.SDR_Close, AssetClass = eAssetClass.FX, Title = nameof(Strings.NDFs), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
+	[ViewModel(Category = eViewModelCategory.SDR, AssetClass = eAssetClass.FX, Title = nameof(Strings.NDFs), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
 	public sealed class SDRClose_NDFsViewModel : SDRCloseViewModel<SDR_NDFTrade>
 	{
 		public SDRClose_NDFsViewModel(ContainerViewModel parent) : base(parent)
@@ -227,23 +227,23 @@ namespace MELVIFEN.ViewModels
 		protected override void CreateViews() => SDR_NDFTrade.CreateViews(Items.Selection, Parent_);
 	}
 
-	[ViewModel(Category = eViewModelCategory.SDR_Close, AssetClass = eAssetClass.Credit, Title = nameof(Strings.CDS), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
+	[ViewModel(Category = eViewModelCategory.SDR, AssetClass = eAssetClass.CR, Title = nameof(Strings.CDS), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
 	public sealed class SDRClose_CreditViewModel : SDRCloseViewModel<SDR_CreditTrade>
 	{
 		public SDRClose_CreditViewModel(ContainerViewModel parent) : base(parent)
 		{ Source = new BindableMulti<eSDR>(() => [eSDR.DTCC_CFTC, eSDR.DTCC_SEC], () => FrozenOrderedSet.Create(eSDR.DTCC_Old, eSDR.DTCC_CFTC, eSDR.DTCC_SEC)); }
 
-		public override eAssetClass AssetClass => eAssetClass.Credit;
+		public override eAssetClass AssetClass => eAssetClass.CR;
 
 		protected override void CreateViews() => SDR_CreditTrade.CreateViews(Items.Selection, Parent_);
 	}
 
-	[ViewModel(Category = eViewModelCategory.SDR_Close, AssetClass = eAssetClass.Credit, Complexity = eDealComplexity.Manual, Title = nameof(Strings.CDS_Index_Options), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
+	[ViewModel(Category = eViewModelCategory.SDR, AssetClass = eAssetClass.CR, Complexity = eDealComplexity.Manual, Title = nameof(Strings.CDS_Index_Options), ToolTip = nameof(Strings.TT_SDRCloseViewModel))]
 	public sealed class SDRClose_CreditOptionsViewModel : SDRCloseViewModel<SDR_CreditOptionTrade>
 	{
 		public SDRClose_CreditOptionsViewModel(ContainerViewModel parent) : base(parent) { }
 
-		public override eAssetClass AssetClass => eAssetClass.Credit;
+		public override eAssetClass AssetClass => eAssetClass.CR;
 		protected override bool CanApplySelection => false;
 		protected override bool CanCreateViews => false;
 		protected override void CreateViews()

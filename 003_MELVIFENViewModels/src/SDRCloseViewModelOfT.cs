@@ -1,3 +1,5 @@
+using System.Reflection;
+
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
@@ -17,7 +19,13 @@ public class SDRCloseViewModel<T> : DockableViewModel, ISDRViewModel where T : S
         MarketDef = new(parent.Context);
         Items = new(eAction.Remove, eBehaviour.AllowMultipleSelection, null, this);
         LoadCommand = CreateCommand(Load);
+        CreateViewsCommand = CreateCommand(CreateViews, () => CanCreateViews && Items.Selection.Count != 0);
     }
+
+    /// <summary>
+    /// The asset class of the product, as the screen's attribute gives it.
+    /// </summary>
+    public virtual eAssetClass AssetClass => GetType().GetCustomAttribute<ViewModelAttribute>()?.AssetClass ?? eAssetClass.Unknown;
 
     /// <inheritdoc/>
     public ContributionViewModel Parent_ { get; }
@@ -53,8 +61,34 @@ public class SDRCloseViewModel<T> : DockableViewModel, ISDRViewModel where T : S
     [Command(Icon = eIcon.Play, CheckStatus = true, OpenLogOnError = true, ToolTip = "TT_LoadFiles")]
     public AsyncRelayCommand LoadCommand { get; }
 
+    /// <summary>
+    /// Opens the views of the selected trades.
+    /// </summary>
+    [Command(Icon = eIcon.Open)]
+    public AsyncRelayCommand CreateViewsCommand { get; }
+
+    /// <summary>
+    /// Whether the selected trades can be opened as views.
+    /// </summary>
+    protected virtual bool CanCreateViews => true;
+
+    /// <summary>
+    /// Whether the selected trades are the screen's deals; when not, it provides none.
+    /// </summary>
+    protected virtual bool CanApplySelection => true;
+
+    /// <summary>
+    /// Opens the views of the selected trades: each as a deal in the main window.
+    /// </summary>
+    protected virtual void CreateViews() => SDR_Trade.CreateViews(Items.Selection, Parent_);
+
+    /// <summary>
+    /// Contributes the market data that the selected trades quote: none, unless the product's screen says how.
+    /// </summary>
+    protected virtual void Contribute() { }
+
     /// <inheritdoc/>
-    public int NbDeals => Items.Selection.Count;
+    public int NbDeals => CanApplySelection ? Items.Selection.Count : 0;
 
     /// <inheritdoc/>
     public Func<int, MELVIFENDeal>? DealFactory => i =>

@@ -32,9 +32,24 @@ public sealed class SDR_IRFlowTrade : SDR_Trade
     public Period End { get; set; } = Period._0D;
 
     /// <summary>
+    /// How often the fixed leg pays.
+    /// </summary>
+    public Period Schedule { get; set; } = Period._1Y;
+
+    /// <summary>
     /// The market data the trade quotes.
     /// </summary>
     public MarketDataId GetMarketDataId() => new(Type, Name);
+
+    /// <summary>
+    /// Opens in the contribution window the screen of each curve that the trades quote, unless it is open.
+    /// </summary>
+    public static void CreateViews(IEnumerable<SDR_IRFlowTrade> trades, ContributionViewModel parent)
+    {
+        foreach (var id in trades.Select(t => t.GetMarketDataId()).Where(id => id.Type == eMarketDataType.Yield_Curve).Distinct().ToArray())
+            if (!parent.Children.OfType<ICurveContribViewModel>().Any(vm => vm.MarketDataId == id))
+                parent.AddChild(new YieldCurveContribViewModel(parent, id.Name));
+    }
 
     /// <inheritdoc/>
     public override bool IsOfProduct(string product) => product.StartsWith("InterestRate:IRSwap", StringComparison.Ordinal);

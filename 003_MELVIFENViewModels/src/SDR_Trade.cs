@@ -73,6 +73,20 @@ public abstract class SDR_Trade
     }
 
     /// <summary>
+    /// Opens each trade as a deal in the main window; a trade that cannot be built is reported in the log.
+    /// </summary>
+    public static void CreateViews(IEnumerable<SDR_Trade> trades, ContributionViewModel parent)
+    {
+        foreach (var trade in trades)
+        {
+            if (trade.ToGenericDeal().ToDealViewModel(false, "MELVIFEN", null, parent.Context) is { } dvm)
+                parent.Context.AddChild(dvm);
+            else
+                MELVIFENTrace.Write($"Trade {trade.DisseminationId} ({trade.Product}) cannot be built", eLogLevel.Warning);
+        }
+    }
+
+    /// <summary>
     /// A date or a time stamp (ISO 8601, as the reports write them), in UTC.
     /// </summary>
     protected static DateTime GetDate(Func<eDTCC, string> cell, eDTCC column) =>

@@ -1,7 +1,7 @@
 
 namespace MELVIFEN.Data
 {
-    internal static class Fixings
+    public static class Fixings
     {
         /// <summary>
         /// Lookups are memoized per date and index, including a null result when no fixing row

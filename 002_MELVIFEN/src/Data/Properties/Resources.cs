@@ -1811,5 +1811,17 @@ namespace MELVIFEN.Data.Properties {
                 return ResourceManager.GetString("Variable_Rate", resourceCulture);
             }
         }
+
+        public static string CDS {
+            get {
+                return ResourceManager.GetString("CDS", resourceCulture);
+            }
+        }
+
+        public static string CDS_Index_Options {
+            get {
+                return ResourceManager.GetString("CDS_Index_Options", resourceCulture);
+            }
+        }
     }
 }
