@@ -147,9 +147,12 @@ public class Market
     });
 
     /// <summary>
-    /// The market as it stands now: its raw market data read once, kept apart from later contributions.
+    /// The market as the store holds it now: all its raw market data read again, and kept apart from later
+    /// contributions.
     /// </summary>
-    public DerivedMarket CreateSnapshot() => new(this, GetAllRawMarketData().ToArray());
+    public DerivedMarket CreateSnapshot() =>
+        new(this, Env.DataService.QueryMultiMarketData(Id, Env.DataService.QueryMarketDataList(Id, string.Empty, true), eMarketDataInheritance.LookInAncestors)
+            .Select(md => new RawMarketData(Id, md)).ToArray());
 
     /// <summary>
     /// The definitions of the market's yield curves, and their groups.

@@ -40,9 +40,9 @@ public sealed class CurveStripped(RawMarketData raw, Market market) : RiskyMarke
     }
 
     /// <summary>
-    /// The discount factor from the pricing date to the date.
+    /// The discount factor from the pricing date to the date, the last forward held beyond the last pillar.
     /// </summary>
-    public double GetDiscountFactor(DateTime date) => date <= MarketRef.PricingDate ? 1.0 : GetCurve().discount(new QL.Date(date));
+    public double GetDiscountFactor(DateTime date) => date <= MarketRef.PricingDate ? 1.0 : GetCurve().discount(new QL.Date(date), true);
 
     /// <summary>
     /// The par rate of a swap from start to end, its fixed leg paying yearly (Act/365) back from the end.

@@ -79,4 +79,34 @@ public class SeasonalityAndSdrTests
         Assert.Contains("row 5", error.Message);
         Assert.Contains("'n/a'", error.Message);
     }
+
+    [Fact]
+    public void The_curve_of_the_selected_cleared_swaps_is_calibrated_to_them_and_contributed()
+    {
+        // Today's ESTR curve as the contribution screens hold it (the screens' default market), flat at 2%; two cleared swaps at 2.4% (5Y) and 2.6%
+        // (10Y) and an uncleared one, left out, at 5%.
+        var day = DateTime.Today;
+        var window = new ContributionViewModel(DealViewModelTests.Start());
+        var set = Env.DataService.GetAllData<MELVIFENMarketDataSet>().Single();
+        Env.DataService.SaveData([new MELVIFENMarketData { Set_ = set.Set_, Date = day, Type = eMarketDataType.Yield_Curve, Name = "ESTR", CCY = "EUR",
+            Data = "Table;Curve|Instrument;Tenor;Rate|SW;1Y;0.02|SW;2Y;0.02|SW;5Y;0.02|SW;10Y;0.02" }]);
+        var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "CFTC_RATES.csv");
+        string row(int id, string cleared, int hour, int years, string rate) =>
+            $"\"{id}\",\"InterestRate:IRSwap:OIS\",\"{cleared}\",\"{day.AddHours(hour):s}Z\",\"{day.AddDays(2):yyyy-MM-dd}\",\"{day.AddDays(2).AddYears(years):yyyy-MM-dd}\",\"{rate}\",\"500,000,000\",\"EUR\",\"EUR-EuroSTR-OIS Compound\",\"DAIL\"";
+        File.WriteAllLines(file, [
+            "\"Dissemination ID\",\"Product ID\",\"Cleared\",\"Execution Timestamp\",\"Effective Date\",\"Expiration Date\",\"Fixed Rate 1\",\"Notional Amount 1\",\"Notional Currency 1\",\"Leg 2 - Floating Rate Index\",\"Floating Rate Reset Frequency Period 2\"",
+            row(2001, "Y", 14, 5, "0.024"), row(2002, "Y", 15, 10, "0.026"), row(2003, "N", 16, 5, "0.05")]);
+
+        var vm = new SDRClose_IRFlowsViewModel(window);
+        vm.Files.Value = file;
+        vm.LoadCommand.ExecuteSync();
+        vm.Items.SetSelection(vm.Items);
+        vm.CreateViewsCommand.ExecuteSync();
+        var curve = Assert.IsType<YieldCurveContribViewModel>(Assert.Single(window.Children));
+        vm.ContributeCommand.ExecuteSync();
+
+        var saved = Env.DataService.QueryMarketData(new MarketId(set, day), curve.MarketDataId, eMarketDataInheritance.None).Data.ToImmutableDataSet().Tables[0];
+        Assert.Equal(["1Y", "2Y", "5Y", "10Y"], saved.Rows.Select(r => r.GetField<string>(1)));
+        Assert.Equal([0.02, 0.02, 0.024, 0.026], saved.Rows.Select(r => Math.Round(r.GetField<double>(2), 4)));
+    }
 }
