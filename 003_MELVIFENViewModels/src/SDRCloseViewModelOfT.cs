@@ -1,5 +1,3 @@
-using System.Reflection;
-
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
@@ -23,9 +21,9 @@ public class SDRCloseViewModel<T> : DockableViewModel, ISDRViewModel where T : S
     }
 
     /// <summary>
-    /// The asset class of the product, as the screen's attribute gives it.
+    /// The asset class of the product; each product's screen gives its own.
     /// </summary>
-    public virtual eAssetClass AssetClass => GetType().GetCustomAttribute<ViewModelAttribute>()?.AssetClass ?? eAssetClass.Unknown;
+    public virtual eAssetClass AssetClass => eAssetClass.Unknown;
 
     /// <inheritdoc/>
     public ContributionViewModel Parent_ { get; }

@@ -83,13 +83,13 @@ public class SeasonalityAndSdrTests
     [Fact]
     public void The_curve_of_the_selected_cleared_swaps_is_calibrated_to_them_and_contributed()
     {
-        // Today's ESTR curve as the contribution screens hold it (the screens' default market), flat at 2%; two cleared swaps at 2.4% (5Y) and 2.6%
-        // (10Y) and an uncleared one, left out, at 5%.
-        var day = DateTime.Today;
+        // The ESTR curve as the contribution screens hold it, flat at 2%, on the day and today (a new screen's market);
+        // two cleared swaps at 2.4% (5Y) and 2.6% (10Y) and an uncleared one, left out, at 5%.
+        var day = new DateTime(2026, 3, 2);
         var window = new ContributionViewModel(DealViewModelTests.Start());
         var set = Env.DataService.GetAllData<MELVIFENMarketDataSet>().Single();
-        Env.DataService.SaveData([new MELVIFENMarketData { Set_ = set.Set_, Date = day, Type = eMarketDataType.Yield_Curve, Name = "ESTR", CCY = "EUR",
-            Data = "Table;Curve|Instrument;Tenor;Rate|SW;1Y;0.02|SW;2Y;0.02|SW;5Y;0.02|SW;10Y;0.02" }]);
+        Env.DataService.SaveData([.. new[] { day, DateTime.Today }.Select(date => new MELVIFENMarketData { Set_ = set.Set_, Date = date, Type = eMarketDataType.Yield_Curve,
+            Name = "ESTR", CCY = "EUR", Data = "Table;Curve|Instrument;Tenor;Rate|SW;1Y;0.02|SW;2Y;0.02|SW;5Y;0.02|SW;10Y;0.02" })]);
         var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "CFTC_RATES.csv");
         string row(int id, string cleared, int hour, int years, string rate) =>
             $"\"{id}\",\"InterestRate:IRSwap:OIS\",\"{cleared}\",\"{day.AddHours(hour):s}Z\",\"{day.AddDays(2):yyyy-MM-dd}\",\"{day.AddDays(2).AddYears(years):yyyy-MM-dd}\",\"{rate}\",\"500,000,000\",\"EUR\",\"EUR-EuroSTR-OIS Compound\",\"DAIL\"";
@@ -98,11 +98,13 @@ public class SeasonalityAndSdrTests
             row(2001, "Y", 14, 5, "0.024"), row(2002, "Y", 15, 10, "0.026"), row(2003, "N", 16, 5, "0.05")]);
 
         var vm = new SDRClose_IRFlowsViewModel(window);
+        vm.MarketDef.PricingDate.Value = new Tenor(day);
         vm.Files.Value = file;
         vm.LoadCommand.ExecuteSync();
         vm.Items.SetSelection(vm.Items);
         vm.CreateViewsCommand.ExecuteSync();
         var curve = Assert.IsType<YieldCurveContribViewModel>(Assert.Single(window.Children));
+        curve.MarketDef.PricingDate.Value = new Tenor(day);
         vm.ContributeCommand.ExecuteSync();
 
         var saved = Env.DataService.QueryMarketData(new MarketId(set, day), curve.MarketDataId, eMarketDataInheritance.None).Data.ToImmutableDataSet().Tables[0];
