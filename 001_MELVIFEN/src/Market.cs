@@ -129,7 +129,7 @@ public class Market
     }
 
     /// <summary>
-    /// The definitions of the market's yield curves, those it holds or those of its rates.
+    /// The definitions of the market's yield curves, those it holds or those of its rates, and their groups.
     /// </summary>
     public YieldCurveDefinitions GetYieldCurveDefinitions() => new(this);
 
@@ -146,9 +146,23 @@ public class Market
     internal void AddRawMarketData(RawMarketData rmd) => _rawMarketData[rmd.Id] = rmd;
 
     /// <summary>
-    /// The market data of the id, built on first use from its raw market data.
+    /// The market data of the id, built on first use from its raw market data: a yield curve stripped, a group of
+    /// curves, else its risk matrices.
     /// </summary>
-    public MarketData GetMarketData(MarketDataId id) => _marketData.GetOrAdd(id, i => new RiskyMarketData(GetRawMarketData(i), this));
+    public MarketData GetMarketData(MarketDataId id) => _marketData.GetOrAdd(id, i => i.Type switch
+    {
+        eMarketDataType.Yield_Curve => new CurveStripped(GetRawMarketData(i), this),
+        eMarketDataType.Yield_Curve_Group => new YieldCurveGroup(GetRawMarketData(i), this),
+        _ => new RiskyMarketData(GetRawMarketData(i), this)
+    });
+
+    /// <summary>
+    /// The market as the store holds it now: all its raw market data read again, and kept apart from later
+    /// contributions.
+    /// </summary>
+    public DerivedMarket CreateSnapshot() =>
+        new(this, Env.DataService.QueryMultiMarketData(Id, Env.DataService.QueryMarketDataList(Id, string.Empty, true), eMarketDataInheritance.LookInAncestors)
+            .Select(md => new RawMarketData(Id, md)).ToArray());
 
     /// <summary>
     /// The market as the scenarios leave it: each raw market data they apply to, in turn, replaced.

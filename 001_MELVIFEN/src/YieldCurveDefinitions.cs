@@ -3,10 +3,13 @@ namespace MELVIFEN;
 /// <summary>
 /// The definitions of a market's yield curves, by name: those of its market data YieldCurveDefinitions (a row
 /// per curve, of the columns ColumnNames), else one for each rate that has a curve (see
-/// Market.GetYieldCurveDefinition).
+/// Market.GetYieldCurveDefinition); and the groups of curves that are stripped together (the market data of type
+/// Yield_Curve_Group, a row per curve, its name first).
 /// </summary>
 public sealed class YieldCurveDefinitions(Market market)
 {
+    readonly Lazy<RawMarketData[]> _groups = new(() => [.. market.GetAllRawMarketData().Where(r => r.Id.Type == eMarketDataType.Yield_Curve_Group)]);
+
     public static ImmutableArray<string> ColumnNames { get; } = ["Name", "Type", "Ccy", "Index", "Index2", "Discount", "Instrument"];
 
     public YieldCurveDefinition? TryGet(string name) =>
@@ -16,6 +19,13 @@ public sealed class YieldCurveDefinitions(Market market)
             : RateUnderlying.TryGet(name) is { HasCurve: true } ? market.GetYieldCurveDefinition(name) : null;
 
     public YieldCurveDefinition Get(string name) => TryGet(name) ?? throw new InconsistentUserInputException($"No yield curve {name} in {market}");
+
+    /// <summary>
+    /// The group the curve is stripped in, null when it is stripped alone.
+    /// </summary>
+    public YieldCurveGroup? GetGroup(CurveStripped curve) =>
+        _groups.Value.FirstOrDefault(g => g.Data.Tables[0].Rows.Any(r => r.GetField<string>(0) == curve.Id.Name)) is { } raw
+            ? (YieldCurveGroup)market.GetMarketData(raw.Id) : null;
 
     /// <summary>
     /// The row of a definition.

@@ -65,7 +65,11 @@ namespace MELVIFEN
         /// <summary>
         /// A matrix of values named by the user (a matrix named "Yield Curves" holds yield curves).
         /// </summary>
-        Matrix
+        Matrix,
+        /// <summary>
+        /// A rate index's own quotes (its fixings), as a repository trade or a curve may quote them.
+        /// </summary>
+        IndexDetail
     }
 
     /// <summary>
