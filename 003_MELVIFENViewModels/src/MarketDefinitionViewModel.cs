@@ -69,6 +69,16 @@ public class MarketDefinitionViewModel : StructuredViewModel
     public string? Name { get; set; }
 
     /// <summary>
+    /// The scenario of the market.
+    /// </summary>
+    public ScenarioViewModel Scenario { get; } = new();
+
+    /// <summary>
+    /// The synthetic market of the market.
+    /// </summary>
+    public SyntheticMarketViewModel SyntheticMarket { get; } = new();
+
+    /// <summary>
     /// Whether the market is customized (a named scenario) rather than a set's data of a date.
     /// </summary>
     public bool IsCustomized => Name is not null;

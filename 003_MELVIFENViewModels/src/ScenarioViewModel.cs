@@ -1,10 +1,10 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A scenario of a portfolio window: a name and the moves (scenario items) that its market is the
+/// A scenario of a portfolio window or of a market definition: a name and the moves (scenario items) that its market is the
 /// base market under.
 /// </summary>
-public sealed class ScenarioViewModel : ViewModelBase
+public sealed class ScenarioViewModel : StructuredViewModel
 {
     public string Name { get; set; } = string.Empty;
 
