@@ -142,9 +142,7 @@ public abstract class AddMarketDataFromFilesViewModelWithCurves : AddMarketDataF
         var curve = new ImmutableDataTable.Builder("Curve", YieldCurve.ColumnNames, YieldCurve.ColumnTypes);
         foreach (var (tenor, spread) in quotes)
             curve.AddRow(instrument, Period.TryParse(FormattableString.Invariant($"{tenor}Y"))!.ToString(), spread * 0.0001);
-        var @params = new ImmutableDataTable.Builder("Params", ["Name", "Value"], [typeof(string), typeof(string)]);
-        @params.AddRow(nameof(MELVIFEN.CreditCurve.Recovery), recovery.ToString(System.Globalization.CultureInfo.InvariantCulture));
-        @params.AddRow(nameof(MELVIFEN.CreditCurve.InstrumentType), instrument);
+        var @params = ImmutableDataTable.BuildParamsTable(new Dictionary<eColumn, object> { [eColumn.Recovery] = recovery, [eColumn.InstrumentType] = instrument });
         var id = new MarketDataId(eMarketDataType.Credit_Curve, name);
         return new RawMarketData(mid, id, new ImmutableDataSet.Builder(curve, @params).ToImmutable()).ToMELVIFENMarketData(setValuesToMELVIFENObjects: true);
     }

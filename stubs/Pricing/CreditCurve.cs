@@ -4,13 +4,13 @@ namespace MELVIFEN;
 
 /// <summary>
 /// A credit curve of the market: its recovery, its instrument and, for an index, its coupon, read from its
-/// Params table (Name;Value rows).
+/// Params table (a column per parameter, one row of their values).
 /// </summary>
 public sealed class CreditCurve(RawMarketData raw)
 {
-    string Param(string name) => raw.Data.Tables.First(t => t.Name == "Params").Rows.First(r => r.Field<string>(0) == name).Field<string>(1);
+    ImmutableDataRow Params => raw.Data["Params"]!.Rows[0];
 
-    public double Recovery => double.Parse(Param(nameof(Recovery)), System.Globalization.CultureInfo.InvariantCulture);
-    public double Coupon => double.Parse(Param(nameof(Coupon)), System.Globalization.CultureInfo.InvariantCulture);
-    public eInstrument InstrumentType => Enum.Parse<eInstrument>(Param("Instrument"));
+    public double Recovery => Params.GetField<double>(eColumn.Recovery);
+    public double Coupon => Params.GetField<double>(eColumn.Coupon);
+    public eInstrument InstrumentType => Params.ParseField<eInstrument>(eColumn.InstrumentType);
 }

@@ -9,12 +9,12 @@ namespace MELVIFEN.Tests;
 [Collection(nameof(Env))]
 public class ContributionScreensTests
 {
-    static readonly DateTime Day = new(2026, 3, 2);
+    internal static readonly DateTime Day = new(2026, 3, 2);
 
     /// <summary>
     /// The local store as the data service, holding a ROOT set with an EOD child and the euro, as the data provider, and a contribution window on EOD.
     /// </summary>
-    static ContributionViewModel Window(params MELVIFENMarketData[] data)
+    internal static ContributionViewModel Window(params MELVIFENMarketData[] data)
     {
         Env.DataService = new DataService(eDataSource.Local);
         Env.DataService.SaveData([new MELVIFENMarketDataSet { Set_ = "ROOT", Parent = "ROOT" }, new MELVIFENMarketDataSet { Set_ = "EOD", Parent = "ROOT" }]);
@@ -25,7 +25,7 @@ public class ContributionScreensTests
         return new ContributionViewModel(new MainViewModel(false));
     }
 
-    static T OnEod<T>(T vm, MarketDefinitionViewModel def)
+    internal static T OnEod<T>(T vm, MarketDefinitionViewModel def)
     {
         def.Set.Value = Env.DataService.GetAllData<MELVIFENMarketDataSet>().Single(s => s.Set_ == "EOD");
         def.PricingDate.Value = new Tenor(Day);
