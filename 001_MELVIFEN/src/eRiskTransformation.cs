@@ -12,6 +12,7 @@ namespace MELVIFEN
         VegaEquivalent, GammaEquivalent, ThetaEquivalent, MultiplicativeVega,
         MultiplicativeDelta, IRDeltaEquivalent, SpotMultiplicativeDeltaEquivalent,
         BetaConstantSmile, ShiftConstantSmile,
-        DisplayInRiskCcy
+        DisplayInRiskCcy,
+        Delta
     }
 }

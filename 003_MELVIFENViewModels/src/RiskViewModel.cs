@@ -1,3 +1,4 @@
+using DevExpress.Data.Filtering;
 using MELVIFEN.Data;
 using MELVIFEN.Data.Properties;
 
@@ -9,7 +10,7 @@ namespace MELVIFEN.ViewModels;
 /// the change of its value is its risk to that rate.
 /// </summary>
 [ViewModel(Category = eViewModelCategory.Risks_and_PnL, Title = "Risk", ToolTip = nameof(Resources.TT_RiskViewModel), Icon = eIcon.PivotTable)]
-public class RiskViewModel(PortfolioViewModel parent) : PortfolioViewModelBase(parent)
+public class RiskViewModel(PortfolioViewModel parent) : PortfolioViewModelBase(parent), IRiskViewModel
 {
     const double Bump = 0.0001;
 
@@ -22,6 +23,9 @@ public class RiskViewModel(PortfolioViewModel parent) : PortfolioViewModelBase(p
     public override Type UnderlyingType => typeof(RiskItem);
 
     public IEnumerable<RiskItem> Results__ => Results_.OfType<RiskItem>();
+
+    /// <inheritdoc/>
+    public Dictionary<string, IViewerViewModel> CreateDrilldownItems(IEnumerable<RiskItem> riskItems, CriteriaOperator[] filter) => IRiskViewModel.CreateViewers(this, riskItems, filter);
 
     protected override IEnumerable<PortfolioResultItem> CalculateScenario(Market market, string scenarioName)
     {

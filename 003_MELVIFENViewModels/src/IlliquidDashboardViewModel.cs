@@ -1,0 +1,7 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// The dashboard of the illiquid market data screens (<see cref="IIlliquidMarketDataWithHistory"/>), shown as the
+/// contribution dashboard is.
+/// </summary>
+public sealed class IlliquidDashboardViewModel(ContainerViewModel parent) : DockableViewModel(parent);
