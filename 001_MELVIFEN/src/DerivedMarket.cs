@@ -20,5 +20,10 @@ public class DerivedMarket : Market
     public override RawMarketData? TryGetRawMarketData(MarketDataId id) =>
         _replaced.TryGetValue(id, out var rmd) ? rmd : Parent.TryGetRawMarketData(id);
 
+    /// <summary>
+    /// The parent's raw market data, those it is given in place of the parent's.
+    /// </summary>
+    public override IEnumerable<RawMarketData> GetAllRawMarketData() => [.. Parent.GetAllRawMarketData().Where(r => !_replaced.ContainsKey(r.Id)), .. _replaced.Values];
+
     public override (DateTime refDate, int shiftInDays) GetRefDateAndOffset(MarketDataId id) => Parent.GetRefDateAndOffset(id);
 }

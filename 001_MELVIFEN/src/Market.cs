@@ -38,7 +38,7 @@ public class Market
     /// <summary>
     /// Every raw market data of the market, those of the inherited sets included.
     /// </summary>
-    public IEnumerable<RawMarketData> GetAllRawMarketData()
+    public virtual IEnumerable<RawMarketData> GetAllRawMarketData()
     {
         PreloadRawMarketData(Env.DataService.QueryMarketDataList(Id, string.Empty, true));
         return _rawMarketData.Values.OfType<RawMarketData>();
