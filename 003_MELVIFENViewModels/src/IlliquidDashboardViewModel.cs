@@ -4,4 +4,4 @@ namespace MELVIFEN.ViewModels;
 /// The dashboard of the illiquid market data screens (<see cref="IIlliquidMarketDataWithHistory"/>), shown as the
 /// contribution dashboard is.
 /// </summary>
-public sealed class IlliquidDashboardViewModel(ContainerViewModel parent) : DockableViewModel(parent);
+public sealed class IlliquidDashboardViewModel(ContributionViewModel parent) : DockableViewModel(parent);
