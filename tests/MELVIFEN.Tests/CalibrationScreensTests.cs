@@ -1,0 +1,75 @@
+using MELVIFEN.Data;
+using MELVIFEN.ViewModels;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// The calibration screens and market data tools (issue 16), headless, on the local store.
+/// </summary>
+[Collection(nameof(Env))]
+public class CalibrationScreensTests
+{
+    static readonly DateTime Day = new(2026, 3, 2);
+
+    /// <summary>
+    /// The local store as the data service and provider, holding a ROOT set with an EOD child, the euro and the market data given.
+    /// </summary>
+    static MainViewModel LocalStore(params MELVIFENMarketData[] data)
+    {
+        Env.DataService = new DataService(eDataSource.Local);
+        Env.DataService.SaveData([new MELVIFENMarketDataSet { Set_ = "ROOT", Parent = "ROOT" }, new MELVIFENMarketDataSet { Set_ = "EOD", Parent = "ROOT" }]);
+        Env.DataService.SaveData([new MELVIFENStaticData { Type = nameof(eStaticDataType.Currencies), Name = "CurrencyDefaults", Data =
+            "Code;Calendar;Deliverability;Offshore;HasCurve;HasVolatility;IsPreciousMetal|EUR;WE;Deliverable;;true;true;false" }]);
+        Env.DataService.SaveData(data);
+        DataProvider.Provider = Env.DataService;
+        return new MainViewModel(false);
+    }
+
+    static MELVIFENMarketDataSet Set(string name) => Env.DataService.GetAllData<MELVIFENMarketDataSet>().Single(s => s.Set_ == name);
+
+    /// <summary>
+    /// A smile's quotes made by the parameters given, in a new row of the screen.
+    /// </summary>
+    static IRSmileCalibrationItem Quote(ICollection<IRSmileCalibrationItem> items, double beta, double shift, double alpha, double rho, double nu, bool normal)
+    {
+        var made = new IRSmileCalibrationItem { Expiry = "1Y", Tenor = "10Y", Forward = 0.01, Alpha = alpha, Beta = beta, Rho = rho, Nu = nu, Shift = shift, Strikes = [-0.005, 0.01, 0.025] };
+        var t = made.GetTimeToExpiry(Day);
+        var item = new IRSmileCalibrationItem { Expiry = "1Y", Tenor = "10Y", Forward = 0.01, Beta = beta, Shift = shift, Strikes = made.Strikes, Vols = [.. made.Strikes.Select(k => made.GetVolatility(k, t, normal))] };
+        items.Add(item);
+        return item;
+    }
+
+    [Fact]
+    public void A_sabr_smile_is_calibrated_to_three_quotes_contributed_and_read_back()
+    {
+        var main = LocalStore();
+        var vm = new IRSabrVolCalibrationViewModel(new ContributionViewModel(main), new MarketDataId(eMarketDataType.IR_Volatility, "EUR"));
+        vm.MarketDef.Set.Value = Set("EOD");
+        vm.MarketDef.PricingDate.Value = new Tenor(Day);
+        var item = Quote(vm.Items, 0.5, 0.02, 0.04, -0.3, 0.4, false);
+        Assert.False(vm.CalibrateCommand.CanExecute(null));
+        vm.Items.SetSelection(vm.Items);
+        vm.CalibrateCommand.ExecuteSync();
+
+        Assert.Equal((0.04, -0.3, 0.4), (Math.Round(item.Alpha, 6), Math.Round(item.Rho, 4), Math.Round(item.Nu, 4)));
+        vm.ContributeCommand.ExecuteSync();
+        vm.Items.Clear();
+        vm.ReloadCommand.ExecuteSync();
+        Assert.Equal([("1Y", "10Y", 0.5, 0.02)], vm.Items.Select(i => (i.Expiry, i.Tenor, i.Beta, i.Shift)));
+        Assert.Equal(item.Nu, vm.Items[0].Nu, 12);
+    }
+
+    [Fact]
+    public void A_spread_option_smile_is_calibrated_to_its_normal_volatilities()
+    {
+        var main = LocalStore();
+        var vm = new SOSabrCalibrationViewModel(new ContributionViewModel(main), new MarketDataId(eMarketDataType.SO_Correlation, "EUR"));
+        vm.MarketDef.Set.Value = Set("EOD");
+        vm.MarketDef.PricingDate.Value = new Tenor(Day);
+        var item = Quote(vm.Items, 0, 0.02, 0.006, 0.2, 0.5, true);
+        vm.Items.SetSelection(vm.Items);
+        vm.CalibrateCommand.ExecuteSync();
+
+        Assert.Equal((0.006, 0.2, 0.5), (Math.Round(item.Alpha, 7), Math.Round(item.Rho, 4), Math.Round(item.Nu, 4)));
+    }
+}
