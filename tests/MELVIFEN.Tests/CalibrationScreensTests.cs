@@ -72,4 +72,21 @@ public class CalibrationScreensTests
 
         Assert.Equal((0.006, 0.2, 0.5), (Math.Round(item.Alpha, 7), Math.Round(item.Rho, 4), Math.Round(item.Nu, 4)));
     }
+
+    [Fact]
+    public void A_market_data_compared_on_two_days_gives_the_cells_changed_added_and_read_from_the_parent_set()
+    {
+        MELVIFENMarketData Md(string set, DateTime date, string name, string data) => new() { Set_ = set, Date = date, Type = eMarketDataType.Yield_Curve, Name = name, CCY = name, Data = data };
+        var before = Day.AddDays(-3);
+        var main = LocalStore(Md("EOD", before, "EUR", "Table;Curve|Tenor;Rate|1Y;0.02|2Y;0.025"), Md("EOD", Day, "EUR", "Table;Curve|Tenor;Rate|1Y;0.02|2Y;0.026|5Y;0.03"),
+            Md("ROOT", before, "USD", "Table;Curve|Tenor;Rate|1Y;0.04"), Md("EOD", Day, "USD", "Table;Curve|Tenor;Rate|1Y;0.04"));
+        var vm = new MarketDataComparerViewModel(new ContributionViewModel(main));
+        vm.Set1.Value = vm.Set2.Value = Set("EOD");
+        vm.Date1.Value = new Tenor(before);
+        vm.Date2.Value = new Tenor(Day);
+        vm.RunCommand.ExecuteSync();
+
+        Assert.Equal([("EUR", "2Y", (object?)0.025, (object?)0.026), ("EUR", "5Y", null, 0.03)], vm.Items.Select(i => (i.Name, i.Row, i.Value1, i.Value2)));
+        Assert.Equal(0.001, vm.Items[0].Difference!.Value, 12);
+    }
 }
