@@ -89,4 +89,33 @@ public class CalibrationScreensTests
         Assert.Equal([("EUR", "2Y", (object?)0.025, (object?)0.026), ("EUR", "5Y", null, 0.03)], vm.Items.Select(i => (i.Name, i.Row, i.Value1, i.Value2)));
         Assert.Equal(0.001, vm.Items[0].Difference!.Value, 12);
     }
+
+    [Fact]
+    public void A_flat_file_is_read_into_a_table_its_quoted_cells_unquoted()
+    {
+        var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+        File.WriteAllLines(file, ["Name,Comment", "EUR,\"curve, 6M\"", "USD,"]);
+        var vm = new ReadFlatFileViewModel(new ContributionViewModel(LocalStore()));
+        vm.File.FileNames.Value = file;
+        vm.ReadCommand.ExecuteSync();
+
+        Assert.Equal(["Name", "Comment"], vm.Table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
+        Assert.Equal([["EUR", "curve, 6M"], ["USD", ""]], vm.Table.Rows.Cast<System.Data.DataRow>().Select(r => r.ItemArray));
+        File.Delete(file);
+    }
+
+    [Fact]
+    public void Flat_files_are_aggregated_into_one_under_the_columns_of_all()
+    {
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllLines(Path.Combine(folder, "a.csv"), ["Name,Rate", "EUR,0.02"]);
+        File.WriteAllLines(Path.Combine(folder, "b.csv"), ["Name,Tenor", "USD,\"1Y,2Y\""]);
+        var vm = new FileAggregatorViewModel(new ContributionViewModel(LocalStore()));
+        vm.SourceFiles.FileNames.Value = $"\"{Path.Combine(folder, "a.csv")}\" \"{Path.Combine(folder, "b.csv")}\"";
+        vm.OutputFile.Value = Path.Combine(folder, "all.csv");
+        vm.RunCommand.ExecuteSync();
+
+        Assert.Equal(["Name,Rate,Tenor", "EUR,0.02,", "USD,,\"1Y,2Y\""], File.ReadAllLines(vm.OutputFile.Value));
+        Directory.Delete(folder, true);
+    }
 }
