@@ -19,7 +19,7 @@ public sealed class IRSabrVolCalibrationViewModel : MarketDataCalibrationViewMod
     protected override IRSmileCalibrationItem CreateNewItem() => new() { Beta = 0.5 };
 
     /// <inheritdoc/>
-    protected override void Reload(MarketId mid) => Items.Set(IRSmileCalibrationItem.FromRawMarketData(MarketFactory.GetMarket(mid).TryGetRawMarketData(MarketDataId)));
+    protected override void Reload(MarketId mid) => Items.Set(IRSmileCalibrationItem.FromRawMarketData(Query(mid)));
 
     /// <inheritdoc/>
     protected override void Calibrate()

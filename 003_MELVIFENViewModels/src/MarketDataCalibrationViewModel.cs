@@ -118,6 +118,12 @@ public abstract class MarketDataCalibrationViewModel<T> : DockableViewModel, IMa
     }
 
     /// <summary>
+    /// The market data as that market stores it now (looked for in the set's ancestors), null when none.
+    /// </summary>
+    protected RawMarketData? Query(MarketId mid) =>
+        Env.DataService.QueryMarketData(mid, MarketDataId, eMarketDataInheritance.LookInAncestors) is { } md ? new(mid, md) : null;
+
+    /// <summary>
     /// Shows the items again, priced with the calibrated market data.
     /// </summary>
     protected void Reprice() => NotifyViewRefreshed();

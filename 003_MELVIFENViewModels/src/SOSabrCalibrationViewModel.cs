@@ -19,7 +19,7 @@ public sealed class SOSabrCalibrationViewModel : MarketDataCalibrationViewModel<
     protected override IRSmileCalibrationItem CreateNewItem() => new();
 
     /// <inheritdoc/>
-    protected override void Reload(MarketId mid) => Items.Set(IRSmileCalibrationItem.FromRawMarketData(MarketFactory.GetMarket(mid).TryGetRawMarketData(MarketDataId)));
+    protected override void Reload(MarketId mid) => Items.Set(IRSmileCalibrationItem.FromRawMarketData(Query(mid)));
 
     /// <inheritdoc/>
     protected override void Calibrate()

@@ -74,6 +74,30 @@ public class CalibrationScreensTests
     }
 
     [Fact]
+    public void Strike_volatilities_are_smoothed_by_the_sabr_smile_fitted_to_them_and_read_back()
+    {
+        var vol = "Table;Strikes|Expiry;Tenor;Forward;Strike;Vol|1Y;10Y;0.03;0.01;0.31|1Y;10Y;0.03;0.02;0.24|1Y;10Y;0.03;0.03;0.2|1Y;10Y;0.03;0.04;0.19|1Y;10Y;0.03;0.05;0.2";
+        var main = LocalStore(new MELVIFENMarketData { Set_ = "ROOT", Date = Day, Type = eMarketDataType.IR_Volatility, Name = "EUR", CCY = "EUR", Data = vol });
+        var vm = new IRStrikeVolCalibrationViewModel(new ContributionViewModel(main), new MarketDataId(eMarketDataType.IR_Volatility, "EUR"));
+        vm.MarketDef.Set.Value = Set("EOD");
+        vm.MarketDef.PricingDate.Value = new Tenor(Day);
+        vm.ReloadCommand.ExecuteSync();
+        var quotes = vm.Items.Single().Vols;
+        vm.Items.SetSelection(vm.Items);
+        vm.CalibrateCommand.ExecuteSync();
+        vm.ContributeCommand.ExecuteSync();
+
+        var item = vm.Items.Single();
+        Assert.InRange(item.Rho, -0.999, 0.999);
+        var fitted = item.Strikes.Select(k => item.GetVolatility(k, item.GetTimeToExpiry(Day), false)).ToArray();
+        Assert.Equal(fitted, item.Vols);
+        Assert.All(quotes.Zip(fitted), q => Assert.InRange(q.Second - q.First, -0.01, 0.01));
+        Assert.NotEqual(quotes, fitted);
+        vm.ReloadCommand.ExecuteSync();
+        Assert.Equal(fitted, vm.Items.Single().Vols);
+    }
+
+    [Fact]
     public void A_market_data_compared_on_two_days_gives_the_cells_changed_added_and_read_from_the_parent_set()
     {
         MELVIFENMarketData Md(string set, DateTime date, string name, string data) => new() { Set_ = set, Date = date, Type = eMarketDataType.Yield_Curve, Name = name, CCY = name, Data = data };
