@@ -1,0 +1,7 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// The asset volatility calibration screen of the contribution window (AssetVolCalibrationView); nothing in the program says yet what it fits.
+/// </summary>
+[ViewModel(Category = eViewModelCategory.Calibration)]
+public sealed class AssetVolCalibrationViewModel(ContributionViewModel parent) : DockableViewModel(parent);

@@ -1,0 +1,7 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// The CDS proxy calibration screen of the contribution window (CDSProxyCalibrationView); nothing in the program says yet what it fits.
+/// </summary>
+[ViewModel(Category = eViewModelCategory.Calibration)]
+public sealed class CDSProxyCalibrationViewModel(ContributionViewModel parent) : DockableViewModel(parent);

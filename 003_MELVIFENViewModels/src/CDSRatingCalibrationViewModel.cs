@@ -1,0 +1,7 @@
+namespace MELVIFEN.ViewModels;
+
+/// <summary>
+/// The CDS rating calibration screen of the contribution window (CDSRatingCalibrationView); nothing in the program says yet what it fits.
+/// </summary>
+[ViewModel(Category = eViewModelCategory.Calibration)]
+public sealed class CDSRatingCalibrationViewModel(ContributionViewModel parent) : DockableViewModel(parent);
