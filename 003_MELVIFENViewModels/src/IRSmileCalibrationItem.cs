@@ -89,18 +89,25 @@ public sealed class IRSmileCalibrationItem
         : QLNet.Utils.shiftedSabrVolatility(strike, Forward, t, Alpha, Beta, Nu, Rho, Shift);
 
     /// <summary>
-    /// Hagan's normal volatility of the smile at the strike k on the forward f (both shifted).
+    /// Hagan's normal volatility of the smile at the strike k on the forward f (both shifted); with beta 0 the
+    /// strike and forward may be negative.
     /// </summary>
     double GetNormalVolatility(double k, double f, double t)
     {
         const double eps = 1e-12;
-        var fk = Math.Pow(f * k, (1 - Beta) / 2);
-        var backbone = Math.Abs(f - k) < eps ? Math.Pow(f, Beta)
-            : Beta == 1 ? (f - k) / Math.Log(f / k)
-            : (f - k) * (1 - Beta) / (Math.Pow(f, 1 - Beta) - Math.Pow(k, 1 - Beta));
-        var zeta = Nu / Alpha * (f - k) / Math.Pow(f * k, Beta / 2);
+        var correction = (2 - 3 * Rho * Rho) * Nu * Nu / 24;
+        double backbone = 1, zeta = Nu / Alpha * (f - k);
+        if (Beta != 0)
+        {
+            var fk = Math.Pow(f * k, (1 - Beta) / 2);
+            backbone = Math.Abs(f - k) < eps ? Math.Pow(f, Beta)
+                : Beta == 1 ? (f - k) / Math.Log(f / k)
+                : (f - k) * (1 - Beta) / (Math.Pow(f, 1 - Beta) - Math.Pow(k, 1 - Beta));
+            zeta /= Math.Pow(f * k, Beta / 2);
+            correction += -Beta * (2 - Beta) * Alpha * Alpha / (24 * fk * fk) + Rho * Beta * Nu * Alpha / (4 * fk);
+        }
         var zetaOverX = Math.Abs(zeta) < eps ? 1 : zeta / Math.Log((Math.Sqrt(1 - 2 * Rho * zeta + zeta * zeta) + zeta - Rho) / (1 - Rho));
-        return Alpha * backbone * zetaOverX * (1 + (-Beta * (2 - Beta) * Alpha * Alpha / (24 * fk * fk) + Rho * Beta * Nu * Alpha / (4 * fk) + (2 - 3 * Rho * Rho) * Nu * Nu / 24) * t);
+        return Alpha * backbone * zetaOverX * (1 + correction * t);
     }
 
     /// <summary>

@@ -66,7 +66,7 @@ public class CalibrationScreensTests
         var vm = new SOSabrCalibrationViewModel(new ContributionViewModel(main), new MarketDataId(eMarketDataType.SO_Correlation, "EUR"));
         vm.MarketDef.Set.Value = Set("EOD");
         vm.MarketDef.PricingDate.Value = new Tenor(Day);
-        var item = Quote(vm.Items, 0, 0.02, 0.006, 0.2, 0.5, true);
+        var item = Quote(vm.Items, 0, 0, 0.006, 0.2, 0.5, true);
         vm.Items.SetSelection(vm.Items);
         vm.CalibrateCommand.ExecuteSync();
 
