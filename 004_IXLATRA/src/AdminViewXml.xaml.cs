@@ -28,5 +28,8 @@ namespace IXLATRA
             }
             catch (Exception ex) { MELVIFENTrace.Write(ex); }
         }
+
+        /// <summary>Shows the end of the output, where the last message was written.</summary>
+        private void dd() => output.ScrollToEnd();
     }
 }
