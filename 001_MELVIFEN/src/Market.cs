@@ -147,12 +147,13 @@ public class Market
 
     /// <summary>
     /// The market data of the id, built on first use from its raw market data: a yield curve stripped, a group of
-    /// curves, else its risk matrices.
+    /// curves, a rate model's factors, else its risk matrices.
     /// </summary>
     public MarketData GetMarketData(MarketDataId id) => _marketData.GetOrAdd(id, i => i.Type switch
     {
         eMarketDataType.Yield_Curve => new CurveStripped(GetRawMarketData(i), this),
         eMarketDataType.Yield_Curve_Group => new YieldCurveGroup(GetRawMarketData(i), this),
+        eMarketDataType.Model_Correlation => new ModelCorrelation(GetRawMarketData(i), this),
         _ => new RiskyMarketData(GetRawMarketData(i), this)
     });
 

@@ -43,6 +43,19 @@ public class RawMarketData
     /// </summary>
     public RawMarketData With(ImmutableDataSet data) => new(MarketId, Id, data, _ccy);
 
+    /// <summary>
+    /// The same market data with its table at that index changed by transform, on an editable copy (the others
+    /// as they are); with removeDBNulls, the text cells left unset are then emptied.
+    /// </summary>
+    public RawMarketData TransformTable(int index, bool removeDBNulls, Action<System.Data.DataTable> transform)
+    {
+        var table = Data.Tables[index].ToDataTable();
+        transform(table);
+        if (removeDBNulls)
+            table.RemoveDBNulls();
+        return With(new([.. Data.Tables.SetItem(index, table.ToImmutable())]));
+    }
+
     private RawMarketData(MarketId mid, MarketDataId id, ImmutableDataSet data, string? ccy)
     {
         MarketId = mid;

@@ -10,6 +10,9 @@ public static class CollectionExtensions
         throw new InvalidOperationException(message);
     }
 
+    /// <summary>A copy of the array, that changes to either leave the other as it is.</summary>
+    public static T[] Copy<T>(this T[] source) => (T[])source.Clone();
+
     /// <summary>The value of the key, or defaultValue when the dictionary does not hold it.</summary>
     public static V GetOrDefault<K, V>(this IReadOnlyDictionary<K, V> source, K key, V defaultValue = default!) =>
         source.TryGetValue(key, out var value) ? value : defaultValue;

@@ -37,4 +37,48 @@ public static class DataTableExtensions
                 if (row.IsNull(column) && column.DataType == typeof(string))
                     row[column] = string.Empty;
     }
+
+    /// <summary>
+    /// A copy of the table, its columns and values, that shares nothing with it (the copy a screen edits while
+    /// the original stays as it was).
+    /// </summary>
+    public static DataTable RobustCopy(this DataTable table)
+    {
+        var copy = table.Clone();
+        foreach (DataRow row in table.Rows)
+            copy.ImportRow(row);
+        return copy;
+    }
+
+    /// <summary>
+    /// The table of the differences, cell by cell, from other of the same shape: the numbers less other's, the
+    /// other cells (keys) as they are.
+    /// </summary>
+    public static DataTable Subtract(this DataTable table, DataTable other)
+    {
+        var diff = table.RobustCopy();
+        for (var i = 0; i < diff.Rows.Count; i++)
+            for (var j = 0; j < diff.Columns.Count; j++)
+                if (diff.Rows[i][j] is double value && other.Rows[i][j] is double value0)
+                    diff.Rows[i][j] = value - value0;
+        return diff;
+    }
+
+    /// <summary>
+    /// Rounds each number of the table to that many decimals, in place.
+    /// </summary>
+    public static void Round(this DataTable table, int decimals)
+    {
+        foreach (DataRow row in table.Rows)
+            for (var j = 0; j < table.Columns.Count; j++)
+                if (row[j] is double value)
+                    row[j] = Math.Round(value, decimals);
+    }
+
+    /// <summary>
+    /// The table as a read-only table of the same name, columns and rows.
+    /// </summary>
+    public static ImmutableDataTable ToImmutable(this DataTable table) =>
+        new(table.TableName, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName), table.Columns.Cast<DataColumn>().Select(c => c.DataType),
+            table.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(v => v == DBNull.Value ? null! : v).ToArray()));
 }

@@ -31,6 +31,11 @@ public sealed class ImmutableDataSet(ImmutableArray<ImmutableDataTable> tables)
     public ImmutableDataTable? this[string name] => Tables.FirstOrDefault(t => t.Name == name);
 
     /// <summary>
+    /// The table at that position.
+    /// </summary>
+    public ImmutableDataTable this[int index] => Tables[index];
+
+    /// <summary>
     /// Tables from delimited lines. A line "Table;name" starts a table of that name, whose column
     /// names stand on the next line and rows on the lines after; lines without it make one table
     /// "Table" with its column names on the first line. A cell that reads as a number (invariant

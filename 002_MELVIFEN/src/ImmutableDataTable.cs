@@ -23,6 +23,19 @@ public sealed class ImmutableDataTable
     public override string ToString() => Name;
 
     /// <summary>
+    /// A calculation table (System.Data) of the same name, columns and rows, that a screen can edit.
+    /// </summary>
+    public System.Data.DataTable ToDataTable()
+    {
+        var table = new System.Data.DataTable(Name);
+        for (var i = 0; i < ColumnNames.Length; i++)
+            table.Columns.Add(ColumnNames[i], TableInfo.ColumnTypes[i]);
+        foreach (var row in Rows)
+            table.Rows.Add([.. row.ItemArray]);
+        return table;
+    }
+
+    /// <summary>
     /// The column types of a table keyed by text (a tenor, an expiry) whose other columns hold numbers.
     /// </summary>
     public static ImmutableArray<Type> DefaultColumnTypes { get; } = [typeof(string)];

@@ -142,4 +142,30 @@ public class CalibrationScreensTests
         Assert.Equal(["Name,Rate,Tenor", "EUR,0.02,", "USD,,\"1Y,2Y\""], File.ReadAllLines(vm.OutputFile.Value));
         Directory.Delete(folder, true);
     }
+
+    [Fact]
+    public void A_two_factor_rate_model_is_fitted_to_bermudan_premiums_made_by_known_parameters()
+    {
+        static MELVIFENMarketData Model(double ratio, double spread, double correlation) => new() { Set_ = "ROOT", Date = DateTime.Today, Type = eMarketDataType.Model_Correlation,
+            Name = "EUR", CCY = "EUR", Data = $"Table;Parameters|Parameter;Value|Lambda;0.03|SigmaRatio2;{ratio}|LambdaSpread2;{spread}|Correlation12;{correlation}" };
+        var main = LocalStore(Model(1.2, 0.1, 0),
+            new() { Set_ = "ROOT", Date = DateTime.Today, Type = eMarketDataType.Yield_Curve, Name = "EURIBOR3M", CCY = "EUR", Data = "Table;Zero|Tenor;Rate|1Y;0.03|30Y;0.03" },
+            new() { Set_ = "ROOT", Date = DateTime.Today, Type = eMarketDataType.IR_Volatility, Name = "EUR", CCY = "EUR", Data = "Table;ATM|Tenor;_4Y;_9Y|1Y;0.2;0.25|5Y;0.18;0.2" });
+        Env.DataService.SaveData([new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Rates", Data =
+            "Name;Ccy;Type;Tenor;Calendar;FixingCalendar;FixingGap;FamilyName;IsRegular;HasCurve;BloombergTicker|EURIBOR3M;EUR;IBOR;3M;WE;WE;2B;EURIBOR;true;true;EUR003M" }]);
+        var vm = new BermudanCalibrationViewModel(new ContributionViewModel(main), new MarketDataId(eMarketDataType.Model_Correlation, "EUR"));
+        var known = new DerivedMarket(vm.GetMarket(), [new RawMarketData(vm.GetMarketId(), Model(1.5, 0.2, -0.4))]);
+        foreach (var (expiry, tenor, strike, payer) in new[] { ("1Y", "9Y", 0.03, true), ("1Y", "4Y", 0.025, false), ("5Y", "4Y", 0.035, true), ("5Y", "9Y", 0.03, false) })
+        {
+            var item = new BermudanCalibrationItem(vm) { Expiry = expiry, Tenor = tenor, Strike = strike, Payer = payer };
+            item.InitDeal();
+            item.Premium = item.Price(known, PricingParams.Default);
+            vm.Items.Add(item);
+        }
+        vm.Items.SetSelection(vm.Items);
+        vm.CalibrateCommand.ExecuteSync();
+
+        Assert.Equal([1.5, 0.2, -0.4], vm.Matrix.Rows.Cast<System.Data.DataRow>().Skip(1).Select(r => Math.Round((double)r[1], 4)));
+        Assert.Equal(-0.4, (double)vm.Diff.Rows[3][1], 4);
+    }
 }
