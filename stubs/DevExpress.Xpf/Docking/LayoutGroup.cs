@@ -1,5 +1,9 @@
-// Stand-in for DevExpress WPF: a group of docked items and its selected tab; the selection event is never raised.
+// Stand-in for DevExpress WPF: a group of docked items and its selected tab; the selection event is never raised, and
+// no item is generated from ItemsSource.
+using System.Collections;
 using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Markup;
 using DevExpress.Xpf.Docking.Base;
 
@@ -16,6 +20,9 @@ public class LayoutGroup : BaseLayoutItem
     }
 
     public ObservableCollection<BaseLayoutItem> Items { get; } = new();
+    public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(IEnumerable), typeof(LayoutGroup));
+    public IEnumerable ItemsSource { get => (IEnumerable)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
+    public DataTemplateSelector ItemContentTemplateSelector { get; set; }
     public int SelectedTabIndex { get; set; }
     public BaseLayoutItem SelectedItem => SelectedTabIndex >= 0 && SelectedTabIndex < Items.Count ? Items[SelectedTabIndex] : null;
 
