@@ -5,7 +5,7 @@ namespace MELVIFEN;
 /// <summary>
 /// Volatility helpers.
 /// </summary>
-public static class Volatility
+public sealed class Volatility
 {
     /// <summary>
     /// The strike of an FX option at the money: the pair's forward at the expiry's delivery date.
