@@ -19,10 +19,13 @@ public sealed record ScenarioItem(eScenario Scenario, double Value, CriteriaOper
     /// </summary>
     public RawMarketData Apply(RawMarketData raw) => Scenario switch
     {
-        eScenario.CurveSmoothingParam => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(Smooth)])),
+        eScenario.CurveSmoothingParam => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(t => Smooth(t, Value))])),
         eScenario.LocalVolSmoothingParam when raw.Id.Type is eMarketDataType.EQ_Volatility or eMarketDataType.FX_Volatility or eMarketDataType.CO_Volatility or eMarketDataType.CC_Volatility
-            => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(Smooth)])),
+            => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(t => Smooth(t, Value))])),
         eScenario.LocalVolSmoothingParam => raw,
+        eScenario.IRVolSmoothingCorrelNone when raw.Id.Type == eMarketDataType.IR_Volatility
+            => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(t => Smooth(t, Value / (1 - Value)))])),
+        eScenario.IRVolSmoothingCorrelNone => raw,
         eScenario.ParallelYieldCurve when raw.Id.Type == eMarketDataType.Yield_Curve => raw.With(new ImmutableDataSet([Shift(raw.Data.Tables[0]), .. raw.Data.Tables.Skip(1)])),
         eScenario.ParallelYieldCurve => raw,
         _ => throw new NotSupportedException($"Scenario {Scenario}"),
@@ -36,16 +39,18 @@ public sealed record ScenarioItem(eScenario Scenario, double Value, CriteriaOper
 
     /// <summary>
     /// Each number column of the table (of 3 rows or more) smoothed down its rows: the values z closest to
-    /// the values y with the least curvature, solving (I + Value D'D) z = y, where D takes second differences.
+    /// the values y with the least curvature, solving (I + weight D'D) z = y, where D takes second differences.
+    /// The IR volatilities are smoothed down their expiries with the weight rho / (1 - rho) of the correlation
+    /// rho between neighbouring expiries: none at 0, a straight line as it nears 1.
     /// </summary>
-    ImmutableDataTable Smooth(ImmutableDataTable table)
+    static ImmutableDataTable Smooth(ImmutableDataTable table, double weight)
     {
         var rows = table.Rows.Select(r => r.ItemArray.ToArray()).ToArray();
         int n = rows.Length;
         if (n < 3)
             return table;
         var d = Matrix<double>.Build.Dense(n - 2, n, (i, j) => j == i || j == i + 2 ? 1 : j == i + 1 ? -2 : 0);
-        var a = Matrix<double>.Build.DenseIdentity(n) + Value * d.TransposeThisAndMultiply(d);
+        var a = Matrix<double>.Build.DenseIdentity(n) + weight * d.TransposeThisAndMultiply(d);
         for (int column = 0; column < table.ColumnNames.Length; column++)
         {
             if (table.TableInfo.ColumnTypes[column] != typeof(double))

@@ -1085,7 +1085,9 @@ namespace MELVIFEN
         [Description("TT_CurveSmoothing")]
         CurveSmoothingParam,
         [Description("TT_LocalVolSmoothing")]
-        LocalVolSmoothingParam
+        LocalVolSmoothingParam,
+        [Description("TT_ForwardVolSmoothingCorrel")]
+        IRVolSmoothingCorrelNone
     }
 
     /// <summary>

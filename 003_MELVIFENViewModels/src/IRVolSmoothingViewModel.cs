@@ -12,7 +12,7 @@ public sealed class IRVolSmoothingViewModel : ValueAnalysisFromScenarioViewModel
 
     public override eValueAnalysis Key => eValueAnalysis.Smoothing;
 
-    public override eFormat Format => eFormat.P2;
+    public override eFormat Format => eFormat.p2;
 
     public override eDisplayProperties UndisplayedProperties
         => eDisplayProperties.All;
@@ -20,7 +20,7 @@ public sealed class IRVolSmoothingViewModel : ValueAnalysisFromScenarioViewModel
     public IRVolSmoothingViewModel(SwaptionStraddlesViewModel vm)
         : base(vm)
     {
-        Correlation = new(0.95, eFormat.F3) { MinValue = 0, MaxValue = 1 };
+        Correlation = new(0.95, eFormat.N3) { MinValue = 0, MaxValue = 1 };
     }
 
     public override void PreCalculate()
@@ -34,7 +34,7 @@ public sealed class IRVolSmoothingViewModel : ValueAnalysisFromScenarioViewModel
 
     protected override Market TransformMarket(Market marketRef,
                                               DataItem dataItem)
-        => marketRef.GetDerivedMarket(eScenario.IRVolSmoothingCorrelNone.Create(Correlation.Value!.Value));
+        => marketRef.GetDerivedMarket(eScenario.IRVolSmoothingCorrelNone.Create(Correlation.Value));
 
     public override double GetDefaultBuyLevel()
         => 0.0002;

@@ -5,7 +5,7 @@ public sealed class PtfBasedLineViewModel : LineViewModel<DateTime> {
     public PtfBasedLineViewModel(ChartViewModel<DateTime> parent) : base(parent) {
         Source = new PtfSourceViewModel(parent);
         // The format is set after the base constructor, replacing the default Auto1.
-        ValueFormat = eFormat._2012_3_0;
+        ValueFormat = eFormat.Amount;
     }
 
     protected override void PreCalculateSeries() => Source.PreCalculateSeries();

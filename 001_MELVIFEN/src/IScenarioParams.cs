@@ -1,0 +1,6 @@
+namespace MELVIFEN;
+
+/// <summary>
+/// The parameters of a scenario, as a screen edits them (IScenarioViewModelParam).
+/// </summary>
+public interface IScenarioParams;
