@@ -16,7 +16,7 @@ public class SmileAndSmoothingTests
     /// A local store with the euro and its 3M IBOR, their flat 3% curve and a 20% swaption volatility for 1 year
     /// into 1 year on Day; a market data analysis window on it.
     /// </summary>
-    static MarketDataAnalysisViewModel OpenWindow(string name)
+    internal static MarketDataAnalysisViewModel OpenWindow(string name)
     {
         TestCalendars.Install();
         var service = new DataService(eDataSource.Local);
