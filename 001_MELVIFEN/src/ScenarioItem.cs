@@ -24,7 +24,7 @@ public sealed record ScenarioItem(eScenario Scenario, double Value, CriteriaOper
             => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(t => Smooth(t, Value))])),
         eScenario.LocalVolSmoothingParam => raw,
         eScenario.IRVolSmoothingCorrelNone when raw.Id.Type == eMarketDataType.IR_Volatility
-            => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(t => Smooth(t, Value / (1 - Value)))])),
+            => raw.With(new ImmutableDataSet([.. raw.Data.Tables.Select(t => Smooth(t, Value / Math.Max(1 - Value, 1e-9)))])),
         eScenario.IRVolSmoothingCorrelNone => raw,
         eScenario.ParallelYieldCurve when raw.Id.Type == eMarketDataType.Yield_Curve => raw.With(new ImmutableDataSet([Shift(raw.Data.Tables[0]), .. raw.Data.Tables.Skip(1)])),
         eScenario.ParallelYieldCurve => raw,
@@ -41,7 +41,7 @@ public sealed record ScenarioItem(eScenario Scenario, double Value, CriteriaOper
     /// Each number column of the table (of 3 rows or more) smoothed down its rows: the values z closest to
     /// the values y with the least curvature, solving (I + weight D'D) z = y, where D takes second differences.
     /// The IR volatilities are smoothed down their expiries with the weight rho / (1 - rho) of the correlation
-    /// rho between neighbouring expiries: none at 0, a straight line as it nears 1.
+    /// rho between neighbouring expiries: none at 0, nearly a straight line at 1.
     /// </summary>
     static ImmutableDataTable Smooth(ImmutableDataTable table, double weight)
     {
