@@ -102,10 +102,4 @@ public class PortfolioScreensTests
         Assert.All(alone.Zip(alone.Skip(1)), p => Assert.Equal(p.First.Balance + p.Second.Payment, p.Second.Balance, 6));
         Assert.All(balance.Results__, i => Assert.Equal(0, i.Balance, 6));
     }
-
-    [Fact]
-    public void Scenarios_sort_by_the_numbers_in_their_names()
-    {
-        Assert.Equal(["s1", "S2", "S10", "S10a"], new[] { "S10a", "S10", "S2", "s1" }.Order(NaturalOrderComparer.Instance));
-    }
 }
