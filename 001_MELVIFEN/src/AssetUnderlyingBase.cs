@@ -42,6 +42,15 @@ public abstract class AssetUnderlyingBase : UnderlyingBase, IAsset, IHasCurrency
     /// </summary>
     public DateTime GetForwardDate(DateTime today, Period tenor) => Calendar.AddTenor(GetSpotDate(today), tenor, eRoll.ModFoll);
     public DateTime GetExpiryDate(DateTime today, Period tenor) => GetInvSpotDate(GetForwardDate(today, tenor));
+    /// <summary>
+    /// The expiry of a tenor: a period's as above, else the tenor's own date.
+    /// </summary>
+    public DateTime GetExpiryDate(DateTime today, Tenor tenor) => tenor.Period is { } period ? GetExpiryDate(today, period) : tenor.GetDate(today);
+
+    /// <summary>
+    /// The asset whose price in DOM it is: itself (an FX pair's is its FOR currency).
+    /// </summary>
+    public virtual IAsset Asset => this;
 
     /// <summary>
     /// Its spot price in the market: the row of its name in the market's spot table of its asset class.

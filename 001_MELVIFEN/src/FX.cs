@@ -13,6 +13,7 @@ public sealed class FX : AssetUnderlyingBase
     public Currency FOR { get; }
     public override Currency DOM { get; }
     public override Currency Ccy => DOM;
+    public override IAsset Asset => FOR;
     public override eAssetClass AssetClass => eAssetClass.FX;
     public override Calendar Calendar => Calendar.Union(FOR.Calendar, DOM.Calendar);
     public override Period SpotGap { get; }

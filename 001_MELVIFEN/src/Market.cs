@@ -120,6 +120,18 @@ public class Market
     public IRVolatility GetIRVolatility(Currency ccy) => new(GetRawMarketData(ccy.IRVolatilityId), this);
 
     /// <summary>
+    /// The volatilities of an FX pair, an equity, a commodity or a crypto currency.
+    /// </summary>
+    public AssetVolatility GetAssetVolatility(AssetUnderlyingBase underlying) => new(GetRawMarketData(underlying.VolatilityId), this, underlying);
+
+    /// <summary>
+    /// The zero-coupon volatilities of an inflation index, their expiries from its last fixing: the first day of
+    /// the month its publication lag before the pricing date.
+    /// </summary>
+    public InflationVolatility GetCPIVolatility(InflationIndex index) =>
+        new(GetRawMarketData(index.CPIVolatilityId), this, Date.AddTenor(PricingDate, index.FixingGap.Multiply(-1)).GetFirstDayOfMonth());
+
+    /// <summary>
     /// The definition of a rate's yield curve: the rate, discounted on its currency's discount curve.
     /// </summary>
     public YieldCurveDefinition GetYieldCurveDefinition(string name)

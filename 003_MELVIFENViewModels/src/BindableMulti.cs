@@ -26,6 +26,11 @@ public class BindableMulti<T> : BindableObject<ImmutableArray<T>>
     public override bool AllowMultipleChoice => true;
 
     /// <summary>
+    /// Whether an empty list is accepted: it is unless set false.
+    /// </summary>
+    public bool AllowEmptyArray { get; init; } = true;
+
+    /// <summary>
     /// The values that the items are chosen among, or null when any goes.
     /// </summary>
     public new FrozenOrderedSet<T>? EligibleItems => _eligibleItems ??= _eligibleFunc?.Invoke();
@@ -33,6 +38,8 @@ public class BindableMulti<T> : BindableObject<ImmutableArray<T>>
     /// <inheritdoc/>
     protected override string? GetError(ImmutableArray<T> value)
     {
+        if (!AllowEmptyArray && value.IsDefaultOrEmpty)
+            return $"{PropertyName} {Resources.is_not_valid}";
         foreach (var item in value.IsDefault ? [] : value)
             if (EligibleItems is { } items && !items.Contains(item) || _itemValidation is not null && !_itemValidation(item))
                 return $"{item} {Resources.is_not_valid}";

@@ -1,5 +1,6 @@
 using System.ComponentModel;
-using MELVIFEN.Resources;
+using System.Data;
+using MELVIFEN.Data.Properties;
 
 namespace MELVIFEN.ViewModels; 
 
@@ -7,15 +8,15 @@ namespace MELVIFEN.ViewModels;
 /// Grid of model against market at-the-money volatility, one row per expiry tenor and one column
 /// per FX pair, inflation index, equity or commodity.
 /// </summary>
-[ViewModel(eViewModelCategory.Calibration, Title = "AssetVolatilities", ToolTip = "TT_HJMAssetCalibrationViewModel", Complexity = eDealComplexity.Medium)]
+[ViewModel(eViewModelCategory.Calibration, Title = "AssetVolatilities", ToolTip = "TT_HJMAssetCalibrationViewModel", Complexity = eDealComplexity.Option)]
 public sealed class HJMAssetCalibrationViewModel : MDAnalysisViewModelHJM, IHasSeveralMeasures<HJMAssetCalibrationViewModel.eOutputType> {
     [HasDescription]
     public enum eOutputType {
-        [Description(nameof(ResJalvonexCad.ModelLogNormalVol))]
+        [Description(nameof(Resources.ModelLogNormalVol))]
         Volatility,
-        [Description(nameof(ResJalvonexCad.TT_AbsoluteVolatilityError))]
+        [Description(nameof(Resources.TT_AbsoluteVolatilityError))]
         Absolute_Error,
-        [Description(nameof(ResJalvonexCad.TT_RelativeVolatilityError))]
+        [Description(nameof(Resources.TT_RelativeVolatilityError))]
         Relative_Error
     }
 
@@ -31,7 +32,7 @@ public sealed class HJMAssetCalibrationViewModel : MDAnalysisViewModelHJM, IHasS
 
     public HJMAssetCalibrationViewModel(MarketDataAnalysisViewModel parent) : base(parent) {
         Doc = "DOC_HJMAssetCalibration";
-        _rows = Date.RegularExpiries;
+        _rows = [.. Period.RegularExpiries.Select(p => p.ToString())];
 
         // The default output is relative error, shown as a percentage.
         OutputType                          =  new(eOutputType.Relative_Error);
@@ -70,8 +71,8 @@ public sealed class HJMAssetCalibrationViewModel : MDAnalysisViewModelHJM, IHasS
 
     public eFormat GetFormat(eOutputType outputType) =>
         outputType is eOutputType.Relative_Error
-            ? eFormat.Percentage
-            : eFormat.Volatility;
+            ? eFormat.p2
+            : eFormat.LogVol;
 
     protected override DataTable BuildGrid() {
         Format = GetFormat(OutputType.Value);

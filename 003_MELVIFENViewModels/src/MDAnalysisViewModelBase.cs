@@ -71,7 +71,7 @@ public abstract class MDAnalysisViewModelBase : DockableViewModel
     /// <summary>
     /// The format of the cells whose column gives none.
     /// </summary>
-    public virtual eFormat Format => eFormat.N4;
+    public virtual eFormat Format { get; protected set; } = eFormat.N4;
 
     /// <summary>
     /// Whether the user may add rows (and edit their headers).
@@ -85,7 +85,7 @@ public abstract class MDAnalysisViewModelBase : DockableViewModel
     public DataTable? Grid
     {
         get => _Grid;
-        private set => SetValue(ref _Grid, value);
+        protected set => SetValue(ref _Grid, value);
     }
 
     public AsyncRelayCommand RefreshCommand { get; }

@@ -1690,6 +1690,12 @@ namespace MELVIFEN.Data.Properties {
                 return ResourceManager.GetString("TT_ActualPaymentDate", resourceCulture);
             }
         }
+
+        public static string TT_AbsoluteVolatilityError {
+            get {
+                return ResourceManager.GetString("TT_AbsoluteVolatilityError", resourceCulture);
+            }
+        }
     
 
         public static string BreakClauses {
