@@ -15,7 +15,7 @@ public static class CollectionExtensions
 
     /// <summary>The value of the key, or defaultValue when the dictionary does not hold it.</summary>
     public static V GetOrDefault<K, V>(this IReadOnlyDictionary<K, V> source, K key, V defaultValue = default!) =>
-        source.TryGetValue(key, out var value) ? value : defaultValue;
+        source.GetValueOrDefault(key, defaultValue);
 
     /// <summary>An immutable copy of the dictionary, for fast look-ups.</summary>
     public static System.Collections.Frozen.FrozenDictionary<K, V> Freeze<K, V>(this Dictionary<K, V> source) where K : notnull
