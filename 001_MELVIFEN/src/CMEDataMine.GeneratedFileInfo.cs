@@ -31,14 +31,14 @@ public record CMEDataMineFileInfo
 
     public async Task<string> DownloadAsync()
     {
-        // If TEMP is unset, the text stays "%TEMP%/" unchanged.
-        var tempDir = Environment.ExpandEnvironmentVariables("%TEMP%/");
+        var tempDir = Path.GetTempPath();
         var splitS3Url = S3URL.Split("/");
         // The saved name is the S3 URL's last path segment; a trailing slash leaves it empty.
         var fileName = tempDir + splitS3Url[^1];
 
         // The file is fetched by Fid; S3URL only supplies its name.
-        await CMEDataMine.DownloadFileAsync(Fid, fileName);
+        if (!await CMEDataMine.DownloadFileAsync(Fid, fileName))
+            throw new IOException($"CME DataMine: the file {Fid} could not be downloaded");
 
         return fileName;
     }

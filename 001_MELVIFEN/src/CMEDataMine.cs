@@ -17,8 +17,6 @@ namespace MELVIFEN;
 
 public static class CMEDataMine
 {
-    private static readonly string _baseUrl = "https://datamine.cmegroup.com/cme/api/v1/";
-
     private static readonly JsonSerializerOptions _options = new()
     {
         Converters = { new DateTimeJsonConverter("yyyyMMdd") }
@@ -29,7 +27,7 @@ public static class CMEDataMine
     private static async Task<HttpContent> SendRequestAsync(string url)
     {
         using var client = new HttpClient();
-        using var request = new HttpRequestMessage(HttpMethod.Get, _baseUrl + url);
+        using var request = new HttpRequestMessage(HttpMethod.Get, Env.UserSettings.CMEDataMine.Url + url);
 
         // Basic authentication sends the stored login and password joined by a colon and Base64
         // encoded, so a login containing a colon cannot be told apart from the password.

@@ -12,8 +12,8 @@ namespace MELVIFEN;
 /// criteria text, evaluated against each item's properties; items are saved and deleted by their
 /// key properties ([Key]), or as whole objects when the type has none. Items are stored as given,
 /// so the navigations they hold are what an include would load. Market data is read through
-/// a set's parent chain, deals are kept by version. What only the data server does (portfolio
-/// contents, history) throws NotSupportedException.
+/// a set's parent chain, deals are kept by version and handed out as copies. What only the data
+/// server does (history) throws NotSupportedException.
 /// </summary>
 [NotImmutable]
 public class InMemoryDataService : IDataService
@@ -26,6 +26,11 @@ public class InMemoryDataService : IDataService
     {
         User = new MELVIFENUser { UserId = userName, Password = password };
     }
+
+    /// <summary>
+    /// The same store, its collections shared, opened by another user (who saves deals through it).
+    /// </summary>
+    public InMemoryDataService(InMemoryDataService store, string userName) : this(userName, string.Empty) => _collections = store._collections;
 
     public MELVIFENUser User { get; }
 
@@ -334,7 +339,7 @@ public class InMemoryDataService : IDataService
 
     /// <summary>
     /// Saves the deal as its next version (version 1 and the next id of its set for a new deal,
-    /// id 0), committed now by this store's user; returns the saved deal, a copy of the one given.
+    /// id 0), committed now by this store's user; returns a copy of the saved deal.
     /// </summary>
     public MELVIFENDeal SaveDeal(MELVIFENDeal deal)
     {
@@ -349,7 +354,7 @@ public class InMemoryDataService : IDataService
             SaveData([deal]);
         }
 
-        return deal;
+        return (MELVIFENDeal)deal.DataContractClone();
     }
 
     /// <summary>
@@ -378,13 +383,13 @@ public class InMemoryDataService : IDataService
 
     /// <summary>
     /// The deal of the id (or of the alternate id when given), in the version asked, else the
-    /// last version committed on or before the date, else its last version; null when none.
+    /// last version committed by the end of the date, else its last version; a copy, null when none.
     /// </summary>
     public MELVIFENDeal LoadDeal(string dealIdSet, int dealId, string alternateId, int? version, DateTime? date) =>
-        Items<MELVIFENDeal>()
+        (MELVIFENDeal)Items<MELVIFENDeal>()
             .Where(d => d.DealIdSet == dealIdSet && (string.IsNullOrEmpty(alternateId) ? d.DealId == dealId : d.AlternateId == alternateId)
-                && (version is null || d.Version == version) && (date is null || d.Commit_Date <= date))
-            .MaxBy(d => d.Version);
+                && (version is null || d.Version == version) && (date is null || d.Commit_Date < date.Value.Date.AddDays(1)))
+            .MaxBy(d => d.Version)?.DataContractClone();
 
     /// <summary>
     /// Deletes the version of the deal; false when it does not exist.

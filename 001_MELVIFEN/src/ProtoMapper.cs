@@ -84,7 +84,7 @@ namespace MELVIFEN
                 Set = md.Set_,
                 Date = Date.ToUtcDate(md.Date).ToTimestamp(),
                 Name = md.Name,
-                Type = md.Type.EnumToString(),
+                Type = md.Type.ToString(),
                 Ccy = md.CCY ?? "XCCY",
                 Data = md.Data,
                 LastUpdate = Date.ToUtcTime(md.Last_Update).ToTimestamp(),

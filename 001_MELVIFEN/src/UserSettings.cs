@@ -10,9 +10,10 @@ namespace MELVIFEN
     public class UserSettings
     {
         /// <summary>
-        /// The settings file: UserSettings.json in the MELVIFEN folder of the user's application data.
+        /// The settings file: UserSettings.json in the MELVIFEN folder of the user's application data (created
+        /// when missing).
         /// </summary>
-        public static string FileName { get; } = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MELVIFEN", "UserSettings.json");
+        public static string FileName { get; } = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "MELVIFEN", "UserSettings.json");
 
         /// <summary>
         /// The host and port of the data service (gRPC).

@@ -133,6 +133,8 @@ namespace IXLATRA
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
+            // MELVIFENTrace's messages reach the log window.
+            System.Diagnostics.Trace.Listeners.Add(new LogTraceListener());
             // Without this, WPF bindings format numbers and dates as en-US instead of the current
             // culture. Metadata can be overridden only once per type, so this must not run twice.
             FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(XmlLanguage.GetLanguage(CultureInfo.CurrentCulture.IetfLanguageTag)));

@@ -9,7 +9,8 @@ namespace MELVIFEN.DataServer;
 /// <summary>
 /// Builds the server: its store holds the entities of the XML file named on the command line (its
 /// first argument), and it listens on localhost at the port of --port, else the data service's
-/// default port. --MinimalVersion and --ApiKey set what it answers for those.
+/// default port. --MinimalVersion and --ApiKey set what it answers for those. A handler's exception
+/// reaches the client with its message.
 /// </summary>
 public static class DataServerHost
 {
@@ -26,7 +27,11 @@ public static class DataServerHost
 
         builder.Services.AddSingleton(store);
         builder.Services.AddSingleton<Authentication>();
-        builder.Services.AddGrpc(o => o.Interceptors.Add<Authentication>());
+        builder.Services.AddGrpc(o =>
+        {
+            o.Interceptors.Add<Authentication>();
+            o.EnableDetailedErrors = true;
+        });
 
         var app = builder.Build();
         app.MapGrpcService<DataServerService>();

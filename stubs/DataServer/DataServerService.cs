@@ -11,6 +11,11 @@ public class DataServerService(InMemoryDataService store, Authentication authent
 {
     static MELVIFENUser Caller(ServerCallContext context) => (MELVIFENUser)context.UserState["user"];
 
+    /// <summary>
+    /// The store as the caller sees it: the deals saved through it are saved by the caller.
+    /// </summary>
+    InMemoryDataService CallersStore(ServerCallContext context) => new(store, Caller(context).UserId);
+
     static string ToXml(object entity) => ((IEntity)entity).Serialize(eSerialization.XML);
 
     static Timestamp ToTimestamp(DateTime date) => Date.ToUtcTime(date).ToTimestamp();
@@ -32,6 +37,16 @@ public class DataServerService(InMemoryDataService store, Authentication authent
         var user = Caller(context);
         user.Defaults = request.UserDefaults;
         return Task.FromResult(new SaveUserDefaultsReply { Result = store.SaveData([user]) });
+    }
+
+    /// <summary>
+    /// The store keeps the caller's password as it is sent.
+    /// </summary>
+    public override Task<ChangePasswordReply> ChangePassword(ChangePasswordRequest request, ServerCallContext context)
+    {
+        var user = Caller(context);
+        user.Password = request.EncryptedString;
+        return Task.FromResult(new ChangePasswordReply { Result = store.SaveData([user]) });
     }
 
     public override Task<GetMinimalVersionReply> GetMinimalVersion(GetMinimalVersionRequest request, ServerCallContext context) =>
@@ -114,13 +129,13 @@ public class DataServerService(InMemoryDataService store, Authentication authent
         Task.FromResult(new QueryLastFixingsReply { LastFixings = { store.QueryLastFixings().Select(f => f.ToFixing()) } });
 
     public override Task<SaveDealV3Reply> SaveDealV3(SaveDealV3Request request, ServerCallContext context) =>
-        Task.FromResult(new SaveDealV3Reply { Deal = ToXml(store.SaveDeal(request.Deal.Deserialize<MELVIFENDeal>())) });
+        Task.FromResult(new SaveDealV3Reply { Deal = ToXml(CallersStore(context).SaveDeal(request.Deal.Deserialize<MELVIFENDeal>())) });
 
     public override Task<BoolReply> RevertToVersionV2(RevertToVersionV2Request request, ServerCallContext context) =>
-        Task.FromResult(new BoolReply { Result = store.RevertToVersion(request.DealIdSet, request.DealId, request.VersionToRevertTo) });
+        Task.FromResult(new BoolReply { Result = CallersStore(context).RevertToVersion(request.DealIdSet, request.DealId, request.VersionToRevertTo) });
 
     public override Task<SaveNewDealsV2Reply> SaveNewDealsV2(SaveNewDealsV2Request request, ServerCallContext context) =>
-        Task.FromResult(new SaveNewDealsV2Reply { DealIds = { store.SaveNewDeals(request.NewDeals.Select(xml => xml.Deserialize<MELVIFENDeal>()).ToArray(), request.IsLive) } });
+        Task.FromResult(new SaveNewDealsV2Reply { DealIds = { CallersStore(context).SaveNewDeals(request.NewDeals.Select(xml => xml.Deserialize<MELVIFENDeal>()).ToArray(), request.IsLive) } });
 
     /// <summary>
     /// The empty text when there is no such deal.
@@ -130,6 +145,12 @@ public class DataServerService(InMemoryDataService store, Authentication authent
 
     public override Task<DeleteDealV2Reply> DeleteDealV2(DeleteDealV2Request request, ServerCallContext context) =>
         Task.FromResult(new DeleteDealV2Reply { Result = store.DeleteDeal(request.DealIdSet, request.DealId, request.Version) });
+
+    public override Task<DealsReply> LoadPortfolioContentV2(LoadPortfolioContentRequest request, ServerCallContext context) =>
+        Task.FromResult(new DealsReply { Deal = { store.LoadPortfolioContent(request.LoadDate.ToDateTime().ToLocalTime(), request.LoadUntil.ToDateTime().ToLocalTime(), request.Filter, request.GroupSecurities).Select(ToXml) } });
+
+    public override Task<DealsReply> RefreshPortfolioContentV2(RefreshPortfolioContentRequest request, ServerCallContext context) =>
+        Task.FromResult(new DealsReply { Deal = { store.RefreshPortfolioContent(request.Filter).Select(ToXml) } });
 
     public override Task<GetRatingReply> GetRating(GetRatingRequest request, ServerCallContext context) =>
         Task.FromResult(new GetRatingReply { Rating = store.GetRating(request.RatingId, request.Date.ToDateTime()) ?? string.Empty });

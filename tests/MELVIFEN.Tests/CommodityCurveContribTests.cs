@@ -17,7 +17,7 @@ public class CommodityCurveContribTests
     /// its curve today of three futures from the month before the prompt, and a contribution window that does not
     /// roll curves as they open.
     /// </summary>
-    static (CommodityCurveContribViewModel Vm, FutureTenor Prompt) Screen()
+    internal static (CommodityCurveContribViewModel Vm, FutureTenor Prompt) Screen()
     {
         Env.DataService = new DataService(eDataSource.Local);
         Env.DataService.SaveData([new MELVIFENMarketDataSet { Set_ = "ROOT", Parent = "ROOT" }]);
@@ -43,10 +43,10 @@ public class CommodityCurveContribTests
     /// <summary>
     /// A line of the expanded SPAN file: a NYMEX future's risk array with its settlement price (two decimals).
     /// </summary>
-    static string Future(string code, FutureTenor tenor, string price) =>
+    internal static string Future(string code, FutureTenor tenor, string price) =>
         $"81NYM{code,-10}{code,-10}FUT {tenor.Year:0000}{tenor.Month:00}  ".PadRight(108) + price.PadLeft(7, '0') + "+";
 
-    static string WriteSpanFile(params string[] lines)
+    internal static string WriteSpanFile(params string[] lines)
     {
         var path = Path.Combine(Path.GetTempPath(), $"cme.{Today:yyyyMMdd}.s.pa2");
         File.WriteAllLines(path, ["P NYMCL        FUTCRUDE OIL      002", "P NYMNG        FUTNATURAL GAS    003", .. lines]);

@@ -23,7 +23,7 @@ public class PortfolioViewModelsTests(DataServerFixture server) : IClassFixture<
         return new PortfolioViewModel(new MainViewModel(true));
     }
 
-    static MELVIFENDeal Deal(string book, decimal notional, eDealStatus status = eDealStatus.Live) => new()
+    internal static MELVIFENDeal Deal(string book, decimal notional, eDealStatus status = eDealStatus.Live) => new()
     {
         PartyId = "BANK", Book = book, CounterpartyId = "CPTY", Status = status, Notional = notional,
         ValidFrom = DateTime.Today.AddYears(-1), ValidUntil = DateTime.Today.AddYears(1)

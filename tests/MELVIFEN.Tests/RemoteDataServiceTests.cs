@@ -16,13 +16,18 @@ public sealed class DataServerFixture : IDisposable
 {
     readonly WebApplication _server;
 
-    public DataServerFixture()
+    public static int FreePort()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         var port = ((IPEndPoint)listener.LocalEndpoint).Port;
         listener.Stop();
+        return port;
+    }
 
+    public DataServerFixture()
+    {
+        var port = FreePort();
         var file = Path.Combine(Path.GetTempPath(), $"DataServer{port}.xml");
         File.WriteAllText(file, """
             <Entities>

@@ -11,8 +11,8 @@ namespace MELVIFEN.SPAN
     public sealed class FileInfo
     {
         /// <summary>
-        /// The file of that date for the underlying's exchange; with overrideFiles the files already in the
-        /// folder are read as they are (files put there by a test), else they are downloaded again.
+        /// The file of that date for the underlying's exchange; a file already in the folder is read as it is,
+        /// else it is downloaded, except with overrideFiles (tests: only the files they put there are read).
         /// </summary>
         public FileInfo(DateTime date, SpanUnderlying underlying, bool overrideFiles)
         {
@@ -42,12 +42,12 @@ namespace MELVIFEN.SPAN
         public static string Folder => Path.GetTempPath();
 
         /// <summary>
-        /// The paths of the files on this machine, downloaded first unless the files are overridden.
+        /// The paths of the files on this machine, downloaded first when missing, unless overridden.
         /// </summary>
         public string[] Download()
         {
             var path = Path.Combine(Folder, FileName);
-            if (!OverrideFiles)
+            if (!OverrideFiles && !File.Exists(path))
                 DownloadFromDataMine(path);
             return File.Exists(path) ? [path] : throw new FileNotFoundException($"No SPAN file {FileName} for {Date:yyyy-MM-dd}", path);
         }
@@ -61,7 +61,7 @@ namespace MELVIFEN.SPAN
             var downloaded = file.DownloadAsync().Result;
             if (downloaded.EndsWith(".zip", StringComparison.OrdinalIgnoreCase))
                 ZipFile.ExtractToDirectory(downloaded, Folder, true);
-            else
+            else if (downloaded != path)
                 File.Copy(downloaded, path, true);
         }
     }
