@@ -34,7 +34,8 @@ public sealed class ValueAnalysisViewModel : StructuredViewModel
     public Market Market => Parent_.ActiveMarketDef.GetMarket();
 
     /// <summary>
-    /// Scores each calculated cell of the grid with each score, once each score has prepared what it reads.
+    /// Scores each calculated cell of the grid with each score, once each score has prepared what it reads; a score
+    /// that gives no value (double.MinValue or MaxValue, as the grid skips) is left out.
     /// </summary>
     public void Calculate(System.Data.DataTable grid)
     {
@@ -43,6 +44,7 @@ public sealed class ValueAnalysisViewModel : StructuredViewModel
             item.PreCalculate();
         foreach (System.Data.DataRow row in grid.Rows)
             foreach (var cell in row.ItemArray.OfType<DataItem>().Where(c => c.Value is not null))
-                cell.RelativeValues = items.Select(item => new RelativeValueDataItem(item, cell)).ToArray();
+                cell.RelativeValues = items.Select(item => new RelativeValueDataItem(item, cell))
+                    .Where(s => s.RelativeValue is not (double.MinValue or double.MaxValue)).ToArray();
     }
 }

@@ -189,7 +189,7 @@ public class MarketDataAnalysisTests
     /// The spot swap rates of the curve "EUR" of zero rates (continuous, 365 days a year) at 1, 2 and 3 years,
     /// on 20 March 2026.
     /// </summary>
-    static SpotSwapRatesViewModel OpenSwapGrid(string name, double r1, double r2, double r3)
+    internal static SpotSwapRatesViewModel OpenSwapGrid(string name, double r1, double r2, double r3)
     {
         var service = new DataService(eDataSource.Local);
         Env.DataService = service;
