@@ -4,9 +4,10 @@ namespace MELVIFEN.ViewModels;
 
 /// <summary>
 /// A calibration grid of the HJM simulation model: one row per expiry tenor (<see cref="_rows"/>), one column per
-/// underlying, each cell comparing the model with the market. On each market the grid is calculated on, the model is
-/// calibrated (<see cref="_model"/>) to the market's volatilities of the assets that <see cref="GetAssets"/> gives, at
-/// the rows' expiries up to <see cref="MaxDate"/>; rows the user adds are calculated on the model as calibrated.
+/// underlying, each cell comparing the model with the market. On each market it is first asked for (the grid's, a
+/// score's), the model is calibrated (<see cref="_model"/>) to the market's volatilities of the assets that
+/// <see cref="GetAssets"/> gives, at the rows' expiries up to <see cref="MaxDate"/>; rows the user adds are calculated
+/// on the model as calibrated.
 /// </summary>
 public abstract class MDAnalysisViewModelHJM : MDAnalysisViewModelBase
 {
@@ -16,12 +17,13 @@ public abstract class MDAnalysisViewModelHJM : MDAnalysisViewModelBase
         Deal = new BindableObject<string>(string.Empty);
         ModelParams = new HJMModelParamsViewModel();
         MaxDate = new BindableObject<Tenor>(new Tenor("30Y"));
+        _model = new(market => SimulationModel.Calibrate(market, GetAssets(), _rows.Select(Tenor.Parse).Where(t => t.GetDate(market.PricingDate) <= MaxDate.Value.GetDate(market.PricingDate))));
     }
 
     /// <summary>
-    /// The model calibrated on each market of the last calculation.
+    /// The model calibrated on each market, when first asked for.
     /// </summary>
-    protected Dictionary<Market, SimulationModel> _model = [];
+    protected Cache<Market, SimulationModel> _model;
 
     /// <summary>
     /// The headers of the grid's rows: expiry tenors, which are the calibration expiries.
@@ -169,15 +171,10 @@ public abstract class MDAnalysisViewModelHJM : MDAnalysisViewModelBase
         {
             var pricingParams = GetPricingParams();
             var markets = Parent_.GetMarkets(MarketName.Value, SubtractBase.Value);
-            var models = new Dictionary<Market, SimulationModel>();
             foreach (var market in markets)
-            {
                 market.PreloadMarketData(GetRequiredMarketData(market), true, true);
-                var maxDate = MaxDate.Value.GetDate(market.PricingDate);
-                models[market] = !_recalibrationRequired && _model.TryGetValue(market, out var model) ? model
-                    : SimulationModel.Calibrate(market, GetAssets(), _rows.Select(Tenor.Parse).Where(t => t.GetDate(market.PricingDate) <= maxDate));
-            }
-            _model = models;
+            if (_recalibrationRequired)
+                _model.Clear();
             _recalibrationRequired = false;
 
             foreach (DataRow row in dt.Rows)
