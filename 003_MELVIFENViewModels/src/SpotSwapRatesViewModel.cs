@@ -69,13 +69,14 @@ public sealed class SpotSwapRatesViewModel : MDAnalysisViewModel<SpotSwapRatesVi
 
     /// <inheritdoc/>
     public override Row CalculateRow(object row, Market market, PricingParams pricingParams, object tableParam) =>
-        new() { Tenor = (string)row, Rate = CalculateCell(OutputType.Value, row, nameof(Row.Rate), market, pricingParams, tableParam) };
+        new() { Tenor = row.ToString()!, Rate = CalculateCell(OutputType.Value, row, nameof(Row.Rate), market, pricingParams, tableParam) };
 
     /// <inheritdoc/>
     public double CalculateCell(eOutputType measure, object? row, string? column, Market market, PricingParams pricingParams, object? param)
     {
-        var tenor = Period.Parse((string)row!);
         var date = market.PricingDate;
+        // A row is a tenor, or the date a forward chart's swap ends on.
+        var tenor = row is DateTime end ? new Period((end - date).Days, ePeriod.D) : Period.Parse((string)row!);
         var window = Window.Value;
         switch (measure)
         {
@@ -98,8 +99,7 @@ public sealed class SpotSwapRatesViewModel : MDAnalysisViewModel<SpotSwapRatesVi
     double GetSwapRate(Market market, DateTime start, Period tenor)
     {
         var end = start.AddTenor(tenor);
-        var months = tenor.ToNbMonths();
-        var payments = Enumerable.Range(0, (months + 11) / 12).Select(k => end.AddTenor(new Period(-12 * k, ePeriod.M))).Reverse().ToArray();
+        var payments = Enumerable.Range(0, int.MaxValue).Select(k => end.AddTenor(new Period(-12 * k, ePeriod.M))).TakeWhile(p => p > start).Reverse().ToArray();
         double annuity = 0;
         var previousDate = start;
         foreach (var payment in payments)

@@ -64,19 +64,20 @@ public sealed class SwaptionStraddlesViewModel : MDAnalysisViewModel<SwaptionStr
     public override Row CalculateRow(object row, Market market, PricingParams pricingParams, object tableParam)
     {
         double Cell(string column) => CalculateCell(OutputType.Value, row, column, market, pricingParams, tableParam);
-        return new() { Expiry = (string)row, _1Y = Cell(nameof(Row._1Y)), _2Y = Cell(nameof(Row._2Y)), _5Y = Cell(nameof(Row._5Y)),
+        return new() { Expiry = row.ToString()!, _1Y = Cell(nameof(Row._1Y)), _2Y = Cell(nameof(Row._2Y)), _5Y = Cell(nameof(Row._5Y)),
             _10Y = Cell(nameof(Row._10Y)), _20Y = Cell(nameof(Row._20Y)), _30Y = Cell(nameof(Row._30Y)) };
     }
 
     /// <inheritdoc/>
     public double CalculateCell(eOutputType measure, object? row, string? column, Market market, PricingParams pricingParams, object? param)
     {
-        var atm = market.GetRawMarketData(VolatilityId).Data.Tables[0];
-        var quote = atm.Rows.Single(r => r.Field<string>(0) == (string)row!);
-        if (!atm.ColumnNames.Contains(column))
+        if (!market.GetRawMarketData(VolatilityId).Data.Tables[0].ColumnNames.Contains(column))
             return double.MinValue;
+        // A row is an expiry, or the expiry date of a forward chart.
+        Tenor expiry = row is DateTime date ? date : Tenor.Parse((string)row!);
+        var volatility = market.GetIRVolatility(Currency.Get(Ccy.Value));
         return measure == eOutputType.Volatility
-            ? quote.Field<double>(column!)
-            : market.GetIRVolatility(Currency.Get(Ccy.Value)).GetInstrument(new Tenor((string)row!), Period.Parse(column![1..])).Imply(market);
+            ? volatility.GetAtmVolatility(expiry, Period.Parse(column![1..]))
+            : volatility.GetInstrument(expiry, Period.Parse(column![1..])).Imply(market);
     }
 }

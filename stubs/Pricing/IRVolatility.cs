@@ -43,13 +43,13 @@ public sealed class IRVolatility(RawMarketData raw, Market market) : RiskyMarket
     }
 
     /// <summary>
-    /// The at-the-money Black volatility of the expiry on the swap of that tenor.
+    /// The at-the-money Black volatility of the expiry on the swap of that tenor, interpolated between expiries as an
+    /// <see cref="AssetVolatility"/>'s.
     /// </summary>
-    internal double GetAtmVolatility(Tenor expiry, Period underlying)
+    public double GetAtmVolatility(Tenor expiry, Period underlying)
     {
-        var atm = RawMarketData.Data.Tables[0];
-        var row = atm.Rows.FirstOrDefault(r => r.Field<string>(0) == expiry.ToString()) ?? throw new KeyNotFoundException($"{Id}: no expiry {expiry}");
-        return row.Field<double>("_" + underlying);
+        double Time(Tenor tenor) => AssetVolatility.GetTime(MarketRef.PricingDate, GetTenorDate(tenor));
+        return AssetVolatility.InterpolateAtm(RawMarketData.Data.Tables[0].Rows.Select(r => (Time(Tenor.Parse(r.Field<string>(0))), r.Field<double>("_" + underlying))), Time(expiry));
     }
 
     /// <summary>
