@@ -70,10 +70,10 @@ public sealed class DetectOutliersViewModel : DockableViewModel
             var raw = new RawMarketData(new MarketId(Set.Value, md.Date), md);
             foreach (var table in raw.Data.Tables)
                 foreach (var row in table.Rows)
-                    for (int j = 1; j < table.ColumnNames.Length; j++)
+                    for (int j = 0; j < table.ColumnNames.Length; j++)
                         if (row[j] is double value)
                         {
-                            var key = (raw.Id, table.Name, row[0]?.ToString() ?? string.Empty, table.ColumnNames[j]);
+                            var key = (raw.Id, table.Name, string.Join(" ", row.ItemArray.OfType<string>()), table.ColumnNames[j]);
                             if (!series.TryGetValue(key, out var points))
                                 series[key] = points = [];
                             points[md.Date] = value;

@@ -78,8 +78,8 @@ public sealed class MarketDataComparerViewModel : DockableViewModel
     }
 
     /// <summary>
-    /// The cells of the market data of the type that the market reads, by market data, table, row (its first
-    /// cell) and column.
+    /// The cells of the market data of the type that the market reads, by market data, table, row (its text cells
+    /// together) and column; the text cells are the row's key, not cells compared.
     /// </summary>
     Dictionary<(string Name, string Table, string Row, string Column), object?> Read(MarketId mid)
     {
@@ -88,8 +88,9 @@ public sealed class MarketDataComparerViewModel : DockableViewModel
         foreach (var md in Env.DataService.QueryMultiMarketData(mid, ids, eMarketDataInheritance.LookInAncestors))
             foreach (var table in md.Data.ToImmutableDataSet().Tables)
                 foreach (var row in table.Rows)
-                    for (var j = 1; j < table.ColumnNames.Length; j++)
-                        cells[(md.Name, table.Name, row[0]?.ToString() ?? string.Empty, table.ColumnNames[j])] = row[j];
+                    for (var j = 0; j < table.ColumnNames.Length; j++)
+                        if (row[j] is not string)
+                            cells[(md.Name, table.Name, string.Join(" ", row.ItemArray.OfType<string>()), table.ColumnNames[j])] = row[j];
         return cells;
     }
 }

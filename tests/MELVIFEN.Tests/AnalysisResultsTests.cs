@@ -1,6 +1,7 @@
 using System.Data;
 using MELVIFEN.Data;
 using MELVIFEN.ViewModels;
+using static MELVIFEN.Tests.CalibrationScreensTests;
 
 namespace MELVIFEN.Tests;
 
@@ -49,5 +50,20 @@ public class AnalysisResultsTests
         // On 30 January 2026, the swap ending on 31 March 2026 pays once, 60 days on, on a flat 1%.
         var df = Math.Exp(-0.01 * 60 / 365);
         Assert.Equal((1 - df) / (60.0 / 365 * df), lines[2].Points[new DateTime(2026, 3, 31)], 12);
+    }
+
+    [Fact]
+    public void The_comparer_lists_a_change_of_a_curve_whose_rows_share_their_first_cell()
+    {
+        MELVIFENMarketData Curve(DateTime date, double rate2Y) => new() { Set_ = "EOD", Date = date, Type = eMarketDataType.Yield_Curve, Name = "EUR", CCY = "EUR",
+            Data = FormattableString.Invariant($"Table;Curve|Instrument;Tenor;Rate|SW;1Y;0.015|SW;2Y;{rate2Y}|SW;5Y;0.03") };
+        var before = Day.AddDays(-1);
+        var vm = new MarketDataComparerViewModel(new ContributionViewModel(LocalStore(Curve(before, 0.020), Curve(Day, 0.025))));
+        vm.Set1.Value = vm.Set2.Value = Set("EOD");
+        vm.Date1.Value = new Tenor(before);
+        vm.Date2.Value = new Tenor(Day);
+        vm.RunCommand.ExecuteSync();
+
+        Assert.Equal([("EUR", "SW 2Y", "Rate", (object?)0.020, (object?)0.025)], vm.Items.Select(i => (i.Name, i.Row, i.Column, i.Value1, i.Value2)));
     }
 }

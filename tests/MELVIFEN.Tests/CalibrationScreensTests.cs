@@ -9,12 +9,12 @@ namespace MELVIFEN.Tests;
 [Collection(nameof(Env))]
 public class CalibrationScreensTests
 {
-    static readonly DateTime Day = new(2026, 3, 2);
+    internal static readonly DateTime Day = new(2026, 3, 2);
 
     /// <summary>
     /// The local store as the data service and provider, holding a ROOT set with an EOD child, the euro and the market data given.
     /// </summary>
-    static MainViewModel LocalStore(params MELVIFENMarketData[] data)
+    internal static MainViewModel LocalStore(params MELVIFENMarketData[] data)
     {
         Env.DataService = new DataService(eDataSource.Local);
         Env.DataService.SaveData([new MELVIFENMarketDataSet { Set_ = "ROOT", Parent = "ROOT" }, new MELVIFENMarketDataSet { Set_ = "EOD", Parent = "ROOT" }]);
@@ -25,7 +25,7 @@ public class CalibrationScreensTests
         return new MainViewModel(false);
     }
 
-    static MELVIFENMarketDataSet Set(string name) => Env.DataService.GetAllData<MELVIFENMarketDataSet>().Single(s => s.Set_ == name);
+    internal static MELVIFENMarketDataSet Set(string name) => Env.DataService.GetAllData<MELVIFENMarketDataSet>().Single(s => s.Set_ == name);
 
     /// <summary>
     /// A smile's quotes made by the parameters given, in a new row of the screen.
