@@ -228,6 +228,8 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     void OnSourceChanged()
     {
         RefreshEligibleItems();
+        // A value that leaves the eligible values falls back to the default.
+        IsDefault |= _value is not null && _eligibleFunc is not null && _eligibleItems?.Contains(_value) == false;
         if (IsDefault && _defaultFunc is not null && SetValue(ref _value, Track(_defaultFunc), nameof(Value)))
             OnValueChanged();
     }

@@ -44,16 +44,15 @@ public class ViewModelFrameworkTests
         Assert.Equal("Base", market.Value);
         Assert.Equal(["Base", "Other"], market.EligibleItems!);
 
-        // a value outside the eligible ones is refused; one set stays when the inputs change
+        // a value outside the eligible ones is refused; one set that the inputs' change leaves out falls back to the default
         market.Value = "Live";
         Assert.Equal("Base", market.Value);
         Assert.Equal("Live is not valid", market.Error);
         market.Value = "Other";
         Assert.Null(market.Error);
         withBase.Value = false;
-        Assert.Equal("Other", market.Value);
-        market.ResetDefaults();
         Assert.Equal("Live", market.Value);
+        Assert.True(market.IsDefault);
     }
 
     [Fact]
