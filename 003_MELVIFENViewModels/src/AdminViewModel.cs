@@ -9,4 +9,7 @@ namespace MELVIFEN.ViewModels;
 public class AdminViewModel : ContainerViewModel<DockableViewModel>
 {
     public AdminViewModel(MainViewModel context) => Context = context;
+
+    /// <inheritdoc/>
+    protected override eViewModelCategory[] ScreenCategories => [eViewModelCategory.Tools, eViewModelCategory.Database, eViewModelCategory.Deals];
 }

@@ -117,4 +117,17 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
     /// </summary>
     public AsyncRelayCommand AddChildCommand => _AddChildCommand ??= CreateCommand(arg => AddChild(arg!));
     private AsyncRelayCommand? _AddChildCommand;
+
+    /// <summary>
+    /// The [ViewModel] categories of the screens that fit the window; none by default.
+    /// </summary>
+    protected virtual eViewModelCategory[] ScreenCategories => [];
+
+    private IReadOnlyList<IGrouping<string, Node>>? _Screens;
+    /// <summary>
+    /// The screens that can be added to the window, grouped by category: those of its categories that it creates
+    /// alone, each a node that AddChildCommand takes.
+    /// </summary>
+    public IReadOnlyList<IGrouping<string, Node>> Screens =>
+        _Screens ??= [.. GetCreatable<DockableViewModel>(this, c => c is { } category && ScreenCategories.Contains(category)).GroupBy(n => n.Type)];
 }

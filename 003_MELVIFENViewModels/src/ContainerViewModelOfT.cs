@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Xml.Linq;
 
 namespace MELVIFEN.ViewModels;
 
@@ -28,10 +29,13 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
     }
 
     /// <summary>
-    /// Adds arg when it is a T; returns whether it was.
+    /// Adds arg when it is a T, or a node of Screens as the screen of its type created with the container; returns
+    /// whether it was.
     /// </summary>
     public override bool AddChild(object arg)
     {
+        if (arg is Node { Tag: Type type })
+            arg = Activator.CreateInstance(type, this)!;
         if (arg is not T child)
             return false;
         AddChild(child);
@@ -48,5 +52,39 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
         if (ActiveView == t)
             ActiveView = null;
         return true;
+    }
+
+    /// <summary>
+    /// Writes the container's values and, at the Content level, the children that it creates again alone: each an
+    /// element of Children that names its type and holds its Id and values.
+    /// </summary>
+    public override XElement Serialize(string propertyName, eSerializationLevel level)
+    {
+        var xml = base.Serialize(propertyName, level);
+        if (!level.HasFlag(eSerializationLevel.Content))
+            return xml;
+        var children = new XElement(nameof(Children));
+        foreach (var child in Children.Where(c => c.GetType().GetConstructor([GetType()]) is not null))
+        {
+            var element = child.Serialize("Child", level);
+            element.SetAttributeValue("Type", child.GetType().FullName);
+            children.Add(element);
+        }
+        xml.Add(children);
+        return xml;
+    }
+
+    /// <summary>
+    /// Reads the container's values back, and adds its saved children, each created again with its values.
+    /// </summary>
+    public override void Deserialize(XElement xml)
+    {
+        base.Deserialize(xml);
+        foreach (var element in xml.Element(nameof(Children))?.Elements() ?? [])
+        {
+            var child = (T)Activator.CreateInstance(SerializableExtensions.GetType(element.Attribute("Type")!.Value), this)!;
+            child.Deserialize(element);
+            AddChild(child);
+        }
     }
 }

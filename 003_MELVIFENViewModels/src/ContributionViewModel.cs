@@ -11,6 +11,10 @@ public class ContributionViewModel : ContainerViewModel<DockableViewModel>, IDis
 {
     public ContributionViewModel(MainViewModel context) => Context = context;
 
+    /// <inheritdoc/>
+    protected override eViewModelCategory[] ScreenCategories =>
+        [eViewModelCategory.SDR, eViewModelCategory.AddMarketDataFromFiles, eViewModelCategory.ContributionTools, eViewModelCategory.Calibration, eViewModelCategory.Tools];
+
     /// <summary>
     /// The sources that the screens' feeds take their quotes from.
     /// </summary>

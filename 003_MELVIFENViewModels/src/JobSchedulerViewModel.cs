@@ -68,8 +68,7 @@ public sealed class JobSchedulerViewModel : DockableViewModel, IDisposable
     public ContainerViewModel? ViewModel => File.Exists(FileName) ? Parent!.Context.ReadView(XElement.Load(FileName!), FileName!) : null;
 
     /// <summary>
-    /// The screens of the job's view chosen in the view selector. A view read from a file has no
-    /// screens while containers do not save their children, so nothing is chosen yet.
+    /// The screens of the job's view chosen in the view selector.
     /// </summary>
     public List<object> ViewModelChildren { get; set; } = [];
 

@@ -16,6 +16,12 @@ public class MarketDataAnalysisViewModel : ContainerViewModel<DockableViewModel>
     }
 
     /// <summary>
+    /// The grids and charts (no category), calibrations, IR volatility grids and tools.
+    /// </summary>
+    protected override eViewModelCategory[] ScreenCategories =>
+        [eViewModelCategory.Default, eViewModelCategory.Chart, eViewModelCategory.Calibration, eViewModelCategory.Statistics, eViewModelCategory.IR_Volatility, eViewModelCategory.Tools];
+
+    /// <summary>
     /// The window's own market, "Base".
     /// </summary>
     public MarketDefinitionViewModel MarketDef { get; }

@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using System.Reflection;
 using MELVIFEN.Data.Properties;
 
 namespace MELVIFEN.ViewModels;
@@ -18,21 +17,23 @@ public class MarketViewModel : ContainerViewModel<DockableViewModel>
     /// </summary>
     public ObservableCollection<Node> StaticDataItems { get; } = [];
 
+    /// <inheritdoc/>
+    protected override eViewModelCategory[] ScreenCategories => [eViewModelCategory.StaticData];
+
     /// <summary>
-    /// Lists the static data screens: the view models of the StaticData category.
+    /// Lists the static data screens: the viewer's screens, those of the StaticData category.
     /// </summary>
     public void UpdateStaticData()
     {
         StaticDataItems.Clear();
-        foreach (var type in typeof(MarketViewModel).Assembly.GetTypes()
-            .Where(t => !t.IsAbstract && typeof(DockableViewModel).IsAssignableFrom(t) && t.GetCustomAttribute<ViewModelAttribute>()?.Category == eViewModelCategory.StaticData))
-            StaticDataItems.Add(new Node(nameof(eViewModelCategory.StaticData), type.Name, type));
+        foreach (var node in Screens.SelectMany(g => g))
+            StaticDataItems.Add(node);
     }
 
     /// <summary>
     /// Opens the static data screen of the node given as a child.
     /// </summary>
-    public AsyncRelayCommand AddStaticDataCommand => _AddStaticDataCommand ??= CreateCommand(arg => AddChild((DockableViewModel)Activator.CreateInstance((Type)((Node)arg!).Tag!, this)!));
+    public AsyncRelayCommand AddStaticDataCommand => _AddStaticDataCommand ??= CreateCommand(arg => AddChild(arg!));
     private AsyncRelayCommand? _AddStaticDataCommand;
 
     /// <summary>

@@ -21,5 +21,10 @@ public sealed class Node
     /// </summary>
     public object? Tag { get; }
 
+    /// <summary>
+    /// What the node's item does, shown as its tooltip, or null.
+    /// </summary>
+    public string? ToolTip { get; init; }
+
     public override string ToString() => Name;
 }

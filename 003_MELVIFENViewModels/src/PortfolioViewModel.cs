@@ -21,6 +21,13 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
 
     static MELVIFENMarketDataSet[] Sets() => Env.DataService.GetAllData<MELVIFENMarketDataSet>();
 
+    /// <inheritdoc/>
+    protected override eViewModelCategory[] ScreenCategories =>
+    [
+        eViewModelCategory.AddDealsFromFiles, eViewModelCategory.LocalPortfolio, eViewModelCategory.Risks_and_PnL, eViewModelCategory.Capital,
+        eViewModelCategory.InitialMargin, eViewModelCategory.XVA, eViewModelCategory.Reporting, eViewModelCategory.PortfolioTools
+    ];
+
     /// <summary>
     /// The criteria that the portfolio's deals match (none: all deals).
     /// </summary>
@@ -35,6 +42,20 @@ public class PortfolioViewModel : ContainerViewModel<DockableViewModel>
 
     [Property(Category = "Market")]
     public BindableObject<MELVIFENMarketDataSet> MarketSet { get; }
+
+    /// <summary>
+    /// The market set as saved with the window, "superset|set" (MarketSet writes no set: a set is no text).
+    /// </summary>
+    [SerializeIf(eSerializationCondition.Always)]
+    public string? MarketSetKey
+    {
+        get => MarketSet.Value?.DisplayedKey;
+        set
+        {
+            var key = value!.Split('|');
+            MarketSet.Value = Env.DataService.GetSet(key[0], key[1]);
+        }
+    }
 
     /// <summary>
     /// The pricing parameters that the portfolio's deals are priced with.

@@ -58,4 +58,18 @@ public abstract class StructuredViewModel : ViewModelBase
     /// </summary>
     protected virtual ICollection<CategoryViewModel> GetCategories() =>
         GetProperties().GroupBy(p => p.Attribute!.Category ?? string.Empty).Select(g => new CategoryViewModel(g.Key, g.ToList())).ToList();
+
+    /// <summary>
+    /// The view models of type T that a public constructor creates from parent alone and whose [ViewModel]
+    /// category fits (null without the attribute), by category and title: each a node of its category, its title
+    /// and its type, with its tooltip.
+    /// </summary>
+    protected static IEnumerable<Node> GetCreatable<T>(object parent, Func<eViewModelCategory?, bool> fits) =>
+        from type in typeof(T).Assembly.GetTypes()
+        where !type.IsAbstract && typeof(T).IsAssignableFrom(type) && type.GetConstructor([parent.GetType()]) is not null
+        let attribute = type.GetCustomAttribute<ViewModelAttribute>()
+        where fits(attribute?.Category)
+        let title = GetText(attribute?.Title ?? type.Name)!
+        orderby attribute?.Category, title
+        select new Node((attribute?.Category ?? default).ToString(), title, type) { ToolTip = GetText(attribute?.ToolTip) };
 }

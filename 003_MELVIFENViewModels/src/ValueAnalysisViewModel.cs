@@ -23,6 +23,19 @@ public sealed class ValueAnalysisViewModel : StructuredViewModel
     /// </summary>
     public Collection<ValueAnalysisItem> Items { get; }
 
+    private IReadOnlyList<Node>? _ItemTypes;
+    /// <summary>
+    /// The scores that can rate the grid's cells: those created on the grid alone, each a node that AddItemCommand
+    /// takes.
+    /// </summary>
+    public IReadOnlyList<Node> ItemTypes => _ItemTypes ??= [.. GetCreatable<ValueAnalysisItem>(Parent_, _ => true)];
+
+    /// <summary>
+    /// Adds a score of the node's type, created on the grid.
+    /// </summary>
+    public AsyncRelayCommand AddItemCommand => _AddItemCommand ??= CreateCommand(arg => Items.Add((ValueAnalysisItem)Activator.CreateInstance((Type)((Node)arg!).Tag!, Parent_)!));
+    private AsyncRelayCommand? _AddItemCommand;
+
     /// <summary>
     /// The pricing parameters the scores calculate the cells with.
     /// </summary>

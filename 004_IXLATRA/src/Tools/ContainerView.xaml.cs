@@ -441,6 +441,41 @@ public partial class ContainerView : UserControl, ICRZSerializable
       }
     }
 
+    /// <summary>
+    /// Saves the window to the XML file the user picks (starting from its own): its view model, with its screens,
+    /// and its views and layout, as Serialize writes them; the window is tied to that file.
+    /// </summary>
+    private void Save_Click(object sender, RoutedEventArgs e)
+    {
+      try
+      {
+        var file = Env.GUI.SaveFileDialog(_cvm!.Path, eFileExtension.XML);
+        if (file is null) return;
+        Serialize(_cvm.GetType().Name, eSerializationLevel.Content | eSerializationLevel.Layout).Save(file);
+        _cvm.Path = file;
+      }
+      catch (Exception ex)
+      {
+        MELVIFENTrace.Write(ex);
+      }
+    }
+
+    /// <summary>
+    /// Opens each saved window the user picks, in a window of its own.
+    /// </summary>
+    private void Open_Click(object sender, RoutedEventArgs e)
+    {
+      try
+      {
+        foreach (var file in Env.GUI.OpenFileDialog().OfType<string>())
+          _cvm!.Context.CreateViewFromFile(file, false);
+      }
+      catch (Exception ex)
+      {
+        MELVIFENTrace.Write(ex);
+      }
+    }
+
     private void PART_TextBox_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e)
     {
       try
