@@ -32,8 +32,14 @@ public class Market
     public virtual RawMarketData? TryGetRawMarketData(MarketDataId id) =>
         _rawMarketData.GetOrAdd(id, i => Env.DataService.QueryMarketData(Id, i, eMarketDataInheritance.LookInAncestors) is { } md ? new RawMarketData(Id, md) : null);
 
+    /// <summary>
+    /// The raw market data of the id; a commodity's curve that the market holds none of yet is the curve it makes from
+    /// the commodity's definition (no rows unless it is a spread to a base curve, and no parameters).
+    /// </summary>
     public RawMarketData GetRawMarketData(MarketDataId id) =>
-        TryGetRawMarketData(id) ?? throw new KeyNotFoundException($"{Id.Set}, {Id.Date:yyyy-MM-dd}: no {id}");
+        TryGetRawMarketData(id)
+        ?? (id.Type == eMarketDataType.CommodityCurveOvernightContribution ? new SyntheticCommodityCurve(GetCommodityCurveDefinition(Commodity.Get(id.Name))).GetRawMarketData(this) : null)
+        ?? throw new KeyNotFoundException($"{Id.Set}, {Id.Date:yyyy-MM-dd}: no {id}");
 
     /// <summary>
     /// Every raw market data of the market, those of the inherited sets included.

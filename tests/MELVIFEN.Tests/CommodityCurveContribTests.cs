@@ -17,7 +17,7 @@ public class CommodityCurveContribTests
     /// its curve today of three futures from the month before the prompt, and a contribution window that does not
     /// roll curves as they open.
     /// </summary>
-    static (CommodityCurveContribViewModel Vm, FutureTenor Prompt) Screen()
+    internal static (CommodityCurveContribViewModel Vm, FutureTenor Prompt) Screen()
     {
         Env.DataService = new DataService(eDataSource.Local);
         Env.DataService.SaveData([new MELVIFENMarketDataSet { Set_ = "ROOT", Parent = "ROOT" }]);

@@ -6,7 +6,7 @@ namespace MELVIFEN.Tests;
 
 /// <summary>
 /// The screens of a window (issue 23), headless on the local store: chosen from the window's list, saved with the
-/// window and read back; a grid's scores chosen from its list.
+/// window and read back; a grid's scores chosen from its list; a commodity curve started where the market has none.
 /// </summary>
 [Collection(nameof(Env))]
 public class WindowScreensTests
@@ -68,5 +68,20 @@ public class WindowScreensTests
         double df1 = Math.Exp(-0.02), df2 = Math.Exp(-0.03 * 731 / 365);
         double s1 = (1 - df1) / df1, s2 = (1 - df2) / (df1 + 366.0 / 365 * df2);
         Assert.Equal(s2 - s1, Assert.Single(grid.Grid!.Rows[1].GetField<DataItem>(1).RelativeValues).RelativeValue, 12);
+    }
+
+    [Fact]
+    public void A_commodity_curve_the_market_holds_none_of_yet_starts_with_no_rows_and_its_futures_are_set()
+    {
+        var (held, prompt) = CommodityCurveContribTests.Screen();
+        Env.DataService.DeleteData(Env.DataService.GetAllData<MELVIFENMarketData>());
+
+        var vm = new CommodityCurveContribViewModel(held.Parent_, "WTI");
+        Assert.Empty(vm.Items);
+        Assert.False(vm.Extrapolate.Value);
+        vm.SetFuturesCommand.ExecuteSync();
+
+        Assert.Equal(5 * 12, vm.Items.Count);
+        Assert.Equal(prompt.GetNextFuture(Enum.GetValues<eMonth>()).LongName, vm.Items[0].Tenor);
     }
 }
