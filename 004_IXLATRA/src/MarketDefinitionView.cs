@@ -13,11 +13,8 @@ namespace IXLATRA
     /// Dialog for editing a market definition. OK closes it with DialogResult true only when the
     /// definition passes the consistency check.
     /// </summary>
-    public class MarketDefinitionView : Window, System.Windows.Markup.IComponentConnector
+    public partial class MarketDefinitionView : Window, System.Windows.Markup.IComponentConnector
     {
-        internal IXLATRA.Tools.ContainerView container;
-        private bool _contentLoaded;
-
         public MarketDefinitionView()
         {
             InitializeComponent();
@@ -91,67 +88,6 @@ namespace IXLATRA
             catch (Exception ex)
             {
                 MELVIFEN.MELVIFENTrace.Write(ex);
-            }
-        }
-
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-
-            _contentLoaded = true;
-            var resourceLocater = new System.Uri("/MELVIFEN.UI;V25.0.8.0;component/market/marketdefinitionview.xaml", System.UriKind.Relative);
-
-#line 1 "..\..\..\market\MarketDefinitionView.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-
-#line default
-#line hidden
-        }
-
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0")]
-        internal global::System.Delegate _CreateDelegate(global::System.Type delegateType, string handler)
-        {
-            return global::System.Delegate.CreateDelegate(delegateType, this, handler);
-        }
-
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0"), global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    {
-                        ((IXLATRA.MarketDefinitionView)target).DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.Window_DataContextChanged);
-
-#line 1 "..\..\..\market\MarketDefinitionView.xaml"
-                        ((IXLATRA.MarketDefinitionView)target).PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.Window_PreviewMouseDown);
-
-#line default
-#line hidden
-
-#line 1 "..\..\..\market\MarketDefinitionView.xaml"
-                        ((IXLATRA.MarketDefinitionView)target).Closing += new System.ComponentModel.CancelEventHandler(this.Window_Closing);
-
-#line default
-#line hidden
-                        break;
-                    }
-
-                case 2:
-                    {
-                        this.container = (IXLATRA.Tools.ContainerView)(target);
-                        break;
-                    }
-
-                default:
-                    {
-                        this._contentLoaded = true;
-                        break;
-                    }
             }
         }
     }

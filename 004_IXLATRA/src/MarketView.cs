@@ -10,26 +10,13 @@ namespace IXLATRA
 /// Window with tabs and trees for market and static data. Each tab's contents load only the first
 /// time that tab is selected.
 /// </summary>
-public class MarketView : Window, System.Windows.Markup.IComponentConnector
+public partial class MarketView : Window, System.Windows.Markup.IComponentConnector
 {
     /// <summary>
     /// One flag per tab index, sized 4 in the constructor. A fifth tab would make the index lookup
     /// throw, and that exception would only be traced.
     /// </summary>
     private readonly bool[] isTabInit;
-
-    internal MarketView @this;
-    internal DevExpress.Xpf.Docking.DockLayoutManager dockingManager;
-    internal DevExpress.Xpf.Docking.LayoutPanel paneToolbox;
-    internal TabControl tabControl1;
-    internal DevExpress.Xpf.Grid.TreeListView tlv;
-    internal System.Windows.Shapes.Rectangle sizingElement;
-    internal DevExpress.Xpf.Grid.GridControl dg;
-    internal DevExpress.Xpf.Grid.TableView view;
-    internal DevExpress.Xpf.Grid.TreeListView tlv2;
-    internal System.Windows.Controls.TreeView tv;
-    internal IXLATRA.Tools.ContainerView container;
-    private bool _contentLoaded;
 
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Supprimer le paramètre inutilisé", Justification = "<En attente>")]
     private void Window_Closed(object sender, System.EventArgs e)
@@ -202,155 +189,9 @@ public class MarketView : Window, System.Windows.Markup.IComponentConnector
     }
 
     [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.1.0")]
-    public void InitializeComponent()
-    {
-      if (_contentLoaded)
-      {
-        return;
-      }
-
-      _contentLoaded = true;
-      var resourceLocater = new System.Uri("/MELVIFEN.UI;V25.0.8.0;component/marketdata/marketview.xaml", System.UriKind.Relative);
-
-#line 1 "..\..\..\MarketData\MarketView.xaml"
-      System.Windows.Application.LoadComponent(this, resourceLocater);
-
-#line default
-#line hidden
-    }
-
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.1.0")]
     internal global::System.Delegate _CreateDelegate(global::System.Type delegateType, string handler)
     {
       return global::System.Delegate.CreateDelegate(delegateType, this, handler);
-    }
-
-    [System.Diagnostics.DebuggerNonUserCode, System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.1.0"), global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-    {
-      // Ids follow the order of named or handled elements in the markup; id 1 is the window
-      // itself. Reordering the markup without updating these ids mis-wires fields and handlers.
-      switch (connectionId)
-      {
-        case 1:
-          {
-            this.@this = (MarketView)target;
-
-#line 1 "..\..\..\MarketData\MarketView.xaml"
-            this.@this.Loaded += new System.Windows.RoutedEventHandler(this.Window_Loaded);
-
-#line default
-#line hidden
-
-#line 1 "..\..\..\MarketData\MarketView.xaml"
-            this.@this.Closed += new System.EventHandler(this.Window_Closed);
-
-#line default
-#line hidden
-
-#line 1 "..\..\..\MarketData\MarketView.xaml"
-            this.@this.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.This_PreviewMouseDown);
-
-#line default
-#line hidden
-            break;
-          }
-
-        case 2:
-          {
-
-#line 9 "..\..\..\MarketData\MarketView.xaml"
-            ((System.Windows.Controls.ToolBar)(target)).PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.ToolBar_PreviewMouseDown);
-
-#line default
-#line hidden
-            break;
-          }
-
-        case 3:
-          {
-            this.dockingManager = (DevExpress.Xpf.Docking.DockLayoutManager)(target);
-            break;
-          }
-
-        case 4:
-          {
-            this.paneToolbox = (DevExpress.Xpf.Docking.LayoutPanel)(target);
-            break;
-          }
-
-        case 5:
-          {
-            this.tabControl1 = (System.Windows.Controls.TabControl)(target);
-
-#line 30 "..\..\..\MarketData\MarketView.xaml"
-            this.tabControl1.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.tabControl1_SelectionChanged);
-
-#line default
-#line hidden
-            break;
-          }
-
-        case 6:
-          {
-            this.tlv = (DevExpress.Xpf.Grid.TreeListView)(target);
-
-#line 49 "..\..\..\MarketData\MarketView.xaml"
-            this.tlv.PreviewMouseDoubleClick += new System.Windows.Input.MouseButtonEventHandler(this.Tlv_PreviewMouseDoubleClick);
-
-#line default
-#line hidden
-            break;
-          }
-
-        case 7:
-          {
-            this.sizingElement = (System.Windows.Shapes.Rectangle)(target);
-            break;
-          }
-
-        case 8:
-          {
-            this.dg = (DevExpress.Xpf.Grid.GridControl)(target);
-            break;
-          }
-
-        case 9:
-          {
-            this.view = (DevExpress.Xpf.Grid.TableView)(target);
-            break;
-          }
-
-        case 10:
-          {
-            this.tlv2 = (DevExpress.Xpf.Grid.TreeListView)(target);
-
-#line 121 "..\..\..\MarketData\MarketView.xaml"
-            this.tlv2.PreviewMouseDoubleClick += new System.Windows.Input.MouseButtonEventHandler(this.Tlv2_PreviewMouseDoubleClick);
-
-#line default
-#line hidden
-            break;
-          }
-
-        case 11:
-          {
-            this.tv = (System.Windows.Controls.TreeView)(target);
-            break;
-          }
-
-        case 12:
-          {
-            this.container = (IXLATRA.Tools.ContainerView)(target);
-            break;
-          }
-
-        default:
-          {
-            this._contentLoaded = true;
-            break;
-          }
-      }
     }
   }
 }

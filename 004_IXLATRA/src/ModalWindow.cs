@@ -16,17 +16,14 @@ namespace IXLATRA
     /// through the task and closes itself; otherwise it must be shown with ShowDialog and reports
     /// through DialogResult.
     /// </summary>
-    public class ModalWindow : Window, System.Windows.Markup.IComponentConnector
+    public partial class ModalWindow : Window, System.Windows.Markup.IComponentConnector
     {
         /// <summary>
         /// Caption text, defaulting to "OK". It is a dependency property so markup can bind it.
         /// </summary>
         public static readonly System.Windows.DependencyProperty OKProperty = System.Windows.DependencyProperty.Register("OK", typeof(string), typeof(ModalWindow), new PropertyMetadata("OK"));
-        internal ModalWindow @this;
-        internal System.Windows.Controls.ContentPresenter content;
         private readonly Cursor _cursor;
         private readonly TaskCompletionSource<bool> _task;
-        private bool _contentLoaded;
 
         public string OK
         {
@@ -92,52 +89,9 @@ namespace IXLATRA
         }
 
         [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-
-            _contentLoaded = true;
-            var resourceLocater = new System.Uri("/MELVIFEN.UI;V25.0.8.0;component/modalwindow.xaml", System.UriKind.Relative);
-
-#line 1 "..\..\ModalWindow.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-
-#line default
-#line hidden
-        }
-
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0")]
         internal global::System.Delegate _CreateDelegate(global::System.Type delegateType, string handler)
         {
             return global::System.Delegate.CreateDelegate(delegateType, this, handler);
-        }
-
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0"), global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    {
-                        this.@this = (ModalWindow)(target);
-                        break;
-                    }
-
-                case 2:
-                    {
-                        this.content = (System.Windows.Controls.ContentPresenter)(target);
-                        break;
-                    }
-
-                default:
-                    {
-                        this._contentLoaded = true;
-                        break;
-                    }
-            }
         }
     }
 }
