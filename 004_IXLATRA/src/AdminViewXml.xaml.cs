@@ -15,6 +15,12 @@ namespace IXLATRA
         public AdminViewXml()
         {
             this.InitializeComponent();
+            // The output box follows the output of its view model, whichever it is shown.
+            DataContextChanged += (s, e) =>
+            {
+                if (e.OldValue is INotifyPropertyChanged old) old.PropertyChanged -= Vm_PropertyChanged;
+                if (e.NewValue is INotifyPropertyChanged vm) vm.PropertyChanged += Vm_PropertyChanged;
+            };
         }
 
         private void Vm_PropertyChanged(object sender, PropertyChangedEventArgs e)

@@ -35,7 +35,9 @@ namespace MELVIFEN.ViewModels
         {
             if (!IsActive || root is null) return;
             _path.Clear();
-            _path.Add(new ObjectReference(root));
+            // A container's window is found again by the container's place among the main view model's containers.
+            var index = root is ContainerViewModel container && container.Context is { } main ? main.Containers.IndexOf(container) : -1;
+            _path.Add(new ObjectReference(root, index));
         }
 
         /// <summary>A view of the root was activated or clicked: the path goes from the root to it.</summary>

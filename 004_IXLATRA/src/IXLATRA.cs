@@ -16,15 +16,8 @@ namespace IXLATRA
     /// Resource dictionary holding the main menu. It also implements IStyleConnector so a style in
     /// the markup can attach a recording handler.
     /// </summary>
-    public class MenuResources : ResourceDictionary, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+    public partial class MenuResources : ResourceDictionary, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
     {
-        internal System.Windows.Controls.MenuItem safeMode;
-        internal System.Windows.Controls.MenuItem ptfSafeMode;
-        internal System.Windows.Controls.MenuItem macrosMenu;
-        internal System.Windows.Controls.MenuItem helpMenu;
-        internal System.Windows.Controls.MenuItem statusMenu;
-        private bool _contentLoaded;
-
         public MenuResources()
         {
             InitializeComponent();
@@ -39,6 +32,35 @@ namespace IXLATRA
                 // gets that same container and blocks until it is closed.
                 var container = (ContainerViewModel)((FrameworkElement)sender).DataContext;
                 new MacroManagerView() { DataContext = container }.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MELVIFEN.MELVIFENTrace.Write(ex);
+            }
+        }
+
+        /// <summary>
+        /// Opens the window of the container type given (the Windows menu's parameter): the container is added to
+        /// the main view model's containers, for which MainWindow opens its window, unless one is open already.
+        /// </summary>
+        private void OpenWindow(object sender, ExecutedRoutedEventArgs e)
+        {
+            try
+            {
+                var main = MainViewModel.Instance;
+                var type = (Type)e.Parameter;
+                if (type == typeof(ContributionViewModel))
+                    main.GetOrAddContainer<ContributionViewModel>();
+                else if (type == typeof(PortfolioViewModel))
+                    main.GetOrAddContainer<PortfolioViewModel>();
+                else if (type == typeof(MarketDataAnalysisViewModel))
+                    main.GetOrAddContainer<MarketDataAnalysisViewModel>();
+                else if (type == typeof(AdminViewModel))
+                    main.GetOrAddContainer<AdminViewModel>();
+                else if (type == typeof(JobSchedulerContainer))
+                    main.GetOrAddContainer<JobSchedulerContainer>();
+                else if (type == typeof(MarketViewModel))
+                    main.GetOrAddContainer<MarketViewModel>();
             }
             catch (Exception ex)
             {
@@ -108,99 +130,6 @@ namespace IXLATRA
             }
         }
 
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-
-            _contentLoaded = true;
-            var resourceLocater = new System.Uri("/MELVIFEN.UI;V25.0.8.0;component/menuresources.xaml", System.UriKind.Relative);
-
-#line 1 "..\..\MenuResources.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-
-#line default
-#line hidden
-        }
-
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0")]
-        internal global::System.Delegate _CreateDelegate(global::System.Type delegateType, string handler)
-        {
-            return global::System.Delegate.CreateDelegate(delegateType, this, handler);
-        }
-
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0"), global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    {
-                        this.safeMode = (System.Windows.Controls.MenuItem)(target);
-                        break;
-                    }
-
-                case 2:
-                    {
-                        this.ptfSafeMode = (System.Windows.Controls.MenuItem)(target);
-                        break;
-                    }
-
-                case 4:
-                    {
-                        this.macrosMenu = (System.Windows.Controls.MenuItem)(target);
-                        break;
-                    }
-
-                case 5:
-                    {
-
-#line 13 "..\..\MenuResources.xaml"
-                        ((System.Windows.Controls.MenuItem)(target)).Click += new System.Windows.RoutedEventHandler(this.bOpenMacroManagerView);
-
-#line default
-#line hidden
-                        break;
-                    }
-
-                case 6:
-                    {
-                        this.helpMenu = (System.Windows.Controls.MenuItem)(target);
-                        break;
-                    }
-
-                case 7:
-                    {
-                        this.statusMenu = (System.Windows.Controls.MenuItem)(target);
-                        break;
-                    }
-
-                default:
-                    {
-                        this._contentLoaded = true;
-                        break;
-                    }
-            }
-        }
-
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "9.0.1.0"), global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IStyleConnector.Connect(int connectionId, object target)
-        {
-            // Id 3 is a style in the markup, which is why the other Connect skips it. The
-            // EventSetter makes every item using that style record its command on mouse up.
-            if (connectionId == 3)
-            {
-                var eventSetter = new EventSetter
-                {
-                    Event = UIElement.PreviewMouseUpEvent,
-                    Handler = new MouseButtonEventHandler(this.MenuItem_PreviewMouseUp)
-                };
-                ((Style)target).Setters.Add(eventSetter);
-            }
-        }
     }
 
     /// <summary>

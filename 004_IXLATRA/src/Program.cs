@@ -20,6 +20,14 @@ public static class Program
             {
                 MELVIFENTrace.Write($"Window {window.Title} activated", eLogLevel.Debug);
             };
+            // A container's window is its view (GetView), through which the program lays it out, fills and closes it.
+            if (window.DataContext is ContainerViewModel container)
+                container.View = window;
+            window.DataContextChanged += (s, e) =>
+            {
+                if (e.NewValue is ContainerViewModel vm)
+                    vm.View = window;
+            };
         }
         // Window has no public flag for being shown with ShowDialog, so this reads WPF's
         // non-public _showingAsDialog field by reflection. The cast expects that field to exist.
