@@ -23,7 +23,7 @@ public class StartViewModelsTests
     /// The local store as the data service, signed in as a user of the role Rates, whose entries
     /// authorise the IR and FX asset classes up to options.
     /// </summary>
-    static void SignIn()
+    internal static void SignIn()
     {
         Env.DataService = new DataService(eDataSource.Local);
         Env.DataService.User.Role = "Rates";
