@@ -1,9 +1,9 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A deal of several legs, each edited on its own (swaps, multi-leg deals): a new swap gets a fixed leg and a
-/// floating leg on the standard rate of the currency (the OIS sub-type, as the legs' defaults name it); a new
-/// multi-leg deal, one fixed leg.
+/// A deal of several legs, each edited on its own (swaps, multi-leg deals): a new swap gets a floating leg on the
+/// standard rate of the currency (the OIS sub-type, as the legs' defaults name it), then a fixed leg (Legs[1], as
+/// the swap's view shows it); a new multi-leg deal, one fixed leg.
 /// </summary>
 public class DealMultiLegViewModel : DealViewModel
 {
@@ -14,9 +14,9 @@ public class DealMultiLegViewModel : DealViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        Legs.Add(CreateLeg(eSubType.IRFixed, eType.IRS, eBuySell.Buy));
         if (Type != eDealType.Multi_Leg)
             Legs.Add(CreateLeg(eSubType.OIS, eType.Float, eBuySell.Sell));
+        Legs.Add(CreateLeg(eSubType.IRFixed, eType.IRS, eBuySell.Buy));
         ApplyDefaults();
     }
 

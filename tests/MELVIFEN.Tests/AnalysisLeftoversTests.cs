@@ -21,7 +21,7 @@ public class AnalysisLeftoversTests
             new MELVIFENMarketData { Set_ = service.DefaultSuperSet, Date = weekAgo, Type = eMarketDataType.Yield_Curve, Name = "EURIBOR3M", CCY = "EUR", Data = "Table;Zero|Tenor;Rate|1Y;0.03|30Y;0.03" },
             new MELVIFENMarketData { Set_ = service.DefaultSuperSet, Date = weekAgo, Type = eMarketDataType.Yield_Curve, Name = "ESTR", CCY = "EUR", Data = "Table;Zero|Tenor;Rate|1Y;0.02|30Y;0.02" }]);
         var swap = DealViewModel.Create(eDealType.Swap, main);
-        swap.Legs[0].Strike.SetValue(0.01m);
+        swap.Legs[1].Strike.SetValue(0.01m);
         swap.CalculateCommand.ExecuteSync();
         var deal = swap.ToMELVIFENDeal();
         (deal.Book, deal.Status, deal.ValidFrom, deal.ValidUntil) = ("B", eDealStatus.Live, today, today.AddYears(1));

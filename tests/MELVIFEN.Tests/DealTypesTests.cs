@@ -27,7 +27,7 @@ public class DealTypesTests
     public void A_leg_amortizing_linearly_shows_its_flows_on_notionals_falling_to_its_end_notional()
     {
         var main = DealViewModelTests.Start();
-        var fixedLeg = DealViewModel.Create(eDealType.Swap, main).Legs[0];
+        var fixedLeg = DealViewModel.Create(eDealType.Swap, main).Legs[1];
         fixedLeg.Amort_Type.SetValue(eAmortization.Linear);
         fixedLeg.Amort_End_Notional.SetValue(20000000m);
         fixedLeg.UpdateFlowCollection();

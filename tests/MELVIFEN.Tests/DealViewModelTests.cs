@@ -49,7 +49,7 @@ public class DealViewModelTests
         var main = Start();
         var swap = DealViewModel.Create(eDealType.Swap, main);
 
-        var (fixedLeg, floatLeg) = (swap.Legs[0], swap.Legs[1]);
+        var (fixedLeg, floatLeg) = (swap.Legs[1], swap.Legs[0]);
         Assert.Equal(eSubType.IRFixed, fixedLeg.SubType_);
         Assert.Equal("EURIBOR3M", floatLeg.Underlying_);
         Assert.Equal("EUR", fixedLeg.Notional_CCY_);
@@ -63,10 +63,10 @@ public class DealViewModelTests
         var loaded = DealViewModel.Load(saved.DealIdSet, saved.DealId, main);
 
         Assert.IsType<DealMultiLegViewModel>(loaded);
-        Assert.Equal(25000000m, loaded.Legs[0].Notional_);
-        Assert.Equal(0.025m, loaded.Legs[0].Strike_);
-        Assert.Equal(eBuySell.Sell, loaded.Legs[1].Pay_Rec.Value);
-        Assert.Equal("EURIBOR3M", loaded.Legs[1].Underlying_);
+        Assert.Equal(25000000m, loaded.Legs[1].Notional_);
+        Assert.Equal(0.025m, loaded.Legs[1].Strike_);
+        Assert.Equal(eBuySell.Sell, loaded.Legs[0].Pay_Rec.Value);
+        Assert.Equal("EURIBOR3M", loaded.Legs[0].Underlying_);
     }
 
     /// <summary>

@@ -17,7 +17,7 @@ public class IMDashboardTests
         var swap = DealViewModel.Create(eDealType.Swap, main);
         swap.Legs[0].Notional.SetValue(1000000m);
         swap.Legs[1].Notional.SetValue(1000000m);
-        swap.Legs[0].Strike.SetValue(0.04m);
+        swap.Legs[1].Strike.SetValue(0.04m);
         var deal = swap.ToMELVIFENDeal();
         (deal.PartyId, deal.CounterpartyId, deal.AssetClass, deal.Status, deal.ValidUntil) = ("BANK", "CPTY", eAssetClass.IR, eDealStatus.Live, DateTime.Today.AddYears(1));
         Env.DataService.SaveDeal(deal);

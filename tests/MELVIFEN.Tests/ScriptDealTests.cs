@@ -14,21 +14,21 @@ public class ScriptDealTests
     {
         var main = DealViewModelTests.Start();
         var swap = DealViewModel.Create(eDealType.Swap, main);
-        swap.Legs[0].Strike.SetValue(0.025m);
+        swap.Legs[1].Strike.SetValue(0.025m);
 
         var script = new ScriptDealViewModel(swap);
         var payoff = script.ToScriptedPayoff();
 
-        // The fixed leg pays its strike, the floating leg its rate plus margin, each leg's variables suffixed by
-        // its number; the fixed leg is received and the floating leg paid, one row each in the table.
-        Assert.Equal("0.025", payoff.GetParameter("Strike1"));
-        Assert.Equal("'EURIBOR3M'", payoff.GetParameter("Underlying2"));
-        Assert.Equal("Vector('po1', 0, Schedule1.Length, Strike1)", payoff.GetParameter("PayOffs1"));
-        Assert.Equal("Vector('po2', 0, Schedule2.Length, Unds2[po2] + Margin2)", payoff.GetParameter("PayOffs2"));
+        // The floating leg pays its rate plus margin, the fixed leg its strike, each leg's variables suffixed by
+        // its number; the floating leg is paid and the fixed leg received, one row each in the table.
+        Assert.Equal("0.025", payoff.GetParameter("Strike2"));
+        Assert.Equal("'EURIBOR3M'", payoff.GetParameter("Underlying1"));
+        Assert.Equal("Vector('po2', 0, Schedule2.Length, Strike2)", payoff.GetParameter("PayOffs2"));
+        Assert.Equal("Vector('po1', 0, Schedule1.Length, Unds1[po1] + Margin1)", payoff.GetParameter("PayOffs1"));
         Assert.Equal("Exposure,PV", string.Join(",", payoff.Columns));
         Assert.Equal(2, payoff.Rows.Length);
-        Assert.Equal("Vector('i1', 0, Schedule1.Length, Receive(Notionals1[i1] * Coverages1[i1] * PayOffs1[i1], PayDates1[i1], Pay_CCY1))", payoff.Rows[0]["Exposure"]);
-        Assert.StartsWith("Vector('i2', 0, Schedule2.Length, Pay(", payoff.Rows[1]["Exposure"]);
+        Assert.Equal("Vector('i2', 0, Schedule2.Length, Receive(Notionals2[i2] * Coverages2[i2] * PayOffs2[i2], PayDates2[i2], Pay_CCY2))", payoff.Rows[1]["Exposure"]);
+        Assert.StartsWith("Vector('i1', 0, Schedule1.Length, Pay(", payoff.Rows[0]["Exposure"]);
         Assert.Equal("Sum(Exposure(row))", payoff.Rows[1]["PV"]);
 
         var saved = script.Save();
