@@ -44,7 +44,7 @@ public class AsyncRelayCommand : CommandViewModel
     public void Cancel() => IsCancellationRequested = IsBusy;
 
     /// <inheritdoc/>
-    public override bool CanExecute(object? parameter) => !IsBusy && IsEnabled && (_canExecute?.Invoke(parameter) ?? true);
+    public override bool CanExecute(object? parameter) => !IsBusy && IsEnabled && !IsReadOnly && (_canExecute?.Invoke(parameter) ?? true);
 
     /// <summary>
     /// Starts the action on the thread pool when the command can run.

@@ -20,6 +20,11 @@ public class BindableMulti<T> : BindableObject<ImmutableArray<T>>
     {
         _eligibleFunc = eligibleItems;
         _itemValidation = validation;
+        PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(Value))
+                OnPropertyChanged(nameof(BindingSource));
+        };
     }
 
     /// <inheritdoc/>
@@ -34,6 +39,19 @@ public class BindableMulti<T> : BindableObject<ImmutableArray<T>>
     /// The values that the items are chosen among, or null when any goes.
     /// </summary>
     public new FrozenOrderedSet<T>? EligibleItems => _eligibleItems ??= _eligibleFunc?.Invoke();
+
+    /// <inheritdoc/>
+    public override System.Collections.IEnumerable? Values => EligibleItems;
+
+    /// <summary>
+    /// The list as its text box shows it, its items separated by commas; a text given is read back into items.
+    /// </summary>
+    public string BindingSource
+    {
+        get => ToString();
+        set => Value = [.. (value ?? string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
+            .Select(item => (T)item.Parse(typeof(T), invariantCulture: true)!)];
+    }
 
     /// <inheritdoc/>
     protected override string? GetError(ImmutableArray<T> value)

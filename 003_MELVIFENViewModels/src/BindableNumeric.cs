@@ -53,6 +53,11 @@ public class BindableNumeric<T> : BindableObject<T> where T : struct, IComparabl
     /// </summary>
     public Func<eFormat>? FormatFunc { get; set; }
 
+    /// <summary>
+    /// The editor's mask: the number's format, as the grids' editors take it.
+    /// </summary>
+    protected override string? MaskFunc() => Format.GetFormat(true);
+
     /// <inheritdoc/>
     protected override string? GetError(T value)
     {

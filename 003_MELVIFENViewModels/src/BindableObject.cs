@@ -83,7 +83,7 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
         get => Read(_value);
         set
         {
-            Error = GetError(value);
+            Error = IsReadOnly ? $"{PropertyName} {Resources.is_not_valid}" : GetError(value);
             if (Error is not null)
             {
                 OnPropertyChanged();
@@ -191,6 +191,59 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
 
     /// <inheritdoc/>
     public override string? ToString() => Value?.ToString();
+
+    #region Editor
+    BindableObject<string>? _alignment;
+    BindableObject<int>? _length;
+    BindableObject<string?>? _mask;
+    BindableObject<object?>? _styleSettings;
+
+    /// <summary>
+    /// How the editor aligns the value: right for a number, else left.
+    /// </summary>
+    public BindableObject<string> Alignment => _alignment ??= new(typeof(T).IsNumeric(true) ? "Right" : "Left");
+
+    /// <summary>
+    /// The longest text the editor takes: 0 for any length.
+    /// </summary>
+    public BindableObject<int> Length => _length ??= new(0);
+
+    /// <summary>
+    /// The editor's mask, which it also shows the value in: a number's format (see BindableNumeric), else none.
+    /// </summary>
+    public BindableObject<string?> Mask => _mask ??= new(MaskFunc);
+
+    /// <summary>
+    /// Computes the mask, read the first time Mask is.
+    /// </summary>
+    protected virtual string? MaskFunc() => null;
+
+    /// <summary>
+    /// The settings of the combo box's look that the view gives (the checked list of a multiple choice), or null
+    /// for a plain combo box.
+    /// </summary>
+    public BindableObject<object?> StyleSettings => _styleSettings ??= new((object?)null);
+
+    /// <summary>
+    /// The values that a combo box offers: the eligible values, or null when any value goes.
+    /// </summary>
+    public virtual System.Collections.IEnumerable? Values => EligibleItems;
+
+    /// <summary>
+    /// Whether the combo box takes typed text: when no eligible values are given.
+    /// </summary>
+    public bool IsTextEditable => Values is null;
+
+    /// <summary>
+    /// The member of a value that the combo box shows, or null for the value itself.
+    /// </summary>
+    public string? DisplayMember { get; set; }
+
+    /// <summary>
+    /// The member of a value that the combo box sets, or null for the value itself.
+    /// </summary>
+    public string? ValueMember { get; set; }
+    #endregion Editor
 
     #region Dependencies
     /// <summary>

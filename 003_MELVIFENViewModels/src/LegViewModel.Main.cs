@@ -149,6 +149,17 @@ namespace MELVIFEN.ViewModels
         /// </summary>
         public DealViewModel DealRef { get; }
 
+        private bool _IsExpanded = true;
+        /// <summary>
+        /// Whether the leg's fields are shown open in its view (the float leg's expander): open until the user
+        /// folds them.
+        /// </summary>
+        public bool IsExpanded
+        {
+            get => _IsExpanded;
+            set => SetValue(ref _IsExpanded, value);
+        }
+
         public BindableObject<eFamily> Family { get; }
         public eFamily Family_ => Family.Value;
         public BindableObject<eType> Type { get; }

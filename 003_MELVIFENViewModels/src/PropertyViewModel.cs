@@ -61,6 +61,26 @@ public abstract class PropertyViewModel : ViewModelBase, IPropertyViewModel
     /// </summary>
     public bool IsEnabled => IsEnabledFunc?.Invoke() ?? true;
 
+    private bool _IsReadOnly;
+    /// <summary>
+    /// Whether the field is shown but not edited: its editor takes no input, a bindable value refuses a value
+    /// given to it and a command cannot run.
+    /// </summary>
+    public bool IsReadOnly
+    {
+        get => _IsReadOnly;
+        set
+        {
+            if (SetValue(ref _IsReadOnly, value) && this is CommandViewModel command)
+                command.RaiseCanExecuteChanged();
+        }
+    }
+
+    /// <summary>
+    /// The field's place in the tab order of its form: its attribute's order, else last.
+    /// </summary>
+    public int TabIndex => Attribute?.Order ?? int.MaxValue;
+
     /// <summary>
     /// Refreshes what the field computes, then, unless onlyThis, the fields chained after it.
     /// </summary>

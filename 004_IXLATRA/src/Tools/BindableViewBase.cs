@@ -17,6 +17,32 @@ namespace IXLATRA.Tools
 		public static readonly DependencyProperty IsInGridProperty =
 			DependencyProperty.Register("IsInGrid", typeof(bool), typeof(BindableViewBase), new PropertyMetadata(false));
 
+		/// <summary>
+		/// The font of the editor's text: the system's message font unless set.
+		/// </summary>
+		public static readonly DependencyProperty FontClassProperty =
+			DependencyProperty.Register("FontClass", typeof(System.Windows.Media.FontFamily), typeof(BindableViewBase),
+				new PropertyMetadata(SystemFonts.MessageFontFamily));
+
+		/// <summary>
+		/// Whether the editor draws its border (the ShowBorder converter gives its thickness); editors that declare
+		/// their own keep theirs.
+		/// </summary>
+		public static readonly DependencyProperty ShowBorderProperty =
+			DependencyProperty.Register("ShowBorder", typeof(bool), typeof(BindableViewBase), new PropertyMetadata(true));
+
+		public System.Windows.Media.FontFamily FontClass
+		{
+			get { return (System.Windows.Media.FontFamily)GetValue(FontClassProperty); }
+			set { SetValue(FontClassProperty, value); }
+		}
+
+		public bool ShowBorder
+		{
+			get { return (bool)GetValue(ShowBorderProperty); }
+			set { SetValue(ShowBorderProperty, value); }
+		}
+
 		public object Source
 		{
 			get { return GetValue(SourceProperty); }
