@@ -3,10 +3,15 @@ using MELVIFEN.Data.Properties;
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// The administration window's model: the admin screens opened in it, as its children.
+/// The administration window's model: the admin screens opened in it, as its children; it opens with its message
+/// listener (AdminViewModelXml).
 /// </summary>
 [ViewModel(Title = nameof(Resources.Admin))]
 public class AdminViewModel : ContainerViewModel<DockableViewModel>
 {
-    public AdminViewModel(MainViewModel context) => Context = context;
+    public AdminViewModel(MainViewModel context)
+    {
+        Context = context;
+        AddChild(new AdminViewModelXml(this));
+    }
 }
