@@ -39,6 +39,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         Product = new(eProductClass.Unknown) { PropertyName = nameof(Product) };
         CalculateCommand = new AsyncRelayCommand(_ => Calculate());
         ReverseCommand = new AsyncRelayCommand(_ => Reverse());
+        SaveCommand = new AsyncRelayCommand(_ => Save(true));
         if (deal is null)
         {
             CreateLegs();
@@ -291,6 +292,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// Turns the deal round: each leg paid becomes received and each received, paid.
     /// </summary>
     public AsyncRelayCommand ReverseCommand { get; }
+
+    /// <summary>
+    /// Saves the deal as its next version, the screen's status telling it (<see cref="Save(bool)"/>).
+    /// </summary>
+    public AsyncRelayCommand SaveCommand { get; }
 
     void Reverse()
     {
