@@ -3,15 +3,10 @@ using MELVIFEN.Data.Properties;
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// The administration window's model: the admin screens opened in it, as its children; it opens with its message
-/// listener (AdminViewModelXml).
+/// The administration window's model: the admin screens opened in it, as its children.
 /// </summary>
 [ViewModel(Title = nameof(Resources.Admin))]
 public class AdminViewModel : ContainerViewModel<DockableViewModel>
 {
-    public AdminViewModel(MainViewModel context)
-    {
-        Context = context;
-        AddChild(new AdminViewModelXml(this));
-    }
+    public AdminViewModel(MainViewModel context) => Context = context;
 }

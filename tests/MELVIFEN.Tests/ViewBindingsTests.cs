@@ -52,11 +52,11 @@ public class ViewBindingsTests
     }
 
     [Fact]
-    public void The_admin_window_opens_with_its_message_listener_which_writes_the_messages_logged_since()
+    public void The_admin_message_listener_writes_the_messages_logged_once_it_is_open()
     {
         var main = DealViewModelTests.Start();
         LogViewModel.Instance.AddMessage("before", eLogLevel.Information);
-        var listener = Assert.Single(new AdminViewModel(main).Children.OfType<AdminViewModelXml>());
+        var listener = new AdminViewModelXml(new AdminViewModel(main));
         LogViewModel.Instance.AddMessage("after", eLogLevel.Information);
 
         Assert.EndsWith("[Information] after" + Environment.NewLine, listener.Output);
