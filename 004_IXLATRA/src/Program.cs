@@ -20,14 +20,21 @@ public static class Program
             {
                 MELVIFENTrace.Write($"Window {window.Title} activated", eLogLevel.Debug);
             };
-            // A container's window is its view (GetView), through which the program lays it out, fills and closes it.
-            if (window.DataContext is ContainerViewModel container)
-                container.View = window;
-            window.DataContextChanged += (s, e) =>
-            {
-                if (e.NewValue is ContainerViewModel vm)
-                    vm.View = window;
-            };
+            window.ShowContainer(window.DataContext);
+            window.DataContextChanged += (s, e) => window.ShowContainer(e.NewValue);
+        }
+
+        /// <summary>
+        /// A container's window is its view (GetView), through which the program lays it out, fills and closes it.
+        /// Its commands add and remove children off the UI thread (AsyncRelayCommand), so WPF takes the children's
+        /// changes from any thread.
+        /// </summary>
+        void ShowContainer(object? dataContext)
+        {
+            if (dataContext is not ContainerViewModel container)
+                return;
+            container.View = window;
+            BindingOperations.EnableCollectionSynchronization(container.ChildItems, container.ChildItems);
         }
         // Window has no public flag for being shown with ShowDialog, so this reads WPF's
         // non-public _showingAsDialog field by reflection. The cast expects that field to exist.
