@@ -74,6 +74,8 @@ public sealed class Currency : ICurrency, IAsset
     readonly string _calendar;
     readonly string? _offshore;
 
+    Currency(string name) => (Name, _calendar) = (name, string.Empty);
+
     Currency(ImmutableDataRow row)
     {
         Name = (string)row[0];
@@ -98,7 +100,13 @@ public sealed class Currency : ICurrency, IAsset
     public static Currency EUR => Get(nameof(EUR));
     public static Currency GBP => Get(nameof(GBP));
     public static Currency CHF => Get(nameof(CHF));
-    public static Currency BRL => Get(nameof(BRL));
+    /// <summary>
+    /// BRL, which the leg defaults compare currencies with: when the static data holds none, a currency of that
+    /// code that equals none of them, so that the comparisons are false.
+    /// </summary>
+    public static Currency BRL => TryGet(nameof(BRL)) ?? _brlNotInStaticData;
+
+    static readonly Currency _brlNotInStaticData = new(nameof(BRL));
 
     public static Currency? TryGet(string? name) => Currencies.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
     public static Currency Get(string name) => TryGet(name) ?? throw new InconsistentUserInputException($"Unknown currency {name}");

@@ -11,11 +11,12 @@ public sealed class AssetOutrightViewModel : DealViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
+        // The leg is the deal's first before its fields are set, so that its end defaults to the spot date.
         var leg = new LegViewModel(this);
+        Legs.Add(leg);
         leg.Family.SetValue(eFamily.FX);
         leg.SubType.SetValue(eSubType.FX);
         leg.Type.SetValue(eType.Spot);
-        Legs.Add(leg);
         ApplyDefaults();
     }
 }

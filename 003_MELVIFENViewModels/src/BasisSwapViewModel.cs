@@ -11,8 +11,6 @@ public sealed class BasisSwapViewModel : DealMultiLegViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        Legs.Add(CreateLeg(eSubType.OIS, eType.Float, eBuySell.Buy));
-        Legs.Add(CreateLeg(eSubType.Libor, eType.Float, eBuySell.Sell));
-        ApplyDefaults();
+        AddLegs(CreateLeg(eSubType.OIS, eType.Float, eBuySell.Buy), CreateLeg(eSubType.Libor, eType.Float, eBuySell.Sell));
     }
 }

@@ -21,7 +21,7 @@ public abstract class CDSViewModelBase : DealViewModel
     public IReadOnlySet<string> HiddenPropertiesToCopy { get; } = FrozenOrderedSet.Create("Underlying", "Notional", "Notional_CCY", "Start_Date", "End_Date", "Calendar", "Restructuring");
 
     /// <inheritdoc/>
-    protected override void CreateLegs() => CreateLegs(eFamily.Credit, eType.CDS, eType.CDSINDEX);
+    protected override void CreateLegs() => CreateLegs(eFamily.CDS, eType.CDS, eType.CDS);
 
     /// <summary>
     /// The premium leg (bought) and the protection leg (sold) of the family and types, then the upfront payment leg.
@@ -36,11 +36,7 @@ public abstract class CDSViewModelBase : DealViewModel
             leg.Pay_Rec.SetValue(payRec);
             Legs.Add(leg);
         }
-        var upfront = new LegViewModel(this);
-        upfront.Family.SetValue(eFamily.Flow);
-        upfront.SubType.SetValue(eSubType.IRCashflow);
-        upfront.Type.SetValue(eType.FixedCashflow);
-        Legs.Add(upfront);
+        AddNewCashFlow();
         ApplyDefaults();
     }
 }

@@ -1,9 +1,9 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A deal of several legs, each edited on its own (swaps, multi-leg deals): a new swap gets a fixed leg and a
-/// floating leg on the standard rate of the currency (the OIS sub-type, as the legs' defaults name it); a new
-/// multi-leg deal, one fixed leg.
+/// A deal of several legs, each edited on its own (swaps, multi-leg deals): a new swap gets a fixed leg (the IR
+/// sub-type, whose rate the legs' defaults set at par) and a floating leg on the standard rate of the currency (the
+/// OIS sub-type, as the legs' defaults name it); a new multi-leg deal, one fixed leg.
 /// </summary>
 public class DealMultiLegViewModel : DealViewModel
 {
@@ -14,9 +14,27 @@ public class DealMultiLegViewModel : DealViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        Legs.Add(CreateLeg(eSubType.IRFixed, eType.IRS, eBuySell.Buy));
-        if (Type != eDealType.Multi_Leg)
-            Legs.Add(CreateLeg(eSubType.OIS, eType.Float, eBuySell.Sell));
+        var fixedLeg = CreateLeg(eSubType.IR, eType.IRS, eBuySell.Buy);
+        if (Type == eDealType.Multi_Leg)
+            AddLegs(fixedLeg);
+        else
+            AddLegs(fixedLeg, CreateLeg(eSubType.OIS, eType.Float, eBuySell.Sell));
+    }
+
+    /// <summary>
+    /// Adds the legs with their defaults, those after the first starting with it on its notional: the defaults
+    /// alone would start a leg on a rate a year later, and give an OIS leg a tenth of the notional.
+    /// </summary>
+    protected void AddLegs(params LegViewModel[] legs)
+    {
+        Legs.Add(legs[0]);
+        ApplyDefaults();
+        foreach (var leg in legs.Skip(1))
+        {
+            leg.Flow_Start_Date.SetValue(legs[0].Flow_Start_Date.Date);
+            leg.Notional.SetValue(legs[0].Notional_);
+            Legs.Add(leg);
+        }
         ApplyDefaults();
     }
 

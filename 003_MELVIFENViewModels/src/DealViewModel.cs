@@ -299,7 +299,8 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     }
 
     /// <summary>
-    /// Adds a cash flow to the deal (a fee, a premium...) and returns it, for the caller to set.
+    /// Adds a cash flow to the deal (a fee, a premium...), starting on the market's date, and returns it, for the
+    /// caller to set.
     /// </summary>
     public LegViewModel AddNewCashFlow()
     {
@@ -307,6 +308,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         flow.Family.SetValue(eFamily.Flow);
         flow.SubType.SetValue(eSubType.IRCashflow);
         flow.Type.SetValue(eType.Cash);
+        flow.Flow_Start_Date.SetValue(SynchronizedMarket.PricingDate);
         Legs.Add(flow);
         return flow;
     }
@@ -328,10 +330,12 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// </summary>
     public void UpdateEnvelope()
     {
-        Product.SetValue(_productClasses.TryGetValue(Type, out var product) ? product
-            : Enum.TryParse<eProductClass>(Type.ToString(), true, out product) ? product : eProductClass.Undefined);
+        Product.SetValue(GetProductClass());
         RefreshCurrency();
     }
+
+    eProductClass GetProductClass() => _productClasses.TryGetValue(Type, out var product) ? product
+        : Enum.TryParse<eProductClass>(Type.ToString(), true, out product) ? product : eProductClass.Undefined;
 
     /// <summary>
     /// Adds the legs of a new deal of the type, with their defaults.
@@ -376,9 +380,9 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     }
 
     /// <summary>
-    /// The deal's notional: its first leg's.
+    /// The deal's notional: its first leg's, negative when that leg is paid (a swap paying the fixed rate).
     /// </summary>
-    public virtual decimal GetNotional() => Legs.FirstOrDefault()?.Notional_ ?? 0m;
+    public virtual decimal GetNotional() => Legs.FirstOrDefault()?.ToMELVIFENLeg().Notional ?? 0m;
 
     /// <summary>
     /// The deal screen of another type with the same legs, or null when it cannot become that type.
@@ -386,18 +390,17 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public virtual DealViewModel? TryChangeType(eDealType type) => TryConvertToGeneric(type, true);
 
     /// <summary>
-    /// The deal as a multi-leg deal of the type, with copies of its legs; null when the type is not multi-leg
-    /// unless forced.
+    /// The deal as a multi-leg deal of the type, with its legs, id, envelope, status and audit (its product that of
+    /// the type); null when the type is not multi-leg unless forced.
     /// </summary>
     protected DealViewModel? TryConvertToGeneric(eDealType type, bool force)
     {
         if (!force && type != eDealType.Multi_Leg && type != eDealType.Generic)
             return null;
-        var result = new DealMultiLegViewModel(type, Parent_, EnableCalculations);
-        result.Legs.Clear();
-        foreach (var leg in Legs)
-            result.Legs.Add(leg.Copy(result));
-        return result;
+        var deal = ToMELVIFENDeal();
+        deal.Type = type;
+        deal.Product = eProductClass.Unknown;
+        return new DealMultiLegViewModel(deal, Parent_) { Audit = Audit };
     }
 
     /// <summary>
@@ -411,10 +414,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     }
 
     /// <summary>
-    /// The deal as it is saved.
+    /// The deal as it is saved, its product (unless set) and asset class those of its type.
     /// </summary>
     public MELVIFENDeal ToMELVIFENDeal()
     {
+        var product = Product.Value == eProductClass.Unknown ? GetProductClass() : Product.Value;
         var legs = Legs.Select(l => l.ToMELVIFENLeg()).ToArray();
         var maturity = legs.Select(l => l.ScheduleParams?.End_Date ?? l.Flow_End_Date ?? l.Expiry_Date ?? DateTime.MinValue).DefaultIfEmpty().Max();
         return new MELVIFENDeal
@@ -445,7 +449,8 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
             AlternateId = AlternateId.Value,
             TradingVenueMIC = TradingVenue.Value?.MIC,
             CFI = CFI.Value,
-            Product = Product.Value,
+            Product = product,
+            AssetClass = Type.GetAssetClass() is var assetClass and not eAssetClass.Unknown ? assetClass : product.GetAssetClass(),
             DealDefinition = new MELVIFENDealDefinition { Definition = GetDealDefinition().Serialize() },
         };
     }

@@ -67,8 +67,8 @@ namespace MELVIFEN.ViewModels
         public override string? this[string columnName] => _errorMessages.TryGetValue(columnName, out var message) ? message : base[columnName];
 
         /// <summary>
-        /// A new deal of the type in its currency, its first leg given the record's fields that are set; an
-        /// error is kept for a required field that is missing.
+        /// A new deal of the type in its currency, its first leg given the record's fields that are set, its other
+        /// swap legs the record's currency, notional and dates; an error is kept for a required field that is missing.
         /// </summary>
         DealViewModel Create(eDealType type, MainViewModel context)
         {
@@ -77,19 +77,24 @@ namespace MELVIFEN.ViewModels
                 dvm.Main_CCY.SetValue(ccy);
             if (dvm.Legs.FirstOrDefault() is { } leg)
                 Fill(leg);
+            foreach (var other in dvm.Legs.Skip(1).Where(l => l.Family_.IsLeg()))
+                FillTerms(other);
             return dvm;
         }
 
-        void Fill(LegViewModel leg)
+        /// <summary>
+        /// Sets the record's currency, notional and dates on the leg: the notional as given, a negative one turning
+        /// the leg's direction round (a negative cash amount is paid).
+        /// </summary>
+        void FillTerms(LegViewModel leg)
         {
             if (NotionalCurrency1.Value is { } notionalCcy)
                 leg.Notional_CCY.SetValue(notionalCcy.Name);
             else if (Currency.Value is { } ccy)
                 leg.Notional_CCY.SetValue(ccy.Name);
-            if (Notional != 0)
-                leg.Notional.SetValue(Math.Abs(Notional));
-            if (!string.IsNullOrEmpty(Underlying1))
-                leg.Underlying.SetValue(Underlying1);
+            leg.Notional.SetValue(Math.Abs(Notional));
+            if (Notional < 0)
+                leg.Pay_Rec.SetValue(leg.Pay_Rec.Value == eBuySell.Sell ? eBuySell.Buy : eBuySell.Sell);
             if (StartDate is { } start)
             {
                 leg.Flow_Start_Date.SetValue(start);
@@ -102,6 +107,16 @@ namespace MELVIFEN.ViewModels
             }
             else if (leg.End_Date.IsEnabled && leg.End_Date.Value is null && leg.Flow_End_Date.Value is null)
                 _errorMessages[nameof(EndDate)] = "End date required";
+        }
+
+        /// <summary>
+        /// Sets the record's fields on the deal's first leg: its underlying, terms, rate or price, and option's.
+        /// </summary>
+        void Fill(LegViewModel leg)
+        {
+            if (!string.IsNullOrEmpty(Underlying1))
+                leg.Underlying.SetValue(Underlying1);
+            FillTerms(leg);
             if ((Rate / _rateFormat.RepresentationFactor() ?? OptionStrikePrice ?? Price) is { } strike)
                 leg.Strike.SetValue(strike);
             if (OptionExpirationDate is { } expiry)

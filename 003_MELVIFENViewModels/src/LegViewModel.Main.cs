@@ -43,10 +43,11 @@ namespace MELVIFEN.ViewModels
             Unit = Field<eUnit?>(nameof(Unit));
             Expiry_Date = DateField(nameof(Expiry_Date), () => GetDefault(nameof(Expiry_Date)) as DateTime?);
             Flow_Start_Date = DateField(nameof(Flow_Start_Date), () => GetDefault(nameof(Flow_Start_Date)) as DateTime?);
-            // The schedule runs from the flows' start to their end, which is ten years after the schedule's start.
-            Start_Date = DateField(nameof(Start_Date), () => Flow_Start_Date.Value is null ? null : Flow_Start_Date.Date);
+            // The schedule runs from the flows' start to their end, which is ten years after the schedule's start, unless
+            // the deal copies it from another leg (GetDefault gives the copied value).
+            Start_Date = DateField(nameof(Start_Date), () => GetDefault(nameof(Start_Date)) is Tenor { AbsoluteDate: { } start } ? start : Flow_Start_Date.Value is null ? null : Flow_Start_Date.Date);
             Flow_End_Date = DateField(nameof(Flow_End_Date), () => GetDefault(nameof(Flow_End_Date)) as DateTime?);
-            End_Date = DateField(nameof(End_Date), () => Flow_End_Date.Value is null ? null : Flow_End_Date.Date);
+            End_Date = DateField(nameof(End_Date), () => GetDefault(nameof(End_Date)) is Tenor { AbsoluteDate: { } end } ? end : Flow_End_Date.Value is null ? null : Flow_End_Date.Date);
             Period_ = new(() => TryGet($"GetDefault {nameof(Period_)}", GetDefaultPeriod)!, () => GetEligible(nameof(Period_), GetEligiblePeriods)!)
             {
                 PropertyName = nameof(Period_),
@@ -113,7 +114,7 @@ namespace MELVIFEN.ViewModels
         /// </summary>
         protected static readonly FrozenOrderedSet<eType> FixedTypes = FrozenOrderedSet.Create(eType.Fixed);
         protected static readonly FrozenOrderedSet<eType> AllFixedTypes = FrozenOrderedSet.Create(eType.IRS, eType.Fixed, eType.FixedCms, eType.ZCSwap);
-        protected static readonly FrozenOrderedSet<eType> AllCashflowTypes = FrozenOrderedSet.Create(eType.FixedCashflow, eType.Fixed);
+        protected static readonly FrozenOrderedSet<eType> AllCashflowTypes = FrozenOrderedSet.Create(eType.FixedCashflow, eType.Fixed, eType.Cash);
         protected static readonly FrozenOrderedSet<eType> FloatSingleType = FrozenOrderedSet.Create(eType.Float);
         protected static readonly FrozenOrderedSet<eType> ForwardSingleType = FrozenOrderedSet.Create(eType.Forward);
         protected static readonly FrozenOrderedSet<eType> AllOptionTypes = FrozenOrderedSet.Create(eType.Call, eType.Put, eType.Collar, eType.Strip, eType.OptStrip);
@@ -131,7 +132,7 @@ namespace MELVIFEN.ViewModels
         /// The sub-types a flow, a leg or another kind of leg may take.
         /// </summary>
         protected static readonly FrozenOrderedSet<eSubType> AllFlowUndTypes = FrozenOrderedSet.Create(eSubType.IRCashflow, eSubType.IRFixed, eSubType.IRIndex, eSubType.IRFloater, eSubType.IRFX, eSubType.IRBond, eSubType.IREquity, eSubType.IRCommodity, eSubType.Future, eSubType.Performance, eSubType.CDS);
-        protected static readonly FrozenOrderedSet<eSubType> AllLegUndTypes = FrozenOrderedSet.Create(eSubType.IRFixed, eSubType.OIS, eSubType.Libor, eSubType.CMS, eSubType.Spread, eSubType.IRIndex, eSubType.IRFloater, eSubType.IRFX, eSubType.FVACounterparty, eSubType.Inflation, eSubType.IRFlexDate);
+        protected static readonly FrozenOrderedSet<eSubType> AllLegUndTypes = FrozenOrderedSet.Create(eSubType.IRFixed, eSubType.IR, eSubType.OIS, eSubType.Libor, eSubType.CMS, eSubType.Spread, eSubType.IRIndex, eSubType.IRFloater, eSubType.IRFX, eSubType.FVACounterparty, eSubType.Inflation, eSubType.IRFlexDate);
         /// <summary>
         /// The sub-types of the families that have no list of their own: all of them.
         /// </summary>
@@ -200,14 +201,18 @@ namespace MELVIFEN.ViewModels
         /// </summary>
         public ICurrency? Pay_CCY__ => (ICurrency?)Pay_CCY_ ?? (string.IsNullOrEmpty(Pay_CCY.Value) ? null : CryptoCurrency.TryGet(Pay_CCY.Value));
         public BindableObject<eUnit?> Unit { get; }
-        public BindableDate Start_Date { get; }
-        public DateTime? Start_Date_ => Start_Date.Value is null ? null : Start_Date.Date;
-        public BindableDate End_Date { get; }
-        public DateTime? End_Date_ => End_Date.Value is null ? null : End_Date.Date;
         public BindableDate Expiry_Date { get; }
         public DateTime? Expiry_Date_ => Expiry_Date.Value is null ? null : Expiry_Date.Date;
+        /// <summary>
+        /// The flow's dates and the schedule's, in the order they are defaulted: the schedule's start from the flow's,
+        /// the flow's end from the schedule's start, the schedule's end from the flow's.
+        /// </summary>
         public BindableDate Flow_Start_Date { get; }
+        public BindableDate Start_Date { get; }
+        public DateTime? Start_Date_ => Start_Date.Value is null ? null : Start_Date.Date;
         public BindableDate Flow_End_Date { get; }
+        public BindableDate End_Date { get; }
+        public DateTime? End_Date_ => End_Date.Value is null ? null : End_Date.Date;
         /// <summary>
         /// The period of the schedule (Period, as the definition names it).
         /// </summary>
@@ -303,13 +308,19 @@ namespace MELVIFEN.ViewModels
         public bool AreAllDefaultProperties(params IEnumerable<string> properties) => properties.All(p => string.IsNullOrEmpty(p) || IsDefault(GetProperty(p)));
 
         /// <summary>
-        /// Computes the defaults of the fields that are not set, in order, each seeing those before it.
+        /// Computes the defaults of the fields that are not set, in order, each seeing those before it; a default
+        /// that changes is handed on to the fields whose defaults read it.
         /// </summary>
         public void ApplyDefaults()
         {
             foreach (var name in PropertyList)
                 if (GetProperty(name) is PropertyViewModel property && IsDefault(property))
+                {
+                    var before = GetProperty(name).GetValue();
                     property.Refresh(true);
+                    if (!Equals(before, GetProperty(name).GetValue()))
+                        property.Refresh();
+                }
         }
 
         /// <summary>
@@ -352,7 +363,7 @@ namespace MELVIFEN.ViewModels
             nameof(Restructuring) => Family_.IsCredit(),
             nameof(Denomination_CCY) => Underlying.Und is AssetUnderlyingBase,
             nameof(Unit) => Underlying.Und is Commodity,
-            nameof(Margin) => SubType_ != eSubType.IRFixed,
+            nameof(Margin) => SubType_ != eSubType.IRFixed && Type_ != eType.IRS,
             nameof(Strike) => SubType_ == eSubType.IRFixed || Type_ != eType.Float,
             nameof(Amort_Start) or nameof(Amort_End) or nameof(Amort_Period) or nameof(Amort_Amount) or nameof(Amort_End_Notional) or nameof(Amort_Rate) => Amort_Type.Value != eAmortization.None,
             _ => true,
@@ -369,9 +380,9 @@ namespace MELVIFEN.ViewModels
         public ICurrency GetDefaultICurrency() => (ICurrency?)Currency.TryGet(Notional_CCY_) ?? (ICurrency?)CryptoCurrency.TryGet(Notional_CCY_) ?? GetMainCurrency();
 
         /// <summary>
-        /// The deal's main currency.
+        /// The currency the leg's defaults follow: its notional currency once set, else the deal's main currency.
         /// </summary>
-        public Currency GetMainCurrency() => DealRef.Main_CCY.Value;
+        public Currency GetMainCurrency() => Notional_CCY_ is var name && !Notional_CCY.IsDefault && Currency.TryGet(name) is { } ccy ? ccy : DealRef.Main_CCY.Value;
 
         public string GetMainCurrencyName() => GetMainCurrency().Name;
 
@@ -533,10 +544,10 @@ namespace MELVIFEN.ViewModels
         }
 
         /// <summary>
-        /// The leg's present value in the market, as the pricing library gives it.
+        /// The leg's present value in the market, in the pricing's reporting currency, as the pricing library gives it.
         /// </summary>
         public double CalculatePrice(Market market, PricingParams pricingParams) =>
-            new GenericSwap(ToMELVIFENLeg(), DealRef.CSA.Entity, DealRef.GetDiscounter()).Price(market, pricingParams);
+            new GenericSwap(ToMELVIFENLeg(), DealRef.CSA.Entity, DealRef.GetDiscounter()).Price(market, pricingParams, pricingParams.ReportingCurrency);
 
         /// <summary>
         /// A leg like this one paying a fixed rate: its price is the annuity at that rate. The fields that the copy
@@ -566,11 +577,13 @@ namespace MELVIFEN.ViewModels
         }
 
         /// <summary>
-        /// The floating leg that a fixed leg of this currency is swapped against, on the currency's main curve.
+        /// The floating leg that a fixed leg of this currency is swapped against, on the currency's main curve, from
+        /// the same start (a leg on a rate would start a year later).
         /// </summary>
         LegViewModel GetDefaultFloatingLeg()
         {
             var leg = new LegViewModel(DealRef);
+            leg.Flow_Start_Date.SetValue(Flow_Start_Date.Value);
             leg.Strike.SetValue(0m);
             leg.SubType.SetValue(eSubType.IRFloater);
             leg.Type.SetValue(eType.Float);

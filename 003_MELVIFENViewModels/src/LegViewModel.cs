@@ -737,7 +737,7 @@ namespace MELVIFEN.ViewModels
                             return GetDefaultRoll();
                         }
                     case nameof(Leverage):
-                        return 10m;
+                        return 1m;
                     case nameof(Interpolated_Fixing):
                         {
                             // Inflation interpolation comes from the index, but only once an

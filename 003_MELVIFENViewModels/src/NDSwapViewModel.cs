@@ -16,11 +16,9 @@ public sealed class NDSwapViewModel : DealMultiLegViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        foreach (var leg in new[] { CreateLeg(eSubType.IRFixed, eType.XCCY, eBuySell.Buy), CreateLeg(eSubType.OIS, eType.Float, eBuySell.Sell) })
-        {
+        var legs = new[] { CreateLeg(eSubType.IRFixed, eType.XCCY, eBuySell.Buy), CreateLeg(eSubType.OIS, eType.Float, eBuySell.Sell) };
+        foreach (var leg in legs)
             leg.Family.SetValue(eFamily.Swap);
-            Legs.Add(leg);
-        }
-        ApplyDefaults();
+        AddLegs(legs);
     }
 }

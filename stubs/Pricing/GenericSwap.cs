@@ -7,8 +7,9 @@ namespace MELVIFEN;
 
 /// <summary>
 /// Prices one leg of a deal definition: a fixed leg (notional × rate × coverage), a floating leg (forward plus
-/// margin), a cap or floor (Black on each forward), or an FRA (the settled difference of forward and rate),
-/// each flow discounted to the market's date; the notional's sign says whether it is received or paid, and an
+/// margin), a cap or floor (Black on each forward), an FRA (the settled difference of forward and rate), a cash
+/// flow (its notional) or an FX leg on a pair (notional × (forward − strike), in the pair's DOM currency), each
+/// flow discounted to the market's date; the notional's sign says whether it is received or paid, and an
 /// amortizing leg's notional is its Amortization's in each period.
 /// </summary>
 public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discounter) : Instrument
@@ -23,6 +24,11 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     public override double Price(Market market, PricingParams pricingParams)
     {
         var notional = (double)Leg.Notional;
+        if (Pair is { } fx)
+            return PayDate <= market.PricingDate ? 0
+                : notional * (market.GetFXForward(fx, PayDate) - Strike) * Discounter.GetDiscountFactor(market, fx.DOM.GetDiscountCurve(market), PayDate);
+        if (Leg.Type == eType.Cash)
+            return PayDate <= market.PricingDate ? 0 : notional * Discounter.GetDiscountFactor(market, PayDate);
         if (Leg.SubType == eSubType.FRA)
         {
             var (start, end) = (Leg.Flow_Start_Date ?? Leg.ScheduleParams!.Start_Date, Leg.Flow_End_Date ?? Leg.ScheduleParams!.End_Date);
@@ -35,10 +41,40 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     }
 
     /// <summary>
-    /// The leg's par rate: the fixed rate whose flows are worth its floating flows.
+    /// Its present value in a currency, at the market's FX spot.
+    /// </summary>
+    public double Price(Market market, PricingParams pricingParams, Currency currency)
+    {
+        var price = Price(market, pricingParams);
+        if (Ccy is not { } ccy || ccy == currency || price == 0)
+            return price;
+        var fx = FX.GetInRightOrder(ccy, currency);
+        return price * (fx.FOR == ccy ? market.GetFXSpot(fx) : 1 / market.GetFXSpot(fx));
+    }
+
+    /// <summary>
+    /// The currency its price is in: an FX leg's DOM currency, else its notional's, else the one it pays in.
+    /// </summary>
+    public Currency? Ccy => Pair?.DOM ?? Currency.TryGet(Leg.Notional_CCY) ?? Currency.TryGet(Leg.Pay_CCY);
+
+    /// <summary>
+    /// The pair an FX leg exchanges, or null for another leg.
+    /// </summary>
+    FX? Pair => Leg.Family == eFamily.FX ? FX.TryGet(Leg.Underlying) : null;
+
+    /// <summary>
+    /// The date a leg paid once pays on: its schedule's end, else its flow's.
+    /// </summary>
+    DateTime PayDate => Leg.ScheduleParams?.End_Date ?? Leg.Flow_End_Date!.Value;
+
+    /// <summary>
+    /// The leg's par rate: the fixed rate whose flows are worth its floating flows; for an FX leg, the forward of its
+    /// pair on its pay date.
     /// </summary>
     public T Imply<T>(Market market, PricingParams pricingParams) where T : INumber<T>
     {
+        if (Pair is { } fx)
+            return T.CreateChecked(market.GetFXForward(fx, PayDate));
         var periods = GetPeriods().Where(p => p.Pay > market.PricingDate).ToArray();
         var annuity = periods.Sum(p => p.Coverage * Discounter.GetDiscountFactor(market, p.Pay));
         var floating = periods.Sum(p => p.Coverage * GetForward(market, p.Start, p.End, p.Coverage) * Discounter.GetDiscountFactor(market, p.Pay));
@@ -75,7 +111,7 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     /// </summary>
     double GetRate(Market market, SchedulePeriod period)
     {
-        if (Leg.SubType is eSubType.IRFixed or eSubType.FIXED || Leg.Type is eType.Fixed or eType.FixedCashflow)
+        if (Leg.SubType is eSubType.IRFixed or eSubType.FIXED || Leg.Type is eType.Fixed or eType.FixedCashflow or eType.IRS)
             return Strike;
         var forward = GetForward(market, period.Start, period.End, period.Coverage);
         if (Leg.Type is eType.CAP or eType.FLOOR)

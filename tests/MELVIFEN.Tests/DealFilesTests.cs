@@ -41,25 +41,33 @@ public class DealFilesTests
         Assert.Equal(eSeverity.Error, error.Severity);
         Assert.StartsWith("Row 3: Trade Date '31/13/2026'", error.Message);
         Assert.EndsWith("(Book: Jaguar - Equity)", error.Message);
-        Assert.Equal([("EUR", 250000m, "Jaguar - Equity"), ("USD", 1000m, "Jaguar - Equity")], deals.Select(d => (d.Main_CCY, d.Notional, d.Book!)));
+        Assert.Equal([("EUR", 250000m, "Jaguar - Equity"), ("USD", -1000m, "Jaguar - Equity")], deals.Select(d => (d.Main_CCY, d.Notional, d.Book!)));
         Assert.Equal(-15m, screen.Items[1].Fee);
+    }
+
+    /// <summary>
+    /// A live call spread whose first leg, on EURUSD (1.12 in the market), is of the type with a barrier at 1.1, saved.
+    /// </summary>
+    internal static MELVIFENDeal SaveBarrierDeal(MainViewModel main, eType type, eBarrierType barrierType)
+    {
+        Env.DataService.SaveData([new MELVIFENMarketData { Set_ = Env.DataService.DefaultSuperSet, Date = DateTime.Today, Type = eMarketDataType.FX_Spot, Name = "FX", Data = "Table;Spot|Name;Spot|EURUSD;1.12" }]);
+        var deal = DealViewModel.Create(eDealType.OneTouchCallSpread, main);
+        var leg = deal.Legs[0];
+        leg.Family.SetValue(eFamily.FX);
+        leg.SubType.SetValue(eSubType.FX);
+        leg.Type.SetValue(type);
+        leg.Underlying.SetValue("EURUSD");
+        leg.Barrier_Type.SetValue(barrierType);
+        leg.Barrier.SetValue(1.1m);
+        deal.Status.SetValue(eDealStatus.Live);
+        return deal.Save();
     }
 
     [Fact]
     public void A_deal_whose_barrier_the_live_spot_reached_is_listed_and_rebooked_without_it()
     {
         var main = DealViewModelTests.Start();
-        Env.DataService.SaveData([new MELVIFENMarketData { Set_ = Env.DataService.DefaultSuperSet, Date = DateTime.Today, Type = eMarketDataType.FX_Spot, Name = "FX", Data = "Table;Spot|Name;Spot|EURUSD;1.12" }]);
-        var deal = DealViewModel.Create(eDealType.OneTouchCallSpread, main);
-        var leg = deal.Legs[0];
-        leg.Family.SetValue(eFamily.FX);
-        leg.SubType.SetValue(eSubType.FX);
-        leg.Type.SetValue(eType.UpAndIn);
-        leg.Underlying.SetValue("EURUSD");
-        leg.Barrier_Type.SetValue(eBarrierType.UpAndIn);
-        leg.Barrier.SetValue(1.1m);
-        deal.Status.SetValue(eDealStatus.Live);
-        var saved = deal.Save();
+        var saved = SaveBarrierDeal(main, eType.UpAndIn, eBarrierType.UpAndIn);
 
         var screen = new RebookReachedBarriersViewModel(new AdminViewModel(main));
         screen.RunCommand.ExecuteSync();

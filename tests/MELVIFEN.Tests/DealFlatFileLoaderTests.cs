@@ -31,6 +31,6 @@ public class DealFlatFileLoaderTests
         var error = Assert.Single(screen.StatusItems);
         Assert.Equal(eSeverity.Error, error.Severity);
         Assert.StartsWith($"{Path.GetFileName(file)} line 3: '2026-13-03'", error.Message);
-        Assert.Equal([("EUR", 250000m, "FLAT"), ("USD", 1000m, "FLAT")], deals.Select(d => (d.Main_CCY, d.Notional, d.Book!)));
+        Assert.Equal([("EUR", 250000m, "FLAT"), ("USD", -1000m, "FLAT")], deals.Select(d => (d.Main_CCY, d.Notional, d.Book!)));
     }
 }

@@ -22,7 +22,7 @@ public class DealViewModelTests
         var service = new DataService(eDataSource.Local);
         service.SaveData([
             new MELVIFENStaticData { Type = nameof(eStaticDataType.Currencies), Name = "CurrencyDefaults", Data =
-                "Code;Calendar;Deliverability;Offshore;HasCurve;HasVolatility;IsPreciousMetal|EUR;TARGET;Deliverable;;true;true;false|USD;WE;Deliverable;;true;true;false|BRL;WE;NonDeliverable;;true;false;false" },
+                "Code;Calendar;Deliverability;Offshore;HasCurve;HasVolatility;IsPreciousMetal|EUR;TARGET;Deliverable;;true;true;false|USD;WE;Deliverable;;true;true;false" },
             new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Rates", Data =
                 "Name;Ccy;Type;Tenor;Calendar;FixingCalendar;FixingGap;FamilyName;IsRegular;HasCurve;BloombergTicker|" +
                 "EURIBOR3M;EUR;IBOR;3M;TARGET;TARGET;2B;EURIBOR;true;true;EUR003M|ESTR;EUR;OIS;1D;TARGET;TARGET;0B;ESTR;true;true;ESTRON" },
@@ -50,11 +50,11 @@ public class DealViewModelTests
         var swap = DealViewModel.Create(eDealType.Swap, main);
 
         var (fixedLeg, floatLeg) = (swap.Legs[0], swap.Legs[1]);
-        Assert.Equal(eSubType.IRFixed, fixedLeg.SubType_);
+        Assert.Equal(eSubType.IR, fixedLeg.SubType_);
         Assert.Equal("EURIBOR3M", floatLeg.Underlying_);
         Assert.Equal("EUR", fixedLeg.Notional_CCY_);
         Assert.Equal(100000000m, fixedLeg.Notional_);
-        Assert.Contains(eType.IRS, fixedLeg.Type.EligibleItems!);
+        Assert.Equal(eType.IRS, fixedLeg.Type_);
         Assert.Equal(Period._3M, floatLeg.Period__);
 
         fixedLeg.Notional.SetValue(25000000m);
