@@ -1,9 +1,10 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A deal of several legs, each edited on its own (swaps, multi-leg deals): a new swap gets a floating leg on the
-/// standard rate of the currency (the OIS sub-type, as the legs' defaults name it), then a fixed leg (Legs[1], as
-/// the swap's view shows it); a new multi-leg deal, one fixed leg.
+/// A deal of several legs, each edited on its own (swaps, multi-leg deals): a new swap gets a fixed leg (the IR
+/// sub-type, whose rate the legs' defaults set at par) and a floating leg on the standard rate of the currency (the
+/// OIS sub-type, as the legs' defaults name it), the floating leg first (Legs[0], as the swap's view shows it); a
+/// new multi-leg deal, one fixed leg.
 /// </summary>
 public class DealMultiLegViewModel : DealViewModel
 {
@@ -14,9 +15,36 @@ public class DealMultiLegViewModel : DealViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        if (Type != eDealType.Multi_Leg)
-            Legs.Add(CreateLeg(eSubType.OIS, eType.Float, eBuySell.Sell));
-        Legs.Add(CreateLeg(eSubType.IRFixed, eType.IRS, eBuySell.Buy));
+        var fixedLeg = CreateLeg(eSubType.IR, eType.IRS, eBuySell.Buy);
+        if (Type == eDealType.Multi_Leg)
+            AddLegs(fixedLeg);
+        else
+        {
+            AddLegs(fixedLeg, CreateLeg(eSubType.OIS, eType.Float, eBuySell.Sell));
+            Legs.Move(1, 0);
+        }
+    }
+
+    /// <summary>
+    /// A swap's terms are its fixed leg's (Legs[1]).
+    /// </summary>
+    public override LegViewModel? MainLeg => Type == eDealType.Swap && Legs.Count > 1 ? Legs[1] : base.MainLeg;
+
+    /// <summary>
+    /// Adds the legs with their defaults, those after the first starting with it on its notional: the defaults
+    /// alone would start a leg on a rate a year later, and give an OIS leg a tenth of the notional.
+    /// </summary>
+    protected void AddLegs(params LegViewModel[] legs)
+    {
+        Legs.Add(legs[0]);
+        ApplyDefaults();
+        foreach (var leg in legs.Skip(1))
+        {
+            if (legs[0].Flow_Start_Date.Value is not null)
+                leg.Flow_Start_Date.SetValue(legs[0].Flow_Start_Date.Date);
+            leg.Notional.SetValue(legs[0].Notional_);
+            Legs.Add(leg);
+        }
         ApplyDefaults();
     }
 

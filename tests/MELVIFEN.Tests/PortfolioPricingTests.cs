@@ -18,8 +18,8 @@ public class PortfolioPricingTests
         var service = Env.DataService;
         service.SaveData([new MELVIFENMarketData { Set_ = service.DefaultSuperSet, Date = DateTime.Today, Type = eMarketDataType.FX_Spot, Name = "FX", CCY = "USD", Data = "Table;Spot|Name;Spot|EURUSD;1.25" }]);
         var swap = DealViewModel.Create(eDealType.Swap, main);
-        swap.Legs[0].Notional.SetValue(1000000m);
-        swap.Legs[0].Strike.SetValue(0.01m);
+        swap.Legs[1].Notional.SetValue(1000000m);
+        swap.Legs[1].Strike.SetValue(0.01m);
         swap.CalculateCommand.ExecuteSync();
         var deal = swap.ToMELVIFENDeal();
         (deal.Book, deal.AssetClass, deal.Status, deal.ValidUntil) = ("B", eAssetClass.IR, eDealStatus.Live, DateTime.Today.AddYears(1));
