@@ -15,6 +15,11 @@ namespace IXLATRA.Converters
     {
         readonly Type _enumType;
 
+        /// <summary>
+        /// The flags enum is the type of the value shown, and of the value written back.
+        /// </summary>
+        public EnumConcatConverter2() { }
+
         /// <param name="enumType">The flags enum, or a nullable of it.</param>
         public EnumConcatConverter2(Type enumType)
         {
@@ -25,7 +30,7 @@ namespace IXLATRA.Converters
         {
             if (value is not Enum flags) return new List<object>();
             // Only the single, non-zero flags set in the value are listed.
-            return Enum.GetValues(_enumType).Cast<Enum>()
+            return Enum.GetValues(_enumType ?? flags.GetType()).Cast<Enum>()
                 .Where(f => System.Convert.ToInt64(f) != 0 && flags.HasFlag(f))
                 .Cast<object>().ToList();
         }
@@ -36,7 +41,7 @@ namespace IXLATRA.Converters
             if (value is IEnumerable chosen)
                 foreach (var flag in chosen)
                     combined |= System.Convert.ToInt64(flag);
-            return Enum.ToObject(_enumType, combined);
+            return Enum.ToObject(_enumType ?? Nullable.GetUnderlyingType(targetType) ?? targetType, combined);
         }
     }
 }

@@ -10,6 +10,10 @@ public class PopupBaseEdit : ButtonEdit
 
     public double PopupMaximumWidth { get => (double)GetValue(PopupMaximumWidthProperty); set => SetValue(PopupMaximumWidthProperty, value); }
 
+    public static readonly RoutedEvent PopupOpenedEvent = EventManager.RegisterRoutedEvent(nameof(PopupOpened), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(PopupBaseEdit));
+
+    public event RoutedEventHandler PopupOpened { add => AddHandler(PopupOpenedEvent, value); remove => RemoveHandler(PopupOpenedEvent, value); }
+
     /// <summary>
     /// The drop-down, which the stand-in never opens.
     /// </summary>
