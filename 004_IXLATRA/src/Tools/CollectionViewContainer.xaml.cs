@@ -14,5 +14,15 @@ namespace IXLATRA.Tools
 		{
 			InitializeComponent();
 		}
+
+		/// <summary>
+		/// The columns of the screen's Items as its grid generates them (CollectionView.AutoGeneratingColumn), for
+		/// the view showing the screen to set.
+		/// </summary>
+		public event System.EventHandler<MELVIFENAutoGeneratingColumnEventArgs> AutoGeneratingColumn
+		{
+			add => items.AutoGeneratingColumn += value;
+			remove => items.AutoGeneratingColumn -= value;
+		}
 	}
 }

@@ -1,10 +1,20 @@
-// Stand-in for DevExpress WPF: the tree list's view and its nodes.
+// Stand-in for DevExpress WPF: the tree list's view, its nodes, its check boxes and the fields its rows form a tree by.
 using System.Collections.ObjectModel;
+using System.Windows;
 
 namespace DevExpress.Xpf.Grid;
 
 public class TreeListView : DataViewBase
 {
     public ObservableCollection<TreeListNode> Nodes { get; } = new();
-    public bool ShowCheckboxes { get; set; }
+
+    public static readonly DependencyProperty ShowCheckboxesProperty = DependencyProperty.Register(nameof(ShowCheckboxes), typeof(bool), typeof(TreeListView));
+
+    public bool ShowCheckboxes { get => (bool)GetValue(ShowCheckboxesProperty); set => SetValue(ShowCheckboxesProperty, value); }
+
+    /// <summary>
+    /// The rows' key, and the field holding their parent's key: the rows form a tree by them.
+    /// </summary>
+    public string KeyFieldName { get; set; }
+    public string ParentFieldName { get; set; }
 }
