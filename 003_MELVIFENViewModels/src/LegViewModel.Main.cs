@@ -325,13 +325,16 @@ namespace MELVIFEN.ViewModels
         public void ApplyDefaults()
         {
             foreach (var name in PropertyList)
-                if (GetProperty(name) is PropertyViewModel property && IsDefault(property))
+            {
+                var field = GetProperty(name);
+                if (field is PropertyViewModel property && IsDefault(property))
                 {
-                    var before = GetProperty(name).GetValue();
+                    var before = field.GetValue();
                     property.Refresh(true);
-                    if (!Equals(before, GetProperty(name).GetValue()))
+                    if (!Equals(before, field.GetValue()))
                         property.Refresh();
                 }
+            }
         }
 
         /// <summary>
