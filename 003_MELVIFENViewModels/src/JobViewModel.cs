@@ -14,7 +14,7 @@ public abstract class JobViewModel : DockableViewModel
     /// <summary>
     /// The name of the macro in the menu.
     /// </summary>
-    public abstract string Name { get; }
+    public abstract string Name { get; set; }
 
     /// <summary>
     /// Runs the macro.

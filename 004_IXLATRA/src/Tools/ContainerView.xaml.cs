@@ -107,6 +107,9 @@ public partial class ContainerView : UserControl, ICRZSerializable
     {
       try
       {
+        // A macro written from a recording is listed in its window's Macros menu.
+        if (sender is JobViewModel)
+          Env.GUI.SafeInvoke(() => MenuResources.CreateMacrosMenu(_cvm));
         var mcvs = _cvm.Children;
         // Only the newest child is checked. An empty Children list makes the index throw, and the
         // exception is traced.

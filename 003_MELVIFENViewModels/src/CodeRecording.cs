@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text;
 
 namespace MELVIFEN.ViewModels
 {
@@ -13,8 +14,20 @@ namespace MELVIFEN.ViewModels
         /// <summary>The program's recorder.</summary>
         public static CodeRecording Instance { get; } = new();
 
-        /// <summary>True while recording; nothing is recorded otherwise.</summary>
-        public bool IsActive { get; set; }
+        private bool _isActive;
+        /// <summary>
+        /// True while recording; nothing is recorded otherwise. Switched off, the items recorded become a macro of
+        /// the window the recording started in.
+        /// </summary>
+        public bool IsActive
+        {
+            get => _isActive;
+            set
+            {
+                if (_isActive && !value) AddMacro();
+                _isActive = value;
+            }
+        }
 
         /// <summary>The recorded items, in the order the user acted.</summary>
         public List<RecordingItem> Items { get; } = [];
@@ -114,6 +127,34 @@ namespace MELVIFEN.ViewModels
                 Items.RemoveAt(Items.Count - 1);
                 if (ReferenceEquals(last, _commandItem)) _commandItem = null;
             }
+        }
+
+        /// <summary>
+        /// Writes the items recorded, in order, as the C# code of a macro, with a variable for each view model on
+        /// their paths, adds the macro to the window (container) of the first item's root, and starts again with
+        /// no item.
+        /// </summary>
+        void AddMacro()
+        {
+            if (Items.Count == 0) return;
+            var variables = new Dictionary<ViewModelBase, ObjectStatus>();
+            // The last step of an item is the field or command itself, which has no variable.
+            foreach (var vm in Items.SelectMany(i => i.Stack.Take(i.Stack.Count - 1)).Select(r => r.ViewModel))
+                if (!variables.ContainsKey(vm))
+                {
+                    var name = vm.GetType().Name.Split('`')[0];
+                    variables[vm] = new ObjectStatus(vm, char.ToLowerInvariant(name[0]) + name[1..] + variables.Count);
+                }
+            var code = new StringBuilder();
+            foreach (var item in Items)
+                item.AppendCode(eLanguage.CSharp, code, variables);
+            var window = Items[0].Stack[0].ViewModel;
+            while (window is not null and not ContainerViewModel) window = window.Parent;
+            if (window is ContainerViewModel container)
+                container.AddChild(new MacroViewModel(container) { Name = $"Macro {container.Macros.Count() + 1}", Code = code.ToString() });
+            Items.Clear();
+            _propertyItem = null;
+            _commandItem = null;
         }
 
         static RecordingItem NewItem(List<ObjectReference> path, PropertyViewModel property)
