@@ -1,7 +1,6 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// The asset volatility calibration screen of the contribution window (AssetVolCalibrationView); nothing in the program says yet what it fits.
+/// The asset volatility calibration screen of the contribution window (AssetVolCalibrationView); nothing in the program says yet what it fits, so no window offers it.
 /// </summary>
-[ViewModel(Category = eViewModelCategory.Calibration)]
 public sealed class AssetVolCalibrationViewModel(ContributionViewModel parent) : DockableViewModel(parent);

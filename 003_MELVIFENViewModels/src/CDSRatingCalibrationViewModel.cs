@@ -1,7 +1,6 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// The CDS rating calibration screen of the contribution window (CDSRatingCalibrationView); nothing in the program says yet what it fits.
+/// The CDS rating calibration screen of the contribution window (CDSRatingCalibrationView); nothing in the program says yet what it fits, so no window offers it.
 /// </summary>
-[ViewModel(Category = eViewModelCategory.Calibration)]
 public sealed class CDSRatingCalibrationViewModel(ContributionViewModel parent) : DockableViewModel(parent);

@@ -126,8 +126,13 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
     private IReadOnlyList<IGrouping<string, Node>>? _Screens;
     /// <summary>
     /// The screens that can be added to the window, grouped by category: those of its categories that it creates
-    /// alone, each a node that AddChildCommand takes.
+    /// alone, or with each of the arguments that GetScreenArguments gives, each a node that AddChildCommand takes.
     /// </summary>
     public IReadOnlyList<IGrouping<string, Node>> Screens =>
-        _Screens ??= [.. GetCreatable<DockableViewModel>(this, c => c is { } category && ScreenCategories.Contains(category)).GroupBy(n => n.Type)];
+        _Screens ??= [.. GetCreatable<DockableViewModel>(this, c => c is { } category && ScreenCategories.Contains(category), GetScreenArguments).GroupBy(n => n.Type)];
+
+    /// <summary>
+    /// The arguments that the window creates screens of that type with, after itself, a screen each; none by default.
+    /// </summary>
+    protected virtual IEnumerable<object> GetScreenArguments(Type screen) => [];
 }

@@ -29,13 +29,15 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
     }
 
     /// <summary>
-    /// Adds arg when it is a T, or a node of Screens as the screen of its type created with the container; returns
-    /// whether it was.
+    /// Adds arg when it is a T, or a node of Screens as the screen of its type created with the container (and the
+    /// node's argument, a market data's name or id); returns whether it was.
     /// </summary>
     public override bool AddChild(object arg)
     {
         if (arg is Node { Tag: Type type })
             arg = Activator.CreateInstance(type, this)!;
+        else if (arg is Node { Tag: (Type screen, object argument) })
+            arg = Activator.CreateInstance(screen, this, argument)!;
         if (arg is not T child)
             return false;
         AddChild(child);
@@ -55,8 +57,9 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
     }
 
     /// <summary>
-    /// Writes the container's values and, at the Content level, the children that it creates again alone: each an
-    /// element of Children that names its type and holds its Id and values.
+    /// Writes the container's values and, at the Content level, the children that it creates again, alone or with
+    /// their market data's id: each an element of Children that names its type (and market data) and holds its Id
+    /// and values.
     /// </summary>
     public override XElement Serialize(string propertyName, eSerializationLevel level)
     {
@@ -64,10 +67,11 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
         if (!level.HasFlag(eSerializationLevel.Content))
             return xml;
         var children = new XElement(nameof(Children));
-        foreach (var child in Children.Where(c => c.GetType().GetConstructor([GetType()]) is not null))
+        foreach (var child in Children.Where(c => c.GetType().GetConstructor([GetType()]) is not null || c is IMarketDataViewModel))
         {
             var element = child.Serialize("Child", level);
             element.SetAttributeValue("Type", child.GetType().FullName);
+            element.SetAttributeValue(nameof(IMarketDataViewModel.MarketDataId), (child as IMarketDataViewModel)?.MarketDataId);
             children.Add(element);
         }
         xml.Add(children);
@@ -75,14 +79,17 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
     }
 
     /// <summary>
-    /// Reads the container's values back, and adds its saved children, each created again with its values.
+    /// Reads the container's values back, and adds its saved children, each created again (with its market data's
+    /// name or id, as its constructor takes) with its values.
     /// </summary>
     public override void Deserialize(XElement xml)
     {
         base.Deserialize(xml);
         foreach (var element in xml.Element(nameof(Children))?.Elements() ?? [])
         {
-            var child = (T)Activator.CreateInstance(SerializableExtensions.GetType(element.Attribute("Type")!.Value), this)!;
+            var type = SerializableExtensions.GetType(element.Attribute("Type")!.Value);
+            var id = element.Attribute(nameof(IMarketDataViewModel.MarketDataId)) is { } a ? MarketDataId.Parse(a.Value) : null;
+            var child = (T)(id is null ? Activator.CreateInstance(type, this) : Activator.CreateInstance(type, this, type.GetConstructor([GetType(), typeof(string)]) is null ? (object)id : id.Name))!;
             child.Deserialize(element);
             AddChild(child);
         }

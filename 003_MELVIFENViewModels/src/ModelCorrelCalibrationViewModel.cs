@@ -1,9 +1,6 @@
-using MELVIFEN.Data.Properties;
-
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// The model correlation calibration screen of the contribution window (BermudanCalibrationView); nothing in the program says yet what it fits.
+/// The model correlation calibration screen of the contribution window (BermudanCalibrationView); nothing in the program says yet what it fits, so no window offers it.
 /// </summary>
-[ViewModel(Category = eViewModelCategory.Calibration, ToolTip = nameof(Resources.TT_ModelCorrelCalibrationViewModel))]
 public sealed class ModelCorrelCalibrationViewModel(ContributionViewModel parent) : DockableViewModel(parent);

@@ -60,16 +60,19 @@ public abstract class StructuredViewModel : ViewModelBase
         GetProperties().GroupBy(p => p.Attribute!.Category ?? string.Empty).Select(g => new CategoryViewModel(g.Key, g.ToList())).ToList();
 
     /// <summary>
-    /// The view models of type T that a public constructor creates from parent alone and whose [ViewModel]
-    /// category fits (null without the attribute), by category and title: each a node of its category, its title
-    /// and its type, with its tooltip.
+    /// The view models of type T that a public constructor creates from parent alone, or from parent and each of the
+    /// arguments given for their type, and whose [ViewModel] category fits (null without the attribute), by category
+    /// and title: each a node of its category, its title (and argument) and its type (with its argument), with its
+    /// tooltip.
     /// </summary>
-    protected static IEnumerable<Node> GetCreatable<T>(object parent, Func<eViewModelCategory?, bool> fits) =>
+    protected static IEnumerable<Node> GetCreatable<T>(object parent, Func<eViewModelCategory?, bool> fits, Func<Type, IEnumerable<object>>? arguments = null) =>
         from type in typeof(T).Assembly.GetTypes()
-        where !type.IsAbstract && typeof(T).IsAssignableFrom(type) && type.GetConstructor([parent.GetType()]) is not null
+        where !type.IsAbstract && typeof(T).IsAssignableFrom(type)
         let attribute = type.GetCustomAttribute<ViewModelAttribute>()
         where fits(attribute?.Category)
+        from argument in type.GetConstructor([parent.GetType()]) is not null ? [null] : arguments?.Invoke(type) ?? []
         let title = GetText(attribute?.Title ?? type.Name)!
         orderby attribute?.Category, title
-        select new Node((attribute?.Category ?? default).ToString(), title, type) { ToolTip = GetText(attribute?.ToolTip) };
+        select new Node((attribute?.Category ?? default).ToString(), argument is null ? title : $"{title} {argument}", argument is null ? type : (type, argument))
+            { ToolTip = GetText(attribute?.ToolTip) };
 }

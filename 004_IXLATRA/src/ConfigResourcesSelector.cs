@@ -33,12 +33,13 @@ namespace IXLATRA
         }
 
         /// <summary>
-        /// The form of the view model's fields, in the order its class declares them.
+        /// The form of the view model's fields, in the order its class declares them, each once (not again through
+        /// StructuredViewModel's lists of them, Properties and Categories).
         /// </summary>
         FrameworkElementFactory GetForm(object item)
         {
             var form = new FrameworkElementFactory(typeof(StackPanel));
-            foreach (var p in item.GetType().GetInstanceProperties().Where(p => p.GetIndexParameters().Length == 0 && !p.IsDefined(typeof(ParentAttribute), true)))
+            foreach (var p in item.GetType().GetInstanceProperties().Where(p => p.GetIndexParameters().Length == 0 && !p.IsDefined(typeof(ParentAttribute), true) && p.DeclaringType != typeof(StructuredViewModel)))
             {
                 if (typeof(CollectionViewModel).IsAssignableFrom(p.PropertyType))
                     continue;

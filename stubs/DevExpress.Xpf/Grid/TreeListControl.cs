@@ -1,4 +1,5 @@
-// Stand-in for DevExpress WPF: the tree list.
+// Stand-in for DevExpress WPF: the tree list and its columns.
+using System.Collections.ObjectModel;
 using System.Windows;
 
 namespace DevExpress.Xpf.Grid;
@@ -9,4 +10,5 @@ public class TreeListControl : DataControlBase
         new PropertyMetadata(null, (d, e) => ((TreeListControl)d).SetView((DataViewBase)e.NewValue)));
 
     public TreeListView View { get => (TreeListView)GetValue(ViewProperty); set => SetValue(ViewProperty, value); }
+    public ObservableCollection<TreeListColumn> Columns { get; } = new();
 }
