@@ -64,12 +64,17 @@ public class InMemoryDataService : IDataService
         SaveData([user]);
     }
 
-    public T[] GetAllData<T>(params string[] includes) where T : class, new() => Items<T>();
+    /// <summary>
+    /// The item as it is handed out: a copy of a deal, any other item as stored.
+    /// </summary>
+    static T Out<T>(T item) => item is MELVIFENDeal deal ? (T)deal.DataContractClone() : item;
+
+    public T[] GetAllData<T>(params string[] includes) where T : class, new() => Items<T>().Select(Out).ToArray();
 
     public T[] GetFilteredData<T>(string filter, params string[] includes) where T : class, new()
     {
         var criteria = CriteriaOperator.Parse(filter);
-        return Items<T>().Where(item => criteria is null || Evaluate(criteria, item) is true).ToArray();
+        return Items<T>().Where(item => criteria is null || Evaluate(criteria, item) is true).Select(Out).ToArray();
     }
 
     /// <summary>

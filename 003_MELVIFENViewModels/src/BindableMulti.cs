@@ -41,7 +41,7 @@ public class BindableMulti<T> : BindableObject<ImmutableArray<T>>
     public new FrozenOrderedSet<T>? EligibleItems => _eligibleItems ??= _eligibleFunc?.Invoke();
 
     /// <inheritdoc/>
-    public override System.Collections.IEnumerable? Values => EligibleItems;
+    public override System.Collections.IEnumerable? Values => _eligibleItems = _eligibleFunc?.Invoke();
 
     /// <summary>
     /// The list as its text box shows it, its items separated by commas; a text given is read back into items.

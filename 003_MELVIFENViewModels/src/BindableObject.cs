@@ -225,9 +225,17 @@ public class BindableObject<T> : PropertyViewModel, IBindableObject
     public BindableObject<object?> StyleSettings => _styleSettings ??= new((object?)null);
 
     /// <summary>
-    /// The values that a combo box offers: the eligible values, or null when any value goes.
+    /// The values that a combo box offers: the eligible values, computed again as they are read (as the combo box
+    /// opens), or null when any value goes.
     /// </summary>
-    public virtual System.Collections.IEnumerable? Values => EligibleItems;
+    public virtual System.Collections.IEnumerable? Values
+    {
+        get
+        {
+            RefreshEligibleItems();
+            return EligibleItems;
+        }
+    }
 
     /// <summary>
     /// Whether the combo box takes typed text: when no eligible values are given.

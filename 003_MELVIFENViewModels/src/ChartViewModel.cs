@@ -1,4 +1,5 @@
 using System.Data;
+using System.Xml.Linq;
 
 namespace MELVIFEN.ViewModels;
 
@@ -125,6 +126,33 @@ public abstract class ChartViewModel<T> : DockableViewModel, IChartViewModel, ID
         foreach (var x in lines.SelectMany(l => l.Points.Keys).Distinct().Order())
             table.Rows.Add([x, .. lines.Select(l => l.Points.TryGetValue(x, out var y) ? y : (object)DBNull.Value)]);
         return table;
+    }
+
+    /// <summary>
+    /// Writes the chart's values and lines, each line that the chart creates again alone (with the chart) naming its
+    /// type.
+    /// </summary>
+    public override XElement Serialize(string propertyName, eSerializationLevel level)
+    {
+        var xml = base.Serialize(propertyName, level);
+        foreach (var (element, line) in xml.Element(nameof(Items))!.Elements().Zip(Items))
+            if (line.GetType().GetConstructor([GetType()]) is not null)
+                element.SetAttributeValue("Type", line.GetType().FullName);
+        return xml;
+    }
+
+    /// <summary>
+    /// Reads the chart's values back, and its saved lines, each created again with the chart and its values.
+    /// </summary>
+    public override void Deserialize(XElement xml)
+    {
+        base.Deserialize(xml);
+        foreach (var element in xml.Element(nameof(Items))?.Elements().Where(e => e.Attribute("Type") is not null) ?? [])
+        {
+            var line = (LineViewModel)Activator.CreateInstance(SerializableExtensions.GetType(element.Attribute("Type")!.Value), this)!;
+            line.Deserialize(element);
+            AddLine(line);
+        }
     }
 
     public virtual void Dispose() { }

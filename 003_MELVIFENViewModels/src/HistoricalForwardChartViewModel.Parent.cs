@@ -17,6 +17,7 @@ public sealed partial class HistoricalForwardChartViewModel
         FwdDateRange = new DateRangeExtendedViewModel(this, eBackwardForward.Forward, () => Period._2Y, ePeriodicity.Monthly, () => parent.MarketDef.MarketDate.Date, dateLevelMeansEndOfPeriod: true);
         Column = new BindableObject<string>(string.Empty);
         FwdDateRange.ValueChanged += delegate { RefreshDates(); };
+        HistDateRange.ValueChanged += delegate { RebuildCurves(); };
         RefreshDates();
         parent.MarketDef.MarketChanged += MarketDef_MarketChanged;
     }

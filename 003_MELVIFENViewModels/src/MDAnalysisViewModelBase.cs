@@ -59,8 +59,9 @@ public abstract class MDAnalysisViewModelBase : DockableViewModel
     public BindableObject<bool> HistoricalChartInToolTip { get; }
 
     /// <summary>
-    /// The scores of the cells.
+    /// The scores of the cells, saved with the grid (not with a copy of its preferences).
     /// </summary>
+    [SerializeIf(eSerializationCondition.ExceptPreferences)]
     public ValueAnalysisViewModel ValueAnalysis { get; }
 
     /// <summary>
@@ -164,7 +165,8 @@ public abstract class MDAnalysisViewModelBase : DockableViewModel
 
     /// <summary>
     /// The cell's value under each measure of the grid (one column per member of its IHasSeveralMeasures
-    /// enum), on the market chosen by MarketName; no column when the grid has one measure.
+    /// enum), on the market chosen by MarketName, a measure that gives no value (double.MinValue or MaxValue) left
+    /// empty; no column when the grid has one measure.
     /// </summary>
     public DataTable GetMeasuresTable(DataItem item)
     {
@@ -180,7 +182,7 @@ public abstract class MDAnalysisViewModelBase : DockableViewModel
         var values = Enum.GetValues(measures.GetGenericArguments()[0]).Cast<object>().ToArray();
         foreach (var measure in values)
             table.Columns.Add(measure.ToString(), typeof(double));
-        table.Rows.Add([.. values.Select(m => calculateCell.Invoke(this, [m, row, item.Column, market, pricingParams, param]))]);
+        table.Rows.Add([.. values.Select(m => calculateCell.Invoke(this, [m, row, item.Column, market, pricingParams, param]) is var v and not (double.MinValue or double.MaxValue) ? v : DBNull.Value)]);
         return table;
     }
 

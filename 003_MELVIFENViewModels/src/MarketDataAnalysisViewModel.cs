@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using MELVIFEN.Data.Properties;
 
 namespace MELVIFEN.ViewModels;
@@ -67,5 +68,46 @@ public class MarketDataAnalysisViewModel : ContainerViewModel<DockableViewModel>
         var copy = table.NewRow();
         copy.ItemArray = row.ItemArray;
         table.Rows.InsertAt(copy, table.Rows.IndexOf(row));
+    }
+
+    /// <summary>
+    /// Writes the window with its market and its additional markets: each its dates, its set ("superset|set": a
+    /// set is no text) and its name.
+    /// </summary>
+    public override XElement Serialize(string propertyName, eSerializationLevel level)
+    {
+        var xml = base.Serialize(propertyName, level);
+        xml.AddFirst(SerializeMarket(nameof(MarketDef), MarketDef, level),
+            new XElement(nameof(AdditionalMarkets), AdditionalMarkets.Items.Select(m => SerializeMarket("Market", m, level))));
+        return xml;
+    }
+
+    static XElement SerializeMarket(string name, MarketDefinitionViewModel market, eSerializationLevel level)
+    {
+        var xml = market.Serialize(name, level);
+        xml.SetAttributeValue(nameof(market.Set), market.Set.Value?.DisplayedKey);
+        xml.SetAttributeValue(nameof(market.Name), market.Name);
+        return xml;
+    }
+
+    /// <summary>
+    /// Reads the markets back, then the window's values and its screens, which read them.
+    /// </summary>
+    public override void Deserialize(XElement xml)
+    {
+        if (xml.Element(nameof(MarketDef)) is { } marketDef)
+            DeserializeMarket(MarketDef, marketDef);
+        foreach (var element in xml.Element(nameof(AdditionalMarkets))?.Elements() ?? [])
+            AdditionalMarkets.Items.Add(DeserializeMarket(new MarketDefinitionViewModel(Context), element));
+        base.Deserialize(xml);
+    }
+
+    static MarketDefinitionViewModel DeserializeMarket(MarketDefinitionViewModel market, XElement xml)
+    {
+        market.Deserialize(xml);
+        if (xml.Attribute(nameof(market.Set))?.Value.Split('|') is [var superSet, var set])
+            market.Set.Value = Env.DataService.GetSet(superSet, set);
+        market.Name = xml.Attribute(nameof(market.Name))?.Value;
+        return market;
     }
 }

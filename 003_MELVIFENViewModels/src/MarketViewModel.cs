@@ -10,7 +10,11 @@ namespace MELVIFEN.ViewModels;
 [ViewModel(Title = nameof(Resources.Market_Data_Viewer))]
 public class MarketViewModel : ContainerViewModel<DockableViewModel>
 {
-    public MarketViewModel(MainViewModel context) => Context = context;
+    public MarketViewModel(MainViewModel context)
+    {
+        Context = context;
+        UpdateMarketDataExplorer();
+    }
 
     /// <summary>
     /// The static data screens, each a node whose tag is the screen's type; filled by UpdateStaticData.
@@ -37,8 +41,8 @@ public class MarketViewModel : ContainerViewModel<DockableViewModel>
     private AsyncRelayCommand? _AddStaticDataCommand;
 
     /// <summary>
-    /// The roots of the market data explorer: the sets of the default superset that hold market data; filled by
-    /// UpdateMarketDataExplorer.
+    /// The roots of the market data explorer: the sets of the default superset that hold market data; filled as the
+    /// viewer opens and by UpdateMarketDataExplorer.
     /// </summary>
     public ObservableCollection<MarketDataExplorerItem> MarketDataExplorerRootItems { get; } = [];
 

@@ -1,3 +1,5 @@
+using System.Xml.Linq;
+
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
@@ -59,5 +61,30 @@ public sealed class ValueAnalysisViewModel : StructuredViewModel
             foreach (var cell in row.ItemArray.OfType<DataItem>().Where(c => c.Value is not null))
                 cell.RelativeValues = items.Select(item => new RelativeValueDataItem(item, cell))
                     .Where(s => s.RelativeValue is not (double.MinValue or double.MaxValue)).ToArray();
+    }
+
+    /// <summary>
+    /// Writes the values and the scores, each Item element naming its score's type.
+    /// </summary>
+    public override XElement Serialize(string propertyName, eSerializationLevel level)
+    {
+        var xml = base.Serialize(propertyName, level);
+        foreach (var (element, item) in xml.Element(nameof(Items))!.Elements().Zip(Items))
+            element.SetAttributeValue("Type", item.GetType().FullName);
+        return xml;
+    }
+
+    /// <summary>
+    /// Reads the values back, and the scores, each created on the grid (ValueAnalysisItem.CreateFromXML) with its values.
+    /// </summary>
+    public override void Deserialize(XElement xml)
+    {
+        base.Deserialize(xml);
+        foreach (var element in xml.Element(nameof(Items))?.Elements() ?? [])
+        {
+            var item = (ValueAnalysisItem)ValueAnalysisItem.CreateFromXML(SerializableExtensions.GetType(element.Attribute("Type")!.Value), element, this, null!);
+            item.Deserialize(element);
+            Items.Add(item);
+        }
     }
 }

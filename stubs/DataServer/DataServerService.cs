@@ -23,11 +23,12 @@ public class DataServerService(InMemoryDataService store, Authentication authent
     static MarketDataId[] Ids(IEnumerable<string> keys) => keys.Select(MarketDataId.Parse).ToArray();
 
     /// <summary>
-    /// Calls the store's generic method of that name and number of parameters for the type named.
+    /// Calls the store's generic method of that name and number of parameters for the type named; its exception is
+    /// passed on as it is thrown.
     /// </summary>
     object[] Generic(string method, string typeName, params object[] args) =>
         ((Array)typeof(InMemoryDataService).GetMethods().Single(m => m.Name == method && m.GetParameters().Length == args.Length)
-            .MakeGenericMethod(SerializableExtensions.GetType(typeName)).Invoke(store, args)!).Cast<object>().ToArray();
+            .MakeGenericMethod(SerializableExtensions.GetType(typeName)).Invoke(store, System.Reflection.BindingFlags.DoNotWrapExceptions, null, args, null)!).Cast<object>().ToArray();
 
     public override Task<LoadUserReply> LoadUser(LoadUserRequest request, ServerCallContext context) =>
         Task.FromResult(new LoadUserReply { User = Caller(context).ToUser() });
