@@ -15,6 +15,9 @@ public class DateRangeViewModel : PropertyViewModel
         StartDate = new BindableDate(startDate, startDate);
         EndDate = new BindableDate(endDate, endDate);
         Periodicity = new BindableObject<ePeriodicity>(periodicity);
+        // A part edited is a change of the range, handed on to those that read its dates.
+        SetCalculationOrderAndFinalAction([StartDate, EndDate], () => OnValueChanged());
+        Periodicity.NextAction = () => OnValueChanged();
     }
 
     [Property(Title = "StartDate")]

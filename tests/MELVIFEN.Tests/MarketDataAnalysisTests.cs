@@ -138,6 +138,20 @@ public class MarketDataAnalysisTests
     sealed class ScatterChart(MarketDataAnalysisViewModel parent) : ChartViewModel<double>(parent);
 
     [Fact]
+    public void A_chart_takes_the_dates_of_its_range_as_a_part_of_it_is_edited()
+    {
+        var grid = OpenGrid("DR", BusinessDays(new DateTime(2026, 3, 20), 2), [1.10, 1.11], 1.11);
+        var chart = new DealTimeSeriesViewModel(grid.Parent_);
+        Assert.Equal(14, chart.Inputs.Count);
+
+        // Three months back, at month ends, then at year ends: the range's first date, its period ends and the market date.
+        chart.DateRange.Tenor.Value = new Period(-3, ePeriod.M);
+        Assert.Equal([new DateTime(2025, 12, 22), new DateTime(2025, 12, 31), new DateTime(2026, 1, 30), new DateTime(2026, 2, 27), new DateTime(2026, 3, 20)], chart.Inputs);
+        chart.DateRange.Periodicity.Value = ePeriodicity.Annual;
+        Assert.Equal([new DateTime(2025, 12, 22), new DateTime(2025, 12, 31), new DateTime(2026, 3, 20)], chart.Inputs);
+    }
+
+    [Fact]
     public void A_time_series_chart_draws_two_cells_over_a_week_and_a_scatter_line_one_against_the_other()
     {
         var dates = BusinessDays(new DateTime(2026, 3, 20), 5);
