@@ -36,7 +36,12 @@ public abstract class CDSViewModelBase : DealViewModel
             leg.Pay_Rec.SetValue(payRec);
             Legs.Add(leg);
         }
-        AddNewCashFlow();
+        Legs.Add(NewCashFlow());
         ApplyDefaults();
     }
+
+    /// <summary>
+    /// The cash flows come after the upfront payment leg (the third).
+    /// </summary>
+    protected override bool IsCashFlow(MELVIFENLeg leg) => Legs.Count > 2 && base.IsCashFlow(leg);
 }

@@ -1,3 +1,5 @@
+using System.Reflection;
+
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
@@ -26,9 +28,11 @@ public class DealMultiLegViewModel : DealViewModel
     }
 
     /// <summary>
-    /// A swap's terms are its fixed leg's (Legs[1]).
+    /// The deal's terms are its fixed leg's, second (Legs[1]) where CreateLegs puts the floating leg first: for every
+    /// type but Multi_Leg, unless the deal screen creates its own legs.
     /// </summary>
-    public override LegViewModel? MainLeg => Type == eDealType.Swap && Legs.Count > 1 ? Legs[1] : base.MainLeg;
+    public override LegViewModel? MainLeg => Type != eDealType.Multi_Leg && Legs.Count > 1
+        && GetType().GetMethod(nameof(CreateLegs), BindingFlags.Instance | BindingFlags.NonPublic)!.DeclaringType == typeof(DealMultiLegViewModel) ? Legs[1] : base.MainLeg;
 
     /// <summary>
     /// Adds the legs with their defaults, those after the first starting with it on its notional: the defaults

@@ -277,9 +277,14 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public BindableObject<eProductClass> Product { get; }
 
     /// <summary>
-    /// The deal's present value in its reporting currency, once calculated.
+    /// The deal's present value in its reporting currency, once calculated: its legs' and its cash flows'.
     /// </summary>
     public double? Price { get; private set; }
+
+    /// <summary>
+    /// The results of each leg, in the order of Legs, once calculated.
+    /// </summary>
+    public IReadOnlyList<PricingResult> Results { get; private set; } = [];
 
     public AsyncRelayCommand CalculateCommand { get; }
 
@@ -305,19 +310,32 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     }
 
     /// <summary>
-    /// Adds a cash flow to the deal (a fee, a premium...), starting on the market's date, and returns it, for the
-    /// caller to set.
+    /// Adds a cash flow to the deal's cash flows (a fee, a premium...), and returns it, for the caller to set.
     /// </summary>
     public LegViewModel AddNewCashFlow()
+    {
+        var flow = NewCashFlow();
+        CashFlows.Add(flow);
+        return flow;
+    }
+
+    /// <summary>
+    /// A cash flow of the deal, starting on the market's date.
+    /// </summary>
+    internal LegViewModel NewCashFlow()
     {
         var flow = new LegViewModel(this);
         flow.Family.SetValue(eFamily.Flow);
         flow.SubType.SetValue(eSubType.IRCashflow);
         flow.Type.SetValue(eType.Cash);
         flow.Flow_Start_Date.SetValue(SynchronizedMarket.PricingDate);
-        Legs.Add(flow);
         return flow;
     }
+
+    /// <summary>
+    /// Whether a leg of the definition is one of the deal's cash flows: a cash amount after its first leg.
+    /// </summary>
+    protected virtual bool IsCashFlow(MELVIFENLeg leg) => Legs.Count > 0 && leg.Family == eFamily.Flow && leg.Type == eType.Cash;
 
     /// <summary>
     /// The deal types whose product class is named otherwise.
@@ -349,7 +367,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     protected abstract void CreateLegs();
 
     /// <summary>
-    /// Sets the legs from a deal definition.
+    /// Sets the legs and the cash flows from a deal definition.
     /// </summary>
     protected virtual void InitLegs(DealDefinition dealDefinition)
     {
@@ -357,7 +375,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         {
             var leg = new LegViewModel(this);
             leg.FromMELVIFENLeg(definition);
-            Legs.Add(leg);
+            (IsCashFlow(definition) ? CashFlows : Legs).Add(leg);
         }
         ApplyDefaults();
     }
@@ -415,12 +433,12 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     }
 
     /// <summary>
-    /// The deal definition: its legs.
+    /// The deal definition: its legs, then its cash flows.
     /// </summary>
     public virtual DealDefinition GetDealDefinition()
     {
         var definition = new DealDefinition { ETO = ETO.ToCRZETO()! };
-        definition.Legs.AddRange(Legs.Select(l => l.ToMELVIFENLeg()));
+        definition.Legs.AddRange(Legs.Concat(CashFlows).Select(l => l.ToMELVIFENLeg()));
         return definition;
     }
 
@@ -524,12 +542,14 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public Deal ToDeal() => new(ToMELVIFENDeal(), GetDiscounter());
 
     /// <summary>
-    /// Prices the deal: the sum of its legs' prices in its market.
+    /// Prices the deal in its market: each leg's results, and the sum of its legs' and cash flows' prices.
     /// </summary>
     void Calculate()
     {
         var pricingParams = GetPricingParams();
-        Price = Legs.Sum(l => l.CalculatePrice(SynchronizedMarket, pricingParams));
+        Results = [.. Legs.Select(l => l.CalculateResult(SynchronizedMarket, pricingParams))];
+        Price = Results.Sum(r => r.Price) + CashFlows.Sum(c => c.CalculatePrice(SynchronizedMarket, pricingParams));
+        OnPropertyChanged(nameof(Results));
         OnPropertyChanged(nameof(Price));
     }
 }

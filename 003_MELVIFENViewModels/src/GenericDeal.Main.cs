@@ -146,7 +146,8 @@ namespace MELVIFEN.ViewModels
         {
             var dvm = DealViewModel.Create(eDealType.Generic, context);
             dvm.Legs.Clear();
-            var flow = dvm.AddNewCashFlow();
+            var flow = dvm.NewCashFlow();
+            dvm.Legs.Add(flow);
             // The flow is paid on its end date, else its start date: set first, so that a flow given only its
             // start date is not reported as missing its end date.
             flow.Flow_End_Date.SetValue(EndDate ?? StartDate ?? TradeDate ?? DateTime.Today);

@@ -25,17 +25,17 @@ namespace MELVIFEN.ViewModels
             SubType = Field(nameof(SubType), () => GetEligibleSubTypes());
             Underlying = new BindableUnderlying(() => (string)GetDefault(nameof(Underlying))!, () => GetEligible(nameof(Underlying), () => GetEligibleList(nameof(Underlying))), () => eBindableUnderlyingType.Standard) { PropertyName = nameof(Underlying) };
             Pay_Rec = Field<eBuySell>(nameof(Pay_Rec));
-            Notional = Field<decimal>(nameof(Notional));
+            Notional = NumericField(nameof(Notional));
             Notional_CCY = Field(nameof(Notional_CCY), () => GetEligibleList(nameof(Notional_CCY)));
-            Leverage = Field<decimal>(nameof(Leverage));
-            Strike = Field<decimal?>(nameof(Strike));
-            Margin = Field<decimal?>(nameof(Margin));
+            Leverage = NumericField(nameof(Leverage));
+            Strike = NumericField(nameof(Strike));
+            Margin = NumericField(nameof(Margin));
             Option_Style = Field(nameof(Option_Style), () => GetEligibleOptionStyles(nameof(Option_Style)));
             Barrier_Type = Field(nameof(Barrier_Type), () => GetEligibleBarrierStyles());
             Barrier_Style = Field(nameof(Barrier_Style), () => GetEligibleOptionStyles(nameof(Barrier_Style)));
             Barrier_Observation = Field<eBarrierObservation?>(nameof(Barrier_Observation));
-            Barrier = Field<decimal?>(nameof(Barrier));
-            Barrier2 = Field<decimal?>(nameof(Barrier2));
+            Barrier = NumericField(nameof(Barrier));
+            Barrier2 = NumericField(nameof(Barrier2));
             Notional_Exchange = Field<eNotionalExchange?>(nameof(Notional_Exchange));
             Settlement = Field(nameof(Settlement), () => GetEligibleSettlements());
             Denomination_CCY = Field<string>(nameof(Denomination_CCY));
@@ -71,7 +71,7 @@ namespace MELVIFEN.ViewModels
             Amort_Period = new(() => Period__) { PropertyName = nameof(Amort_Period), IsEnabledFunc = () => IsEnabled(nameof(Amort_Period)) };
             Amort_Amount = Field<decimal?>(nameof(Amort_Amount));
             Amort_End_Notional = Field<decimal?>(nameof(Amort_End_Notional));
-            Amort_Rate = Field<decimal?>(nameof(Amort_Rate));
+            Amort_Rate = NumericField(nameof(Amort_Rate));
             Include_First_Fixing = Field<bool?>(nameof(Include_First_Fixing));
         }
 
@@ -81,6 +81,16 @@ namespace MELVIFEN.ViewModels
         /// </summary>
         BindableObject<T> Field<T>(string name, Func<IEnumerable<T>?>? eligible = null) =>
             new(() => GetDefault(name) is T value ? value : default!, eligible is null ? null : () => GetEligible(name, eligible)!)
+            {
+                PropertyName = name,
+                IsEnabledFunc = () => IsEnabled(name)
+            };
+
+        /// <summary>
+        /// A number that the solver moves (eSolverSource), as Field: its default GetDefault's, zero when it gives none.
+        /// </summary>
+        BindableNumeric<decimal> NumericField(string name) =>
+            new(() => GetDefault(name) is decimal value ? value : 0m)
             {
                 PropertyName = name,
                 IsEnabledFunc = () => IsEnabled(name)
@@ -174,15 +184,15 @@ namespace MELVIFEN.ViewModels
         /// The direction of an option leg: Pay_Rec under the name the option screens give it.
         /// </summary>
         public BindableObject<eBuySell> Buy_Sell => Pay_Rec;
-        public BindableObject<decimal> Notional { get; }
+        public BindableNumeric<decimal> Notional { get; }
         public decimal Notional_ => Notional.Value;
         public BindableObject<string> Notional_CCY { get; }
         public string Notional_CCY_ => Notional_CCY.Value;
-        public BindableObject<decimal> Leverage { get; }
+        public BindableNumeric<decimal> Leverage { get; }
         public decimal Leverage_ => Leverage.Value;
-        public BindableObject<decimal?> Strike { get; }
+        public BindableNumeric<decimal> Strike { get; }
         public decimal? Strike_ => Strike.Value;
-        public BindableObject<decimal?> Margin { get; }
+        public BindableNumeric<decimal> Margin { get; }
         public BindableObject<eOptionStyle?> Option_Style { get; }
         public eOptionStyle? Option_Style_ => Option_Style.Value;
         public BindableObject<eBarrierType?> Barrier_Type { get; }
@@ -190,9 +200,9 @@ namespace MELVIFEN.ViewModels
         public BindableObject<eOptionStyle?> Barrier_Style { get; }
         public eOptionStyle? Barrier_Style_ => Barrier_Style.Value;
         public BindableObject<eBarrierObservation?> Barrier_Observation { get; }
-        public BindableObject<decimal?> Barrier { get; }
+        public BindableNumeric<decimal> Barrier { get; }
         public decimal? Barrier_ => Barrier.Value;
-        public BindableObject<decimal?> Barrier2 { get; }
+        public BindableNumeric<decimal> Barrier2 { get; }
         public BindableObject<eNotionalExchange?> Notional_Exchange { get; }
         public eNotionalExchange? Notional_Exchange_ => Notional_Exchange.Value;
         public BindableObject<eSettlement?> Settlement { get; }
@@ -258,7 +268,7 @@ namespace MELVIFEN.ViewModels
         public BindableObject<Period> Amort_Period { get; }
         public BindableObject<decimal?> Amort_Amount { get; }
         public BindableObject<decimal?> Amort_End_Notional { get; }
-        public BindableObject<decimal?> Amort_Rate { get; }
+        public BindableNumeric<decimal> Amort_Rate { get; }
 
         /// <summary>
         /// Whether an option leg's strike is set at a later date, when the leg has forward start parameters.
@@ -541,6 +551,12 @@ namespace MELVIFEN.ViewModels
                 field.SetValue(value);
         }
 
+        static void Set(BindableNumeric<decimal> field, decimal? value)
+        {
+            if (value is { } number)
+                field.SetValue(number);
+        }
+
         /// <summary>
         /// A copy of the leg in another deal, with the fields that are set here set there.
         /// </summary>
@@ -560,8 +576,29 @@ namespace MELVIFEN.ViewModels
         /// <summary>
         /// The leg's present value in the market, in the pricing's reporting currency, as the pricing library gives it.
         /// </summary>
-        public double CalculatePrice(Market market, PricingParams pricingParams) =>
-            new GenericSwap(ToMELVIFENLeg(), DealRef.CSA.Entity, DealRef.GetDiscounter()).Price(market, pricingParams, pricingParams.ReportingCurrency);
+        public double CalculatePrice(Market market, PricingParams pricingParams) => ToGenericSwap(market).Price(market, pricingParams, pricingParams.ReportingCurrency);
+
+        /// <summary>
+        /// The leg's results in the market: its price in the pricing's reporting currency, that currency, and the
+        /// pricing's par rate or forward of the leg (none for a cash amount, or when the leg has no dates for it).
+        /// </summary>
+        public PricingResult CalculateResult(Market market, PricingParams pricingParams)
+        {
+            var swap = ToGenericSwap(market);
+            var underlying = Type_ == eType.Cash ? null : TryGet($"Imply {nameof(eResult.Underlying)}", () => (double?)swap.Imply<double>(market, pricingParams));
+            return new(swap.Price(market, pricingParams, pricingParams.ReportingCurrency), pricingParams.ReportingCurrency.Name, underlying);
+        }
+
+        /// <summary>
+        /// The leg as the pricing library prices it: discounted as the deal says, or, paid in another currency than
+        /// the deal's, on its own currency's discount curve.
+        /// </summary>
+        GenericSwap ToGenericSwap(Market market)
+        {
+            var ccy = Pay_CCY_ ?? GetDefaultCurrency();
+            var discounter = ccy == DealRef.Main_CCY.Value ? DealRef.GetDiscounter() : Discounter.Create(ccy.GetDiscountCurve(market), DealRef.CSA.Entity, DealRef.GetBreakClauses());
+            return new GenericSwap(ToMELVIFENLeg(), DealRef.CSA.Entity, discounter);
+        }
 
         /// <summary>
         /// A leg like this one paying a fixed rate: its price is the annuity at that rate. The fields that the copy

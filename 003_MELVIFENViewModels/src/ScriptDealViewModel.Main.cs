@@ -111,12 +111,11 @@ public partial class ScriptDealViewModel : DealViewModel
     }
 
     /// <summary>
-    /// The deal definition: its cash flows as legs, and its script.
+    /// The deal definition: its cash flows as legs (DealViewModel's), and its script.
     /// </summary>
     public override DealDefinition GetDealDefinition()
     {
         var definition = base.GetDealDefinition();
-        definition.Legs.AddRange(CashFlows.Select(c => c.ToMELVIFENLeg()));
         definition.Script = ToScriptedPayoff().Serialize();
         return definition;
     }
