@@ -18,7 +18,7 @@ public abstract class CDSViewModelBase : DealViewModel
     /// <summary>
     /// The fields of the protection leg that copy the fee leg's.
     /// </summary>
-    public IReadOnlySet<string> HiddenPropertiesToCopy { get; } = FrozenOrderedSet.Create("Underlying", "Notional", "Notional_CCY", "Start_Date", "End_Date", "Calendar", "Restructuring");
+    public IReadOnlySet<string> HiddenPropertiesToCopy { get; } = FrozenOrderedSet.Create("Underlying", "Notional", "Notional_CCY", "Start_Date", "End_Date", "Calendar", "Restructuring", "Barrier");
 
     /// <inheritdoc/>
     protected override void CreateLegs() => CreateLegs(eFamily.CDS, eType.CDS, eType.CDS);

@@ -365,7 +365,8 @@ namespace MELVIFEN.ViewModels
 
         /// <summary>
         /// Whether a field applies to this leg: the option fields on options, the barrier fields on barriers, the
-        /// notional exchange on swaps, the credit fields on credit legs, the expiry on what expires.
+        /// notional exchange on swaps, the credit fields on credit legs, the expiry on what expires, the margin on
+        /// what pays one (not a credit deal's protection leg).
         /// </summary>
         public bool IsEnabled(string item) => item switch
         {
@@ -377,7 +378,7 @@ namespace MELVIFEN.ViewModels
             nameof(Restructuring) => Family_.IsCredit(),
             nameof(Denomination_CCY) => Underlying.Und is AssetUnderlyingBase,
             nameof(Unit) => Underlying.Und is Commodity,
-            nameof(Margin) => SubType_ != eSubType.IRFixed && Type_ != eType.IRS,
+            nameof(Margin) => SubType_ != eSubType.IRFixed && Type_ != eType.IRS && !(DealRef is CDSViewModelBase && DealRef.Legs.IndexOf(this) == 1),
             nameof(Strike) => SubType_ == eSubType.IRFixed || Type_ != eType.Float,
             nameof(Amort_Start) or nameof(Amort_End) or nameof(Amort_Period) or nameof(Amort_Amount) or nameof(Amort_End_Notional) or nameof(Amort_Rate) => Amort_Type.Value != eAmortization.None,
             _ => true,

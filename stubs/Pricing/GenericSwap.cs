@@ -8,8 +8,9 @@ namespace MELVIFEN;
 /// <summary>
 /// Prices one leg of a deal definition: a fixed leg (notional × rate × coverage), a floating leg (forward plus
 /// margin), a cap or floor (Black on each forward), an FRA (the settled difference of forward and rate), a cash
-/// flow (its notional) or an FX leg on a pair (notional × (forward − strike), in the pair's DOM currency), each
-/// flow discounted to the market's date; the notional's sign says whether it is received or paid, and an
+/// flow (its notional), an FX leg on a pair (notional × (forward − strike), in the pair's DOM currency) or a CDS
+/// leg (its fee or its protection, on the survival probabilities of its credit curve), each flow discounted to the
+/// market's date; the notional's sign says whether it is received or paid, and an
 /// amortizing leg's notional is its Amortization's in each period.
 /// </summary>
 public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discounter) : Instrument
@@ -25,8 +26,16 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     {
         var notional = (double)Leg.Notional;
         if (Pair is { } fx)
-            return PayDate <= market.PricingDate ? 0
-                : notional * (market.GetFXForward(fx, PayDate) - Strike) * Discounter.GetDiscountFactor(market, fx.DOM.GetDiscountCurve(market), PayDate);
+        {
+            if (PayDate <= market.PricingDate)
+                return 0;
+            // A notional in the pair's DOM currency is converted at the forward to the FOR amount it exchanges.
+            var forward = market.GetFXForward(fx, PayDate);
+            var amount = Currency.TryGet(Leg.Notional_CCY) == fx.DOM ? notional / forward : notional;
+            return amount * (forward - Strike) * Discounter.GetDiscountFactor(market, fx.DOM.GetDiscountCurve(market), PayDate);
+        }
+        if (Leg.Family == eFamily.CDS && Leg.Type == eType.CDS)
+            return PriceCDS(market, pricingParams);
         if (Leg.Type == eType.Cash)
             return PayDate <= market.PricingDate ? 0 : notional * Discounter.GetDiscountFactor(market, PayDate);
         if (Leg.SubType == eSubType.FRA)
@@ -38,6 +47,22 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
         }
         var periods = GetPeriods();
         return periods.Zip(GetNotionals(periods)).Where(p => p.First.Pay > market.PricingDate).Sum(p => p.Second * p.First.Coverage * GetRate(market, p.First) * Discounter.GetDiscountFactor(market, p.First.Pay));
+    }
+
+    /// <summary>
+    /// A CDS leg's present value on its name's senior credit curve: with a margin, the fee leg, each flow weighted by
+    /// the probability of survival to its period's end; without, the protection leg, paying 1 − recovery of the
+    /// notional on a default in each period (the leg's recovery, held in its barrier, else the curve's).
+    /// </summary>
+    double PriceCDS(Market market, PricingParams pricingParams)
+    {
+        var curve = new CreditUnderlying(Leg.Underlying, eSeniority.SNR, Leg.Fixing_Ref).GetCreditCurve(market, pricingParams);
+        var defaultCurve = curve.GetDefaultCurve(market.PricingDate);
+        double Survival(DateTime date) => date <= market.PricingDate ? 1 : defaultCurve.survivalProbability(new QLNet.Date(date));
+        var lossGivenDefault = 1 - ((double?)Leg.Barrier ?? curve.Recovery);
+        var periods = GetPeriods();
+        return periods.Zip(GetNotionals(periods)).Where(p => p.First.Pay > market.PricingDate).Sum(p => p.Second * Discounter.GetDiscountFactor(market, p.First.Pay)
+            * (Leg.Margin is { } margin ? p.First.Coverage * (double)margin * Survival(p.First.End) : lossGivenDefault * (Survival(p.First.Start) - Survival(p.First.End))));
     }
 
     /// <summary>
