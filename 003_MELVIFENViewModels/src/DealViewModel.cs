@@ -286,6 +286,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     /// </summary>
     public IReadOnlyList<PricingResult> Results { get; private set; } = [];
 
+    /// <summary>
+    /// The results of each cash flow, in the order of CashFlows, once calculated.
+    /// </summary>
+    public IReadOnlyList<PricingResult> CashFlowResults { get; private set; } = [];
+
     public AsyncRelayCommand CalculateCommand { get; }
 
     /// <summary>
@@ -542,14 +547,16 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public Deal ToDeal() => new(ToMELVIFENDeal(), GetDiscounter());
 
     /// <summary>
-    /// Prices the deal in its market: each leg's results, and the sum of its legs' and cash flows' prices.
+    /// Prices the deal in its market: each leg's and cash flow's results, and the sum of their prices.
     /// </summary>
     void Calculate()
     {
         var pricingParams = GetPricingParams();
         Results = [.. Legs.Select(l => l.CalculateResult(SynchronizedMarket, pricingParams))];
-        Price = Results.Sum(r => r.Price) + CashFlows.Sum(c => c.CalculatePrice(SynchronizedMarket, pricingParams));
+        CashFlowResults = [.. CashFlows.Select(c => c.CalculateResult(SynchronizedMarket, pricingParams))];
+        Price = Results.Concat(CashFlowResults).Sum(r => r.Price);
         OnPropertyChanged(nameof(Results));
+        OnPropertyChanged(nameof(CashFlowResults));
         OnPropertyChanged(nameof(Price));
     }
 }

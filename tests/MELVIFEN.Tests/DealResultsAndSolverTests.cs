@@ -63,7 +63,7 @@ public class DealResultsAndSolverTests
         var loaded = DealViewModel.Load(saved.DealIdSet, saved.DealId, main);
 
         Assert.Equal((2, 10000m), (swap.Legs.Count, Assert.Single(swap.CashFlows).Notional_));
-        Assert.Equal(10000 * Math.Exp(-0.02 * (Today.AddMonths(1) - Today).Days / 365.0), swap.Price!.Value - swap.Results.Sum(r => r.Price), 6);
+        Assert.Equal(10000 * Math.Exp(-0.02 * (Today.AddMonths(1) - Today).Days / 365.0), Assert.Single(swap.CashFlowResults).Price, 6);
         Assert.Equal(3, saved.GetDealDefinition().Legs.Count);
         Assert.Equal((2, 10000m, Today.AddMonths(1)), (loaded.Legs.Count, Assert.Single(loaded.CashFlows).Notional_, loaded.CashFlows[0].Flow_End_Date.Date));
     }
