@@ -78,7 +78,15 @@ public class Collection<T> : CollectionViewModel, IList<T>
     public T this[int index] { get => _items[index]; set => _items[index] = value; }
     public int Count => _items.Count;
     public bool IsReadOnly => false;
-    public void Add(T item) => _items.Add(item);
+
+    /// <summary>
+    /// Adds the item at the end; callers on several threads add one at a time.
+    /// </summary>
+    public void Add(T item)
+    {
+        lock (_items)
+            _items.Add(item);
+    }
 
     /// <summary>
     /// Removes every row, and the selection.

@@ -1,12 +1,11 @@
-using System.Reflection;
-
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
 /// A deal of several legs, each edited on its own (swaps, multi-leg deals): a new swap gets a fixed leg (the IR
 /// sub-type, whose rate the legs' defaults set at par) and a floating leg on the standard rate of the currency (the
 /// OIS sub-type, as the legs' defaults name it), the floating leg first (Legs[0], as the swap's view shows it); a
-/// new multi-leg deal, one fixed leg.
+/// new floating loan, the fixed leg first and its floating leg received (the loan views label a loan's later rows
+/// its fixed leg or its float leg); a new multi-leg deal, one fixed leg.
 /// </summary>
 public class DealMultiLegViewModel : DealViewModel
 {
@@ -20,6 +19,8 @@ public class DealMultiLegViewModel : DealViewModel
         var fixedLeg = CreateLeg(eSubType.IR, eType.IRS, eBuySell.Buy);
         if (Type == eDealType.Multi_Leg)
             AddLegs(fixedLeg);
+        else if (Type == eDealType.Loan_Float)
+            AddLegs(CreateLeg(eSubType.IR, eType.IRS, eBuySell.Sell), CreateLeg(eSubType.OIS, eType.Float, eBuySell.Buy));
         else
         {
             AddLegs(fixedLeg, CreateLeg(eSubType.OIS, eType.Float, eBuySell.Sell));
@@ -28,11 +29,12 @@ public class DealMultiLegViewModel : DealViewModel
     }
 
     /// <summary>
-    /// The deal's terms are its fixed leg's, second (Legs[1]) where CreateLegs puts the floating leg first: for every
-    /// type but Multi_Leg, unless the deal screen creates its own legs.
+    /// The deal's terms are on its second leg (Legs[1]) for the types whose legs CreateLegs makes here (a swap's or a
+    /// callable's fixed leg, a loan's fixed or floating leg); the types whose screens create their own legs, and a
+    /// multi-leg deal, have them on their first.
     /// </summary>
-    public override LegViewModel? MainLeg => Type != eDealType.Multi_Leg && Legs.Count > 1
-        && GetType().GetMethod(nameof(CreateLegs), BindingFlags.Instance | BindingFlags.NonPublic)!.DeclaringType == typeof(DealMultiLegViewModel) ? Legs[1] : base.MainLeg;
+    public override LegViewModel? MainLeg => Legs.Count > 1 && Type is not (eDealType.Multi_Leg or eDealType.Basis_Swap or eDealType.Cross_Currency_Swap
+        or eDealType.Non_Deliverable_Swap or eDealType.Non_Deliverable_Xccy_Swap or eDealType.Fx_Swap or eDealType.ZC_Inflation_Swap or eDealType.Equity_Swap) ? Legs[1] : base.MainLeg;
 
     /// <summary>
     /// Adds the legs with their defaults, those after the first starting with it on its notional: the defaults

@@ -110,7 +110,8 @@ namespace MELVIFEN.ViewModels
         }
 
         /// <summary>
-        /// Sets the record's fields on the deal's main leg: its underlying, terms, rate or price, and option's.
+        /// Sets the record's fields on the deal's main leg: its underlying, terms, rate or price (a floating leg's
+        /// margin), and option's.
         /// </summary>
         void Fill(LegViewModel leg)
         {
@@ -118,7 +119,7 @@ namespace MELVIFEN.ViewModels
                 leg.Underlying.SetValue(Underlying1);
             FillTerms(leg);
             if ((Rate / _rateFormat.RepresentationFactor() ?? OptionStrikePrice ?? Price) is { } strike)
-                leg.Strike.SetValue(strike);
+                (leg.Type_ == eType.Float ? leg.Margin : leg.Strike).SetValue(strike);
             if (OptionExpirationDate is { } expiry)
                 leg.Expiry_Date.SetValue(expiry);
             if (Enum<eOptionStyle>.TryParse(OptionStyle) is { } style)

@@ -581,12 +581,13 @@ namespace MELVIFEN.ViewModels
 
         /// <summary>
         /// The leg's results in the market: its price in the pricing's reporting currency, that currency, and the
-        /// pricing's par rate or forward of the leg (none for a cash amount, or when the leg has no dates for it).
+        /// rate its pricing reads, a floating leg's index or an FX leg's forward (none for another leg, or when the
+        /// leg has no dates for it).
         /// </summary>
         public PricingResult CalculateResult(Market market, PricingParams pricingParams)
         {
             var swap = ToGenericSwap(market);
-            var underlying = Type_ == eType.Cash ? null : TryGet($"Imply {nameof(eResult.Underlying)}", () => (double?)swap.Imply<double>(market, pricingParams));
+            var underlying = !swap.HasUnderlying ? null : TryGet($"Imply {nameof(eResult.Underlying)}", () => (double?)swap.Imply<double>(market, pricingParams));
             return new(swap.Price(market, pricingParams, pricingParams.ReportingCurrency), pricingParams.ReportingCurrency.Name, underlying);
         }
 

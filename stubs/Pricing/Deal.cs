@@ -68,7 +68,14 @@ public sealed class Deal : IDeal
     public Deal? TryGetDealAtDate(DateTime date) => MELVIFENDeal.ValidFrom <= date && (MELVIFENDeal.ValidUntil == default || date <= MELVIFENDeal.ValidUntil) ? this : null;
 
     /// <summary>
-    /// Its present value: the sum of its legs'.
+    /// Its present value: the sum of its legs', each priced as the deal screen prices it, in the deal's currency (the
+    /// one its screen's pricing reports in) at the FX spot, a leg paid in another currency than the deal's
+    /// discounted on that currency's discount curve.
     /// </summary>
-    public double Price(Market market, PricingParams pricingParams) => Legs.Sum(leg => leg.Price(market, pricingParams));
+    public double Price(Market market, PricingParams pricingParams) => Legs.Sum(leg => leg is GenericSwap swap
+        ? InOwnCurrency(swap, market).Price(market, pricingParams, Currency.Get(MELVIFENDeal.Main_CCY)) : leg.Price(market, pricingParams));
+
+    GenericSwap InOwnCurrency(GenericSwap swap, Market market) =>
+        (Currency.TryGet(swap.Leg.Pay_CCY) ?? Currency.TryGet(swap.Leg.Notional_CCY)) is { } ccy && ccy.Name != MELVIFENDeal.Main_CCY
+            ? new(swap.Leg, swap.CSA, Discounter.Create(ccy.GetDiscountCurve(market), swap.CSA, swap.Discounter.BreakClauses)) : swap;
 }

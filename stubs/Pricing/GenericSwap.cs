@@ -29,12 +29,12 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
         {
             if (PayDate <= market.PricingDate)
                 return 0;
-            // A notional in the pair's DOM currency is converted at the forward to the FOR amount it exchanges.
+            // A notional in the pair's DOM currency is converted at the strike to the FOR amount it exchanges.
             var forward = market.GetFXForward(fx, PayDate);
-            var amount = Currency.TryGet(Leg.Notional_CCY) == fx.DOM ? notional / forward : notional;
+            var amount = Currency.TryGet(Leg.Notional_CCY) == fx.DOM ? notional / Strike : notional;
             return amount * (forward - Strike) * Discounter.GetDiscountFactor(market, fx.DOM.GetDiscountCurve(market), PayDate);
         }
-        if (Leg.Family == eFamily.CDS && Leg.Type == eType.CDS)
+        if (IsCDS)
             return PriceCDS(market, pricingParams);
         if (Leg.Type == eType.Cash)
             return PayDate <= market.PricingDate ? 0 : notional * Discounter.GetDiscountFactor(market, PayDate);
@@ -87,6 +87,16 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     /// </summary>
     FX? Pair => Leg.Family == eFamily.FX ? FX.TryGet(Leg.Underlying) : null;
 
+    bool IsCDS => Leg.Family == eFamily.CDS && Leg.Type == eType.CDS;
+
+    bool IsFixed => Leg.SubType is eSubType.IRFixed or eSubType.FIXED || Leg.Type is eType.Fixed or eType.FixedCashflow or eType.IRS;
+
+    /// <summary>
+    /// Whether its pricing reads a rate that Imply gives: an FX leg's forward, a floating leg's index; not a cash
+    /// amount's, a fixed rate's or a CDS leg's.
+    /// </summary>
+    public bool HasUnderlying => Pair is not null || !(Leg.Type == eType.Cash || IsFixed || IsCDS);
+
     /// <summary>
     /// The date a leg paid once pays on: its schedule's end, else its flow's.
     /// </summary>
@@ -136,7 +146,7 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     /// </summary>
     double GetRate(Market market, SchedulePeriod period)
     {
-        if (Leg.SubType is eSubType.IRFixed or eSubType.FIXED || Leg.Type is eType.Fixed or eType.FixedCashflow or eType.IRS)
+        if (IsFixed)
             return Strike;
         var forward = GetForward(market, period.Start, period.End, period.Coverage);
         if (Leg.Type is eType.CAP or eType.FLOOR)

@@ -60,7 +60,7 @@ public class DealPricingTests
     }
 
     [Fact]
-    public void An_FX_outright_with_its_notional_in_the_pairs_second_currency_exchanges_that_amount_at_the_forward()
+    public void An_FX_outright_with_its_notional_in_the_pairs_second_currency_exchanges_that_amount_at_its_strike()
     {
         var main = DealViewModelTests.Start();
         var service = Env.DataService;
@@ -76,9 +76,9 @@ public class DealPricingTests
         leg.Strike.SetValue(1.2m);
         fx.CalculateCommand.ExecuteSync();
 
-        // 10M USD buys 10M / F EUR at the forward F; paid at 1.2, they are worth 10M (1 - 1.2 / F) USD, in EUR at the spot.
+        // 10M USD buys 10M / 1.2 EUR at the strike; at the forward F they are worth 10M (F / 1.2 - 1) USD, in EUR at the spot.
         var end = leg.End_Date.Date;
         var forward = 1.25 * Df(0.02, end) / Df(0.04, end);
-        Assert.Equal(10000000 * (1 - 1.2 / forward) * Df(0.04, end) / 1.25, fx.Price!.Value, 1e-6);
+        Assert.Equal(10000000 * (forward / 1.2 - 1) * Df(0.04, end) / 1.25, fx.Price!.Value, 1e-6);
     }
 }

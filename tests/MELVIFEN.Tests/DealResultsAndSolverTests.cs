@@ -25,6 +25,7 @@ public class DealResultsAndSolverTests
         Assert.All(swap.Results, r => Assert.Equal("EUR", r.ResCCY));
         Assert.Equal(swap.Legs.Select(l => l.CalculatePrice(swap.SynchronizedMarket, swap.GetPricingParams())), swap.Results.Select(r => r.Price));
         Assert.InRange(swap.Results[0].Underlying!.Value, 0.029, 0.032);
+        Assert.Null(swap.Results[1].Underlying);
     }
 
     [Fact]
@@ -81,8 +82,25 @@ public class DealResultsAndSolverTests
         Assert.Equal((eSubType.IR, 0.04m), (loan.Legs[1].SubType_, loan.Legs[1].Strike_));
         Assert.Equal(1000000m, loan.Save().Notional);
     }
+
     [Fact]
-    public void A_cross_currency_swaps_dollar_leg_is_discounted_on_the_dollar_curve_whatever_the_deal_discounts_on()
+    public void An_imported_floating_loan_takes_its_index_and_margin_on_its_floating_leg_as_a_callable_its_terms_on_its_fixed_leg()
+    {
+        var main = DealViewModelTests.Start();
+        var record = new GenericDeal { Taxonomy = "InterestRate:Loan:Float", Notional = 1000000m, StartDate = Today.AddDays(2), EndDate = Today.AddYears(3), Rate = 0.01m, Underlying1 = "EURIBOR3M" };
+        record.Currency.SetValue(Currency.Get("EUR"));
+
+        var loan = record.ToDealViewModel(false, "IMPORT", Today, main)!;
+        var callable = DealViewModel.Create(eDealType.Callable, main);
+
+        Assert.Same(loan.Legs[1], loan.MainLeg);
+        Assert.Equal((eType.Float, "EURIBOR3M", 0.01m), (loan.Legs[1].Type_, loan.Legs[1].Underlying_, loan.Legs[1].Margin.Value));
+        Assert.Equal(1000000m, loan.Save().Notional);
+        Assert.Equal(eType.IRS, callable.MainLeg!.Type_);
+    }
+
+    [Fact]
+    public void A_cross_currency_swaps_dollar_leg_is_discounted_on_the_dollar_curve_whatever_the_deal_discounts_on_in_its_portfolio_too()
     {
         var main = DealViewModelTests.Start();
         Env.DataService.SaveData([new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Rates", Data =
@@ -105,5 +123,7 @@ public class DealResultsAndSolverTests
 
         Assert.NotEqual(before[0].Price, xccy.Results[0].Price);
         Assert.Equal(before[1].Price, xccy.Results[1].Price);
+        // As the portfolio's screens price it.
+        Assert.Equal(xccy.Price!.Value, Deal.Create(xccy.Save(), xccy.SynchronizedMarket).Price(xccy.SynchronizedMarket, xccy.GetPricingParams()), 6);
     }
 }

@@ -133,4 +133,14 @@ public class ViewModelFrameworkTests
         Assert.Null(child.Parent);
         Assert.False(container.RemoveChild(child));
     }
+
+    [Fact]
+    public void A_list_keeps_every_row_added_from_parallel_threads()
+    {
+        var list = new Collection<int>(eAction.None, eBehaviour.None, null, new Container());
+
+        Parallel.For(0, 100000, list.Add);
+
+        Assert.Equal(Enumerable.Range(0, 100000), list.Order());
+    }
 }

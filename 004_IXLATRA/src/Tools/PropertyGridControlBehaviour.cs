@@ -1,5 +1,5 @@
 using System.Windows;
-using System.Windows.Data;
+using System.Windows.Controls;
 
 namespace IXLATRA.Tools;
 
@@ -17,11 +17,16 @@ public static class PropertyGridControlBehaviour
     public static void SetResults(DependencyObject obj, MELVIFENPropertyGridControl value) => obj.SetValue(ResultsProperty, value);
 
     /// <summary>
-    /// The results grid is not a child of the grid it belongs to, so it takes that grid's data context.
+    /// The results grid shows under the grid it belongs to, whose content and it share a panel, so it takes that
+    /// grid's data context.
     /// </summary>
     static void OnResultsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
     {
-        if (e.NewValue is MELVIFENPropertyGridControl results)
-            results.SetBinding(FrameworkElement.DataContextProperty, new Binding(nameof(FrameworkElement.DataContext)) { Source = d });
+        if (d is not MELVIFENPropertyGridControl grid || e.NewValue is not MELVIFENPropertyGridControl results)
+            return;
+        var content = (UIElement)grid.Content;
+        grid.Content = null;
+        DockPanel.SetDock(results, Dock.Bottom);
+        grid.Content = new DockPanel { Children = { results, content } };
     }
 }
