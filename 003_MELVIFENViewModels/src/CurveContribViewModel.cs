@@ -16,14 +16,15 @@ public abstract class CurveContribViewModel<T> : DockableViewModel, ICurveContri
     ImmutableArray<string> _columns = ["Instrument", "Tenor", "Rate"];
 
     /// <summary>
-    /// A screen of the contribution window on the market data of that id, whose rows are told apart by the comparer.
+    /// A screen of the contribution window on the market data of that id in the main market (its set and date), whose
+    /// rows are told apart by the comparer.
     /// </summary>
     protected CurveContribViewModel(ContributionViewModel parent, IEqualityComparer<T> comparer, MarketDataId id) : base(parent)
     {
         Parent_ = parent;
         _comparer = comparer;
         MarketDataId = id;
-        MarketDef = new(parent.Context);
+        MarketDef = new(parent.Context, parent.Context.MarketDef.MarketId);
         ContributionSet = new(() => MarketDef.Set.Value);
         Provider = new(eProvider.Bloomberg);
         AutoContribute = new(false);
@@ -56,8 +57,9 @@ public abstract class CurveContribViewModel<T> : DockableViewModel, ICurveContri
     public override string? Title => MarketDataId.ToString();
 
     /// <summary>
-    /// The rows; those selected are contributed.
+    /// The rows, read from the market (not saved with the window); those selected are contributed.
     /// </summary>
+    [SerializeIf(eSerializationCondition.Never)]
     public Collection<T> Items { get; }
 
     /// <inheritdoc/>

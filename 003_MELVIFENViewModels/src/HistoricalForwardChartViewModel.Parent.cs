@@ -1,3 +1,5 @@
+using System.Data;
+
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
@@ -7,8 +9,10 @@ namespace MELVIFEN.ViewModels;
 public sealed partial class HistoricalForwardChartViewModel
 {
     /// <summary>
-    /// An empty chart of the window: the window's set; the 3 months back to the market date and their month ends;
-    /// the market date, the month ends of the next 2 years and the day 2 years on.
+    /// A chart of the window's analysis grid (its active screen when a grid, else its last grid), taken as the
+    /// constructor on a grid takes it (a Preferences clone), drawn once a column of the grid is chosen in Column: the
+    /// window's set; the 3 months back to the market date and their month ends; the market date, the month ends of
+    /// the next 2 years and the day 2 years on.
     /// </summary>
     public HistoricalForwardChartViewModel(MarketDataAnalysisViewModel parent) : base(parent)
     {
@@ -16,6 +20,14 @@ public sealed partial class HistoricalForwardChartViewModel
         HistDateRange = new DateRangeExtendedViewModel(this, eBackwardForward.Backward, () => new Period(-3, ePeriod.M), ePeriodicity.Monthly, () => parent.MarketDef.MarketDate.Date, dateLevelMeansEndOfPeriod: true);
         FwdDateRange = new DateRangeExtendedViewModel(this, eBackwardForward.Forward, () => Period._2Y, ePeriodicity.Monthly, () => parent.MarketDef.MarketDate.Date, dateLevelMeansEndOfPeriod: true);
         Column = new BindableObject<string>(string.Empty);
+        if ((parent.ActiveView as MDAnalysisViewModelBase ?? parent.Children.OfType<MDAnalysisViewModelBase>().LastOrDefault()) is { } grid)
+        {
+            ViewModel = (MDAnalysisViewModelBase)((ICRZSerializable)grid).BaseClone(eSerializationLevel.Preferences, [parent]);
+            ViewModel.IsChart.Value = true;
+            ViewModel.AutoRefresh.Value = false;
+            Column = new BindableObject<string>(() => string.Empty, () => grid.Grid.Columns.Cast<DataColumn>().Skip(1).Select(c => c.ColumnName).ToFrozenOrderedSet());
+            Column.ValueChanged += delegate { RebuildCurves(); };
+        }
         FwdDateRange.ValueChanged += delegate { RefreshDates(); };
         HistDateRange.ValueChanged += delegate { RebuildCurves(); };
         RefreshDates();

@@ -16,12 +16,12 @@ public abstract class MarketDataCalibrationViewModel<T> : DockableViewModel, IMa
     protected bool _isCalibrated;
 
     /// <summary>
-    /// A screen of the contribution window on the market data of that id.
+    /// A screen of the contribution window on the market data of that id in the main market (its set and date).
     /// </summary>
     protected MarketDataCalibrationViewModel(ContributionViewModel parent, MarketDataId id) : base(parent)
     {
         MarketDataId = id;
-        MarketDef = new(parent.Context);
+        MarketDef = new(parent.Context, parent.Context.MarketDef.MarketId);
         ContributionSet = new(() => MarketDef.Set.Value);
         Items = new(eAction.All, eBehaviour.CanAddNewRow | eBehaviour.AllowMultipleSelection, CreateNewItem, this);
         CalibrateCommand = CreateCommand(Calibrate, () => Items.Selection.Count != 0);
@@ -51,8 +51,9 @@ public abstract class MarketDataCalibrationViewModel<T> : DockableViewModel, IMa
     public Currency Ccy => MarketDataId.TryGetCurrency()!;
 
     /// <summary>
-    /// The instruments the market data is fitted to: those selected.
+    /// The instruments the market data is fitted to, read from the market (not saved with the window): those selected.
     /// </summary>
+    [SerializeIf(eSerializationCondition.Never)]
     public Collection<T> Items { get; }
 
     /// <summary>

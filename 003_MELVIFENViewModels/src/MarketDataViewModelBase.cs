@@ -10,11 +10,11 @@ namespace MELVIFEN.ViewModels;
 public abstract class MarketDataViewModelBase : DockableViewModel, IHasMarketDef, IHasMarket
 {
     /// <summary>
-    /// A screen of the given container, on a market of its program.
+    /// A screen of the given container, on the set and date of its program's main market.
     /// </summary>
     protected MarketDataViewModelBase(ContainerViewModel parent) : base(parent)
     {
-        MarketDef = new(parent.Context);
+        MarketDef = new(parent.Context, parent.Context.MarketDef.MarketId);
         ContributionSet = new(() => MarketDef.Set.Value);
         ReloadCommand = new(this, () => MarketDef.Set.Value, GetMarketDate, Load, () => true);
         SaveCommand = CreateCommand(() => Contribute(true), CanSave);

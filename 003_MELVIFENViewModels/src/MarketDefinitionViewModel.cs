@@ -23,6 +23,16 @@ public class MarketDefinitionViewModel : StructuredViewModel
         SetCalculationOrder(Set, PricingDate, MarketDate);
     }
 
+    /// <summary>
+    /// A market definition of the program's main view model, on the set and date of that market (as pricing date, which
+    /// the market date follows).
+    /// </summary>
+    public MarketDefinitionViewModel(MainViewModel context, MarketId market) : this(context)
+    {
+        Set.Value = market.Set;
+        PricingDate.SetValue(market.Date);
+    }
+
     static MELVIFENMarketDataSet[] Sets() => Env.DataService.GetAllData<MELVIFENMarketDataSet>();
 
     /// <summary>

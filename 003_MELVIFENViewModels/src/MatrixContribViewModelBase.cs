@@ -18,13 +18,14 @@ public abstract class MatrixContribViewModelBase : DockableViewModel, IMarketDat
     string? _ccy;
 
     /// <summary>
-    /// A screen of the contribution window on the market data of that id, whose cells are of that type.
+    /// A screen of the contribution window on the market data of that id in the main market (its set and date), whose
+    /// cells are of that type.
     /// </summary>
     protected MatrixContribViewModelBase(ContributionViewModel parent, MarketDataId id, Type cellType) : base(parent)
     {
         _cellType = cellType;
         MarketDataId = id;
-        MarketDef = new(parent.Context);
+        MarketDef = new(parent.Context, parent.Context.MarketDef.MarketId);
         ContributionSet = new(() => MarketDef.Set.Value);
         ContributeCommand = CreateCommand(() => Contribute(true), CanContribute);
         ReloadCommand = new(this, () => MarketDef.Set.Value, GetMarketDate, Load, () => true);

@@ -281,8 +281,13 @@ public class MarketDataAnalysisTests
             Data = FormattableString.Invariant($"Table;FX_Spot|Pair;Spot|EURUSD;{1.10 + 0.01 * i}") }).ToArray());
         var grid = new ForwardGrid(mda);
         grid.Refresh();
+        mda.AddChild(grid);
 
-        var chart = new HistoricalForwardChartViewModel(grid, "Forward", eFormat.N4);
+        // Created from the window's list, the chart offers the grid's columns and draws the one chosen.
+        mda.AddChildCommand.ExecuteSync(mda.Screens.SelectMany(g => g).Single(n => Equals(n.Tag, typeof(HistoricalForwardChartViewModel))));
+        var chart = Assert.IsType<HistoricalForwardChartViewModel>(mda.Children[^1]);
+        Assert.Equal(["Forward"], chart.Column.Values!.Cast<string>());
+        chart.Column.Value = "Forward";
         chart.Calculate();
         Assert.Equal(histDates, chart.Items.Select(l => ((HistoricalForwardLineViewModel)l).Date));
         // The forwards run from the market date to 20 March 2028 through the month ends between.

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress WPF: the tree list's view, its nodes, its check boxes and the fields (or the selector) its rows form a tree by.
+// Stand-in for DevExpress WPF: the tree list's view, its nodes, its check boxes and the fields (or the selector or path) its rows form a tree by.
 using System.Collections.ObjectModel;
 using System.Windows;
 
@@ -19,8 +19,10 @@ public class TreeListView : DataViewBase
     public string ParentFieldName { get; set; }
 
     /// <summary>
-    /// Whether the rows form a tree by their key fields or through ChildNodesSelector, which gives a row's children.
+    /// Whether the rows form a tree by their key fields or through ChildNodesSelector, which gives a row's children, or
+    /// ChildNodesPath, the property that holds them.
     /// </summary>
     public TreeDerivationMode TreeDerivationMode { get; set; }
     public IChildNodesSelector ChildNodesSelector { get; set; }
+    public string ChildNodesPath { get; set; }
 }
