@@ -132,10 +132,12 @@ namespace MELVIFEN.ViewModels
         /// <summary>
         /// Writes the items recorded, in order, as the C# code of a macro, with a variable for each view model on
         /// their paths, adds the macro to the window (container) of the first item's root, and starts again with
-        /// no item.
+        /// no item and no field, so that the next recording writes a field on its own path.
         /// </summary>
         void AddMacro()
         {
+            if (_property is not null) _property.ValueChanged -= Property_ValueChanged;
+            _property = null;
             if (Items.Count == 0) return;
             var variables = new Dictionary<ViewModelBase, ObjectStatus>();
             // The last step of an item is the field or command itself, which has no variable.

@@ -104,11 +104,12 @@ public abstract class ContainerViewModel : StructuredViewModel, IContainerViewMo
     public event EventHandler? ChildAdded;
 
     /// <summary>
-    /// Brings the child added in front, and raises ChildAdded.
+    /// Brings the child added in front, unless it is hidden, and raises ChildAdded.
     /// </summary>
     protected virtual void OnChildAdded(ViewModelBase child)
     {
-        ActiveView = child as DockableViewModel;
+        if (child is not DockableViewModel { IsHidden: true })
+            ActiveView = child as DockableViewModel;
         ChildAdded?.Invoke(child, EventArgs.Empty);
     }
 

@@ -11,9 +11,9 @@ namespace MELVIFEN.ViewModels;
 public sealed class MacroViewModel : JobViewModel
 {
     /// <summary>
-    /// A macro of the given window.
+    /// A macro of the given window: a child of it that is hidden, not shown as a panel.
     /// </summary>
-    public MacroViewModel(ContainerViewModel parent) : base(parent) { }
+    public MacroViewModel(ContainerViewModel parent) : base(parent) => IsHidden = true;
 
     /// <inheritdoc/>
     [SerializeIf(eSerializationCondition.Always)]

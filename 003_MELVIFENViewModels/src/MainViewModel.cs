@@ -94,7 +94,7 @@ public sealed class MainViewModel : ContainerViewModel<DockableViewModel>
     /// and its ViewModel element holds the container's values. The container is added to the
     /// containers, and OpenedContainer hands the root element on to the program, which restores
     /// the window's layout from it. With newOne, the container is a new one made from the file,
-    /// not tied to it (no Path).
+    /// not tied to it (no Path). A main window's file is read into this main view model, not added.
     /// </summary>
     public void CreateViewFromFile(string file, bool newOne)
     {
@@ -102,18 +102,20 @@ public sealed class MainViewModel : ContainerViewModel<DockableViewModel>
         var container = ReadView(root, file);
         if (!newOne)
             container.Path = file;
-        Containers.Add(container);
+        if (container != this)
+            Containers.Add(container);
         OpenedContainer?.Invoke(container, new EventArgs<XElement>(root));
     }
 
     /// <summary>
-    /// The container saved in the root element of a file, read but not added to the containers.
+    /// The container saved in the root element of a file, read but not added to the containers; a main window's
+    /// file (its deals and macros) is read into this main view model.
     /// </summary>
     public ContainerViewModel ReadView(XElement root, string file)
     {
         var type = typeof(MainViewModel).Assembly.GetType($"{typeof(MainViewModel).Namespace}.{root.Name.LocalName}")
                    ?? throw new InconsistentUserInputException($"{file} holds no view: {root.Name.LocalName}");
-        var container = (ContainerViewModel)Activator.CreateInstance(type, this)!;
+        var container = type == typeof(MainViewModel) ? this : (ContainerViewModel)Activator.CreateInstance(type, this)!;
         if (root.Element("ViewModel") is { } xml)
             container.Deserialize(xml);
         return container;

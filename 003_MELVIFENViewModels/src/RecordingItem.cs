@@ -469,10 +469,9 @@ namespace MELVIFEN.ViewModels
             if (Value is Enum)
             {
                 Type t = Value.GetType();
-                if ((t.Attributes & TypeAttributes.NestedFamORAssem) == TypeAttributes.NestedPublic)
-                    return t.ReflectedType.Name + "." + t.Name + "." + Value;
-                else
-                    return t.Name + "." + Value;
+                string name = (t.Attributes & TypeAttributes.NestedFamORAssem) == TypeAttributes.NestedPublic ? t.ReflectedType.Name + "." + t.Name : t.Name;
+                // A combination of flags ("PartyId, Book") is written as its values joined by |.
+                return string.Join(" | ", Value.ToString().Split(", ").Select(v => name + "." + v));
             }
             if (Value is string str2)
             {

@@ -78,10 +78,9 @@ namespace IXLATRA
             {
                 // retrieve MacrosMenu if it exists
                 var window = cvm.GetView<Window>();
-                var menu = window?.LogicalDescendents().OfType<Menu>().FirstOrDefault();
-                // Only top-level items of the first Menu found are searched, matched by element
-                // name.
-                var mm = menu?.Items.OfType<MenuItem>().FirstOrDefault(mi => mi.Name == "macrosMenu");
+                // The top-level items of the window's menus are searched, the first matched by
+                // element name (the main menu's in the main window, else the Views panel's).
+                var mm = window?.LogicalDescendents().OfType<Menu>().SelectMany(m => m.Items.OfType<MenuItem>()).FirstOrDefault(mi => mi.Name == "macrosMenu");
                 if (mm is null)
                 {
                     return;

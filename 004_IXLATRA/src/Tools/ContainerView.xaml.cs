@@ -414,6 +414,9 @@ public partial class ContainerView : UserControl, ICRZSerializable
 
     #endregion
 
+    /// <summary>
+    /// A press on the settings panel or on a screen records the active screen after the window's root.
+    /// </summary>
     private void Settings_PreviewMouseDown(object sender, MouseButtonEventArgs e)
     {
       try
@@ -472,6 +475,21 @@ public partial class ContainerView : UserControl, ICRZSerializable
       {
         foreach (var file in Env.GUI.OpenFileDialog().OfType<string>())
           _cvm!.Context.CreateViewFromFile(file, false);
+      }
+      catch (Exception ex)
+      {
+        MELVIFENTrace.Write(ex);
+      }
+    }
+
+    /// <summary>
+    /// Opens the macro manager of the window's container.
+    /// </summary>
+    private void bOpenMacroManagerView(object sender, RoutedEventArgs e)
+    {
+      try
+      {
+        new MacroManagerView { DataContext = _cvm }.ShowDialog();
       }
       catch (Exception ex)
       {
