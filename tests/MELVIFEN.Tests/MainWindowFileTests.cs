@@ -1,0 +1,45 @@
+using System.Xml.Linq;
+using MELVIFEN.ViewModels;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// The main window's file (issue 40): its deal screens saved with their deals and read back in order, with its macros.
+/// </summary>
+[Collection("DataProvider")]
+public class MainWindowFileTests
+{
+    /// <summary>
+    /// Two saved deal screens and a macro recorded on the second, saved as the Views panel saves the main window and
+    /// opened again once its panels are closed, give the same deals in the same order, on which the macro runs.
+    /// </summary>
+    [Fact]
+    public void A_main_windows_file_opens_its_deal_screens_in_order_and_a_macro_recorded_on_one_runs()
+    {
+        var main = MainViewModel.Instance = DealViewModelTests.Start();
+        var (fra, swap) = (DealViewModel.Create(eDealType.FRA, main), DealViewModel.Create(eDealType.Swap, main));
+        main.AddChild(fra);
+        main.AddChild(swap);
+        var ids = new[] { fra.Save().DealId, swap.Save().DealId };
+        var recorder = CodeRecording.Instance;
+        recorder.IsActive = true;
+        recorder.CreateRoot(main);                // MainWindow: a press in the window
+        recorder.AddDockable(swap);               // ContainerView: on the swap's screen
+        recorder.AddProperty(swap.Category1);     // BindableViewBase: the field focused
+        swap.Category1.Value = "hedge";
+        recorder.IsActive = false;
+        var file = Path.GetTempFileName();
+        new XElement(nameof(MainViewModel), main.Serialize("ViewModel", eSerializationLevel.Content | eSerializationLevel.Layout)).Save(file);
+
+        main.RemoveAllChildren();
+        main.CreateViewFromFile(file, newOne: false);
+        File.Delete(file);
+        var macro = Assert.Single(main.Macros);
+        macro.ExecuteCommand.ExecuteSync();
+
+        Assert.Equal(ids, main.Children.OfType<DealViewModel>().Select(d => d.ID.Value));
+        Assert.Equal((eDealType.FRA, eDealType.Swap), (((DealViewModel)main.Children[0]).Type, ((DealViewModel)main.Children[1]).Type));
+        Assert.Null(macro.ExecuteCommand.Error);
+        Assert.Equal("hedge", ((DealViewModel)main.Children[1]).Category1.Value);
+    }
+}
