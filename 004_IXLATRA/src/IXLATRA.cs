@@ -69,7 +69,7 @@ namespace IXLATRA
         }
 
         /// <summary>
-        /// Rebuilds the macro entries under the "macrosMenu" item of the container's window.
+        /// Rebuilds the macro entries under each "macrosMenu" item of the container's window.
         /// Returns without change if there is no window, no Menu, or no item by that name.
         /// </summary>
         public static void CreateMacrosMenu(ContainerViewModel cvm)
@@ -78,31 +78,26 @@ namespace IXLATRA
             {
                 // retrieve MacrosMenu if it exists
                 var window = cvm.GetView<Window>();
-                // The top-level items of the window's menus are searched, the first matched by
-                // element name (the main menu's in the main window, else the Views panel's).
-                var mm = window?.LogicalDescendents().OfType<Menu>().SelectMany(m => m.Items.OfType<MenuItem>()).FirstOrDefault(mi => mi.Name == "macrosMenu");
-                if (mm is null)
-                {
-                    return;
-                }
-                else
+                // The top-level items of the window's menus are searched, each matched by element
+                // name filled (the main menu's and the Views panel's in the main window).
+                foreach (var mm in window?.LogicalDescendents().OfType<Menu>().SelectMany(m => m.Items.OfType<MenuItem>()).Where(mi => mi.Name == "macrosMenu").ToList() ?? [])
                 {
                     // remove menu items created previously
                     foreach (var item in mm.Items.OfType<MenuItem>().Where(mi => mi.Tag is null).ToList())
                         mm.Items.Remove(item);
-                }
 
-                // create menu items based macros
-                foreach (var jvm in cvm.Macros)
-                {
-                    // Items built here get no Tag, so the next rebuild removes them and calling
-                    // this again never duplicates entries.
-                    var mi = new MacroMenuItemWithCodeRecording() { DataContext = jvm };
-                    mi.SetBinding(MenuItem.HeaderProperty, new Binding("Name"));
-                    mi.SetBinding(MenuItem.CommandProperty, new Binding("ExecuteCommand"));
+                    // create menu items based macros
+                    foreach (var jvm in cvm.Macros)
+                    {
+                        // Items built here get no Tag, so the next rebuild removes them and calling
+                        // this again never duplicates entries.
+                        var mi = new MacroMenuItemWithCodeRecording() { DataContext = jvm };
+                        mi.SetBinding(MenuItem.HeaderProperty, new Binding("Name"));
+                        mi.SetBinding(MenuItem.CommandProperty, new Binding("ExecuteCommand"));
 
-                    // Appended after the tagged fixed items, in cvm.Macros order.
-                    mm.Items.Add(mi);
+                        // Appended after the tagged fixed items, in cvm.Macros order.
+                        mm.Items.Add(mi);
+                    }
                 }
             }
             catch (Exception ex)
