@@ -34,7 +34,8 @@ public class DealMultiLegViewModel : DealViewModel
     /// multi-leg deal, have them on their first.
     /// </summary>
     public override LegViewModel? MainLeg => Legs.Count > 1 && Type is not (eDealType.Multi_Leg or eDealType.Basis_Swap or eDealType.Cross_Currency_Swap
-        or eDealType.Non_Deliverable_Swap or eDealType.Non_Deliverable_Xccy_Swap or eDealType.Fx_Swap or eDealType.ZC_Inflation_Swap or eDealType.Equity_Swap) ? Legs[1] : base.MainLeg;
+        or eDealType.Non_Deliverable_Swap or eDealType.Non_Deliverable_Xccy_Swap or eDealType.Fx_Swap or eDealType.ZC_Inflation_Swap or eDealType.Equity_Swap
+        or eDealType.Fx_AutoCallable or eDealType.Equity_AutoCallable or eDealType.Commodity_AutoCallable or eDealType.Crypto_AutoCallable) ? Legs[1] : base.MainLeg;
 
     /// <summary>
     /// Adds the legs with their defaults, those after the first starting with it on its notional: the defaults
