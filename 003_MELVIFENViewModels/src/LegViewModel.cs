@@ -546,8 +546,8 @@ namespace MELVIFEN.ViewModels
                             }
                             else if (Start_Date_ != null)
                             {
-                                // Once a start date is set, the leg runs ten years from it.
-                                return AddTenor(Start_Date.Date, Period._10Y);
+                                // Once a start date is set, the leg runs ten years from it, an FRA its index's tenor.
+                                return AddTenor(Start_Date.Date, SubType_ == eSubType.FRA && Underlying.Und is RateUnderlying rate ? rate.Tenor : Period._10Y);
                             }
                             else if (SubType_ == eSubType.FXTriangulation)
                             {

@@ -40,7 +40,7 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
             return PayDate <= market.PricingDate ? 0 : notional * Discounter.GetDiscountFactor(market, PayDate);
         if (Leg.SubType == eSubType.FRA)
         {
-            var (start, end) = (Leg.Flow_Start_Date ?? Leg.ScheduleParams!.Start_Date, Leg.Flow_End_Date ?? Leg.ScheduleParams!.End_Date);
+            var (start, end) = FRAPeriod;
             var tau = Basis.BasisValue(start, end);
             var forward = GetForward(market, start, end, tau);
             return notional * tau * (forward - Strike) / (1 + tau * forward) * Discounter.GetDiscountFactor(market, start);
@@ -103,13 +103,20 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     DateTime PayDate => Leg.ScheduleParams?.End_Date ?? Leg.Flow_End_Date!.Value;
 
     /// <summary>
+    /// The period an FRA settles: its schedule's, the dates its screen shows, else its flow's.
+    /// </summary>
+    (DateTime Start, DateTime End) FRAPeriod => Leg.ScheduleParams is { } schedule ? (schedule.Start_Date, schedule.End_Date) : (Leg.Flow_Start_Date!.Value, Leg.Flow_End_Date!.Value);
+
+    /// <summary>
     /// The leg's par rate: the fixed rate whose flows are worth its floating flows; for an FX leg, the forward of its
-    /// pair on its pay date.
+    /// pair on its pay date; for an FRA, the forward over its period.
     /// </summary>
     public T Imply<T>(Market market, PricingParams pricingParams) where T : INumber<T>
     {
         if (Pair is { } fx)
             return T.CreateChecked(market.GetFXForward(fx, PayDate));
+        if (Leg.SubType == eSubType.FRA)
+            return T.CreateChecked(GetForward(market, FRAPeriod.Start, FRAPeriod.End, Basis.BasisValue(FRAPeriod.Start, FRAPeriod.End)));
         var periods = GetPeriods().Where(p => p.Pay > market.PricingDate).ToArray();
         var annuity = periods.Sum(p => p.Coverage * Discounter.GetDiscountFactor(market, p.Pay));
         var floating = periods.Sum(p => p.Coverage * GetForward(market, p.Start, p.End, p.Coverage) * Discounter.GetDiscountFactor(market, p.Pay));

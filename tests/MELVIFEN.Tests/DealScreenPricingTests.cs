@@ -27,4 +27,25 @@ public class DealScreenPricingTests
         Assert.Equal(eSubType.FX_PERFORMANCE, autocall.MainLeg!.SubType_);
         Assert.True(autocall.Save().Notional > 0);
     }
+
+    [Fact]
+    public void An_FRA_from_its_screens_fields_runs_its_indexs_tenor_from_its_start_in_its_price_and_its_rate()
+    {
+        var main = DealViewModelTests.Start();
+        var fra = DealViewModel.Create(eDealType.FRA, main);
+        var leg = fra.Legs[0];
+        var start = Today.AddMonths(6);
+        leg.Underlying.SetValue("EURIBOR3M");
+        leg.Start_Date.SetValue(start);
+        leg.Strike.SetValue(0.025m);
+        leg.Notional.SetValue(5000000m);
+        fra.CalculateCommand.ExecuteSync();
+
+        var end = leg.End_Date.Date;
+        Assert.InRange(end, start.AddMonths(3), start.AddMonths(3).AddDays(4));
+        var tau = eBasis.BB.BasisValue(start, end);
+        var forward = (Df(0.03, start) / Df(0.03, end) - 1) / tau;
+        Assert.Equal(5000000 * tau * (forward - 0.025) / (1 + tau * forward) * Df(0.02, start), fra.Price!.Value, 6);
+        Assert.Equal(forward, fra.Results[0].Underlying!.Value, 10);
+    }
 }
