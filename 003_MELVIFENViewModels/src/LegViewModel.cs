@@ -461,8 +461,9 @@ namespace MELVIFEN.ViewModels
                                 }
                                 return today;
                             }
-                            else if (Barrier_Style_ == eOptionStyle.E || IsLookback || SubType_.IsVolOrVarianceSwap())
+                            else if (Barrier_Style_ == eOptionStyle.E || IsLookback || SubType_.IsVolOrVarianceSwap() || DealRef is FxSwapViewModel)
                             {
+                                // An FX swap's legs too, so that each leg's schedule holds the pay date its screen shows.
                                 return today;
                             }
                             else if (Underlying.Und is IRateOrSpread und1)
@@ -523,9 +524,10 @@ namespace MELVIFEN.ViewModels
                                 // the spot date of the underlying.
                                 return Underlying.Und.GetSpotDate(today);
                             }
-                            else if (DealRef is FxSwapViewModel && DealRef.Legs.Count >= 2 && this == DealRef.Legs[0])
+                            else if (DealRef is FxSwapViewModel && DealRef.Legs.Count >= 2)
                             {
-                                return Underlying.Und.GetSpotDate(today);
+                                // Its far leg a year after.
+                                return this == DealRef.Legs[0] ? Underlying.Und.GetSpotDate(today) : ((AssetUnderlyingBase)Underlying.Und).GetForwardDate(today, Period._1Y);
                             }
                             else if (Type_ == eType.Spot)
                             {
