@@ -3,12 +3,12 @@ namespace MELVIFEN.ViewModels;
 /// <summary>
 /// A repo (the deal definition's MELVIFENRepoTrade): cash lent against a nominal of a collateral security from the
 /// settlement date to the termination date at the repo rate; the cash is by default the collateral's value at its
-/// quote (a price in percent) less the haircut. It has no legs.
+/// quote (a price in percent) less the haircut. Its legs are its two cash flows, which follow its fields.
 /// </summary>
 public sealed class RepoViewModel : DealViewModel
 {
-    public RepoViewModel(MainViewModel parent, bool enableCalculations) : base(eDealType.Repo, parent, enableCalculations) { }
-    public RepoViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
+    public RepoViewModel(MainViewModel parent, bool enableCalculations) : base(eDealType.Repo, parent, enableCalculations) => FollowFields();
+    public RepoViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) => FollowFields();
 
     public BindableObject<eRepoType> Repo_Type { get; } = new(eRepoType.Classic) { PropertyName = nameof(Repo_Type) };
     public BindableObject<string> Collateral { get; } = new(string.Empty) { PropertyName = nameof(Collateral) };
@@ -38,8 +38,43 @@ public sealed class RepoViewModel : DealViewModel
     public double? Price_bpRunning => UnitPrice is { } unitPrice && Termination_Date.Value > Settlement_Date.Value
         ? unitPrice / ((Termination_Date.Value - Settlement_Date.Value).Days / 365.0) * 10000.0 : null;
 
-    /// <inheritdoc/>
-    protected override void CreateLegs() { }
+    /// <summary>
+    /// Its two cash flows: the cash received on the settlement date, as its collateral is sold, and paid back with
+    /// its interest on the termination date (the deal turned round, a reverse repo's).
+    /// </summary>
+    protected override void CreateLegs()
+    {
+        Legs.Add(NewCashFlow());
+        Legs.Add(NewCashFlow());
+        Legs[1].Pay_Rec.SetValue(eBuySell.Sell);
+    }
+
+    /// <summary>
+    /// Keeps its legs on its fields (a repo saved without legs given them): the cash, and the cash with the interest
+    /// at the repo rate on the repo basis, on the settlement and termination dates.
+    /// </summary>
+    void FollowFields()
+    {
+        if (Legs.Count == 0)
+            CreateLegs();
+        foreach (var field in new PropertyViewModel[] { Initial_Cash, Settlement_Date, Termination_Date, Repo_Basis, Repo_Rate })
+            field.ValueChanged += (_, _) => SetLegs();
+        SetLegs();
+    }
+
+    void SetLegs()
+    {
+        var (cash, settlement, termination) = (Initial_Cash.Value, Settlement_Date.Value, Termination_Date.Value);
+        Legs[0].Notional.SetValue(cash);
+        Legs[0].Flow_End_Date.SetValue(settlement);
+        Legs[1].Notional.SetValue(cash * (1m + Repo_Rate.Value * (decimal)Repo_Basis.Value.BasisValue(settlement, termination)));
+        Legs[1].Flow_End_Date.SetValue(termination);
+    }
+
+    /// <summary>
+    /// Its two cash flows are its legs; a cash amount after them is a cash flow of the deal.
+    /// </summary>
+    protected override bool IsCashFlow(MELVIFENLeg leg) => Legs.Count > 1 && base.IsCashFlow(leg);
 
     /// <inheritdoc/>
     protected override void InitLegs(DealDefinition dealDefinition)

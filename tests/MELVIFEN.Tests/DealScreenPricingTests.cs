@@ -48,4 +48,25 @@ public class DealScreenPricingTests
         Assert.Equal(5000000 * tau * (forward - 0.025) / (1 + tau * forward) * Df(0.02, start), fra.Price!.Value, 6);
         Assert.Equal(forward, fra.Results[0].Underlying!.Value, 10);
     }
+
+    [Fact]
+    public void A_repo_is_worth_its_cash_received_on_settlement_less_its_cash_and_interest_paid_back_on_termination_in_its_portfolio_too()
+    {
+        var main = DealViewModelTests.Start();
+        var repo = Assert.IsType<RepoViewModel>(DealViewModel.Create(eDealType.Repo, main));
+        repo.Nominal.SetValue(10000000m);
+        repo.Quote.SetValue(98.5m);
+        repo.Haircut.SetValue(0.02m);
+        repo.Repo_Rate.SetValue(0.021m);
+        repo.CalculateCommand.ExecuteSync();
+
+        var (settlement, termination) = (repo.Settlement_Date.Value, repo.Termination_Date.Value);
+        var cash = 10000000 * 0.985 * 0.98;
+        var expected = cash * Df(0.02, settlement) - cash * (1 + 0.021 * (termination - settlement).Days / 360.0) * Df(0.02, termination);
+        Assert.Equal(expected, repo.Price!.Value, 4);
+        Assert.Equal(expected / 10000000, repo.UnitPrice!.Value, 10);
+        var saved = repo.Save();
+        Assert.Equal(2, DealViewModel.Load(saved.DealIdSet, saved.DealId, main).Legs.Count);
+        Assert.Equal(expected, Deal.Create(saved, repo.SynchronizedMarket).Price(repo.SynchronizedMarket, repo.GetPricingParams()), 4);
+    }
 }
