@@ -16,7 +16,7 @@ public sealed class OperaEngine(Market market, PricingParams pricingParams, Curr
     /// </summary>
     public IEnumerable<RiskItem> CalculateFXRisks(IEnumerable<Deal> deals) =>
         from deal in deals
-        from ccyLegs in deal.Legs.OfType<GenericSwap>().GroupBy(GetCcy)
+        from ccyLegs in GetLegs(deal).GroupBy(GetCcy)
         where ccyLegs.Key != baseCurrency
         let fx = FX.GetInRightOrder(ccyLegs.Key, baseCurrency)
         select new RiskItem(deal.MELVIFENDeal, ePopulation.Portfolio, string.Empty)
@@ -43,7 +43,7 @@ public sealed class OperaEngine(Market market, PricingParams pricingParams, Curr
             AssetClass = GetAssetClass(melvifenDeal.AssetClass),
             Ccy = mainCcy.Name,
             Exposure = (double)melvifenDeal.Notional * GetRate(mainCcy),
-            MarketValue = deal.Legs.OfType<GenericSwap>().Sum(leg => leg.Price(market, pricingParams) * GetRate(GetCcy(leg))),
+            MarketValue = GetLegs(deal).Sum(leg => leg.Price(market, pricingParams) * GetRate(GetCcy(leg))),
         };
         foreach (var risk in fxRisks)
             yield return new OperaExposureItem(melvifenDeal, population, scenarioName) { AssetClass = Opera.assetClass.Currency, Ccy = risk.NotionalCcy!.Name, Exposure = risk.Risk };
@@ -74,6 +74,11 @@ public sealed class OperaEngine(Market market, PricingParams pricingParams, Curr
         var fx = FX.GetInRightOrder(ccy, baseCurrency);
         return fx.FOR == ccy ? market.GetFXSpot(fx) : 1 / market.GetFXSpot(fx);
     }
+
+    /// <summary>
+    /// The deal's priced legs, each as the deal prices it (a leg paid in another currency discounted on its own curve).
+    /// </summary>
+    IEnumerable<GenericSwap> GetLegs(Deal deal) => deal.Legs.OfType<GenericSwap>().Select(leg => deal.InOwnCurrency(leg, market));
 
     /// <summary>
     /// The currency a leg pays in: its pay currency, else its notional's.

@@ -75,7 +75,11 @@ public sealed class Deal : IDeal
     public double Price(Market market, PricingParams pricingParams) => Legs.Sum(leg => leg is GenericSwap swap
         ? InOwnCurrency(swap, market).Price(market, pricingParams, Currency.Get(MELVIFENDeal.Main_CCY)) : leg.Price(market, pricingParams));
 
-    GenericSwap InOwnCurrency(GenericSwap swap, Market market) =>
+    /// <summary>
+    /// The leg as the deal is priced: a leg paid in another currency than the deal's discounted on that currency's
+    /// discount curve.
+    /// </summary>
+    public GenericSwap InOwnCurrency(GenericSwap swap, Market market) =>
         (Currency.TryGet(swap.Leg.Pay_CCY) ?? Currency.TryGet(swap.Leg.Notional_CCY)) is { } ccy && ccy.Name != MELVIFENDeal.Main_CCY
             ? new(swap.Leg, swap.CSA, Discounter.Create(ccy.GetDiscountCurve(market), swap.CSA, swap.Discounter.BreakClauses)) : swap;
 }
