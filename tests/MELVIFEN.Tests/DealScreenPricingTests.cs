@@ -1,0 +1,72 @@
+using MELVIFEN.Data;
+using MELVIFEN.ViewModels;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// The deal screens' terms and prices (issue 41): an asset autocallable's main leg, an FRA and a repo priced from
+/// the fields their screens show, headless, in DealViewModelTests' local store.
+/// </summary>
+[Collection("DataProvider")]
+public class DealScreenPricingTests
+{
+    static readonly DateTime Today = DateTime.Today;
+
+    /// <summary>
+    /// A discount factor on a flat continuous zero rate (Act/365) from today.
+    /// </summary>
+    static double Df(double rate, DateTime date) => Math.Exp(-rate * (date - Today).Days / 365.0);
+
+    [Fact]
+    public void An_asset_autocallables_terms_are_on_its_performance_leg()
+    {
+        var main = DealViewModelTests.Start();
+        var autocall = DealViewModel.Create(eDealType.Fx_AutoCallable, main);
+
+        Assert.Same(autocall.Legs[0], autocall.MainLeg);
+        Assert.Equal(eSubType.FX_PERFORMANCE, autocall.MainLeg!.SubType_);
+        Assert.True(autocall.Save().Notional > 0);
+    }
+
+    [Fact]
+    public void An_FRA_from_its_screens_fields_runs_its_indexs_tenor_from_its_start_in_its_price_and_its_rate()
+    {
+        var main = DealViewModelTests.Start();
+        var fra = DealViewModel.Create(eDealType.FRA, main);
+        var leg = fra.Legs[0];
+        var start = Today.AddMonths(6);
+        leg.Underlying.SetValue("EURIBOR3M");
+        leg.Start_Date.SetValue(start);
+        leg.Strike.SetValue(0.025m);
+        leg.Notional.SetValue(5000000m);
+        fra.CalculateCommand.ExecuteSync();
+
+        var end = leg.End_Date.Date;
+        Assert.InRange(end, start.AddMonths(3), start.AddMonths(3).AddDays(4));
+        var tau = eBasis.BB.BasisValue(start, end);
+        var forward = (Df(0.03, start) / Df(0.03, end) - 1) / tau;
+        Assert.Equal(5000000 * tau * (forward - 0.025) / (1 + tau * forward) * Df(0.02, start), fra.Price!.Value, 6);
+        Assert.Equal(forward, fra.Results[0].Underlying!.Value, 10);
+    }
+
+    [Fact]
+    public void A_repo_is_worth_its_cash_received_on_settlement_less_its_cash_and_interest_paid_back_on_termination_in_its_portfolio_too()
+    {
+        var main = DealViewModelTests.Start();
+        var repo = Assert.IsType<RepoViewModel>(DealViewModel.Create(eDealType.Repo, main));
+        repo.Nominal.SetValue(10000000m);
+        repo.Quote.SetValue(98.5m);
+        repo.Haircut.SetValue(0.02m);
+        repo.Repo_Rate.SetValue(0.021m);
+        repo.CalculateCommand.ExecuteSync();
+
+        var (settlement, termination) = (repo.Settlement_Date.Value, repo.Termination_Date.Value);
+        var cash = 10000000 * 0.985 * 0.98;
+        var expected = cash * Df(0.02, settlement) - cash * (1 + 0.021 * (termination - settlement).Days / 360.0) * Df(0.02, termination);
+        Assert.Equal(expected, repo.Price!.Value, 4);
+        Assert.Equal(expected / 10000000, repo.UnitPrice!.Value, 10);
+        var saved = repo.Save();
+        Assert.Equal(2, DealViewModel.Load(saved.DealIdSet, saved.DealId, main).Legs.Count);
+        Assert.Equal(expected, Deal.Create(saved, repo.SynchronizedMarket).Price(repo.SynchronizedMarket, repo.GetPricingParams()), 4);
+    }
+}
