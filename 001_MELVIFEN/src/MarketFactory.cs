@@ -14,6 +14,11 @@ public static class MarketFactory
     public static Market GetMarket(MELVIFENMarketDataSet set, DateTime date) => GetMarket(new MarketId(set, date.Date));
 
     /// <summary>
+    /// Drops the markets opened so far, so that the next market asked for reads its market data again.
+    /// </summary>
+    public static void Clear() => _markets.Clear();
+
+    /// <summary>
     /// Reads the raw market data of the ids on every date of the range in one query, into the
     /// market of each date found.
     /// </summary>

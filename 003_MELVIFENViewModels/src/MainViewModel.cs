@@ -44,6 +44,12 @@ public sealed class MainViewModel : ContainerViewModel<DockableViewModel>
     public Market CurrentMarket => MarketDef.GetMarket();
 
     /// <summary>
+    /// Refreshes the markets: drops those built so far (MarketFactory), so that the screens read the market data again.
+    /// </summary>
+    public AsyncRelayCommand RefreshMarketsCommand => _RefreshMarketsCommand ??= CreateCommand(MarketFactory.Clear);
+    private AsyncRelayCommand? _RefreshMarketsCommand;
+
+    /// <summary>
     /// The pricing parameters that the main window's screens price with by default.
     /// </summary>
     public PricingParamsViewModel DefaultPricingParams { get; } = new();
