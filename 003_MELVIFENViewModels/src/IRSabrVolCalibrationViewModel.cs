@@ -31,5 +31,5 @@ public sealed class IRSabrVolCalibrationViewModel : MarketDataCalibrationViewMod
     }
 
     /// <inheritdoc/>
-    public override RawMarketData CreateRawMarketData(MarketId mid) => new(mid, MarketDataId, new(IRSmileCalibrationItem.ToTable(Items)), Ccy);
+    public override RawMarketData CreateRawMarketData(MarketId mid) => WithTable(mid, IRSmileCalibrationItem.ToTable(Items));
 }

@@ -61,6 +61,6 @@ public sealed class IRStrikeVolCalibrationViewModel : MarketDataCalibrationViewM
         foreach (var item in Items)
             for (var i = 0; i < item.Strikes.Length; i++)
                 table.AddRow(item.Expiry, item.Tenor, item.Forward, item.Strikes[i], item.Vols[i]);
-        return new(mid, MarketDataId, new(table.ToImmutable()), Ccy);
+        return WithTable(mid, table.ToImmutable());
     }
 }

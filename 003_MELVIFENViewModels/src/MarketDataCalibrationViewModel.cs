@@ -125,6 +125,16 @@ public abstract class MarketDataCalibrationViewModel<T> : DockableViewModel, IMa
         Env.DataService.QueryMarketData(mid, MarketDataId, eMarketDataInheritance.LookInAncestors) is { } md ? new(mid, md) : null;
 
     /// <summary>
+    /// The market data of that market as it stores it now, with the table given in place of its table of that name (added when it
+    /// has none), its other tables kept: what a contribution of that table saves.
+    /// </summary>
+    protected RawMarketData WithTable(MarketId mid, ImmutableDataTable table)
+    {
+        var tables = Query(mid)?.Data.Tables ?? [];
+        return new(mid, MarketDataId, new(tables.Any(t => t.Name == table.Name) ? [.. tables.Select(t => t.Name == table.Name ? table : t)] : [.. tables, table]), Ccy);
+    }
+
+    /// <summary>
     /// Shows the items again, priced with the calibrated market data.
     /// </summary>
     protected void Reprice() => NotifyViewRefreshed();
