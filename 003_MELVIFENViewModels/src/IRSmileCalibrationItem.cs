@@ -61,19 +61,26 @@ public sealed class IRSmileCalibrationItem
     }
 
     /// <summary>
-    /// The smiles of a market data's SABR table (none when it holds none), without quotes.
+    /// The smiles of a market data's SABR table (none when it holds none), each quoted by the rows of its expiry and tenor in
+    /// the market data's Strikes table (their Strike and Vol, as IRStrikeVolCalibrationViewModel reads them).
     /// </summary>
     public static IEnumerable<IRSmileCalibrationItem> FromRawMarketData(RawMarketData? raw) =>
-        raw?.Data[SabrTable]?.Rows.Select(r => new IRSmileCalibrationItem
+        raw?.Data[SabrTable]?.Rows.Select(r =>
         {
-            Expiry = r.Field<string>(nameof(Expiry)),
-            Tenor = r.Field<string>(nameof(Tenor)),
-            Forward = r.Field<double>(nameof(Forward)),
-            Alpha = r.Field<double>(nameof(Alpha)),
-            Beta = r.Field<double>(nameof(Beta)),
-            Rho = r.Field<double>(nameof(Rho)),
-            Nu = r.Field<double>(nameof(Nu)),
-            Shift = r.Field<double>(nameof(Shift))
+            var quotes = raw.Data["Strikes"]?.Rows.Where(q => q.Field<string>(nameof(Expiry)) == r.Field<string>(nameof(Expiry)) && q.Field<string>(nameof(Tenor)) == r.Field<string>(nameof(Tenor))).ToArray() ?? [];
+            return new IRSmileCalibrationItem
+            {
+                Expiry = r.Field<string>(nameof(Expiry)),
+                Tenor = r.Field<string>(nameof(Tenor)),
+                Forward = r.Field<double>(nameof(Forward)),
+                Alpha = r.Field<double>(nameof(Alpha)),
+                Beta = r.Field<double>(nameof(Beta)),
+                Rho = r.Field<double>(nameof(Rho)),
+                Nu = r.Field<double>(nameof(Nu)),
+                Shift = r.Field<double>(nameof(Shift)),
+                Strikes = [.. quotes.Select(q => q.Field<double>("Strike"))],
+                Vols = [.. quotes.Select(q => q.Field<double>("Vol"))]
+            };
         }) ?? [];
 
     const string SabrTable = "SABR";
