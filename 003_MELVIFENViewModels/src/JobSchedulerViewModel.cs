@@ -10,7 +10,7 @@ namespace MELVIFEN.ViewModels;
 /// trigger (checked each minute while the job is in use), which a computing user takes
 /// (RunNextTask), opens, computes and reports completed.
 /// </summary>
-[ViewModel(Title = nameof(Resources.Job_Scheduler))]
+[ViewModel(eViewModelCategory.Batchs, Title = nameof(Resources.Job_Scheduler))]
 public sealed class JobSchedulerViewModel : DockableViewModel, IDisposable
 {
     readonly Timer _timer;

@@ -23,8 +23,29 @@ public partial class JobSchedulerContainerView
        _vm.ChildAdded += ChildAdded;
         this.InitializeWindow();
     }
-    void ChildAdded(object? sender, EventArgs e)
+    /// <summary>
+    /// A job added from the window's screens opens in its editor.
+    /// </summary>
+    void ChildAdded(object? sender, EventArgs e) => Edit(sender as JobSchedulerViewModel);
+
+    /// <summary>
+    /// The job whose row a double click picks opens in its editor.
+    /// </summary>
+    private void Grid_RowDoubleClick(object sender, DevExpress.Xpf.Grid.RowDoubleClickEventArgs e) => Edit(grid.GridControl.CurrentItem as JobSchedulerViewModel);
+
+    /// <summary>
+    /// Opens the job's editor (JobSchedulerView), which sets its file and chooses its views; nothing for no job.
+    /// </summary>
+    static void Edit(JobSchedulerViewModel? job)
     {
+        try
+        {
+            job?.ShowWindow(true, eWindow.JobSchedulerView, MELVIFEN.Data.Properties.Resources.Job_Scheduler);
+        }
+        catch (Exception ex)
+        {
+            MELVIFENTrace.Write(ex);
+        }
     }
 
     private void Grid_AutoGeneratingColumn(object sender, Tools.MELVIFENAutoGeneratingColumnEventArgs e)
