@@ -11,11 +11,11 @@ public sealed class GridComputingTasksViewModel : DockableViewModel
 {
     public GridComputingTasksViewModel(ContainerViewModel parent) : base(parent)
     {
-        Tasks = new(eAction.None, eBehaviour.AllowMultipleSelection, null, this);
-        RefreshCommand = CreateCommand(() => Tasks.Set(Env.DataService.GetAllData<MELVIFENTask>().OrderByDescending(t => t.SubmissionTime)));
+        Items = new(eAction.None, eBehaviour.AllowMultipleSelection, null, this);
+        RefreshCommand = CreateCommand(() => Items.Set(Env.DataService.GetAllData<MELVIFENTask>().OrderByDescending(t => t.SubmissionTime)));
     }
 
-    public Collection<MELVIFENTask> Tasks { get; }
+    public Collection<MELVIFENTask> Items { get; }
 
     [Command]
     public AsyncRelayCommand RefreshCommand { get; }
