@@ -2,9 +2,9 @@ namespace MELVIFEN.ViewModels;
 
 /// <summary>
 /// A chart of forward curves (a grid column against forward dates, on the window's market): one
-/// ForwardLineViewModel per curve, over the dates of FwdDateRange.
+/// ForwardLineViewModel per curve, over the dates of FwdDateRange. Only MarketDataExtensions.cs, out of the build, creates
+/// its lines, so no window offers it.
 /// </summary>
-[ViewModel(Title = "ForwardChart")]
 public sealed class ForwardChartViewModel : ChartViewModel<DateTime>
 {
     /// <summary>

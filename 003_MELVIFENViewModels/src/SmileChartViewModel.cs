@@ -2,9 +2,8 @@ namespace MELVIFEN.ViewModels;
 
 /// <summary>
 /// A chart of swaption smiles (SmileLineViewModel) against strikes: the volatility, density or distribution
-/// chosen in Output.
+/// chosen in Output. Only MarketDataExtensions.cs, out of the build, creates its lines, so no window offers it.
 /// </summary>
-[ViewModel(Title = "SmileChart", ToolTip = "TT_SmileChartViewModel")]
 public sealed class SmileChartViewModel : ChartViewModel<double>
 {
     public SmileChartViewModel(MarketDataAnalysisViewModel parent) : base(parent)
