@@ -37,10 +37,16 @@ public class ScreenJoinsTests
         vm.GetMarket().TryGetRawMarketData(Id);
         vm.ContributeCommand.ExecuteSync();
         main.RefreshMarketsCommand.ExecuteSync();
-
-        var contributed = vm.GetMarket().GetRawMarketData(Id);
-        Assert.Equal(0.24, contributed.Data["ATM"]!.Rows[0].Field<double>("_5Y"));
-        Assert.Equal(vm.Items.Single().Vols, contributed.Data["Strikes"]!.Rows.Select(r => r.Field<double>("Vol")));
+        try
+        {
+            var contributed = vm.GetMarket().GetRawMarketData(Id);
+            Assert.Equal(0.24, contributed.Data["ATM"]!.Rows[0].Field<double>("_5Y"));
+            Assert.Equal(vm.Items.Single().Vols, contributed.Data["Strikes"]!.Rows.Select(r => r.Field<double>("Vol")));
+        }
+        finally
+        {
+            MarketFactory.Clear();
+        }
     }
 
     [Fact]
