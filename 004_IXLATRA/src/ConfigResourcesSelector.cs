@@ -18,12 +18,18 @@ namespace IXLATRA
     /// </summary>
     public class ConfigResourcesSelector : DataTemplateSelector
     {
+        /// <summary>
+        /// Whether a container too gets a form of its fields (a window's own fields, its ContainerConfig), not its
+        /// ContainerView.
+        /// </summary>
+        public bool FormOfContainer { get; set; }
+
         public override DataTemplate SelectTemplate(object item, DependencyObject container)
         {
             if (item == null)
                 return null;
             FrameworkElementFactory factory;
-            if (item is ContainerViewModel)
+            if (item is ContainerViewModel && !FormOfContainer)
                 factory = new FrameworkElementFactory(typeof(Tools.ContainerView));
             else if (item is CollectionViewModel)
                 factory = new FrameworkElementFactory(typeof(Tools.CollectionView));
@@ -34,12 +40,13 @@ namespace IXLATRA
 
         /// <summary>
         /// The form of the view model's fields, in the order its class declares them, each once (not again through
-        /// StructuredViewModel's lists of them, Properties and Categories).
+        /// StructuredViewModel's lists of them, Properties and Categories), a container's without its children, macros
+        /// and AddChildCommand, which its window shows.
         /// </summary>
         FrameworkElementFactory GetForm(object item)
         {
             var form = new FrameworkElementFactory(typeof(StackPanel));
-            foreach (var p in item.GetType().GetInstanceProperties().Where(p => p.GetIndexParameters().Length == 0 && !p.IsDefined(typeof(ParentAttribute), true) && p.DeclaringType != typeof(StructuredViewModel)))
+            foreach (var p in item.GetType().GetInstanceProperties().Where(p => p.GetIndexParameters().Length == 0 && !p.IsDefined(typeof(ParentAttribute), true) && !p.DeclaringType!.IsAssignableFrom(typeof(ContainerViewModel<DockableViewModel>))))
             {
                 if (typeof(CollectionViewModel).IsAssignableFrom(p.PropertyType))
                     continue;
