@@ -12,7 +12,7 @@ public sealed partial class HistoricalForwardChartViewModel
     /// A chart of the window's analysis grid (its active screen when a grid, else its last grid), taken as the
     /// constructor on a grid takes it (a Preferences clone), drawn once a column of the grid is chosen in Column: the
     /// window's set; the 3 months back to the market date and their month ends; the market date, the month ends of
-    /// the next 2 years and the day 2 years on.
+    /// the next 2 years and the day 2 years on; its values labelled in the grid's format.
     /// </summary>
     public HistoricalForwardChartViewModel(MarketDataAnalysisViewModel parent) : base(parent)
     {
@@ -25,6 +25,7 @@ public sealed partial class HistoricalForwardChartViewModel
             ViewModel = (MDAnalysisViewModelBase)((ICRZSerializable)grid).BaseClone(eSerializationLevel.Preferences, [parent]);
             ViewModel.IsChart.Value = true;
             ViewModel.AutoRefresh.Value = false;
+            StringFormat = grid.Format;
             Column = new BindableObject<string>(() => string.Empty, () => grid.Grid.Columns.Cast<DataColumn>().Skip(1).Select(c => c.ColumnName).ToFrozenOrderedSet());
             Column.ValueChanged += delegate { RebuildCurves(); };
         }
