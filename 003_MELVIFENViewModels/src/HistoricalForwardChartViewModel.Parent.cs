@@ -26,7 +26,7 @@ public sealed partial class HistoricalForwardChartViewModel
             ViewModel.IsChart.Value = true;
             ViewModel.AutoRefresh.Value = false;
             StringFormat = grid.Format;
-            Column = new BindableObject<string>(() => string.Empty, () => grid.Grid.Columns.Cast<DataColumn>().Skip(1).Select(c => c.ColumnName).ToFrozenOrderedSet());
+            Column = new BindableObject<string>(() => string.Empty, () => grid.Grid?.Columns.Cast<DataColumn>().Skip(1).Select(c => c.ColumnName).ToFrozenOrderedSet());
             Column.ValueChanged += delegate { RebuildCurves(); };
         }
         FwdDateRange.ValueChanged += delegate { RefreshDates(); };

@@ -93,9 +93,9 @@ public sealed partial class HistoricalForwardChartViewModel : ChartViewModel<Dat
         
         base.Deserialize(xml);
         // Column is recreated after base.Deserialize so its choices come from the restored
-        // ViewModel, while its saved value is kept.
+        // ViewModel once its grid is calculated (any column until then), while its saved value is kept.
         string column = Column.Value;
-        Column = new BindableObject<string>(() => string.Empty, () => ViewModel.Grid.Columns.Cast<DataColumn>().Skip(1).Select(c => c.ColumnName).ToFrozenOrderedSet()) {
+        Column = new BindableObject<string>(() => string.Empty, () => ViewModel.Grid?.Columns.Cast<DataColumn>().Skip(1).Select(c => c.ColumnName).ToFrozenOrderedSet()) {
             Value = column
         };
         Column.ValueChanged += delegate { RebuildCurves(); };
