@@ -80,13 +80,19 @@ public sealed partial class HistoricalForwardChartViewModel : ChartViewModel<Dat
     public override XElement Serialize(string propertyName, eSerializationLevel level) {
         var xml = base.Serialize(propertyName, level);
 
-        // The runtime type is saved so that Deserialize can recreate the same concrete subclass.
-        xml.GetElement("ViewModel").Add(new XAttribute("type", ViewModel.GetType()));
+        // The runtime type is saved so that Deserialize can recreate the same concrete subclass (none for a chart
+        // added to a window with no grid).
+        xml.GetElement("ViewModel")?.Add(new XAttribute("type", ViewModel.GetType()));
 
         return xml;
     }
 
     public override void Deserialize(XElement xml) {
+        // A chart saved with no grid stays so: without lines.
+        if (xml.GetElement("ViewModel") is null) {
+            base.Deserialize(xml);
+            return;
+        }
         var type = SerializableExtensions.GetType((string)xml.GetElement("ViewModel").GetAttribute("type"));
         // ViewModel must exist before base.Deserialize fills the serialized properties into it.
         ViewModel = (MDAnalysisViewModelBase)Activator.CreateInstance(type, [ Parent ])!;

@@ -66,4 +66,17 @@ public class WindowConfigTests
         Assert.Equal(chart.Items.Select(l => ((HistoricalForwardLineViewModel)l).Points), back.Items.Select(l => ((HistoricalForwardLineViewModel)l).Points));
         Assert.Equal((5, 26), (back.Items.Count, ((HistoricalForwardLineViewModel)back.Items[^1]).Points.Count));
     }
+
+    [Fact]
+    public void A_window_whose_historical_forward_chart_was_added_with_no_grid_is_saved_with_its_other_screens()
+    {
+        var window = OpenWindow();
+        AddChart(window);
+        window.AddChild(new MarketDataAnalysisTests.ForwardGrid(window));
+
+        var back = SaveAndOpen(window);
+
+        Assert.Equal([typeof(HistoricalForwardChartViewModel), typeof(MarketDataAnalysisTests.ForwardGrid)], back.Children.Select(c => c.GetType()));
+        Assert.Empty(((HistoricalForwardChartViewModel)back.Children[0]).Items);
+    }
 }
