@@ -80,22 +80,28 @@ public sealed partial class HistoricalForwardChartViewModel : ChartViewModel<Dat
     public override XElement Serialize(string propertyName, eSerializationLevel level) {
         var xml = base.Serialize(propertyName, level);
 
-        // The runtime type is saved so that Deserialize can recreate the same concrete subclass.
-        xml.GetElement("ViewModel").Add(new XAttribute("type", ViewModel.GetType()));
+        // The runtime type is saved so that Deserialize can recreate the same concrete subclass (none for a chart
+        // added to a window with no grid).
+        xml.GetElement("ViewModel")?.Add(new XAttribute("type", ViewModel.GetType()));
 
         return xml;
     }
 
     public override void Deserialize(XElement xml) {
+        // A chart saved with no grid stays so: without lines.
+        if (xml.GetElement("ViewModel") is null) {
+            base.Deserialize(xml);
+            return;
+        }
         var type = SerializableExtensions.GetType((string)xml.GetElement("ViewModel").GetAttribute("type"));
         // ViewModel must exist before base.Deserialize fills the serialized properties into it.
         ViewModel = (MDAnalysisViewModelBase)Activator.CreateInstance(type, [ Parent ])!;
         
         base.Deserialize(xml);
         // Column is recreated after base.Deserialize so its choices come from the restored
-        // ViewModel, while its saved value is kept.
+        // ViewModel once its grid is calculated (any column until then), while its saved value is kept.
         string column = Column.Value;
-        Column = new BindableObject<string>(() => string.Empty, () => ViewModel.Grid.Columns.Cast<DataColumn>().Skip(1).Select(c => c.ColumnName).ToFrozenOrderedSet()) {
+        Column = new BindableObject<string>(() => string.Empty, () => ViewModel.Grid?.Columns.Cast<DataColumn>().Skip(1).Select(c => c.ColumnName).ToFrozenOrderedSet()) {
             Value = column
         };
         Column.ValueChanged += delegate { RebuildCurves(); };
