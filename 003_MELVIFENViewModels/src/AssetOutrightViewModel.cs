@@ -14,7 +14,7 @@ public sealed class AssetOutrightViewModel : DealViewModel
         // The leg is the deal's first before its fields are set, so that its end defaults to the spot date.
         var leg = new LegViewModel(this);
         Legs.Add(leg);
-        leg.Family.SetValue(eFamily.FX);
+        leg.Family.SetValue(AssetVarianceSwapViewModel.GetAssetFamily(Type));
         leg.SubType.SetValue(eSubType.FX);
         leg.Type.SetValue(eType.Spot);
         ApplyDefaults();

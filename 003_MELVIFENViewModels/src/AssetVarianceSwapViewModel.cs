@@ -30,16 +30,21 @@ public sealed class AssetVarianceSwapViewModel : DealViewModel
     internal static LegViewModel CreateAssetLeg(DealViewModel deal, eSubType subType, eType type, string? underlying)
     {
         var leg = new LegViewModel(deal);
-        leg.Family.SetValue(deal.Type.GetAssetClass() switch
-        {
-            eAssetClass.EQ => eFamily.Equity,
-            eAssetClass.CO => eFamily.Commodity,
-            _ => eFamily.FX,
-        });
+        leg.Family.SetValue(GetAssetFamily(deal.Type));
         leg.SubType.SetValue(subType);
         leg.Type.SetValue(type);
         if (!string.IsNullOrEmpty(underlying))
             leg.Underlying.SetValue(underlying);
         return leg;
     }
+
+    /// <summary>
+    /// The family of the legs of a deal type's asset class: Equity, Commodity, else FX (FX pairs and crypto currencies).
+    /// </summary>
+    internal static eFamily GetAssetFamily(eDealType type) => type.GetAssetClass() switch
+    {
+        eAssetClass.EQ => eFamily.Equity,
+        eAssetClass.CO => eFamily.Commodity,
+        _ => eFamily.FX,
+    };
 }

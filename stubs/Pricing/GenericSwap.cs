@@ -8,7 +8,8 @@ namespace MELVIFEN;
 /// <summary>
 /// Prices one leg of a deal definition: a fixed leg (notional × rate × coverage), a floating leg (forward plus
 /// margin), a cap or floor (Black on each forward), an FRA (the settled difference of forward and rate), a cash
-/// flow (its notional), an FX leg on a pair (notional × (forward − strike), in the pair's DOM currency) or a CDS
+/// flow (its notional), an FX leg on a pair (notional × (forward − strike), in the pair's DOM currency), an outright on
+/// an equity, a commodity or a crypto currency (notional × (forward − strike), in its currency) or a CDS
 /// leg (its fee or its protection, on the survival probabilities of its credit curve), each flow discounted to the
 /// market's date; the notional's sign says whether it is received or paid, and an
 /// amortizing leg's notional is its Amortization's in each period.
@@ -34,6 +35,8 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
             var amount = Currency.TryGet(Leg.Notional_CCY) == fx.DOM ? notional / Strike : notional;
             return amount * (forward - Strike) * Discounter.GetDiscountFactor(market, fx.DOM.GetDiscountCurve(market), PayDate);
         }
+        if (Outright is { } asset)
+            return PayDate <= market.PricingDate ? 0 : notional * (GetForward(market, asset, PayDate) - Strike) * Discounter.GetDiscountFactor(market, asset.Ccy.GetDiscountCurve(market), PayDate);
         if (IsCDS)
             return PriceCDS(market, pricingParams);
         if (Leg.Type == eType.Cash)
@@ -66,6 +69,21 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     }
 
     /// <summary>
+    /// An asset's forward at a date as the market gives it: an FX pair's FX forward, a crypto currency's forward, the
+    /// future of that month on a commodity's curve (its first contract before the curve, its last after), an equity's
+    /// spot carried on its currency's discount curve.
+    /// </summary>
+    internal static double GetForward(Market market, AssetUnderlyingBase asset, DateTime date) => asset switch
+    {
+        FX fx => market.GetFXForward(fx, date),
+        CryptoCurrency crypto => crypto.GetForward(market, date),
+        Commodity => market.GetRawMarketData(new MarketDataId(eMarketDataType.CommodityCurveOvernightContribution, asset.Name)).Data.Tables[0].Rows
+            .Select(r => (Month: FutureTenor.Parse(r.Field<string>(1)).GetFirstDayOfMonth(), Price: r.Field<double>(2))).OrderBy(p => p.Month)
+            .Aggregate((found, p) => p.Month <= date ? p : found).Price,
+        _ => market.GetSpot(asset) / Discounter.GetDiscountFactor(market, asset.Ccy.GetDiscountCurve(market), date),
+    };
+
+    /// <summary>
     /// Its present value in a currency, at the market's FX spot.
     /// </summary>
     public double Price(Market market, PricingParams pricingParams, Currency currency)
@@ -78,24 +96,31 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     }
 
     /// <summary>
-    /// The currency its price is in: an FX leg's DOM currency, else its notional's, else the one it pays in.
+    /// The currency its price is in: an FX leg's DOM currency, an outright's asset's, else its notional's, else the one
+    /// it pays in.
     /// </summary>
-    public Currency? Ccy => Pair?.DOM ?? Currency.TryGet(Leg.Notional_CCY) ?? Currency.TryGet(Leg.Pay_CCY);
+    public Currency? Ccy => Pair?.DOM ?? Outright?.Ccy ?? Currency.TryGet(Leg.Notional_CCY) ?? Currency.TryGet(Leg.Pay_CCY);
 
     /// <summary>
     /// The pair an FX leg exchanges, or null for another leg.
     /// </summary>
     FX? Pair => Leg.Family == eFamily.FX ? FX.TryGet(Leg.Underlying) : null;
 
+    /// <summary>
+    /// The equity, commodity or crypto currency an outright leg (of sub-type FX, on no FX pair) buys, or null for
+    /// another leg.
+    /// </summary>
+    AssetUnderlyingBase? Outright => Pair is null && Leg.SubType == eSubType.FX && !string.IsNullOrEmpty(Leg.Underlying) ? AssetUnderlyingBase.TryGet(Leg.Underlying) : null;
+
     bool IsCDS => Leg.Family == eFamily.CDS && Leg.Type == eType.CDS;
 
     bool IsFixed => Leg.SubType is eSubType.IRFixed or eSubType.FIXED || Leg.Type is eType.Fixed or eType.FixedCashflow or eType.IRS;
 
     /// <summary>
-    /// Whether its pricing reads a rate that Imply gives: an FX leg's forward, a floating leg's index; not a cash
+    /// Whether its pricing reads a rate that Imply gives: an FX leg's or an outright's forward, a floating leg's index; not a cash
     /// amount's, a fixed rate's or a CDS leg's.
     /// </summary>
-    public bool HasUnderlying => Pair is not null || !(Leg.Type == eType.Cash || IsFixed || IsCDS);
+    public bool HasUnderlying => Pair is not null || Outright is not null || !(Leg.Type == eType.Cash || IsFixed || IsCDS);
 
     /// <summary>
     /// The date a leg paid once pays on: its schedule's end, else its flow's.
@@ -103,13 +128,13 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     DateTime PayDate => Leg.ScheduleParams?.End_Date ?? Leg.Flow_End_Date!.Value;
 
     /// <summary>
-    /// The leg's par rate: the fixed rate whose flows are worth its floating flows; for an FX leg, the forward of its
-    /// pair on its pay date.
+    /// The leg's par rate: the fixed rate whose flows are worth its floating flows; for an FX leg or an outright, the
+    /// forward of its pair or asset on its pay date.
     /// </summary>
     public T Imply<T>(Market market, PricingParams pricingParams) where T : INumber<T>
     {
-        if (Pair is { } fx)
-            return T.CreateChecked(market.GetFXForward(fx, PayDate));
+        if ((Pair ?? Outright) is { } asset)
+            return T.CreateChecked(GetForward(market, asset, PayDate));
         var periods = GetPeriods().Where(p => p.Pay > market.PricingDate).ToArray();
         var annuity = periods.Sum(p => p.Coverage * Discounter.GetDiscountFactor(market, p.Pay));
         var floating = periods.Sum(p => p.Coverage * GetForward(market, p.Start, p.End, p.Coverage) * Discounter.GetDiscountFactor(market, p.Pay));
