@@ -547,10 +547,12 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public Deal ToDeal() => new(ToMELVIFENDeal(), GetDiscounter());
 
     /// <summary>
-    /// Prices the deal in its market: each leg's and cash flow's results, and the sum of their prices.
+    /// Prices the deal in its market: each leg's and cash flow's results, and the sum of their prices; a deal with terms
+    /// beyond its legs that the pricing does not price is refused.
     /// </summary>
     void Calculate()
     {
+        Deal.ThrowIfNotPriced(Type, GetDealDefinition());
         var pricingParams = GetPricingParams();
         Results = [.. Legs.Select(l => l.CalculateResult(SynchronizedMarket, pricingParams))];
         CashFlowResults = [.. CashFlows.Select(c => c.CalculateResult(SynchronizedMarket, pricingParams))];

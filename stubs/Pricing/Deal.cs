@@ -20,6 +20,8 @@ public sealed class Deal : IDeal
     /// </summary>
     public Instrument[] Legs { get; }
 
+    readonly DealDefinition? _definition;
+
     /// <summary>
     /// The deal's legs as flows, for what is checked on them without pricing (barriers reached...).
     /// </summary>
@@ -31,7 +33,7 @@ public sealed class Deal : IDeal
     {
         MELVIFENDeal = deal;
         Discounter = discounter;
-        var definition = deal.DealDefinition is null ? null : deal.GetDealDefinition();
+        var definition = _definition = deal.DealDefinition is null ? null : deal.GetDealDefinition();
         Legs = definition is null ? [] : [.. definition.Legs.Select(leg => ToInstrument(leg, deal.CSA, discounter)), .. GetClauses(definition)];
     }
 
@@ -45,6 +47,19 @@ public sealed class Deal : IDeal
             .Select(l => int.TryParse(l, out var n) ? n - 1 : -1).Where(i => i >= 0);
         if (definition.Target is { } target) yield return new AutoCallClause(definition.Legs, Positions(target.CouponLegs));
         if (definition.Phoenix is { } phoenix) yield return new PhoenixClause(definition.Legs, Positions(phoenix.CouponLegs));
+    }
+
+    /// <summary>
+    /// Refuses what the stand-in does not price beyond a deal's legs: a callable's exercise, an autocall or phoenix
+    /// clause, a convertible's conversion, and a recovery swap, whose legs are a CDS's.
+    /// </summary>
+    public static void ThrowIfNotPriced(eDealType type, DealDefinition definition)
+    {
+        var product = type == eDealType.Recovery_Swap ? "a recovery swap" : definition.Exercise is not null ? "a callable's exercise"
+            : definition.Target is not null ? "an autocall clause" : definition.Phoenix is not null ? "a phoenix clause"
+            : definition.ConvertibleBond is not null ? "a convertible's conversion" : null;
+        if (product is not null)
+            throw new NotSupportedException($"The pricing stand-in does not price {product}.");
     }
 
     /// <summary>
@@ -70,10 +85,15 @@ public sealed class Deal : IDeal
     /// <summary>
     /// Its present value: the sum of its legs', each priced as the deal screen prices it, in the deal's currency (the
     /// one its screen's pricing reports in) at the FX spot, a leg paid in another currency than the deal's
-    /// discounted on that currency's discount curve.
+    /// discounted on that currency's discount curve; refused when it holds terms beyond its legs (ThrowIfNotPriced).
     /// </summary>
-    public double Price(Market market, PricingParams pricingParams) => Legs.Sum(leg => leg is GenericSwap swap
-        ? InOwnCurrency(swap, market).Price(market, pricingParams, Currency.Get(MELVIFENDeal.Main_CCY)) : leg.Price(market, pricingParams));
+    public double Price(Market market, PricingParams pricingParams)
+    {
+        if (_definition is not null)
+            ThrowIfNotPriced(MELVIFENDeal.Type, _definition);
+        return Legs.Sum(leg => leg is GenericSwap swap
+            ? InOwnCurrency(swap, market).Price(market, pricingParams, Currency.Get(MELVIFENDeal.Main_CCY)) : leg.Price(market, pricingParams));
+    }
 
     GenericSwap InOwnCurrency(GenericSwap swap, Market market) =>
         (Currency.TryGet(swap.Leg.Pay_CCY) ?? Currency.TryGet(swap.Leg.Notional_CCY)) is { } ccy && ccy.Name != MELVIFENDeal.Main_CCY

@@ -1,6 +1,6 @@
 // Stand-in for the pricing library (not held by this code base): a deal of one leg of the deal definition, with
 // the members that the view models call. Discount factors are the Discounter's (QLNet's), forwards read from the
-// underlying's curve, caps and floors priced with QLNet's Black formula.
+// underlying's curve, caps and floors, European options and swaptions priced with QLNet's Black formula.
 using MELVIFEN.Data;
 
 namespace MELVIFEN;
@@ -8,11 +8,12 @@ namespace MELVIFEN;
 /// <summary>
 /// Prices one leg of a deal definition: a fixed leg (notional × rate × coverage), a floating leg (forward plus
 /// margin), a cap or floor (Black on each forward), an FRA (the settled difference of forward and rate), a cash
-/// flow (its notional), an FX leg on a pair (notional × (forward − strike), in the pair's DOM currency), an outright on
-/// an equity, a commodity or a crypto currency (notional × (forward − strike), in its currency) or a CDS
-/// leg (its fee or its protection, on the survival probabilities of its credit curve), each flow discounted to the
-/// market's date; the notional's sign says whether it is received or paid, and an
-/// amortizing leg's notional is its Amortization's in each period.
+/// flow or an option's premium (its notional), an FX leg on a pair (notional × (forward − strike), in the pair's DOM
+/// currency), an outright on an equity, a commodity or a crypto currency (notional × (forward − strike), in its
+/// currency), a European option on one of these or a swaption (Black on its forward), or a CDS leg (its fee or its
+/// protection, on the survival probabilities of its credit curve), each flow discounted to the market's date; the
+/// notional's sign says whether it is received or paid, and an amortizing leg's notional is its Amortization's in each
+/// period. Any other leg it refuses (NotSupportedException, naming its family, type and sub-type).
 /// </summary>
 public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discounter) : Instrument
 {
@@ -26,21 +27,14 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     public override double Price(Market market, PricingParams pricingParams)
     {
         var notional = (double)Leg.Notional;
-        if (Pair is { } fx)
-        {
-            if (PayDate <= market.PricingDate)
-                return 0;
-            // A notional in the pair's DOM currency is converted at the strike to the FOR amount it exchanges.
-            var forward = market.GetFXForward(fx, PayDate);
-            var amount = Currency.TryGet(Leg.Notional_CCY) == fx.DOM ? notional / Strike : notional;
-            return amount * (forward - Strike) * Discounter.GetDiscountFactor(market, fx.DOM.GetDiscountCurve(market), PayDate);
-        }
-        if (Outright is { } asset)
-            return PayDate <= market.PricingDate ? 0 : notional * (GetForward(market, asset, PayDate) - Strike) * Discounter.GetDiscountFactor(market, asset.Ccy.GetDiscountCurve(market), PayDate);
+        if (IsOption)
+            return PriceOption(market, Asset ?? AssetUnderlyingBase.Get(Leg.Underlying ?? string.Empty));
+        if (IsSwaption)
+            return PriceSwaption(market, pricingParams);
+        if (GetPayment(market) is { } payment)
+            return PayDate <= market.PricingDate ? 0 : payment.Notional * payment.Rate * GetPayDiscountFactor(market);
         if (IsCDS)
             return PriceCDS(market, pricingParams);
-        if (Leg.Type == eType.Cash)
-            return PayDate <= market.PricingDate ? 0 : notional * Discounter.GetDiscountFactor(market, PayDate);
         if (Leg.SubType == eSubType.FRA)
         {
             var (start, end) = (Leg.Flow_Start_Date ?? Leg.ScheduleParams!.Start_Date, Leg.Flow_End_Date ?? Leg.ScheduleParams!.End_Date);
@@ -48,9 +42,67 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
             var forward = GetForward(market, start, end, tau);
             return notional * tau * (forward - Strike) / (1 + tau * forward) * Discounter.GetDiscountFactor(market, start);
         }
+        if (!IsRateLeg)
+            throw new NotSupportedException($"The pricing stand-in does not price a leg of {Leg.SubType} ({Leg.Family}, {Leg.Type}).");
         var periods = GetPeriods();
         return periods.Zip(GetNotionals(periods)).Where(p => p.First.Pay > market.PricingDate).Sum(p => p.Second * p.First.Coverage * GetRate(market, p.First) * Discounter.GetDiscountFactor(market, p.First.Pay));
     }
+
+    /// <summary>
+    /// A European call or put on an FX pair, an equity, a commodity or a crypto currency: QLNet's Black formula on the
+    /// asset's forward at its expiry, its strike and the at-the-money volatility of that expiry, discounted from its
+    /// expiry on the curve of the currency the asset is quoted in.
+    /// </summary>
+    double PriceOption(Market market, AssetUnderlyingBase asset)
+    {
+        var expiry = Leg.Expiry_Date!.Value;
+        if (expiry <= market.PricingDate)
+            return 0;
+        var stdDev = market.GetAssetVolatility(asset).GetSmile(expiry).GetAtmVolatility() * Math.Sqrt(AssetVolatility.GetTime(market.PricingDate, expiry));
+        return GetAssetAmount(asset) * QLNet.Utils.blackFormula(Leg.Type == eType.Call ? QLNet.Option.Type.Call : QLNet.Option.Type.Put, Strike,
+            GetForward(market, asset, expiry), stdDev, Discounter.GetDiscountFactor(market, asset.DOM.GetDiscountCurve(market), expiry));
+    }
+
+    /// <summary>
+    /// A payer or receiver swaption on the swap of its schedule: QLNet's Black formula on the swap's forward rate (its
+    /// par rate) with the at-the-money volatility of its currency for its expiry and the swap's tenor, times the
+    /// swap's annuity, as <see cref="SwaptionStraddle"/> is priced.
+    /// </summary>
+    double PriceSwaption(Market market, PricingParams pricingParams)
+    {
+        var expiry = Leg.Expiry_Date!.Value;
+        if (expiry <= market.PricingDate)
+            return 0;
+        var annuity = GetPeriods().Where(p => p.Pay > market.PricingDate).Sum(p => p.Coverage * Discounter.GetDiscountFactor(market, p.Pay));
+        var tenor = new Period((int)Math.Round((Leg.ScheduleParams!.End_Date - Leg.ScheduleParams.Start_Date).Days / 365.25), ePeriod.Y);
+        var stdDev = market.GetIRVolatility(Ccy!).GetAtmVolatility(expiry, tenor) * Math.Sqrt(AssetVolatility.GetTime(market.PricingDate, expiry));
+        return (double)Leg.Notional * QLNet.Utils.blackFormula(Leg.Type == eType.PAYER ? QLNet.Option.Type.Call : QLNet.Option.Type.Put, Strike,
+            Imply<double>(market, pricingParams), stdDev, annuity);
+    }
+
+    /// <summary>
+    /// A leg paid once: a cash amount (its notional, at a rate of 1), or an FX leg's or an outright's exchange (its
+    /// amount of the asset, at forward − strike on its pay date); null for another leg.
+    /// </summary>
+    (double Notional, double Rate)? GetPayment(Market market)
+    {
+        if (IsCash)
+            return ((double)Leg.Notional, 1);
+        return IsOption || Asset is not { } asset ? null : (GetAssetAmount(asset), GetForward(market, asset, PayDate) - Strike);
+    }
+
+    /// <summary>
+    /// The amount of the asset a leg exchanges: its notional, or, in an FX pair's DOM currency, the FOR amount it buys
+    /// at the strike.
+    /// </summary>
+    double GetAssetAmount(AssetUnderlyingBase asset) =>
+        asset is FX fx && Currency.TryGet(Leg.Notional_CCY) == fx.DOM ? (double)Leg.Notional / Strike : (double)Leg.Notional;
+
+    /// <summary>
+    /// The discount factor of its pay date: on the curve of the currency its asset is quoted in, else its discounter's.
+    /// </summary>
+    double GetPayDiscountFactor(Market market) => Asset is { } asset
+        ? Discounter.GetDiscountFactor(market, asset.DOM.GetDiscountCurve(market), PayDate) : Discounter.GetDiscountFactor(market, PayDate);
 
     /// <summary>
     /// A CDS leg's present value on its name's senior credit curve: with a margin, the fee leg, each flow weighted by
@@ -96,31 +148,50 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     }
 
     /// <summary>
-    /// The currency its price is in: an FX leg's DOM currency, an outright's asset's, else its notional's, else the one
-    /// it pays in.
+    /// The currency its price is in: the one its asset (an FX leg's, an outright's or an option's) is quoted in, a cash
+    /// amount's pay currency, else its notional's, else the one it pays in.
     /// </summary>
-    public Currency? Ccy => Pair?.DOM ?? Outright?.Ccy ?? Currency.TryGet(Leg.Notional_CCY) ?? Currency.TryGet(Leg.Pay_CCY);
+    public Currency? Ccy => Asset?.DOM ?? (IsCash ? Currency.TryGet(Leg.Pay_CCY) : null) ?? Currency.TryGet(Leg.Notional_CCY) ?? Currency.TryGet(Leg.Pay_CCY);
 
     /// <summary>
-    /// The pair an FX leg exchanges, or null for another leg.
+    /// The FX pair, equity, commodity or crypto currency an FX leg or an outright (of sub-type FX) exchanges or a
+    /// European option is on, or null for another leg.
     /// </summary>
-    FX? Pair => Leg.Family == eFamily.FX ? FX.TryGet(Leg.Underlying) : null;
+    AssetUnderlyingBase? Asset => (Leg.SubType == eSubType.FX || IsOption) && !string.IsNullOrEmpty(Leg.Underlying)
+        && AssetUnderlyingBase.TryGet(Leg.Underlying) is { } asset and (FX or Equity or Commodity or CryptoCurrency) ? asset : null;
 
     /// <summary>
-    /// The equity, commodity or crypto currency an outright leg (of sub-type FX, on no FX pair) buys, or null for
-    /// another leg.
+    /// A European call or put on an asset, as an asset's option screen writes it.
     /// </summary>
-    AssetUnderlyingBase? Outright => Pair is null && Leg.SubType == eSubType.FX && !string.IsNullOrEmpty(Leg.Underlying) ? AssetUnderlyingBase.TryGet(Leg.Underlying) : null;
+    bool IsOption => Leg.Type is eType.Call or eType.Put && Leg.SubType == eSubType.IRCommodity;
+
+    /// <summary>
+    /// A swaption's or forward swaption's option leg, a payer or a receiver.
+    /// </summary>
+    bool IsSwaption => Leg.Family == eFamily.Swaption && Leg.Type is eType.PAYER or eType.RECEIVER && Leg.SubType == eSubType.IRFloater;
+
+    /// <summary>
+    /// A cash amount paid on its pay date: a cash flow, or an option's premium.
+    /// </summary>
+    bool IsCash => Leg.Type is eType.Cash or eType.FixedCashflow;
+
+    /// <summary>
+    /// A leg of fixed or floating rates, capped or floored, of a swap, a loan or a cross-currency or non-deliverable
+    /// swap, which the schedule's periods pay.
+    /// </summary>
+    bool IsRateLeg => Leg.Family is eFamily.Leg or eFamily.Swap or eFamily.Xccy
+        && Leg.Type is eType.Float or eType.FLOAT or eType.Fixed or eType.IRS or eType.FORWARD or eType.CAP or eType.FLOOR
+        && Leg.SubType is eSubType.NONE or eSubType.FIXED or eSubType.OIS or eSubType.IBOR or eSubType.IR or eSubType.IRFixed or eSubType.IRFloater or eSubType.Libor;
 
     bool IsCDS => Leg.Family == eFamily.CDS && Leg.Type == eType.CDS;
 
     bool IsFixed => Leg.SubType is eSubType.IRFixed or eSubType.FIXED || Leg.Type is eType.Fixed or eType.FixedCashflow or eType.IRS;
 
     /// <summary>
-    /// Whether its pricing reads a rate that Imply gives: an FX leg's or an outright's forward, a floating leg's index; not a cash
-    /// amount's, a fixed rate's or a CDS leg's.
+    /// Whether its pricing reads a rate that Imply gives: an FX leg's, an outright's or an option's forward, a floating
+    /// leg's index, a swaption's forward swap rate; not a cash amount's, a fixed rate's or a CDS leg's.
     /// </summary>
-    public bool HasUnderlying => Pair is not null || Outright is not null || !(Leg.Type == eType.Cash || IsFixed || IsCDS);
+    public bool HasUnderlying => Asset is not null || !(IsCash || IsFixed || IsCDS);
 
     /// <summary>
     /// The date a leg paid once pays on: its schedule's end, else its flow's.
@@ -128,13 +199,13 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     DateTime PayDate => Leg.ScheduleParams?.End_Date ?? Leg.Flow_End_Date!.Value;
 
     /// <summary>
-    /// The leg's par rate: the fixed rate whose flows are worth its floating flows; for an FX leg or an outright, the
-    /// forward of its pair or asset on its pay date.
+    /// The leg's par rate: the fixed rate whose flows are worth its floating flows (a swaption's forward swap rate); for
+    /// an FX leg or an outright, the forward of its asset on its pay date, for an option at its expiry.
     /// </summary>
     public T Imply<T>(Market market, PricingParams pricingParams) where T : INumber<T>
     {
-        if ((Pair ?? Outright) is { } asset)
-            return T.CreateChecked(GetForward(market, asset, PayDate));
+        if (Asset is { } asset)
+            return T.CreateChecked(GetForward(market, asset, IsOption ? Leg.Expiry_Date!.Value : PayDate));
         var periods = GetPeriods().Where(p => p.Pay > market.PricingDate).ToArray();
         var annuity = periods.Sum(p => p.Coverage * Discounter.GetDiscountFactor(market, p.Pay));
         var floating = periods.Sum(p => p.Coverage * GetForward(market, p.Start, p.End, p.Coverage) * Discounter.GetDiscountFactor(market, p.Pay));
@@ -142,10 +213,16 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     }
 
     /// <summary>
-    /// The leg's flows, period by period, those already paid included.
+    /// The leg's flows, period by period, those already paid included; a cash amount's or an FX leg's or outright's
+    /// exchange, its one flow on its pay date, as Price reads it.
     /// </summary>
     public IEnumerable<LegFlow> GetFlows(Market market)
     {
+        if (GetPayment(market) is { } payment)
+        {
+            yield return new LegFlow(PayDate, PayDate, PayDate, 1, payment.Notional, payment.Rate, payment.Notional * payment.Rate, GetPayDiscountFactor(market));
+            yield break;
+        }
         var periods = GetPeriods();
         foreach (var (period, notional) in periods.Zip(GetNotionals(periods)))
         {

@@ -24,7 +24,7 @@ public class DealPricingTests
     /// Saves market data of today in the default set and reads it into the market that the deal screens share, which
     /// keeps what earlier tests read.
     /// </summary>
-    static void Save(params MELVIFENMarketData[] data)
+    internal static void Save(params MELVIFENMarketData[] data)
     {
         Env.DataService.SaveData(data);
         MarketFactory.PreloadRawMarketDataRange(new MELVIFENMarketDataSet { Set_ = Env.DataService.DefaultSuperSet }, Today, Today, data.Select(d => new MarketDataId(d.Type, d.Name)));

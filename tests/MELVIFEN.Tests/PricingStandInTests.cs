@@ -1,0 +1,72 @@
+using MathNet.Numerics.Distributions;
+using MELVIFEN.Data;
+using MELVIFEN.ViewModels;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// Each leg priced as its product by the pricing stand-in, or refused (issue 42), headless, as New deal creates them
+/// in the local store of the deal tests.
+/// </summary>
+[Collection("DataProvider")]
+public class PricingStandInTests
+{
+    static readonly DateTime Today = DateTime.Today;
+
+    /// <summary>
+    /// A discount factor on a flat continuous zero rate (Act/365) from today.
+    /// </summary>
+    static double Df(double rate, DateTime date) => Math.Exp(-rate * (date - Today).Days / 365.0);
+
+    /// <summary>
+    /// The local store of the deal tests with a dollar curve (SOFR, 4%), the EURUSD spot (1.25) and its volatility (10%).
+    /// </summary>
+    static MainViewModel Start()
+    {
+        var main = DealViewModelTests.Start();
+        var service = Env.DataService;
+        service.SaveData([new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Rates", Data =
+            "Name;Ccy;Type;Tenor;Calendar;FixingCalendar;FixingGap;FamilyName;IsRegular;HasCurve;BloombergTicker|" +
+            "EURIBOR3M;EUR;IBOR;3M;TARGET;TARGET;2B;EURIBOR;true;true;EUR003M|ESTR;EUR;OIS;1D;TARGET;TARGET;0B;ESTR;true;true;ESTRON|SOFR;USD;OIS;1D;WE;WE;0B;SOFR;true;true;SOFRRATE" }]);
+        DealPricingTests.Save(
+            new MELVIFENMarketData { Set_ = service.DefaultSuperSet, Date = Today, Type = eMarketDataType.Yield_Curve, Name = "SOFR", CCY = "USD", Data = "Table;Zero|Tenor;Rate|1Y;0.04|30Y;0.04" },
+            new MELVIFENMarketData { Set_ = service.DefaultSuperSet, Date = Today, Type = eMarketDataType.FX_Spot, Name = "FX", CCY = "USD", Data = "Table;Spot|Name;Spot|EURUSD;1.25" },
+            new MELVIFENMarketData { Set_ = service.DefaultSuperSet, Date = Today, Type = eMarketDataType.FX_Volatility, Name = "EURUSD", CCY = "USD", Data = "Table;Vol|Tenor;ATM|6M;0.1|2Y;0.1" });
+        return main;
+    }
+
+    [Fact]
+    public void An_FX_call_is_priced_by_Blacks_formula_on_the_pairs_forward_at_its_expiry_its_premium_paid_on_its_date()
+    {
+        var main = Start();
+        var option = DealViewModel.Create(eDealType.Fx_Option, main);
+        var (call, premium) = (option.Legs[0], option.Legs[1]);
+        call.Underlying.SetValue("EURUSD");
+        call.Notional_CCY.SetValue("EUR");
+        call.Notional.SetValue(1000000m);
+        call.Expiry_Date.SetValue(Today.AddYears(1));
+        call.Strike.SetValue(1.1m);
+        premium.Notional.SetValue(20000m);
+        option.CalculateCommand.ExecuteSync();
+
+        // Black on the forward 1.25 × Df(EUR) / Df(USD) at the expiry, 10% volatility, discounted on SOFR (4%); the
+        // premium paid on its date in USD; both in EUR at the spot.
+        var expiry = Today.AddYears(1);
+        var (t, forward) = ((expiry - Today).Days / 365.0, 1.25 * Df(0.02, expiry) / Df(0.04, expiry));
+        var d1 = (Math.Log(forward / 1.1) + 0.005 * t) / (0.1 * Math.Sqrt(t));
+        var price = 1000000 * Df(0.04, expiry) * (forward * Normal.CDF(0, 1, d1) - 1.1 * Normal.CDF(0, 1, d1 - 0.1 * Math.Sqrt(t)));
+        Assert.Equal("USD", premium.Pay_CCY.Value);
+        Assert.Equal((price - 20000 * Df(0.04, premium.End_Date.Date)) / 1.25, option.Price!.Value, 6);
+    }
+
+    [Fact]
+    public void A_variance_swap_is_refused_with_its_product_named_on_its_screen()
+    {
+        var main = Start();
+        var swap = DealViewModel.Create(eDealType.Fx_Variance_Swap, main);
+        swap.CalculateCommand.ExecuteSync();
+
+        Assert.Null(swap.Price);
+        Assert.Contains(nameof(eSubType.FX_VARIANCE), swap.CalculateCommand.Error);
+    }
+}
