@@ -37,7 +37,6 @@ public abstract class OptionViewModel : DealViewModel
         premium.Family.SetValue(eFamily.Flow);
         premium.SubType.SetValue(eSubType.IRCashflow);
         premium.Type.SetValue(eType.FixedCashflow);
-        premium.Pay_Rec.SetValue(eBuySell.Sell);
         Legs.Add(premium);
         ApplyDefaults();
     }

@@ -46,11 +46,13 @@ public class PricingStandInTests
         call.Notional.SetValue(1000000m);
         call.Expiry_Date.SetValue(Today.AddYears(1));
         call.Strike.SetValue(1.1m);
-        premium.Notional.SetValue(20000m);
+        option.CalculateCommand.ExecuteSync();
+        Assert.InRange(option.Price!.Value, 0, 50); // its default premium, the option's price paid on its date, leaves it worth about 0
+        premium.Notional.SetValue(-20000m);
         option.CalculateCommand.ExecuteSync();
 
         // Black on the forward 1.25 × Df(EUR) / Df(USD) at the expiry, 10% volatility, discounted on SOFR (4%); the
-        // premium paid on its date in USD; both in EUR at the spot.
+        // premium (negative: paid) on its date in USD; both in EUR at the spot.
         var expiry = Today.AddYears(1);
         var (t, forward) = ((expiry - Today).Days / 365.0, 1.25 * Df(0.02, expiry) / Df(0.04, expiry));
         var d1 = (Math.Log(forward / 1.1) + 0.005 * t) / (0.1 * Math.Sqrt(t));
