@@ -4,8 +4,8 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The deal screens' terms and prices (issue 41): an asset autocallable's main leg, an FRA and a repo priced from
-/// the fields their screens show, headless, in DealViewModelTests' local store.
+/// The deal screens' terms and prices (issue 41): an asset autocallable's main leg, an FRA, an FX swap and a repo
+/// priced from the fields their screens show, headless, in DealViewModelTests' local store.
 /// </summary>
 [Collection("DataProvider")]
 public class DealScreenPricingTests
@@ -47,6 +47,22 @@ public class DealScreenPricingTests
         var forward = (Df(0.03, start) / Df(0.03, end) - 1) / tau;
         Assert.Equal(5000000 * tau * (forward - 0.025) / (1 + tau * forward) * Df(0.02, start), fra.Price!.Value, 6);
         Assert.Equal(forward, fra.Results[0].Underlying!.Value, 10);
+    }
+
+    [Fact]
+    public void An_FX_swap_pays_each_leg_on_the_date_its_screen_shows_at_its_forward_less_its_strike()
+    {
+        var main = PricingStandInTests.Start();
+        var swap = DealViewModel.Create(eDealType.Fx_Swap, main);
+        var (near, far) = (swap.Legs[0], swap.Legs[1]);
+        near.Strike.SetValue(1.25m);
+        far.Strike.SetValue(1.27m);
+        swap.CalculateCommand.ExecuteSync();
+
+        // Near bought, far sold: 10M USD buys 10M / K EUR at the strike K, worth 10M (F / K − 1) USD on its pay date, in EUR at the spot.
+        double Leg(LegViewModel leg, double strike) => 10000000 * (1.25 * Df(0.02, leg.End_Date.Date) / Df(0.04, leg.End_Date.Date) / strike - 1) * Df(0.04, leg.End_Date.Date);
+        Assert.Equal(("EURUSD", "USD", 10000000m), (far.Underlying_, far.Notional_CCY_, far.Notional_));
+        Assert.Equal((Leg(near, 1.25) - Leg(far, 1.27)) / 1.25, swap.Price!.Value, 6);
     }
 
     [Fact]

@@ -21,7 +21,7 @@ public class PricingStandInTests
     /// <summary>
     /// The local store of the deal tests with a dollar curve (SOFR, 4%), the EURUSD spot (1.25) and its volatility (10%).
     /// </summary>
-    static MainViewModel Start()
+    internal static MainViewModel Start()
     {
         var main = DealViewModelTests.Start();
         var service = Env.DataService;
