@@ -12,11 +12,6 @@ public class DealScreenPricingTests
 {
     static readonly DateTime Today = DateTime.Today;
 
-    /// <summary>
-    /// A discount factor on a flat continuous zero rate (Act/365) from today.
-    /// </summary>
-    static double Df(double rate, DateTime date) => Math.Exp(-rate * (date - Today).Days / 365.0);
-
     [Fact]
     public void An_asset_autocallables_terms_are_on_its_performance_leg()
     {
@@ -44,8 +39,8 @@ public class DealScreenPricingTests
         var end = leg.End_Date.Date;
         Assert.InRange(end, start.AddMonths(3), start.AddMonths(3).AddDays(4));
         var tau = eBasis.BB.BasisValue(start, end);
-        var forward = (Df(0.03, start) / Df(0.03, end) - 1) / tau;
-        Assert.Equal(5000000 * tau * (forward - 0.025) / (1 + tau * forward) * Df(0.02, start), fra.Price!.Value, 6);
+        var forward = (DealViewModelTests.Df(0.03, start) / DealViewModelTests.Df(0.03, end) - 1) / tau;
+        Assert.Equal(5000000 * tau * (forward - 0.025) / (1 + tau * forward) * DealViewModelTests.Df(0.02, start), fra.Price!.Value, 6);
         Assert.Equal(forward, fra.Results[0].Underlying!.Value, 10);
     }
 
@@ -60,7 +55,7 @@ public class DealScreenPricingTests
         swap.CalculateCommand.ExecuteSync();
 
         // Near bought, far sold: 10M USD buys 10M / K EUR at the strike K, worth 10M (F / K − 1) USD on its pay date, in EUR at the spot.
-        double Leg(LegViewModel leg, double strike) => 10000000 * (1.25 * Df(0.02, leg.End_Date.Date) / Df(0.04, leg.End_Date.Date) / strike - 1) * Df(0.04, leg.End_Date.Date);
+        double Leg(LegViewModel leg, double strike) => 10000000 * (1.25 * DealViewModelTests.Df(0.02, leg.End_Date.Date) / DealViewModelTests.Df(0.04, leg.End_Date.Date) / strike - 1) * DealViewModelTests.Df(0.04, leg.End_Date.Date);
         Assert.Equal(("EURUSD", "USD", 10000000m), (far.Underlying_, far.Notional_CCY_, far.Notional_));
         Assert.Equal((Leg(near, 1.25) - Leg(far, 1.27)) / 1.25, swap.Price!.Value, 6);
     }
@@ -78,7 +73,7 @@ public class DealScreenPricingTests
 
         var (settlement, termination) = (repo.Settlement_Date.Value, repo.Termination_Date.Value);
         var cash = 10000000 * 0.985 * 0.98;
-        var expected = cash * Df(0.02, settlement) - cash * (1 + 0.021 * (termination - settlement).Days / 360.0) * Df(0.02, termination);
+        var expected = cash * DealViewModelTests.Df(0.02, settlement) - cash * (1 + 0.021 * (termination - settlement).Days / 360.0) * DealViewModelTests.Df(0.02, termination);
         Assert.Equal(expected, repo.Price!.Value, 4);
         Assert.Equal(expected / 10000000, repo.UnitPrice!.Value, 10);
         var saved = repo.Save();

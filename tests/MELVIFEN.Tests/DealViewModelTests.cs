@@ -72,7 +72,7 @@ public class DealViewModelTests
     /// <summary>
     /// A discount factor on a flat continuous zero rate (Act/365) from today.
     /// </summary>
-    static double Df(double rate, DateTime date) => Math.Exp(-rate * (date - Today).Days / 365.0);
+    internal static double Df(double rate, DateTime date) => Math.Exp(-rate * (date - Today).Days / 365.0);
 
     [Fact]
     public void An_FRA_is_priced_on_the_forward_of_its_rate_discounted_on_the_OIS_curve()

@@ -14,11 +14,6 @@ public class PricingStandInTests
     static readonly DateTime Today = DateTime.Today;
 
     /// <summary>
-    /// A discount factor on a flat continuous zero rate (Act/365) from today.
-    /// </summary>
-    static double Df(double rate, DateTime date) => Math.Exp(-rate * (date - Today).Days / 365.0);
-
-    /// <summary>
     /// The local store of the deal tests with a dollar curve (SOFR, 4%), the EURUSD spot (1.25) and its volatility (10%).
     /// </summary>
     internal static MainViewModel Start()
@@ -51,14 +46,14 @@ public class PricingStandInTests
         premium.Notional.SetValue(-20000m);
         option.CalculateCommand.ExecuteSync();
 
-        // Black on the forward 1.25 × Df(EUR) / Df(USD) at the expiry, 10% volatility, discounted on SOFR (4%); the
+        // Black on the forward 1.25 × DealViewModelTests.Df(EUR) / DealViewModelTests.Df(USD) at the expiry, 10% volatility, discounted on SOFR (4%); the
         // premium (negative: paid) on its date in USD; both in EUR at the spot.
         var expiry = Today.AddYears(1);
-        var (t, forward) = ((expiry - Today).Days / 365.0, 1.25 * Df(0.02, expiry) / Df(0.04, expiry));
+        var (t, forward) = ((expiry - Today).Days / 365.0, 1.25 * DealViewModelTests.Df(0.02, expiry) / DealViewModelTests.Df(0.04, expiry));
         var d1 = (Math.Log(forward / 1.1) + 0.005 * t) / (0.1 * Math.Sqrt(t));
-        var price = 1000000 * Df(0.04, expiry) * (forward * Normal.CDF(0, 1, d1) - 1.1 * Normal.CDF(0, 1, d1 - 0.1 * Math.Sqrt(t)));
+        var price = 1000000 * DealViewModelTests.Df(0.04, expiry) * (forward * Normal.CDF(0, 1, d1) - 1.1 * Normal.CDF(0, 1, d1 - 0.1 * Math.Sqrt(t)));
         Assert.Equal("USD", premium.Pay_CCY.Value);
-        Assert.Equal((price - 20000 * Df(0.04, premium.End_Date.Date)) / 1.25, option.Price!.Value, 6);
+        Assert.Equal((price - 20000 * DealViewModelTests.Df(0.04, premium.End_Date.Date)) / 1.25, option.Price!.Value, 6);
     }
 
     [Fact]
