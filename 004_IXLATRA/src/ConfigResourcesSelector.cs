@@ -70,7 +70,7 @@ namespace IXLATRA
         }
 
         /// <summary>
-        /// A command's button, or a value's title and editor.
+        /// A command's button, or a value's title and editor (a date range's the form of its fields).
         /// </summary>
         static FrameworkElementFactory GetRow(string name, PropertyViewModel field)
         {
@@ -96,7 +96,8 @@ namespace IXLATRA
             row.AppendChild(label);
             var editor = new FrameworkElementFactory(typeof(ContentPresenter));
             editor.SetBinding(ContentPresenter.ContentProperty, new Binding(name) { Mode = BindingMode.OneWay });
-            editor.SetValue(ContentPresenter.ContentTemplateSelectorProperty, new Tools.TemplateSelector());
+            // A date range, a field of fields that no editor takes, is a form of its dates and periodicity.
+            editor.SetValue(ContentPresenter.ContentTemplateSelectorProperty, field is DateRangeViewModel ? new ConfigResourcesSelector() : new Tools.TemplateSelector());
             row.AppendChild(editor);
             return row;
         }
