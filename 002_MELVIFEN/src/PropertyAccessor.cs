@@ -3,17 +3,20 @@ using System.Reflection;
 
 namespace MELVIFEN;
 
-/// <summary>Reads, writes and copies one public instance property of T by its name.</summary>
+/// <summary>Reads, writes and copies one public instance property of T by its name, or of a property's value by a
+/// dotted name ("A.B" is B of A; null when A is null).</summary>
 public sealed class PropertyAccessor<T>
 {
     static readonly ConcurrentDictionary<string, PropertyAccessor<T>> _accessors = new(StringComparer.Ordinal);
 
-    PropertyAccessor(PropertyInfo info)
+    PropertyAccessor(string name, PropertyInfo[] path)
     {
-        PropertyName = info.Name;
+        var (info, owners) = (path[^1], path[..^1]);
+        PropertyName = name;
         PropertyType = info.PropertyType;
-        GetObject = obj => info.GetValue(obj);
-        SetObject = (obj, value) => info.SetValue(obj, value);
+        object? GetOwner(T obj) => owners.Aggregate((object?)obj, (o, p) => o is null ? null : p.GetValue(o));
+        GetObject = obj => GetOwner(obj) is { } owner ? info.GetValue(owner) : null;
+        SetObject = (obj, value) => info.SetValue(GetOwner(obj), value);
     }
 
     public string PropertyName { get; }
@@ -27,10 +30,12 @@ public sealed class PropertyAccessor<T>
     /// <summary>Copies the property's value from one item to another.</summary>
     public void Copy(T from, T to) => SetObject(to, GetObject(from));
 
-    /// <summary>The accessor of the named property; throws when T has no such property.</summary>
+    /// <summary>The accessor of the named property; throws when T (or, for a dotted name, a property's type) has no
+    /// such property.</summary>
     public static PropertyAccessor<T> GetPropertyAccessor(string name) =>
-        _accessors.GetOrAdd(name, n => new(typeof(T).GetProperty(n, BindingFlags.Public | BindingFlags.Instance)
-            ?? throw new ArgumentException($"{typeof(T).Name} has no property {n}", nameof(name))));
+        _accessors.GetOrAdd(name, n => new(n, n.Split('.').Aggregate(Array.Empty<PropertyInfo>(), (path, part) =>
+            [.. path, (path.Length == 0 ? typeof(T) : path[^1].PropertyType).GetProperty(part, BindingFlags.Public | BindingFlags.Instance)
+                ?? throw new ArgumentException($"{(path.Length == 0 ? typeof(T) : path[^1].PropertyType).Name} has no property {part}", nameof(name))])));
 
     public static IEnumerable<PropertyAccessor<T>> GetAllProperties(Func<PropertyInfo, bool> predicate) =>
         typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(predicate).Select(pi => GetPropertyAccessor(pi.Name));

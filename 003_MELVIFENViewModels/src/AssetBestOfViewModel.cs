@@ -13,6 +13,11 @@ public sealed class AssetBestOfViewModel : OptionViewModel
     /// </summary>
     public UnderlyingBase? Und => Legs.FirstOrDefault()?.Underlying.Und;
 
+    /// <summary>
+    /// Whether the option pays on the best or the worst performance of the basket.
+    /// </summary>
+    public BindableObject<eBestOfType> PayOffType { get; } = new(eBestOfType.BestOf) { PropertyName = nameof(PayOffType) };
+
     /// <inheritdoc/>
     protected override LegViewModel CreateOptionLeg() =>
         AssetVarianceSwapViewModel.CreateAssetLeg(this, Type.GetAssetClass() == eAssetClass.EQ ? eSubType.BestEquityBasket : eSubType.BestFXBasket, eType.Call, null);

@@ -9,6 +9,14 @@ public sealed class AssetVarianceSwapViewModel : DealViewModel
     public AssetVarianceSwapViewModel(eDealType type, MainViewModel parent, bool enableCalculations) : base(type, parent, enableCalculations) { }
     public AssetVarianceSwapViewModel(MELVIFENDeal deal, MainViewModel parent) : base(deal, parent) { }
 
+    /// <summary>
+    /// The swap's underlying type (its deal type's asset class), whether its notional is a vega or a variance
+    /// notional, and that notional.
+    /// </summary>
+    public BindableObject<eUnderlyingType> UnderlyingType => field ??= new(Enum.Parse<eUnderlyingType>(Type.GetAssetClass().ToString())) { PropertyName = nameof(UnderlyingType) };
+    public BindableObject<eVarianceNotional> NotionalType { get; } = new(eVarianceNotional.Vega) { PropertyName = nameof(NotionalType) };
+    public BindableNumeric<decimal> VegaOrVarianceNotional { get; } = new() { PropertyName = nameof(VegaOrVarianceNotional) };
+
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
@@ -25,7 +33,7 @@ public sealed class AssetVarianceSwapViewModel : DealViewModel
 
     /// <summary>
     /// A leg of the deal's asset class (in the FX family for FX pairs and crypto currencies), of the sub-type and
-    /// type, on the underlying when one is given.
+    /// type, on the underlying when one is given; an equity's, with its equity parameters (whether its dividends count).
     /// </summary>
     internal static LegViewModel CreateAssetLeg(DealViewModel deal, eSubType subType, eType type, string? underlying)
     {
@@ -35,6 +43,8 @@ public sealed class AssetVarianceSwapViewModel : DealViewModel
         leg.Type.SetValue(type);
         if (!string.IsNullOrEmpty(underlying))
             leg.Underlying.SetValue(underlying);
+        if (leg.Family_ == eFamily.Equity)
+            leg.EquityParams = new() { Parent = leg };
         return leg;
     }
 

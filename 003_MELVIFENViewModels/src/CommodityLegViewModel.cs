@@ -6,18 +6,13 @@ namespace MELVIFEN.ViewModels;
 /// </summary>
 public sealed class CommodityLegViewModel : LegViewModel
 {
-    public CommodityLegViewModel(DealViewModel dealRef) : base(dealRef) => CommodityParams.Parent = this;
-
-    /// <summary>
-    /// How the leg averages its fixings.
-    /// </summary>
-    public CommodityParametersViewModel CommodityParams { get; } = new();
+    public CommodityLegViewModel(DealViewModel dealRef) : base(dealRef) => CommodityParams = new() { Parent = this };
 
     /// <inheritdoc/>
     public override MELVIFENLeg ToMELVIFENLeg()
     {
         var leg = base.ToMELVIFENLeg();
-        leg.CommodityParams = CommodityParams.ToMELVIFENCommodityParams();
+        leg.CommodityParams = CommodityParams!.ToMELVIFENCommodityParams();
         return leg;
     }
 
@@ -28,6 +23,6 @@ public sealed class CommodityLegViewModel : LegViewModel
     {
         FromMELVIFENLeg(leg);
         if (leg.CommodityParams is { } p)
-            CommodityParams.FromMELVIFENCommodityParams(p);
+            CommodityParams!.FromMELVIFENCommodityParams(p);
     }
 }

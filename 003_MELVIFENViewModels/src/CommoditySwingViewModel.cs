@@ -1,7 +1,8 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// A commodity swing: options to take delivery of a commodity on each day of a period.
+/// A commodity swing: options to take delivery of a commodity on each day of a period, within its swing amounts (its
+/// leg's swing parameters), the commodity's price taken as its commodity parameters say.
 /// </summary>
 public sealed class CommoditySwingViewModel : DealViewModel
 {
@@ -11,7 +12,8 @@ public sealed class CommoditySwingViewModel : DealViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        var leg = new LegViewModel(this);
+        var leg = new CommodityLegViewModel(this);
+        leg.SwingParams = new() { Parent = leg };
         leg.Family.SetValue(eFamily.Flow);
         leg.SubType.SetValue(eSubType.PMCCommoditySwing);
         leg.Type.SetValue(eType.OptionFlow);

@@ -18,7 +18,6 @@ public sealed class EquitySwapViewModel : DealMultiLegViewModel
     protected override void CreateLegs()
     {
         var returnLeg = AssetVarianceSwapViewModel.CreateAssetLeg(this, eSubType.IREquityPerformance, eType.Float, UserViewModel.Instance?.GetDefaultAsset(eAssetClass.EQ));
-        returnLeg.EquityParams = new() { Parent = returnLeg };
         returnLeg.Pay_Rec.SetValue(eBuySell.Buy);
         Legs.Add(returnLeg);
         Legs.Add(CreateLeg(eSubType.OIS, eType.Float, eBuySell.Sell));

@@ -1,8 +1,9 @@
 namespace MELVIFEN.ViewModels;
 
 /// <summary>
-/// The forward start of an option leg: whether its strike is set at a later date, relative to the spot or the
-/// forward then, added to it or multiplying it.
+/// The forward start of an option leg: whether its strike is set at a later date (its strike fixing date, none
+/// unless set), relative to the spot or the forward then, added to it or multiplying it; and whether the leg reads
+/// the spot or the forward (its forward type).
 /// </summary>
 public sealed class ForwardStartingParamsViewModel : MultiPropertyViewModel
 {
@@ -13,6 +14,11 @@ public sealed class ForwardStartingParamsViewModel : MultiPropertyViewModel
         .Where(p => typeof(IBindableObject).IsAssignableFrom(p.PropertyType)).Select(p => p.Name).ToArray();
 
     public BindableObject<bool> IsForwardStart { get; } = new(false) { PropertyName = nameof(IsForwardStart) };
+    public BindableDate StrikeFixingDate { get; }
     public BindableObject<eSpotForward> StrikeRef { get; } = new(default(eSpotForward)) { PropertyName = nameof(StrikeRef) };
+    public BindableObject<eSpotForward> ForwardType { get; } = new(default(eSpotForward)) { PropertyName = nameof(ForwardType) };
     public BindableObject<eAdditiveMultiplicative> StrikeType { get; } = new(eAdditiveMultiplicative.Multiplicative) { PropertyName = nameof(StrikeType) };
+
+    public ForwardStartingParamsViewModel() =>
+        StrikeFixingDate = new(() => (DateTime?)null, () => ((LegViewModel)Parent!).DealRef.SynchronizedMarket.PricingDate) { PropertyName = nameof(StrikeFixingDate) };
 }

@@ -12,8 +12,7 @@ public sealed class ForwardSwaptionViewModel : OptionViewModel
     protected override LegViewModel CreateOptionLeg()
     {
         var leg = CreateLeg(eFamily.Swaption, eSubType.IRFloater, eType.PAYER);
-        leg.ForwardStartingParams = new() { Parent = leg };
-        leg.ForwardStartingParams.IsForwardStart.SetValue(true);
+        leg.ForwardStartingParams!.IsForwardStart.SetValue(true);
         leg.ForwardStartingParams.StrikeRef.SetValue(eSpotForward.Forward);
         return leg;
     }

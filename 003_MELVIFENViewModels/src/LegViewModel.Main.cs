@@ -20,6 +20,8 @@ namespace MELVIFEN.ViewModels
         public LegViewModel(DealViewModel dealRef) : base(dealRef.Parent!)
         {
             DealRef = dealRef;
+            ScheduleParams = new() { Parent = this };
+            ForwardStartingParams = new() { Parent = this };
             Family = Field<eFamily>(nameof(Family));
             Type = Field(nameof(Type), () => GetEligibleTypes());
             SubType = Field(nameof(SubType), () => GetEligibleSubTypes());
@@ -62,6 +64,9 @@ namespace MELVIFEN.ViewModels
             Fixing_Ref = Field<string>(nameof(Fixing_Ref));
             Fixing_Calendar = new BindableCalendar(() => (Calendar)GetDefault(nameof(Fixing_Calendar))!) { PropertyName = nameof(Fixing_Calendar), IsEnabledFunc = () => IsEnabled(nameof(Fixing_Calendar)) };
             Fixing_Gap = Field<Period?>(nameof(Fixing_Gap));
+            Notional_Fixing_Calendar = new BindableCalendar(() => (Calendar)GetDefault(nameof(Notional_Fixing_Calendar))!) { PropertyName = nameof(Notional_Fixing_Calendar), IsEnabledFunc = () => IsEnabled(nameof(Notional_Fixing_Calendar)) };
+            Notional_Fixing_Gap = Field<Period?>(nameof(Notional_Fixing_Gap));
+            Notional_Fixing_Ref = Field<string>(nameof(Notional_Fixing_Ref));
             Interpolated_Fixing = Field<bool?>(nameof(Interpolated_Fixing));
             Restructuring = Field<eRestructuring?>(nameof(Restructuring));
             // The amortisation runs over the leg's schedule at its period unless set otherwise.
@@ -255,6 +260,13 @@ namespace MELVIFEN.ViewModels
         public Calendar? Fixing_Calendar_ => Fixing_Calendar.Value;
         public BindableObject<Period?> Fixing_Gap { get; }
         public Period? Fixing_Gap_ => Fixing_Gap.Value;
+        /// <summary>
+        /// When the FX rate that sets the notional of a cross-currency or non-deliverable leg is fixed (its FX reset):
+        /// on what calendar, how long before, and on what fixing.
+        /// </summary>
+        public BindableCalendar Notional_Fixing_Calendar { get; }
+        public BindableObject<Period?> Notional_Fixing_Gap { get; }
+        public BindableObject<string> Notional_Fixing_Ref { get; }
         public BindableObject<bool?> Interpolated_Fixing { get; }
         public bool? Interpolated_Fixing_ => Interpolated_Fixing.Value;
         public BindableObject<eRestructuring?> Restructuring { get; }
@@ -286,31 +298,37 @@ namespace MELVIFEN.ViewModels
         public BindableObject<bool?> Include_First_Fixing { get; }
 
         /// <summary>
-        /// The schedule's parameters, the forward start's and the equity's, where the leg has them.
+        /// The schedule's parameters and the forward start's (every leg has them), the equity's, the commodity's and
+        /// the swing's, where the leg has them.
         /// </summary>
         public ScheduleParamsViewModel? ScheduleParams { get; set; }
         public ForwardStartingParamsViewModel? ForwardStartingParams { get; set; }
         public EquityParamsViewModel? EquityParams { get; set; }
+        public CommodityParametersViewModel? CommodityParams { get; set; }
+        public SwingParamsViewModel? SwingParams { get; set; }
         /// <summary>
         /// The credit contingent parameters of a leg paid unless its reference entity defaults.
         /// </summary>
         public CreditContingentParamsViewModel? CreditContingentParams { get; set; }
 
         /// <summary>
-        /// The names of the leg's fields, in the order they are defaulted.
+        /// The names of the leg's fields, in the order they are defaulted, Buy_Sell (Pay_Rec under another name)
+        /// included; IsForwardStart is its forward start's (ForwardStartingParamsViewModel.AllProperties).
         /// </summary>
         public static readonly IReadOnlyList<string> AllProperties = typeof(LegViewModel).GetProperties()
-            .Where(p => typeof(IBindableObject).IsAssignableFrom(p.PropertyType) && p.CanWrite is false && p.Name is not (nameof(Buy_Sell) or nameof(IsForwardStart))).Select(p => p.Name).ToArray();
+            .Where(p => typeof(IBindableObject).IsAssignableFrom(p.PropertyType) && p.CanWrite is false && p.Name != nameof(IsForwardStart)).Select(p => p.Name).ToArray();
+
+        static readonly IReadOnlyList<string> _propertyList = AllProperties.Where(p => p != nameof(Buy_Sell)).ToArray();
+        /// <summary>
+        /// The names of the leg's fields, each once (Pay_Rec, not Buy_Sell): those that are defaulted and copied.
+        /// </summary>
+        public IReadOnlyList<string> PropertyList => _propertyList;
 
         /// <summary>
-        /// The names of the leg's fields.
+        /// The field of that name: the leg's (Period is Period_, a field named after a type), else its schedule's.
         /// </summary>
-        public IReadOnlyList<string> PropertyList => AllProperties;
-
-        /// <summary>
-        /// The field of that name.
-        /// </summary>
-        public IBindableObject GetProperty(string name) => (IBindableObject)typeof(LegViewModel).GetProperty(name)!.GetValue(this)!;
+        public IBindableObject GetProperty(string name) => (IBindableObject)((typeof(LegViewModel).GetProperty(name) ?? typeof(LegViewModel).GetProperty(name + "_"))?.GetValue(this)
+            ?? typeof(ScheduleParamsViewModel).GetProperty(name)!.GetValue(ScheduleParams))!;
 
         /// <summary>
         /// Copies the value of a field from one leg to another, unless it is the default there.
@@ -482,7 +500,7 @@ namespace MELVIFEN.ViewModels
             Interpolated_Fixing = Interpolated_Fixing_?.ToString(),
             Restructuring = Restructuring.IsEnabled ? Restructuring.Value : null,
             AmortParams = Amort_Type.Value == eAmortization.None ? null : new MELVIFENAmortization { Type = Amort_Type.Value, Start = Amort_Start.Date, End = Amort_End.Date, Period = Amort_Period.Value, Amount = Amort_Amount.Value, End_Notional = Amort_End_Notional.Value, Rate = Amort_Rate.Value },
-            ScheduleParams = Start_Date_ is { } start && End_Date_ is { } end ? new MELVIFENScheduleParams { Start_Date = start, End_Date = end, Period = Period__, Basis = Basis_, Stub = Stub.Value, Include_First_Fixing = Include_First_Fixing.Value } : null,
+            ScheduleParams = Start_Date_ is { } start && End_Date_ is { } end ? new MELVIFENScheduleParams { Start_Date = start, End_Date = end, Period = Period__, Basis = Basis_, Stub = Stub.Value, Include_First_Fixing = Include_First_Fixing.Value, Schedule_Type = ScheduleParams?.Schedule_Type.Value, FirstRegularRollDate = ScheduleParams?.FirstRegularRollDate.Value is null ? null : ScheduleParams.FirstRegularRollDate.Date } : null,
             CreditContingentParams = CreditContingentParams?.ToMELVIFENCreditContingentParams(),
         };
 
@@ -532,6 +550,8 @@ namespace MELVIFEN.ViewModels
                 Set(Basis, schedule.Basis);
                 Stub.SetValue(schedule.Stub);
                 Set(Include_First_Fixing, schedule.Include_First_Fixing);
+                Set(ScheduleParams!.Schedule_Type, schedule.Schedule_Type);
+                if (schedule.FirstRegularRollDate is { } firstRoll) ScheduleParams.FirstRegularRollDate.SetValue(firstRoll);
             }
             if (leg.AmortParams is { } amortization)
             {

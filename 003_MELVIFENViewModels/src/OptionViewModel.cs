@@ -41,9 +41,12 @@ public abstract class OptionViewModel : DealViewModel
         ApplyDefaults();
     }
 
+    /// <summary>
+    /// An option leg of the family, sub-type and type: on a commodity deal, a commodity leg (its averaging details).
+    /// </summary>
     protected LegViewModel CreateLeg(eFamily family, eSubType subType, eType type)
     {
-        var leg = new LegViewModel(this);
+        var leg = Type.GetAssetClass() == eAssetClass.CO ? new CommodityLegViewModel(this) : new LegViewModel(this);
         leg.Family.SetValue(family);
         leg.SubType.SetValue(subType);
         leg.Type.SetValue(type);

@@ -46,12 +46,19 @@ namespace IXLATRA
 					// on the reference leg, not on the spread leg itself.
 					element.DataContext = mlRef.RefLeg;
 				}
-				else if (LegViewModel.AllProperties.Contains(propertyPath) 
-					|| ScheduleParamsViewModel.AllProperties.Contains(propertyPath) 
-					|| ForwardStartingParamsViewModel.AllProperties.Contains(propertyPath)
+				else if (LegViewModel.AllProperties.Contains(propertyPath) || LegViewModel.AllProperties.Contains(propertyPath + "_")
 					|| propertyPath.StartsWith("Amort", StringComparison.Ordinal) || propertyPath.StartsWith("Notional_Fixing", StringComparison.Ordinal))
 				{
+					// A field named after a type carries an underscore on the leg (Period is Period_).
 					element.DataContext = lvm;
+				}
+				else if (ScheduleParamsViewModel.AllProperties.Contains(propertyPath))
+				{
+					element.DataContext = lvm.ScheduleParams;
+				}
+				else if (ForwardStartingParamsViewModel.AllProperties.Contains(propertyPath))
+				{
+					element.DataContext = lvm.ForwardStartingParams;
 				}
 				else
 				{
@@ -60,8 +67,8 @@ namespace IXLATRA
 					element.DataContext = lvm.DealRef;
 				}
 
-				PropertyInfo pi = element.DataContext.GetType().GetPropertySafe(propertyPath);
-				propertyName = propertyPath;
+				PropertyInfo pi = element.DataContext.GetType().TryGetPropertySafe(propertyPath) ?? element.DataContext.GetType().GetPropertySafe(propertyPath + "_");
+				propertyName = pi.Name;
 				propertyType = pi.PropertyType;
 			}
 			else

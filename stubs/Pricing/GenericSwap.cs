@@ -290,13 +290,15 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     }
 
     /// <summary>
-    /// The periods of the leg's schedule, or its one flow when it has no schedule.
+    /// The periods of the leg's schedule, or its one flow when it has no schedule, or none while it has neither dates
+    /// (a new CDS's legs, until their dates are entered).
     /// </summary>
     IEnumerable<SchedulePeriod> GetPeriods()
     {
         if (Leg.ScheduleParams is null)
         {
-            var (start, end) = (Leg.Flow_Start_Date!.Value, Leg.Flow_End_Date!.Value);
+            if (Leg.Flow_Start_Date is not { } start || Leg.Flow_End_Date is not { } end)
+                return [];
             return [new SchedulePeriod(start, start, end, end, Basis.BasisValue(start, end), end)];
         }
         var calendar = Leg.Calendar ?? Calendar.WE;

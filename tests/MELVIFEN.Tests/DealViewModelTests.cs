@@ -100,7 +100,8 @@ public class DealViewModelTests
     {
         var main = Start();
         var cap = DealViewModel.Create(eDealType.CapFloor, main);
-        var leg = Assert.Single(cap.Legs);
+        var leg = cap.Legs[0];
+        cap.Legs[1].Notional.SetValue(0m);
         Assert.True(leg.IsCapFloor());
         var strike = (double)leg.Strike_!.Value;
         Assert.InRange(strike, 0.029, 0.032);

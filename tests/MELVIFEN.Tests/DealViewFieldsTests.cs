@@ -1,0 +1,59 @@
+using MELVIFEN.ViewModels;
+
+namespace MELVIFEN.Tests;
+
+/// <summary>
+/// The names that a new deal's views pass to LegFactory (004, WPF, not loaded here) find their fields where
+/// LegFactory.GetElement looks (issue 46): a name on the leg when LegViewModel.AllProperties holds it (Period as Period_)
+/// or it starts with Amort or Notional_Fixing, else on the leg's ScheduleParams or ForwardStartingParams when their
+/// AllProperties hold it, else on the deal; a dotted name through PropertyAccessor&lt;LegViewModel&gt;.
+/// </summary>
+[Collection("DataProvider")]
+public class DealViewFieldsTests
+{
+    static readonly string[] Schedule = ["Start_Date", "End_Date", "Notional", "Pay_CCY", "Calendar", "Payment_Gap", "Roll_Convention", "Schedule_Type", "Stub", "FirstRegularRollDate", "Amort_Type", "Amort_Start", "Amort_End", "Amort_Period", "Amort_Amount", "Amort_End_Notional", "Amort_Rate"];
+    static readonly string[] FloatAux = ["Period", "Basis", "Fixing_Type", "Fixing_Gap", "Fixing_Calendar", "Payment_Gap", "Fixing_Ref", "Interpolated_Fixing", "Stub"];
+
+    static void AssertFields(LegViewModel leg, params string[] names)
+    {
+        foreach (var name in names)
+        {
+            if (name.Contains('.'))
+            {
+                Assert.IsAssignableFrom<IBindableObject>(PropertyAccessor<LegViewModel>.GetPropertyAccessor(name).GetObject(leg));
+                continue;
+            }
+            object owner = LegViewModel.AllProperties.Contains(name) || LegViewModel.AllProperties.Contains(name + "_") || name.StartsWith("Amort") || name.StartsWith("Notional_Fixing") ? leg
+                : ScheduleParamsViewModel.AllProperties.Contains(name) ? leg.ScheduleParams!
+                : ForwardStartingParamsViewModel.AllProperties.Contains(name) ? leg.ForwardStartingParams! : leg.DealRef;
+            Assert.IsAssignableFrom<IBindableObject>((owner.GetType().TryGetPropertySafe(name) ?? owner.GetType().GetPropertySafe(name + "_")).GetValue(owner));
+        }
+    }
+
+    static DealViewModel Open(MainViewModel main, eDealType type)
+    {
+        main.AddChildCommand.ExecuteSync(type);
+        var deal = Assert.IsAssignableFrom<DealViewModel>(main.Children.Last());
+        deal.InitProperties();
+        return deal;
+    }
+
+    [Fact]
+    public void The_fields_a_new_swaps_and_a_new_FX_options_views_name_are_found_where_LegFactory_looks()
+    {
+        var main = DealViewModelTests.Start();
+        var swap = Open(main, eDealType.Swap);
+        var (floatLeg, fixedLeg) = (swap.Legs[0], swap.Legs[1]);
+        AssertFields(fixedLeg, ["Pay_Rec", "Strike", "Period", "Basis", "Payment_Gap", "Stub", .. Schedule]);
+        AssertFields(floatLeg, ["Pay_Rec", "SubType", "Underlying", "Margin", .. FloatAux, .. Schedule]);
+        Assert.True(floatLeg.AreAllDefaultProperties(FloatAux));
+        floatLeg.ScheduleParams!.Fixing_Type.SetValue(eFixing.Average);
+        Assert.False(floatLeg.AreAllDefaultProperties(FloatAux));
+
+        var option = Open(main, eDealType.Fx_Option);
+        AssertFields(option.Legs[0], "Buy_Sell", "Type", "Option_Style", "Underlying", "Expiry_Date", "Strike", "Margin", "Notional", "Notional_CCY",
+            "Barrier_Type", "Barrier_Style", "Barrier_Observation", "Barrier", "Barrier2", "Start_Date", "End_Date", "Settlement", "Pay_CCY", "Payment_Gap",
+            "Calendar", "Fixing_Ref", "IsForwardStart", "StrikeFixingDate", "StrikeRef", "ForwardType", "StrikeType");
+        AssertFields(option.Legs[1], "Notional", "Pay_CCY", "End_Date", "Roll_Convention", "Calendar");
+    }
+}
