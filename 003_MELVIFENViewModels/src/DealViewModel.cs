@@ -372,14 +372,15 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     protected abstract void CreateLegs();
 
     /// <summary>
-    /// Sets the legs and the cash flows from a deal definition.
+    /// Sets the legs and the cash flows from a deal definition; a leg with commodity parameters is a commodity leg.
     /// </summary>
     protected virtual void InitLegs(DealDefinition dealDefinition)
     {
         foreach (var definition in dealDefinition.Legs)
         {
-            var leg = new LegViewModel(this);
+            var leg = definition.CommodityParams is null ? new LegViewModel(this) : new CommodityLegViewModel(this);
             leg.FromMELVIFENLeg(definition);
+            leg.CommodityParams?.FromMELVIFENCommodityParams(definition.CommodityParams!);
             (IsCashFlow(definition) ? CashFlows : Legs).Add(leg);
         }
         ApplyDefaults();
