@@ -58,8 +58,9 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
 
     /// <summary>
     /// Writes the container's values and, at the Content level, the children that it creates again, alone or with
-    /// their market data's id, or as their saved deal: each an element of Children, in the children's order, that names
-    /// its type (and market data, or deal's id set and id) and holds its Id and values (a deal screen its Id alone).
+    /// their market data's id, or as their deal: each an element of Children, in the children's order, that names
+    /// its type (and market data, or deal's id set and id) and holds its Id and values (a deal screen its Id alone, and
+    /// an unsaved deal's terms).
     /// </summary>
     public override XElement Serialize(string propertyName, eSerializationLevel level)
     {
@@ -67,14 +68,15 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
         if (!level.HasFlag(eSerializationLevel.Content))
             return xml;
         var children = new XElement(nameof(Children));
-        foreach (var child in Children.Where(c => c.GetType().GetConstructor([GetType()]) is not null || c is IMarketDataViewModel or DealViewModel { ID.Value: > 0 }))
+        foreach (var child in Children.Where(c => c.GetType().GetConstructor([GetType()]) is not null || c is IMarketDataViewModel or DealViewModel))
         {
             var deal = child as DealViewModel;
-            var element = deal is null ? child.Serialize("Child", level) : new XElement("Child", new XElement(nameof(deal.Id), deal.Id));
+            var element = deal is null ? child.Serialize("Child", level) : new XElement("Child", new XElement(nameof(deal.Id), deal.Id),
+                deal.ID.Value > 0 ? null : XElement.Parse(deal.ToMELVIFENDeal().Serialize(eSerialization.XML)));
             element.SetAttributeValue("Type", child.GetType().FullName);
             element.SetAttributeValue(nameof(IMarketDataViewModel.MarketDataId), (child as IMarketDataViewModel)?.MarketDataId);
             element.SetAttributeValue(nameof(DealViewModel.DealIdSet), deal?.DealIdSet.Value);
-            element.SetAttributeValue("DealId", deal?.ID.Value);
+            element.SetAttributeValue("DealId", deal?.ID.Value > 0 ? deal.ID.Value : null);
             children.Add(element);
         }
         xml.Add(children);
@@ -83,8 +85,8 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
 
     /// <summary>
     /// Reads the container's values back, and adds its saved children in order, each created again (with its market
-    /// data's name or id, as its constructor takes, or loaded as its deal in its last version, as Load deal opens it)
-    /// with its values.
+    /// data's name or id, as its constructor takes, or loaded as its deal in its last version, as Load deal opens it, or
+    /// an unsaved deal from its terms) with its values.
     /// </summary>
     public override void Deserialize(XElement xml)
     {
@@ -94,6 +96,7 @@ public abstract class ContainerViewModel<T> : ContainerViewModel where T : ViewM
             var type = SerializableExtensions.GetType(element.Attribute("Type")!.Value);
             var id = element.Attribute(nameof(IMarketDataViewModel.MarketDataId)) is { } a ? MarketDataId.Parse(a.Value) : null;
             var child = (T)(element.Attribute("DealId") is { } dealId ? DealViewModel.Load(element.Attribute(nameof(DealViewModel.DealIdSet))!.Value, (int)dealId, Context)
+                : element.Element(nameof(MELVIFENDeal)) is { } deal ? DealViewModel.Create(deal.ToString().Deserialize<MELVIFENDeal>()!, Context)
                 : id is null ? Activator.CreateInstance(type, this) : Activator.CreateInstance(type, this, type.GetConstructor([GetType(), typeof(string)]) is null ? (object)id : id.Name))!;
             child.Deserialize(element);
             AddChild(child);

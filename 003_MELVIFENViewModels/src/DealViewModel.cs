@@ -32,7 +32,7 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         Counterparty = new() { PropertyName = nameof(Counterparty) };
         Book = new(() => null!) { PropertyName = nameof(Book) };
         Agreement = new(eAgreement.Bilateral_CSA) { PropertyName = nameof(Agreement) };
-        Status = new(eDealStatus.Simulation) { PropertyName = nameof(Status) };
+        Status = new(eDealStatus.New) { PropertyName = nameof(Status) };
         AlternateId = new(() => null!) { PropertyName = nameof(AlternateId) };
         TradingVenue = new() { PropertyName = nameof(TradingVenue) };
         CFI = new(() => null!) { PropertyName = nameof(CFI) };

@@ -4,21 +4,25 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The main window's file (issue 40): its deal screens saved with their deals and read back in order, with its macros.
+/// The main window's file (issues 40, 46): its deal screens saved with their deals, or an unsaved one with its terms, and
+/// read back in order, with its macros.
 /// </summary>
 [Collection("DataProvider")]
 public class MainWindowFileTests
 {
     /// <summary>
-    /// Two saved deal screens and a macro recorded on the second, saved as the Views panel saves the main window and
-    /// opened again once its panels are closed, give the same deals in the same order, on which the macro runs.
+    /// Two saved deal screens with an unsaved one between them and a macro recorded on the last, saved as the Views
+    /// panel saves the main window and opened again once its panels are closed, give the same deals in the same order
+    /// (the unsaved one new again, with its terms), on which the macro runs.
     /// </summary>
     [Fact]
     public void A_main_windows_file_opens_its_deal_screens_in_order_and_a_macro_recorded_on_one_runs()
     {
         var main = MainViewModel.Instance = DealViewModelTests.Start();
-        var (fra, swap) = (DealViewModel.Create(eDealType.FRA, main), DealViewModel.Create(eDealType.Swap, main));
+        var (fra, cap, swap) = (DealViewModel.Create(eDealType.FRA, main), DealViewModel.Create(eDealType.CapFloor, main), DealViewModel.Create(eDealType.Swap, main));
+        cap.Legs[0].Strike.Value = 0.031m;
         main.AddChild(fra);
+        main.AddChild(cap);
         main.AddChild(swap);
         var ids = new[] { fra.Save().DealId, swap.Save().DealId };
         var recorder = CodeRecording.Instance;
@@ -37,9 +41,11 @@ public class MainWindowFileTests
         var macro = Assert.Single(main.Macros);
         macro.ExecuteCommand.ExecuteSync();
 
-        Assert.Equal(ids, main.Children.OfType<DealViewModel>().Select(d => d.ID.Value));
-        Assert.Equal((eDealType.FRA, eDealType.Swap), (((DealViewModel)main.Children[0]).Type, ((DealViewModel)main.Children[1]).Type));
+        var deals = main.Children.OfType<DealViewModel>().ToArray();
+        Assert.Equal([ids[0], 0, ids[1]], deals.Select(d => d.ID.Value));
+        Assert.Equal([eDealType.FRA, eDealType.CapFloor, eDealType.Swap], deals.Select(d => d.Type));
+        Assert.Equal(0.031m, deals[1].Legs[0].Strike.Value);
         Assert.Null(macro.ExecuteCommand.Error);
-        Assert.Equal("hedge", ((DealViewModel)main.Children[1]).Category1.Value);
+        Assert.Equal("hedge", deals[2].Category1.Value);
     }
 }
