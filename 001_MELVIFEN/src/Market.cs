@@ -93,14 +93,21 @@ public class Market
     public static IEnumerable<MarketDataId> EnrichSensitiveRawMarketData(MELVIFENMarketDataSet set, DateTime firstDate, DateTime lastDate, ISet<MarketDataId> ids) => ids;
 
     /// <summary>
-    /// The spot of an asset: its row in the spot table of its asset class (FX_Spot "FX", EQ_Spot "EQ"...).
+    /// The spot of an asset: its row in the spot table of its asset class (GetSpotId).
     /// </summary>
     public double GetSpot(AssetUnderlyingBase asset)
     {
-        var table = GetRawMarketData(new MarketDataId(Enum<eMarketDataType>.Parse($"{asset.AssetClass}_Spot"), asset.AssetClass.ToString())).Data.Tables[0];
+        var table = GetRawMarketData(GetSpotId(asset)).Data.Tables[0];
         var row = table.Rows.FirstOrDefault(r => r.Field<string>(0) == asset.Name) ?? throw new InconsistentUserInputException($"No spot for {asset.Name} in {this}");
         return row.Field<double>(1);
     }
+
+    /// <summary>
+    /// The spot table of an asset's class, named after it: FX_Spot "FX", EQ_Spot "EQ"..., a crypto currency's
+    /// Crypto_Curve "CC", the market data type that eMarketDataType holds for it.
+    /// </summary>
+    public static MarketDataId GetSpotId(AssetUnderlyingBase asset) =>
+        new(asset is CryptoCurrency ? eMarketDataType.Crypto_Curve : Enum<eMarketDataType>.Parse($"{asset.AssetClass}_Spot"), asset.AssetClass.ToString());
 
     public double GetFXSpot(FX fx) => GetSpot(fx);
 

@@ -520,8 +520,8 @@ namespace MELVIFEN.ViewModels
                             }
                             else if (DealRef is AssetOutrightViewModel && DealRef.Legs.Count >= 1 && this == DealRef.Legs[0])
                             {
-                                // The asset outright leg and the first leg of an FX swap end on
-                                // the spot date of the underlying.
+                                // The asset outright leg ends on the spot date of the underlying,
+                                // as does the near leg of an FX swap (below).
                                 return Underlying.Und.GetSpotDate(today);
                             }
                             else if (DealRef is FxSwapViewModel && DealRef.Legs.Count >= 2)

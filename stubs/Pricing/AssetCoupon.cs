@@ -16,5 +16,5 @@ public sealed class AssetCoupon(ePayOff payOff, AssetUnderlyingBase und, DateTim
         : market.GetSpot(Und) / Discounter.GetDiscountFactor(market, Und.Ccy.GetDiscountCurve(market), Maturity);
 
     public override IEnumerable<MarketDataId> GetRequiredMarketData(Market market, PricingParams pricingParams) =>
-        [new(Enum<eMarketDataType>.Parse($"{Und.AssetClass}_Spot"), Und.AssetClass.ToString())];
+        [Market.GetSpotId(Und)];
 }

@@ -13,7 +13,7 @@ namespace MELVIFEN;
 /// currency), a European option on one of these or a swaption (Black on its forward), or a CDS leg (its fee or its
 /// protection, on the survival probabilities of its credit curve), each flow discounted to the market's date; the
 /// notional's sign says whether it is received or paid, and an amortizing leg's notional is its Amortization's in each
-/// period. Any other leg it refuses (NotSupportedException, naming its family, type and sub-type).
+/// period. Any other leg, and an option of another style or on another asset, it refuses (ThrowIfNotPriced).
 /// </summary>
 public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discounter) : Instrument
 {
@@ -26,9 +26,10 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     /// </summary>
     public override double Price(Market market, PricingParams pricingParams)
     {
+        ThrowIfNotPriced();
         var notional = (double)Leg.Notional;
         if (IsOption)
-            return PriceOption(market, Asset ?? AssetUnderlyingBase.Get(Leg.Underlying ?? string.Empty));
+            return PriceOption(market, Asset!);
         if (IsSwaption)
             return PriceSwaption(market, pricingParams);
         if (GetPayment(market) is { } payment)
@@ -42,10 +43,22 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
             var forward = GetForward(market, start, end, tau);
             return notional * tau * (forward - Strike) / (1 + tau * forward) * Discounter.GetDiscountFactor(market, start);
         }
-        if (!IsRateLeg)
-            throw new NotSupportedException($"The pricing stand-in does not price a leg of {Leg.SubType} ({Leg.Family}, {Leg.Type}).");
         var periods = GetPeriods();
         return periods.Zip(GetNotionals(periods)).Where(p => p.First.Pay > market.PricingDate).Sum(p => p.Second * p.First.Coverage * GetRate(market, p.First) * Discounter.GetDiscountFactor(market, p.First.Pay));
+    }
+
+    /// <summary>
+    /// Refuses what it does not price (NotSupportedException, naming it): an option or a swaption of another style than
+    /// European (Asian, American, Parisian), an option on another asset than an FX pair, an equity, a commodity or a
+    /// crypto currency (an FX basket), and a leg of no kind that it prices (naming its sub-type, family and type).
+    /// </summary>
+    void ThrowIfNotPriced()
+    {
+        var product = (IsOption || IsSwaption) && Leg.Option_Style is eOptionStyle.Asian or eOptionStyle.American or eOptionStyle.A or eOptionStyle.Parisian
+            ? $"a {Leg.Type} of {Leg.Option_Style} style" : IsOption && Asset is null ? $"a {Leg.Type} on an {AssetUnderlyingBase.Get(Leg.Underlying ?? string.Empty).GetType().Name}"
+            : IsSwaption || IsCash || Asset is not null || IsCDS || Leg.SubType == eSubType.FRA || IsRateLeg ? null : $"a leg of {Leg.SubType} ({Leg.Family}, {Leg.Type})";
+        if (product is not null)
+            throw new NotSupportedException($"The pricing stand-in does not price {product}.");
     }
 
     /// <summary>
@@ -222,10 +235,14 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
 
     /// <summary>
     /// The leg's flows, period by period, those already paid included; a cash amount's or an FX leg's or outright's
-    /// exchange, its one flow on its pay date, as Price reads it.
+    /// exchange, its one flow on its pay date, as Price reads it; none for an option's or a swaption's leg, whose
+    /// premium is its own leg's; refused as Price refuses.
     /// </summary>
     public IEnumerable<LegFlow> GetFlows(Market market)
     {
+        ThrowIfNotPriced();
+        if (IsOption || IsSwaption)
+            yield break;
         if (GetPayment(market) is { } payment)
         {
             yield return new LegFlow(PayDate, PayDate, PayDate, 1, payment.Notional, payment.Rate, payment.Notional * payment.Rate, GetPayDiscountFactor(market));

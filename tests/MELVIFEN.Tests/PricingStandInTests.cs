@@ -66,4 +66,55 @@ public class PricingStandInTests
         Assert.Null(swap.Price);
         Assert.Contains(nameof(eSubType.FX_VARIANCE), swap.CalculateCommand.Error);
     }
+
+    [Fact]
+    public void A_portfolio_holding_a_cash_amount_and_an_FX_option_has_a_cash_balance_with_the_cash_amount_on_its_pay_date()
+    {
+        var main = Start();
+        var option = DealViewModel.Create(eDealType.Fx_Option, main);
+        option.Legs[0].Underlying.SetValue("EURUSD");
+        var cash = option.AddNewCashFlow();
+        cash.Notional.SetValue(10000m);
+        cash.Flow_End_Date.SetValue(Today.AddMonths(1));
+        var deal = option.ToMELVIFENDeal();
+        (deal.PartyId, deal.Book, deal.Status) = ("BANK", "B", eDealStatus.Live);
+        Env.DataService.SaveDeal(deal);
+        var window = new PortfolioViewModel(main);
+        var balance = new CashBalanceViewModel(window);
+        window.AddChild(balance);
+        balance.CalculateCommand.ExecuteSync();
+
+        // The option's leg has no flows of its own; its premium and the cash amount are paid on their dates.
+        Assert.Contains(balance.Results__, i => i.Pay_Date == Today.AddMonths(1) && i.Payment == 10000);
+    }
+
+    [Fact]
+    public void A_crypto_outright_is_worth_its_notional_times_its_forward_less_its_strike_discounted()
+    {
+        var main = Start();
+        Env.DataService.SaveData([new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "CryptoCurrencies", Data =
+            "Name;Ccy;Calendar;Type;HasVolatility;Exchange|BTC;USD;WE;CryptoCurrency;false;Coinbase" }]);
+        DealPricingTests.Save(new MELVIFENMarketData { Set_ = Env.DataService.DefaultSuperSet, Date = Today, Type = eMarketDataType.Crypto_Curve, Name = "CC", CCY = "USD", Data = "Table;Spot|Name;Spot|BTC;90000" });
+        var outright = DealViewModel.Create(eDealType.Crypto_Outright, main);
+        var leg = outright.Legs[0];
+        leg.Underlying.SetValue("BTC");
+        leg.Notional.SetValue(10m);
+        leg.End_Date.SetValue(Today.AddYears(1));
+        leg.Strike.SetValue(100000m);
+        outright.CalculateCommand.ExecuteSync();
+
+        // The spot 90,000 carried on SOFR (4%) to its end, less the strike, discounted on SOFR; in EUR at the spot.
+        var df = DealViewModelTests.Df(0.04, leg.End_Date.Date);
+        Assert.Equal(10 * (90000 / df - 100000) * df / 1.25, outright.Price!.Value, 6);
+    }
+
+    [Fact]
+    public void A_forward_swaption_is_refused_with_its_product_named_on_its_screen()
+    {
+        var swaption = DealViewModel.Create(eDealType.Forward_Swaption, Start());
+        swaption.CalculateCommand.ExecuteSync();
+
+        Assert.Null(swaption.Price);
+        Assert.Contains("forward swaption", swaption.CalculateCommand.Error);
+    }
 }
