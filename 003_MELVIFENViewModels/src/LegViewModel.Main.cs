@@ -288,6 +288,17 @@ namespace MELVIFEN.ViewModels
         public BindableObject<bool>? IsForwardStart => ForwardStartingParams?.IsForwardStart;
 
         /// <summary>
+        /// The schedule's and the forward start's fields, on the leg, where the views find them.
+        /// </summary>
+        public BindableObject<eFixing> Fixing_Type => ScheduleParams!.Fixing_Type;
+        public BindableObject<eSchedule?> Schedule_Type => ScheduleParams!.Schedule_Type;
+        public BindableDate FirstRegularRollDate => ScheduleParams!.FirstRegularRollDate;
+        public BindableDate StrikeFixingDate => ForwardStartingParams!.StrikeFixingDate;
+        public BindableObject<eSpotForward> StrikeRef => ForwardStartingParams!.StrikeRef;
+        public BindableObject<eSpotForward> ForwardType => ForwardStartingParams!.ForwardType;
+        public BindableObject<eAdditiveMultiplicative> StrikeType => ForwardStartingParams!.StrikeType;
+
+        /// <summary>
         /// The leg's flows, as UpdateFlowCollection last computed them.
         /// </summary>
         public ObservableCollection<LegFlow> Flows { get; } = [];
@@ -313,10 +324,11 @@ namespace MELVIFEN.ViewModels
 
         /// <summary>
         /// The names of the leg's fields, in the order they are defaulted, Buy_Sell (Pay_Rec under another name)
-        /// included; IsForwardStart is its forward start's (ForwardStartingParamsViewModel.AllProperties).
+        /// included; its schedule's and its forward start's are theirs (ScheduleParamsViewModel.AllProperties...).
         /// </summary>
         public static readonly IReadOnlyList<string> AllProperties = typeof(LegViewModel).GetProperties()
-            .Where(p => typeof(IBindableObject).IsAssignableFrom(p.PropertyType) && p.CanWrite is false && p.Name != nameof(IsForwardStart)).Select(p => p.Name).ToArray();
+            .Where(p => typeof(IBindableObject).IsAssignableFrom(p.PropertyType) && p.CanWrite is false
+                && !ScheduleParamsViewModel.AllProperties.Contains(p.Name) && !ForwardStartingParamsViewModel.AllProperties.Contains(p.Name)).Select(p => p.Name).ToArray();
 
         static readonly IReadOnlyList<string> _propertyList = AllProperties.Where(p => p != nameof(Buy_Sell)).ToArray();
         /// <summary>
@@ -325,10 +337,9 @@ namespace MELVIFEN.ViewModels
         public IReadOnlyList<string> PropertyList => _propertyList;
 
         /// <summary>
-        /// The field of that name: the leg's (Period is Period_, a field named after a type), else its schedule's.
+        /// The field of that name (Period is Period_, a field named after a type).
         /// </summary>
-        public IBindableObject GetProperty(string name) => (IBindableObject)((typeof(LegViewModel).GetProperty(name) ?? typeof(LegViewModel).GetProperty(name + "_"))?.GetValue(this)
-            ?? typeof(ScheduleParamsViewModel).GetProperty(name)!.GetValue(ScheduleParams))!;
+        public IBindableObject GetProperty(string name) => (IBindableObject)(typeof(LegViewModel).GetProperty(name) ?? typeof(LegViewModel).GetProperty(name + "_"))!.GetValue(this)!;
 
         /// <summary>
         /// Copies the value of a field from one leg to another, unless it is the default there.

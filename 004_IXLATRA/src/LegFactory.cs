@@ -47,18 +47,12 @@ namespace IXLATRA
 					element.DataContext = mlRef.RefLeg;
 				}
 				else if (LegViewModel.AllProperties.Contains(propertyPath) || LegViewModel.AllProperties.Contains(propertyPath + "_")
+					|| ScheduleParamsViewModel.AllProperties.Contains(propertyPath) 
+					|| ForwardStartingParamsViewModel.AllProperties.Contains(propertyPath)
 					|| propertyPath.StartsWith("Amort", StringComparison.Ordinal) || propertyPath.StartsWith("Notional_Fixing", StringComparison.Ordinal))
 				{
 					// A field named after a type carries an underscore on the leg (Period is Period_).
 					element.DataContext = lvm;
-				}
-				else if (ScheduleParamsViewModel.AllProperties.Contains(propertyPath))
-				{
-					element.DataContext = lvm.ScheduleParams;
-				}
-				else if (ForwardStartingParamsViewModel.AllProperties.Contains(propertyPath))
-				{
-					element.DataContext = lvm.ForwardStartingParams;
 				}
 				else
 				{

@@ -3,10 +3,11 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The names that a new deal's views pass to LegFactory (004, WPF, not loaded here) find their fields where
-/// LegFactory.GetElement looks (issue 46): a name on the leg when LegViewModel.AllProperties holds it (Period as Period_)
-/// or it starts with Amort or Notional_Fixing, else on the leg's ScheduleParams or ForwardStartingParams when their
-/// AllProperties hold it, else on the deal; a dotted name through PropertyAccessor&lt;LegViewModel&gt;.
+/// A new deal's screen is active, so it shows its Main tab, and the names that its views pass to LegFactory (004, WPF,
+/// not loaded here) find their fields where LegFactory.GetElement looks (issue 46): a name on the leg when
+/// LegViewModel.AllProperties (Period as Period_), ScheduleParamsViewModel.AllProperties or
+/// ForwardStartingParamsViewModel.AllProperties holds it or it starts with Amort or Notional_Fixing, else on the deal; a
+/// dotted name through PropertyAccessor&lt;LegViewModel&gt;.
 /// </summary>
 [Collection("DataProvider")]
 public class DealViewFieldsTests
@@ -23,9 +24,8 @@ public class DealViewFieldsTests
                 Assert.IsAssignableFrom<IBindableObject>(PropertyAccessor<LegViewModel>.GetPropertyAccessor(name).GetObject(leg));
                 continue;
             }
-            object owner = LegViewModel.AllProperties.Contains(name) || LegViewModel.AllProperties.Contains(name + "_") || name.StartsWith("Amort") || name.StartsWith("Notional_Fixing") ? leg
-                : ScheduleParamsViewModel.AllProperties.Contains(name) ? leg.ScheduleParams!
-                : ForwardStartingParamsViewModel.AllProperties.Contains(name) ? leg.ForwardStartingParams! : leg.DealRef;
+            object owner = LegViewModel.AllProperties.Contains(name) || LegViewModel.AllProperties.Contains(name + "_") || ScheduleParamsViewModel.AllProperties.Contains(name)
+                || ForwardStartingParamsViewModel.AllProperties.Contains(name) || name.StartsWith("Amort") || name.StartsWith("Notional_Fixing") ? leg : leg.DealRef;
             Assert.IsAssignableFrom<IBindableObject>((owner.GetType().TryGetPropertySafe(name) ?? owner.GetType().GetPropertySafe(name + "_")).GetValue(owner));
         }
     }
@@ -34,12 +34,13 @@ public class DealViewFieldsTests
     {
         main.AddChildCommand.ExecuteSync(type);
         var deal = Assert.IsAssignableFrom<DealViewModel>(main.Children.Last());
+        Assert.True(deal.Status.Value.IsActive());
         deal.InitProperties();
         return deal;
     }
 
     [Fact]
-    public void The_fields_a_new_swaps_and_a_new_FX_options_views_name_are_found_where_LegFactory_looks()
+    public void A_new_swap_and_a_new_FX_option_are_active_and_the_fields_their_views_name_are_found_where_LegFactory_looks()
     {
         var main = DealViewModelTests.Start();
         var swap = Open(main, eDealType.Swap);
@@ -47,7 +48,7 @@ public class DealViewFieldsTests
         AssertFields(fixedLeg, ["Pay_Rec", "Strike", "Period", "Basis", "Payment_Gap", "Stub", .. Schedule]);
         AssertFields(floatLeg, ["Pay_Rec", "SubType", "Underlying", "Margin", .. FloatAux, .. Schedule]);
         Assert.True(floatLeg.AreAllDefaultProperties(FloatAux));
-        floatLeg.ScheduleParams!.Fixing_Type.SetValue(eFixing.Average);
+        floatLeg.Fixing_Type.SetValue(eFixing.Average);
         Assert.False(floatLeg.AreAllDefaultProperties(FloatAux));
 
         var option = Open(main, eDealType.Fx_Option);
