@@ -32,10 +32,16 @@ public sealed class PropertyAccessor<T>
 
     /// <summary>The accessor of the named property; throws when T (or, for a dotted name, a property's type) has no
     /// such property.</summary>
-    public static PropertyAccessor<T> GetPropertyAccessor(string name) =>
-        _accessors.GetOrAdd(name, n => new(n, n.Split('.').Aggregate(Array.Empty<PropertyInfo>(), (path, part) =>
-            [.. path, (path.Length == 0 ? typeof(T) : path[^1].PropertyType).GetProperty(part, BindingFlags.Public | BindingFlags.Instance)
-                ?? throw new ArgumentException($"{(path.Length == 0 ? typeof(T) : path[^1].PropertyType).Name} has no property {part}", nameof(name))])));
+    public static PropertyAccessor<T> GetPropertyAccessor(string name) => _accessors.GetOrAdd(name, n =>
+    {
+        var (path, type) = (new List<PropertyInfo>(), typeof(T));
+        foreach (var part in n.Split('.'))
+        {
+            path.Add(type.GetProperty(part, BindingFlags.Public | BindingFlags.Instance) ?? throw new ArgumentException($"{type.Name} has no property {part}", nameof(name)));
+            type = path[^1].PropertyType;
+        }
+        return new(n, [.. path]);
+    });
 
     public static IEnumerable<PropertyAccessor<T>> GetAllProperties(Func<PropertyInfo, bool> predicate) =>
         typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(predicate).Select(pi => GetPropertyAccessor(pi.Name));

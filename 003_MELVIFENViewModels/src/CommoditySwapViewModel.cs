@@ -26,7 +26,7 @@ public sealed class CommoditySwapViewModel : DealViewModel
         foreach (var definition in dealDefinition.Legs)
         {
             var leg = new CommodityLegViewModel(this);
-            leg.FromMELVIFENCommodityLeg(definition);
+            leg.FromMELVIFENLeg(definition);
             Legs.Add(leg);
         }
         ApplyDefaults();

@@ -380,7 +380,6 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
         {
             var leg = definition.CommodityParams is null ? new LegViewModel(this) : new CommodityLegViewModel(this);
             leg.FromMELVIFENLeg(definition);
-            leg.CommodityParams?.FromMELVIFENCommodityParams(definition.CommodityParams!);
             (IsCashFlow(definition) ? CashFlows : Legs).Add(leg);
         }
         ApplyDefaults();

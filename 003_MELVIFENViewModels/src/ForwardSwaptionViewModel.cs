@@ -12,7 +12,7 @@ public sealed class ForwardSwaptionViewModel : OptionViewModel
     protected override LegViewModel CreateOptionLeg()
     {
         var leg = CreateLeg(eFamily.Swaption, eSubType.IRFloater, eType.PAYER);
-        leg.ForwardStartingParams!.IsForwardStart.SetValue(true);
+        leg.ForwardStartingParams.IsForwardStart.SetValue(true);
         leg.ForwardStartingParams.StrikeRef.SetValue(eSpotForward.Forward);
         return leg;
     }

@@ -283,20 +283,20 @@ namespace MELVIFEN.ViewModels
         public BindableNumeric<decimal> Amort_Rate { get; }
 
         /// <summary>
-        /// Whether an option leg's strike is set at a later date, when the leg has forward start parameters.
+        /// Whether an option leg's strike is set at a later date.
         /// </summary>
-        public BindableObject<bool>? IsForwardStart => ForwardStartingParams?.IsForwardStart;
+        public BindableObject<bool> IsForwardStart => ForwardStartingParams.IsForwardStart;
 
         /// <summary>
         /// The schedule's and the forward start's fields, on the leg, where the views find them.
         /// </summary>
-        public BindableObject<eFixing> Fixing_Type => ScheduleParams!.Fixing_Type;
-        public BindableObject<eSchedule?> Schedule_Type => ScheduleParams!.Schedule_Type;
-        public BindableDate FirstRegularRollDate => ScheduleParams!.FirstRegularRollDate;
-        public BindableDate StrikeFixingDate => ForwardStartingParams!.StrikeFixingDate;
-        public BindableObject<eSpotForward> StrikeRef => ForwardStartingParams!.StrikeRef;
-        public BindableObject<eSpotForward> ForwardType => ForwardStartingParams!.ForwardType;
-        public BindableObject<eAdditiveMultiplicative> StrikeType => ForwardStartingParams!.StrikeType;
+        public BindableObject<eFixing> Fixing_Type => ScheduleParams.Fixing_Type;
+        public BindableObject<eSchedule?> Schedule_Type => ScheduleParams.Schedule_Type;
+        public BindableDate FirstRegularRollDate => ScheduleParams.FirstRegularRollDate;
+        public BindableDate StrikeFixingDate => ForwardStartingParams.StrikeFixingDate;
+        public BindableObject<eSpotForward> StrikeRef => ForwardStartingParams.StrikeRef;
+        public BindableObject<eSpotForward> ForwardType => ForwardStartingParams.ForwardType;
+        public BindableObject<eAdditiveMultiplicative> StrikeType => ForwardStartingParams.StrikeType;
 
         /// <summary>
         /// The leg's flows, as UpdateFlowCollection last computed them.
@@ -312,8 +312,8 @@ namespace MELVIFEN.ViewModels
         /// The schedule's parameters and the forward start's (every leg has them), the equity's, the commodity's and
         /// the swing's, where the leg has them.
         /// </summary>
-        public ScheduleParamsViewModel? ScheduleParams { get; set; }
-        public ForwardStartingParamsViewModel? ForwardStartingParams { get; set; }
+        public ScheduleParamsViewModel ScheduleParams { get; }
+        public ForwardStartingParamsViewModel ForwardStartingParams { get; }
         public EquityParamsViewModel? EquityParams { get; set; }
         public CommodityParametersViewModel? CommodityParams { get; set; }
         public SwingParamsViewModel? SwingParams { get; set; }
@@ -511,8 +511,9 @@ namespace MELVIFEN.ViewModels
             Interpolated_Fixing = Interpolated_Fixing_?.ToString(),
             Restructuring = Restructuring.IsEnabled ? Restructuring.Value : null,
             AmortParams = Amort_Type.Value == eAmortization.None ? null : new MELVIFENAmortization { Type = Amort_Type.Value, Start = Amort_Start.Date, End = Amort_End.Date, Period = Amort_Period.Value, Amount = Amort_Amount.Value, End_Notional = Amort_End_Notional.Value, Rate = Amort_Rate.Value },
-            ScheduleParams = Start_Date_ is { } start && End_Date_ is { } end ? new MELVIFENScheduleParams { Start_Date = start, End_Date = end, Period = Period__, Basis = Basis_, Stub = Stub.Value, Include_First_Fixing = Include_First_Fixing.Value, Schedule_Type = ScheduleParams?.Schedule_Type.Value, FirstRegularRollDate = ScheduleParams?.FirstRegularRollDate.Value is null ? null : ScheduleParams.FirstRegularRollDate.Date } : null,
+            ScheduleParams = Start_Date_ is { } start && End_Date_ is { } end ? new MELVIFENScheduleParams { Start_Date = start, End_Date = end, Period = Period__, Basis = Basis_, Stub = Stub.Value, Include_First_Fixing = Include_First_Fixing.Value, Schedule_Type = ScheduleParams.Schedule_Type.Value, FirstRegularRollDate = ScheduleParams.FirstRegularRollDate.Value is null ? null : ScheduleParams.FirstRegularRollDate.Date } : null,
             CreditContingentParams = CreditContingentParams?.ToMELVIFENCreditContingentParams(),
+            CommodityParams = CommodityParams?.ToMELVIFENCommodityParams(),
         };
 
         /// <summary>
@@ -561,7 +562,7 @@ namespace MELVIFEN.ViewModels
                 Set(Basis, schedule.Basis);
                 Stub.SetValue(schedule.Stub);
                 Set(Include_First_Fixing, schedule.Include_First_Fixing);
-                Set(ScheduleParams!.Schedule_Type, schedule.Schedule_Type);
+                Set(ScheduleParams.Schedule_Type, schedule.Schedule_Type);
                 if (schedule.FirstRegularRollDate is { } firstRoll) ScheduleParams.FirstRegularRollDate.SetValue(firstRoll);
             }
             if (leg.AmortParams is { } amortization)
@@ -575,6 +576,7 @@ namespace MELVIFEN.ViewModels
                 Set(Amort_Rate, amortization.Rate);
             }
             if (leg.CreditContingentParams is { } credit) CreditContingentParams = CreditContingentParamsViewModel.From(credit);
+            if (leg.CommodityParams is { } commodity) CommodityParams?.FromMELVIFENCommodityParams(commodity);
         }
 
         static void Set<T>(BindableObject<T> field, T value)
