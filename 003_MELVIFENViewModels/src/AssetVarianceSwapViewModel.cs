@@ -11,11 +11,11 @@ public sealed class AssetVarianceSwapViewModel : DealViewModel
 
     /// <summary>
     /// The swap's underlying type (its deal type's asset class), whether its notional is a vega or a variance
-    /// notional, and that notional.
+    /// notional, and that notional: its leg's.
     /// </summary>
     public BindableObject<eUnderlyingType> UnderlyingType => field ??= new(Enum.Parse<eUnderlyingType>(Type.GetAssetClass().ToString())) { PropertyName = nameof(UnderlyingType) };
     public BindableObject<eVarianceNotional> NotionalType { get; } = new(eVarianceNotional.Vega) { PropertyName = nameof(NotionalType) };
-    public BindableNumeric<decimal> VegaOrVarianceNotional { get; } = new() { PropertyName = nameof(VegaOrVarianceNotional) };
+    public BindableNumeric<decimal> VegaOrVarianceNotional => Legs[0].Notional;
 
     /// <inheritdoc/>
     protected override void CreateLegs()

@@ -24,20 +24,12 @@ public sealed class EquitySwapViewModel : DealMultiLegViewModel
         ApplyDefaults();
     }
 
-    /// <inheritdoc/>
+    /// <summary>
+    /// The legs as saved (their equity parameters with them); a return leg saved without equity parameters has them.
+    /// </summary>
     protected override void InitLegs(DealDefinition dealDefinition)
     {
         base.InitLegs(dealDefinition);
-        RefLeg.EquityParams = new() { Parent = RefLeg };
-        if (dealDefinition.Legs[0].EquityParams is { } equity)
-            RefLeg.EquityParams.IncludeDividends.SetValue(equity.IncludeDividends);
-    }
-
-    /// <inheritdoc/>
-    public override DealDefinition GetDealDefinition()
-    {
-        var definition = base.GetDealDefinition();
-        definition.Legs[0].EquityParams = new() { IncludeDividends = RefLeg.EquityParams!.IncludeDividends.Value };
-        return definition;
+        RefLeg.EquityParams ??= new() { Parent = RefLeg };
     }
 }

@@ -21,4 +21,28 @@ public sealed class ForwardStartingParamsViewModel : MultiPropertyViewModel
 
     public ForwardStartingParamsViewModel() =>
         StrikeFixingDate = new(() => (DateTime?)null, () => ((LegViewModel)Parent!).DealRef.SynchronizedMarket.PricingDate) { PropertyName = nameof(StrikeFixingDate) };
+
+    /// <summary>
+    /// The forward start as the deal definition holds it.
+    /// </summary>
+    public MELVIFENForwardStartingParams ToMELVIFENForwardStartingParams() => new()
+    {
+        IsForwardStart = IsForwardStart.Value,
+        StrikeFixingDate = StrikeFixingDate.Value is null ? null : StrikeFixingDate.Date,
+        StrikeRef = StrikeRef.Value,
+        ForwardType = ForwardType.Value,
+        StrikeType = StrikeType.Value,
+    };
+
+    /// <summary>
+    /// Sets the forward start from the deal definition's.
+    /// </summary>
+    public void FromMELVIFENForwardStartingParams(MELVIFENForwardStartingParams p)
+    {
+        IsForwardStart.SetValue(p.IsForwardStart);
+        if (p.StrikeFixingDate is { } date) StrikeFixingDate.SetValue(date);
+        StrikeRef.SetValue(p.StrikeRef);
+        ForwardType.SetValue(p.ForwardType);
+        StrikeType.SetValue(p.StrikeType);
+    }
 }

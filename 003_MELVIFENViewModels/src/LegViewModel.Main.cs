@@ -511,13 +511,18 @@ namespace MELVIFEN.ViewModels
             Interpolated_Fixing = Interpolated_Fixing_?.ToString(),
             Restructuring = Restructuring.IsEnabled ? Restructuring.Value : null,
             AmortParams = Amort_Type.Value == eAmortization.None ? null : new MELVIFENAmortization { Type = Amort_Type.Value, Start = Amort_Start.Date, End = Amort_End.Date, Period = Amort_Period.Value, Amount = Amort_Amount.Value, End_Notional = Amort_End_Notional.Value, Rate = Amort_Rate.Value },
-            ScheduleParams = Start_Date_ is { } start && End_Date_ is { } end ? new MELVIFENScheduleParams { Start_Date = start, End_Date = end, Period = Period__, Basis = Basis_, Stub = Stub.Value, Include_First_Fixing = Include_First_Fixing.Value, Schedule_Type = ScheduleParams.Schedule_Type.Value, FirstRegularRollDate = ScheduleParams.FirstRegularRollDate.Value is null ? null : ScheduleParams.FirstRegularRollDate.Date } : null,
+            ScheduleParams = Start_Date_ is { } start && End_Date_ is { } end ? new MELVIFENScheduleParams { Start_Date = start, End_Date = end, Period = Period__, Basis = Basis_, Stub = Stub.Value, Include_First_Fixing = Include_First_Fixing.Value, Schedule_Type = ScheduleParams.Schedule_Type.Value, Fixing_Type = ScheduleParams.Fixing_Type.Value, FirstRegularRollDate = ScheduleParams.FirstRegularRollDate.Value is null ? null : ScheduleParams.FirstRegularRollDate.Date } : null,
             CreditContingentParams = CreditContingentParams?.ToMELVIFENCreditContingentParams(),
             CommodityParams = CommodityParams?.ToMELVIFENCommodityParams(),
+            NotionalFixingParams = AreAllDefaultProperties(nameof(Notional_Fixing_Calendar), nameof(Notional_Fixing_Gap), nameof(Notional_Fixing_Ref)) ? null : new MELVIFENNotionalFixingParams { Calendar = Notional_Fixing_Calendar.Value, Gap = Notional_Fixing_Gap.Value, Ref = Notional_Fixing_Ref.Value },
+            ForwardStartingParams = AreAllDefaultProperties(ForwardStartingParamsViewModel.AllProperties) ? null : ForwardStartingParams.ToMELVIFENForwardStartingParams(),
+            SwingParams = SwingParams?.ToMELVIFENSwingParams(),
+            EquityParams = EquityParams is null ? null : new MELVIFENEquityParams { IncludeDividends = EquityParams.IncludeDividends.Value },
         };
 
         /// <summary>
-        /// Sets the leg's fields from the deal definition's leg; what it leaves out keeps its default.
+        /// Sets the leg's fields from the deal definition's leg; what it leaves out keeps its default. A negative
+        /// notional is sold, but a cash amount's or a premium's, which its screen shows signed, with no direction.
         /// </summary>
         public void FromMELVIFENLeg(MELVIFENLeg leg)
         {
@@ -525,8 +530,9 @@ namespace MELVIFEN.ViewModels
             SubType.SetValue(leg.SubType);
             Type.SetValue(leg.Type);
             Set(Underlying, leg.Underlying);
-            Pay_Rec.SetValue(leg.Notional < 0 ? eBuySell.Sell : eBuySell.Buy);
-            Notional.SetValue(Math.Abs(leg.Notional));
+            var signed = leg.Family == eFamily.Flow && leg.Type is eType.Cash or eType.FixedCashflow;
+            Pay_Rec.SetValue(leg.Notional < 0 && !signed ? eBuySell.Sell : eBuySell.Buy);
+            Notional.SetValue(signed ? leg.Notional : Math.Abs(leg.Notional));
             Leverage.SetValue(leg.Leverage);
             Set(Strike, leg.Strike);
             Set(Margin, leg.Margin);
@@ -564,6 +570,7 @@ namespace MELVIFEN.ViewModels
                 Set(Include_First_Fixing, schedule.Include_First_Fixing);
                 Set(ScheduleParams.Schedule_Type, schedule.Schedule_Type);
                 if (schedule.FirstRegularRollDate is { } firstRoll) ScheduleParams.FirstRegularRollDate.SetValue(firstRoll);
+                if (schedule.Fixing_Type is { } fixing) ScheduleParams.Fixing_Type.SetValue(fixing);
             }
             if (leg.AmortParams is { } amortization)
             {
@@ -577,6 +584,15 @@ namespace MELVIFEN.ViewModels
             }
             if (leg.CreditContingentParams is { } credit) CreditContingentParams = CreditContingentParamsViewModel.From(credit);
             if (leg.CommodityParams is { } commodity) CommodityParams?.FromMELVIFENCommodityParams(commodity);
+            if (leg.NotionalFixingParams is { } notionalFixing)
+            {
+                Set(Notional_Fixing_Calendar, notionalFixing.Calendar);
+                Set(Notional_Fixing_Gap, notionalFixing.Gap);
+                Set(Notional_Fixing_Ref, notionalFixing.Ref);
+            }
+            if (leg.ForwardStartingParams is { } forwardStart) ForwardStartingParams.FromMELVIFENForwardStartingParams(forwardStart);
+            if (leg.SwingParams is { } swing) (SwingParams ??= new() { Parent = this }).FromMELVIFENSwingParams(swing);
+            if (leg.EquityParams is { } equity) (EquityParams ??= new() { Parent = this }).IncludeDividends.SetValue(equity.IncludeDividends);
         }
 
         static void Set<T>(BindableObject<T> field, T value)

@@ -51,12 +51,14 @@ public sealed class Deal : IDeal
 
     /// <summary>
     /// Refuses what the stand-in does not price beyond a deal's legs: a callable's exercise, an autocall or phoenix
-    /// clause, a convertible's conversion, a recovery swap, whose legs are a CDS's, a forward swaption's forward-start
-    /// strike (its legs do not hold it), and an FX window forward's window (its leg's flow start before its end).
+    /// clause, a convertible's conversion, a recovery swap, whose legs are a CDS's, a forward swaption's or any other leg's
+    /// forward-start strike (its leg's ForwardStartingParams), and an FX window forward's window (its leg's flow start
+    /// before its end).
     /// </summary>
     public static void ThrowIfNotPriced(eDealType type, DealDefinition definition)
     {
         var product = type == eDealType.Recovery_Swap ? "a recovery swap" : type == eDealType.Forward_Swaption ? "a forward swaption's forward-start strike"
+            : definition.Legs.Any(l => l.ForwardStartingParams?.IsForwardStart == true) ? "a forward-start strike"
             : type == eDealType.Fx_Window_Forward && definition.Legs.Any(l => l.Flow_Start_Date < l.Flow_End_Date) ? "an FX window forward's window" : definition.Exercise is not null ? "a callable's exercise"
             : definition.Target is not null ? "an autocall clause" : definition.Phoenix is not null ? "a phoenix clause"
             : definition.ConvertibleBond is not null ? "a convertible's conversion" : null;

@@ -80,4 +80,16 @@ public class DealScreenPricingTests
         Assert.Equal(2, DealViewModel.Load(saved.DealIdSet, saved.DealId, main).Legs.Count);
         Assert.Equal(expected, Deal.Create(saved, repo.SynchronizedMarket).Price(repo.SynchronizedMarket, repo.GetPricingParams()), 4);
     }
+
+    [Fact]
+    public void A_forward_start_FX_option_is_refused_on_its_screen()
+    {
+        var option = DealViewModel.Create(eDealType.Fx_Option, PricingStandInTests.Start());
+        option.Legs[0].Underlying.SetValue("EURUSD");
+        option.Legs[0].IsForwardStart.SetValue(true);
+        option.CalculateCommand.ExecuteSync();
+
+        Assert.Null(option.Price);
+        Assert.Contains("forward-start strike", option.CalculateCommand.Error);
+    }
 }

@@ -1,3 +1,4 @@
+using MELVIFEN.Data;
 using MELVIFEN.ViewModels;
 
 namespace MELVIFEN.Tests;
@@ -56,5 +57,41 @@ public class DealViewFieldsTests
             "Barrier_Type", "Barrier_Style", "Barrier_Observation", "Barrier", "Barrier2", "Start_Date", "End_Date", "Settlement", "Pay_CCY", "Payment_Gap",
             "Calendar", "Fixing_Ref", "IsForwardStart", "StrikeFixingDate", "StrikeRef", "ForwardType", "StrikeType");
         AssertFields(option.Legs[1], "Notional", "Pay_CCY", "End_Date", "Roll_Convention", "Calendar");
+    }
+
+    /// <summary>
+    /// A deal of the type, set as the screen sets it, saved and loaded back.
+    /// </summary>
+    static DealViewModel SavedAndLoaded(MainViewModel main, eDealType type, Action<DealViewModel> set)
+    {
+        var deal = DealViewModel.Create(type, main);
+        set(deal);
+        var saved = deal.Save();
+        return DealViewModel.Load(saved.DealIdSet, saved.DealId, main);
+    }
+
+    [Fact]
+    public void A_legs_fixing_type_forward_start_FX_reset_swing_amounts_dividend_flag_notional_and_premium_are_read_back_as_the_screen_showed_them()
+    {
+        var main = PricingStandInTests.Start();
+        decimal premium = 0;
+        var cap = SavedAndLoaded(main, eDealType.CapFloor, d => { d.Legs[0].Fixing_Type.SetValue(eFixing.ARR); premium = d.Legs[1].Notional_; });
+        Assert.Equal((eFixing.ARR, eBuySell.Buy, premium), (cap.Legs[0].Fixing_Type.Value, cap.Legs[1].Pay_Rec.Value, cap.Legs[1].Notional_));
+        Assert.True(premium < 0);
+
+        var option = SavedAndLoaded(main, eDealType.Fx_Option, d => { d.Legs[0].IsForwardStart.SetValue(true); d.Legs[0].StrikeFixingDate.SetValue(DateTime.Today.AddMonths(3)); });
+        Assert.Equal((true, DateTime.Today.AddMonths(3)), (option.Legs[0].IsForwardStart.Value, option.Legs[0].StrikeFixingDate.Date));
+
+        var nd = SavedAndLoaded(main, eDealType.Non_Deliverable_Swap, d => d.Legs[0].Notional_Fixing_Gap.SetValue(Period.Parse("3B")));
+        Assert.Equal(Period.Parse("3B"), nd.Legs[0].Notional_Fixing_Gap.Value);
+
+        var swing = SavedAndLoaded(main, eDealType.Commodity_Swing, d => { d.Legs[0].SwingParams!.MaxDailyAmount.SetValue(500m); d.Legs[0].SwingParams!.MinGlobalAmount.SetValue(1000m); });
+        Assert.Equal((500m, 1000m), (swing.Legs[0].SwingParams!.MaxDailyAmount.Value, swing.Legs[0].SwingParams!.MinGlobalAmount.Value));
+
+        var equitySwap = SavedAndLoaded(main, eDealType.Equity_Swap, d => d.Legs[0].EquityParams!.IncludeDividends.SetValue(false));
+        Assert.False(equitySwap.Legs[0].EquityParams!.IncludeDividends.Value);
+
+        var variance = SavedAndLoaded(main, eDealType.Fx_Variance_Swap, d => ((AssetVarianceSwapViewModel)d).VegaOrVarianceNotional.SetValue(250000m));
+        Assert.Equal(250000m, variance.Legs[0].Notional_);
     }
 }

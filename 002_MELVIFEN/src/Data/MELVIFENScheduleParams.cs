@@ -2,7 +2,7 @@ namespace MELVIFEN.Data;
 
 /// <summary>
 /// The schedule of a leg: periods of Period from Start_Date to End_Date, the stub, the schedule
-/// type and the accrual basis.
+/// type, the accrual basis and how its fixings are taken.
 /// </summary>
 public sealed class MELVIFENScheduleParams : MELVIFENSerializableBase
 {
@@ -17,6 +17,8 @@ public sealed class MELVIFENScheduleParams : MELVIFENSerializableBase
     public eStub Stub { get; set; }
 
     public eSchedule? Schedule_Type { get; set; }
+
+    public eFixing? Fixing_Type { get; set; }
 
     public DateTime? FirstRegularRollDate { get; set; }
 
