@@ -1758,6 +1758,12 @@ namespace MELVIFEN.Data.Properties {
             }
         }
 
+        public static string Forward_Start {
+            get {
+                return ResourceManager.GetString("Forward_Start", resourceCulture);
+            }
+        }
+
         public static string FRA {
             get {
                 return ResourceManager.GetString("FRA", resourceCulture);
