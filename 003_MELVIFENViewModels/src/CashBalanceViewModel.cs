@@ -4,7 +4,8 @@ namespace MELVIFEN.ViewModels;
 
 /// <summary>
 /// The cash balance of the portfolio: its deals' legs' payments (received positive, paid negative), priced through
-/// the pricing library in each scenario's market, summed by currency and date, and added up over the dates.
+/// the pricing library in each scenario's market, summed by currency and date, and added up over the dates; refused,
+/// as the deal's price is, when a deal holds terms beyond its legs (Deal.ThrowIfNotPriced).
 /// </summary>
 [ViewModel(Category = eViewModelCategory.Risks_and_PnL, Title = "CashBalance", Icon = eIcon.PivotTable)]
 public sealed class CashBalanceViewModel(PortfolioViewModel parent) : PortfolioViewModelBase(parent), IPaymentViewModel
@@ -24,7 +25,12 @@ public sealed class CashBalanceViewModel(PortfolioViewModel parent) : PortfolioV
     protected override IEnumerable<PortfolioResultItem> CalculateScenario(Market market, string scenarioName)
     {
         var payments = Deals.Select(d => Deal.Create(d, market)).Where(d => d.TryGetDealAtDate(market.PricingDate) is not null)
-            .SelectMany(d => d.Legs.OfType<GenericSwap>())
+            .SelectMany(d =>
+            {
+                if (d.MELVIFENDeal.DealDefinition is not null)
+                    Deal.ThrowIfNotPriced(d.MELVIFENDeal.Type, d.MELVIFENDeal.GetDealDefinition());
+                return d.Legs.OfType<GenericSwap>();
+            })
             .SelectMany(leg => leg.GetFlows(market).Select(f => (Ccy: string.IsNullOrEmpty(leg.Leg.Pay_CCY) ? leg.Leg.Notional_CCY : leg.Leg.Pay_CCY, f.Payment_Date, f.Amount)));
         foreach (var currency in payments.GroupBy(p => p.Ccy))
         {

@@ -320,6 +320,7 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
         }
         var calendar = Leg.Calendar ?? Calendar.WE;
         return new Schedule(Leg.ScheduleParams.Start_Date, Leg.ScheduleParams.End_Date, Leg.ScheduleParams.Period, Basis,
-            calendar, calendar, Leg.Payment_Gap ?? Period._0B, Leg.Roll_Convention ?? eRoll.ModFoll, Leg.ScheduleParams.Stub, Leg.ScheduleParams.Schedule_Type, true);
+            calendar, calendar, Leg.Payment_Gap ?? Period._0B, Leg.Roll_Convention ?? eRoll.ModFoll, Leg.ScheduleParams.Stub, Leg.ScheduleParams.Schedule_Type, true,
+            firstRegularRollDate: Leg.ScheduleParams.FirstRegularRollDate);
     }
 }

@@ -30,6 +30,21 @@ public class PricingStandInTests
         return main;
     }
 
+    /// <summary>
+    /// The cash balance, calculated, of a portfolio window holding the deal, saved live.
+    /// </summary>
+    static CashBalanceViewModel CalculateCashBalance(MainViewModel main, DealViewModel dealViewModel)
+    {
+        var deal = dealViewModel.ToMELVIFENDeal();
+        (deal.PartyId, deal.Book, deal.Status) = ("BANK", "B", eDealStatus.Live);
+        Env.DataService.SaveDeal(deal);
+        var window = new PortfolioViewModel(main);
+        var balance = new CashBalanceViewModel(window);
+        window.AddChild(balance);
+        balance.CalculateCommand.ExecuteSync();
+        return balance;
+    }
+
     [Fact]
     public void An_FX_call_is_priced_by_Blacks_formula_on_the_pairs_forward_at_its_expiry_its_premium_paid_on_its_date()
     {
@@ -76,16 +91,41 @@ public class PricingStandInTests
         var cash = option.AddNewCashFlow();
         cash.Notional.SetValue(10000m);
         cash.Flow_End_Date.SetValue(Today.AddMonths(1));
-        var deal = option.ToMELVIFENDeal();
-        (deal.PartyId, deal.Book, deal.Status) = ("BANK", "B", eDealStatus.Live);
-        Env.DataService.SaveDeal(deal);
-        var window = new PortfolioViewModel(main);
-        var balance = new CashBalanceViewModel(window);
-        window.AddChild(balance);
-        balance.CalculateCommand.ExecuteSync();
+        var balance = CalculateCashBalance(main, option);
 
         // The option's leg has no flows of its own; its premium and the cash amount are paid on their dates.
         Assert.Contains(balance.Results__, i => i.Pay_Date == Today.AddMonths(1) && i.Payment == 10000);
+    }
+
+    [Fact]
+    public void A_cash_balance_holding_an_FX_window_forward_with_a_window_is_refused_naming_it()
+    {
+        var main = Start();
+        var forward = DealViewModel.Create(eDealType.Fx_Window_Forward, main);
+        forward.Legs[0].Underlying.SetValue("EURUSD");
+        forward.Legs[0].Flow_Start_Date.SetValue(Today.AddMonths(6));
+        var balance = CalculateCashBalance(main, forward);
+
+        Assert.Empty(balance.Results__);
+        Assert.Contains("FX window forward's window", balance.CalculateCommand.Error);
+    }
+
+    [Fact]
+    public void A_double_stub_swap_with_its_first_regular_roll_date_has_its_first_period_end_on_it_and_a_price()
+    {
+        var swap = DealViewModel.Create(eDealType.Swap, Start());
+        var fixedLeg = swap.Legs[1];
+        var roll = fixedLeg.AddTenor(fixedLeg.Start_Date.Date, Period._1M);
+        foreach (var leg in swap.Legs)
+        {
+            leg.Stub.SetValue(eStub.DoubleShortEnd);
+            leg.FirstRegularRollDate.SetValue(roll);
+        }
+        swap.CalculateCommand.ExecuteSync();
+        fixedLeg.UpdateFlowCollection();
+
+        Assert.NotNull(swap.Price);
+        Assert.Equal(roll, fixedLeg.Flows[0].End_Date);
     }
 
     [Fact]
