@@ -11,12 +11,9 @@ public sealed class AssetOutrightViewModel : DealViewModel
     /// <inheritdoc/>
     protected override void CreateLegs()
     {
-        // The leg is the deal's first before its fields are set, so that its end defaults to the spot date.
-        var leg = new LegViewModel(this);
-        Legs.Add(leg);
-        leg.Family.SetValue(AssetVarianceSwapViewModel.GetAssetFamily(Type));
-        leg.SubType.SetValue(eSubType.FX);
-        leg.Type.SetValue(eType.Spot);
+        // An exchange (sub-type FX) of the user's default asset of the deal type's asset class; the leg is the deal's
+        // first before its defaults are applied, so that its end defaults to the spot date.
+        Legs.Add(AssetVarianceSwapViewModel.CreateAssetLeg(this, eSubType.FX, eType.Spot, UserViewModel.Instance?.GetDefaultAsset(Type.GetAssetClass())));
         ApplyDefaults();
     }
 }

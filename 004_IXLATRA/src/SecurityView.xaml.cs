@@ -56,7 +56,7 @@ namespace IXLATRA
                     e.ColumnDescriptor.StringFormat = "p3";
                 }
 
-                if (e.Column.FieldName == "NominalPerLot" && e.ColumnDescriptor != null)
+                if (e.Column.FieldName == "Nominal" && e.ColumnDescriptor != null)
                 {
                     if (_viewModel is CryptoFutureViewModel || _viewModel is CryptoFutureOptionViewModel)
                     {

@@ -51,4 +51,34 @@ public class DealProductsTests
         Assert.Equal(repo.Termination_Date.Value, loaded.Termination_Date.Value);
         Assert.Equal("EUR", loaded.Main_CCY.Value.Name);
     }
+
+    [Fact]
+    public void A_new_equity_outright_is_on_the_users_default_equity_and_priced_as_its_forward()
+    {
+        var main = PricingStandInTests.Start();
+        DealPricingTests.Save(new MELVIFENMarketData { Set_ = Env.DataService.DefaultSuperSet, Date = DateTime.Today, Type = eMarketDataType.EQ_Spot, Name = "EQ", CCY = "USD", Data = "Table;Spot|Equity;Spot|ACME US;100" });
+        var outright = DealViewModel.Create(eDealType.Equity_Outright, main);
+        var leg = outright.Legs[0];
+        Assert.Equal("ACME US", leg.Underlying_);
+        leg.Notional.SetValue(1000m);
+        leg.Strike.SetValue(90m);
+        outright.CalculateCommand.ExecuteSync();
+
+        // The spot 100 carried on SOFR (4%) to its end, less the strike, discounted on SOFR; in EUR at the spot.
+        var df = DealViewModelTests.Df(0.04, leg.End_Date.Date);
+        Assert.Equal(1000 * (100 / df - 90) * df / 1.25, outright.Price!.Value, 6);
+    }
+
+    [Fact]
+    public void A_crypto_futures_screen_holds_the_future_its_leg_names()
+    {
+        var main = DealViewModelTests.Start();
+        Env.DataService.SaveData([new MELVIFENCryptoFutureType { Name = "CME BTC", CryptoCurrency = "BTC", DOM = "USD", Nominal = 5m },
+            new MELVIFENCryptoFutureType { Name = "CME ETH", CryptoCurrency = "ETH", DOM = "USD", Nominal = 50m }]);
+        var future = Assert.IsType<CryptoFutureViewModel>(DealViewModel.Create(eDealType.Crypto_Future, main));
+        future.Legs[0].Underlying.SetValue("CME BTC");
+
+        Assert.Equal(5m, Assert.Single(future.SecurityAsCollection).Nominal);
+        Assert.Subset(typeof(MELVIFENCryptoFutureType).GetProperties().Select(p => p.Name).ToHashSet(), future.DetailPropertiesToDisplay);
+    }
 }

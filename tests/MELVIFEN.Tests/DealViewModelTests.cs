@@ -14,7 +14,8 @@ public class DealViewModelTests
 
     /// <summary>
     /// A local store with the euro, its 3M IBOR and its OIS, their curves (flat 3% and 2% zero rates) and a 20%
-    /// volatility in the market of the default set today; the data provider and the user on it.
+    /// volatility in the market of the default set today, and an equity in dollars (ACME US); the data provider and
+    /// the user on it.
     /// </summary>
     internal static MainViewModel Start()
     {
@@ -32,6 +33,7 @@ public class DealViewModelTests
             new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Spreads", Data = "Name;Und1;Und2" },
             new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "Inflation", Data = "Name;Ccy;Calendar;IsdaName;Interpolation;IsDefault" },
             new MELVIFENStaticData { Type = nameof(eStaticDataType.Underlyings), Name = "FXBaskets", Data = "Name;Ccy;Pairs" }]);
+        service.SaveData([new MELVIFENEquity { Name = "ACME US", Currency = "USD", Exchange = "XNYS" }]);
         service.SaveData([new MELVIFENMarketDataSet { Set_ = service.DefaultSuperSet, Parent = service.DefaultSuperSet }]);
         service.SaveData([
             new MELVIFENMarketData { Set_ = service.DefaultSuperSet, Date = Today, Type = eMarketDataType.Yield_Curve, Name = "EURIBOR3M", CCY = "EUR", Data = "Table;Zero|Tenor;Rate|1Y;0.03|30Y;0.03" },
