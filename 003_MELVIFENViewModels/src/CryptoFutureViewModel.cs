@@ -16,13 +16,13 @@ public sealed class CryptoFutureViewModel : DealViewModel, ISecurityViewModel<ME
     public Collection<MELVIFENCryptoFutureType> SecurityAsCollection => GetFuture(this);
 
     /// <summary>
-    /// The crypto future that the deal's leg names (its underlying), from the static data: one row, or none for a name
-    /// that the static data does not hold.
+    /// The crypto future that the deal's leg names (its underlying), from the static data, or a crypto currency's
+    /// futures when the leg names the currency (a new deal's default); none for a name that the static data does not hold.
     /// </summary>
     internal static Collection<MELVIFENCryptoFutureType> GetFuture(DealViewModel deal)
     {
         var future = new Collection<MELVIFENCryptoFutureType>(eAction.None, eBehaviour.None, null, deal);
-        future.AddRange(StaticData.GetAllCryptoFutureTypes().Where(f => f.Name == deal.Legs[0].Underlying_));
+        future.AddRange(StaticData.GetAllCryptoFutureTypes().Where(f => f.Name == deal.Legs[0].Underlying_ || f.CryptoCurrency == deal.Legs[0].Underlying_));
         return future;
     }
 

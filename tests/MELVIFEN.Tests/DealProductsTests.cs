@@ -76,6 +76,7 @@ public class DealProductsTests
         Env.DataService.SaveData([new MELVIFENCryptoFutureType { Name = "CME BTC", CryptoCurrency = "BTC", DOM = "USD", Nominal = 5m },
             new MELVIFENCryptoFutureType { Name = "CME ETH", CryptoCurrency = "ETH", DOM = "USD", Nominal = 50m }]);
         var future = Assert.IsType<CryptoFutureViewModel>(DealViewModel.Create(eDealType.Crypto_Future, main));
+        Assert.Equal("CME BTC", Assert.Single(future.SecurityAsCollection).Name); // a new deal's leg names BTC
         future.Legs[0].Underlying.SetValue("CME BTC");
 
         Assert.Equal(5m, Assert.Single(future.SecurityAsCollection).Nominal);
