@@ -27,8 +27,7 @@ public sealed class CashBalanceViewModel(PortfolioViewModel parent) : PortfolioV
         var payments = Deals.Select(d => Deal.Create(d, market)).Where(d => d.TryGetDealAtDate(market.PricingDate) is not null)
             .SelectMany(d =>
             {
-                if (d.MELVIFENDeal.DealDefinition is not null)
-                    Deal.ThrowIfNotPriced(d.MELVIFENDeal.Type, d.MELVIFENDeal.GetDealDefinition());
+                d.ThrowIfNotPriced();
                 return d.Legs.OfType<GenericSwap>();
             })
             .SelectMany(leg => leg.GetFlows(market).Select(f => (Ccy: string.IsNullOrEmpty(leg.Leg.Pay_CCY) ? leg.Leg.Notional_CCY : leg.Leg.Pay_CCY, f.Payment_Date, f.Amount)));

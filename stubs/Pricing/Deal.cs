@@ -87,14 +87,22 @@ public sealed class Deal : IDeal
     public Deal? TryGetDealAtDate(DateTime date) => MELVIFENDeal.ValidFrom <= date && (MELVIFENDeal.ValidUntil == default || date <= MELVIFENDeal.ValidUntil) ? this : null;
 
     /// <summary>
+    /// Refuses the deal when it holds terms beyond its legs (ThrowIfNotPriced on its definition, when it has one).
+    /// </summary>
+    public void ThrowIfNotPriced()
+    {
+        if (_definition is not null)
+            ThrowIfNotPriced(MELVIFENDeal.Type, _definition);
+    }
+
+    /// <summary>
     /// Its present value: the sum of its legs', each priced as the deal screen prices it, in the deal's currency (the
     /// one its screen's pricing reports in) at the FX spot, a leg paid in another currency than the deal's
     /// discounted on that currency's discount curve; refused when it holds terms beyond its legs (ThrowIfNotPriced).
     /// </summary>
     public double Price(Market market, PricingParams pricingParams)
     {
-        if (_definition is not null)
-            ThrowIfNotPriced(MELVIFENDeal.Type, _definition);
+        ThrowIfNotPriced();
         return Legs.Sum(leg => leg is GenericSwap swap
             ? InOwnCurrency(swap, market).Price(market, pricingParams, Currency.Get(MELVIFENDeal.Main_CCY)) : leg.Price(market, pricingParams));
     }
