@@ -58,15 +58,8 @@ public class DealProductsTests
         var main = PricingStandInTests.Start();
         DealPricingTests.Save(new MELVIFENMarketData { Set_ = Env.DataService.DefaultSuperSet, Date = DateTime.Today, Type = eMarketDataType.EQ_Spot, Name = "EQ", CCY = "USD", Data = "Table;Spot|Equity;Spot|ACME US;100" });
         var outright = DealViewModel.Create(eDealType.Equity_Outright, main);
-        var leg = outright.Legs[0];
-        Assert.Equal("ACME US", leg.Underlying_);
-        leg.Notional.SetValue(1000m);
-        leg.Strike.SetValue(90m);
-        outright.CalculateCommand.ExecuteSync();
-
-        // The spot 100 carried on SOFR (4%) to its end, less the strike, discounted on SOFR; in EUR at the spot.
-        var df = DealViewModelTests.Df(0.04, leg.End_Date.Date);
-        Assert.Equal(1000 * (100 / df - 90) * df / 1.25, outright.Price!.Value, 6);
+        Assert.Equal("ACME US", outright.Legs[0].Underlying_);
+        PricingStandInTests.AssertPricedAsForward(outright, 1000, 90, 100);
     }
 
     [Fact]

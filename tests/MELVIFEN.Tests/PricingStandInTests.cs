@@ -136,16 +136,24 @@ public class PricingStandInTests
             "Name;Ccy;Calendar;Type;HasVolatility;Exchange|BTC;USD;WE;CryptoCurrency;false;Coinbase" }]);
         DealPricingTests.Save(new MELVIFENMarketData { Set_ = Env.DataService.DefaultSuperSet, Date = Today, Type = eMarketDataType.Crypto_Curve, Name = "CC", CCY = "USD", Data = "Table;Spot|Name;Spot|BTC;90000" });
         var outright = DealViewModel.Create(eDealType.Crypto_Outright, main);
+        outright.Legs[0].Underlying.SetValue("BTC");
+        outright.Legs[0].End_Date.SetValue(Today.AddYears(1));
+        AssertPricedAsForward(outright, 10, 100000, 90000);
+    }
+
+    /// <summary>
+    /// The outright of that notional and strike is worth the asset's spot carried on SOFR (4%) to its end, less the
+    /// strike, discounted on SOFR; in EUR at the spot.
+    /// </summary>
+    internal static void AssertPricedAsForward(DealViewModel outright, decimal notional, decimal strike, double spot)
+    {
         var leg = outright.Legs[0];
-        leg.Underlying.SetValue("BTC");
-        leg.Notional.SetValue(10m);
-        leg.End_Date.SetValue(Today.AddYears(1));
-        leg.Strike.SetValue(100000m);
+        leg.Notional.SetValue(notional);
+        leg.Strike.SetValue(strike);
         outright.CalculateCommand.ExecuteSync();
 
-        // The spot 90,000 carried on SOFR (4%) to its end, less the strike, discounted on SOFR; in EUR at the spot.
         var df = DealViewModelTests.Df(0.04, leg.End_Date.Date);
-        Assert.Equal(10 * (90000 / df - 100000) * df / 1.25, outright.Price!.Value, 6);
+        Assert.Equal((double)notional * (spot / df - (double)strike) * df / 1.25, outright.Price!.Value, 6);
     }
 
     [Fact]
