@@ -80,6 +80,9 @@ public sealed class RepoViewModel : DealViewModel
     protected override void InitLegs(DealDefinition dealDefinition)
     {
         base.InitLegs(dealDefinition);
+        // its legs read back signed, as cash amounts: a negative one is paid, and SetLegs writes its amount
+        foreach (var leg in Legs.Take(2).Where(leg => leg.Notional.Value < 0))
+            leg.Pay_Rec.SetValue(eBuySell.Sell);
         if (dealDefinition.RepoTrade is not { } repo)
             return;
         Repo_Type.SetValue(repo.Repo_Type);

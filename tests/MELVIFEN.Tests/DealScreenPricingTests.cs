@@ -77,8 +77,18 @@ public class DealScreenPricingTests
         Assert.Equal(expected, repo.Price!.Value, 4);
         Assert.Equal(expected / 10000000, repo.UnitPrice!.Value, 10);
         var saved = repo.Save();
-        Assert.Equal(2, DealViewModel.Load(saved.DealIdSet, saved.DealId, main).Legs.Count);
         Assert.Equal(expected, Deal.Create(saved, repo.SynchronizedMarket).Price(repo.SynchronizedMarket, repo.GetPricingParams()), 4);
+
+        // Opened again, its legs keep their directions (a cash amount reads back signed), turned round as well.
+        foreach (var (sign, directions) in new[] { (1, new[] { eBuySell.Buy, eBuySell.Sell }), (-1, [eBuySell.Sell, eBuySell.Buy]) })
+        {
+            var loaded = DealViewModel.Load(saved.DealIdSet, saved.DealId, main);
+            loaded.CalculateCommand.ExecuteSync();
+            Assert.Equal(directions, loaded.Legs.Select(leg => leg.Pay_Rec.Value));
+            Assert.Equal(sign * expected, loaded.Price!.Value, 4);
+            loaded.ReverseCommand.ExecuteSync();
+            saved = loaded.Save();
+        }
     }
 
     [Fact]
