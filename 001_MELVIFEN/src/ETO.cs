@@ -121,7 +121,7 @@ namespace MELVIFEN
         {
             // Inclusive: an expiry on the cut-off date itself still counts. The valuation date is
             // returned, not the expiry.
-            var eto = Items.FirstOrDefault(eto => eto.Expiry_Date >= date);
+            var eto = Items.Where(eto => eto.Expiry_Date >= date).OrderBy(eto => eto.Expiry_Date).FirstOrDefault();
             return eto?.Valuation_Date;
         }
     }
