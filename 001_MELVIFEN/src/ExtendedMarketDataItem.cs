@@ -343,11 +343,13 @@ public sealed class ExtendedMarketDataItem : MarketDataItem
                 }
                 catch (InconsistentUserInputException ex)
                 {
+                    marketData = null;
                     exceptions.Add(new InconsistentUserInputException(
                         $"Could not create market data {mdId} on market {mid}: {ex.Message}", ex));
                 }
                 catch (Exception ex)
                 {
+                    marketData = null;
                     exceptions.Add(ex);
                 }
 
