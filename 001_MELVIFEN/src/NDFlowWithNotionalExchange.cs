@@ -147,7 +147,7 @@ namespace MELVIFEN
             {
                 // PayDate may be different from FinalExchPayDate then zcPayDate still equals 1.0
                 // that's why we need this ternary condition
-                var zc = FinalExchangePayDate == PayDate ? zcPayDate : model.GetZCFX<X>(PayCcy, Discounter, FinalExchangePayDate, FinalExchangePayDate);
+                var zc = FinalExchangePayDate == PayDate ? zcPayDate : model.GetZCFX<X>(NotionalCcy, Discounter, FinalExchangePayDate, FinalExchangePayDate);
                 simulation += ActualNotional * zc;
             }
 
