@@ -170,6 +170,10 @@ namespace MELVIFEN
         /// </summary>
         private static readonly bool _hotstandby = false;
 
+        private static bool _authRetrying;
+
+        private static bool _discoveryRetrying;
+
         /// <summary>
         /// Filled by DiscoverServices. Run opens sessions in list order.
         /// </summary>
@@ -341,13 +345,26 @@ namespace MELVIFEN
                             returnValue = false;
                             break;
 
-                        // Other statuses retry at once against the default URL, not the URL that
-                        // failed.
+                        // Other statuses retry once, after a pause, against the default URL, not
+                        // the URL that failed.
                         default:
                             MELVIFENTrace.Write($"Refinitiv Data Platform authentication HTTP code: {status} {response.StatusDescription}\n", MELVIFEN.Data.eLogLevel.WARN);
                             MELVIFENTrace.Write("Retry the request to Refinitiv Data Platform", MELVIFEN.Data.eLogLevel.WARN);
 
-                            returnValue = GetAuthenticationInfo(isRefresh);
+                            response.Close();
+                            if (!_authRetrying)
+                            {
+                                _authRetrying = true;
+                                try
+                                {
+                                    Thread.Sleep(_delayToTestConnection);
+                                    returnValue = GetAuthenticationInfo(isRefresh);
+                                }
+                                finally
+                                {
+                                    _authRetrying = false;
+                                }
+                            }
                             break;
                     }
 
@@ -480,8 +497,22 @@ namespace MELVIFEN
                             MELVIFENTrace.Write($"Refinitiv Data Platform service discovery HTTP code: {status} {response.StatusDescription}\n", MELVIFEN.Data.eLogLevel.WARN);
                             MELVIFENTrace.Write("Retry the service discovery request", MELVIFEN.Data.eLogLevel.WARN);
 
-                            // Retries against the default discovery URL, not the redirect target.
-                            returnValue = DiscoverServices();
+                            // Retries once, after a pause, against the default discovery URL, not
+                            // the redirect target.
+                            response.Close();
+                            if (!_discoveryRetrying)
+                            {
+                                _discoveryRetrying = true;
+                                try
+                                {
+                                    Thread.Sleep(_delayToTestConnection);
+                                    returnValue = DiscoverServices();
+                                }
+                                finally
+                                {
+                                    _discoveryRetrying = false;
+                                }
+                            }
                             break;
                     }
 
