@@ -31,6 +31,7 @@ public record SACCRCrifRow
             ePopulation.Before, "Base")
         {
             RiskType = RiskType,
+            Category = Category,
             Qualifier = Qualifier,
             Bucket = Bucket,
             Label1 = Label1,
@@ -117,7 +118,8 @@ public record NettingSetInfo
         }
 
         // This is the net of the two sides, counterparty IA minus party IA.
-        IndependentAmount = (nettingSet.CSA.CtptyIA - nettingSet.CSA.PartyIA).ToDouble();
+        if (nettingSet.CSA is not null)
+            IndependentAmount = (nettingSet.CSA.CtptyIA - nettingSet.CSA.PartyIA).ToDouble();
     }
 
     /// <summary>
