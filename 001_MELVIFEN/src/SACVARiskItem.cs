@@ -181,8 +181,8 @@ namespace MELVIFEN
                         // defaults to an empty string, so XVA_CCS spread items need a numeric
                         // bucket.
                         int num = int.Parse(Bucket);
-                        // Buckets 9 and above are reported as HY, and all others as IG.
-                        fcr.CreditQuality = num >= 9 ? "HY" : "IG";
+                        // Buckets above 9 are reported as HY, and all others as IG.
+                        fcr.CreditQuality = num > 9 ? "HY" : "IG";
 
                         if (num == 1)
                         {
