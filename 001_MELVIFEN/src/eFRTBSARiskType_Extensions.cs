@@ -74,6 +74,7 @@ namespace MELVIFEN
                 // map to NONE instead of throwing.
                 case eFRTBSARiskType.DRC_NS:
                 case eFRTBSARiskType.DRC_SNC:
+                case eFRTBSARiskType.DRC_SC:
                 case eFRTBSARiskType.RRAO_1_PERCENT:
                 case eFRTBSARiskType.RRAO_01_PERCENT:
                     return eAssetClass.NONE;
