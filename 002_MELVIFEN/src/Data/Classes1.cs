@@ -247,7 +247,8 @@ public class MELVIFENDeal : IEntity, IEquatable<MELVIFENDeal>
                    DefinitionId == otherDeal.DefinitionId && AlternateId == otherDeal.AlternateId &&
                    TradingVenueMIC == otherDeal.TradingVenueMIC && CFI == otherDeal.CFI && Underlying == otherDeal.Underlying &&
                    TradingVenueDealId == otherDeal.TradingVenueDealId && UTI == otherDeal.UTI && Event == otherDeal.Event &&
-                   Category1 == otherDeal.Category1 && Category2 == otherDeal.Category2 && Category3 == otherDeal.Category3 && Category4 == otherDeal.Category4;
+                   Category1 == otherDeal.Category1 && Category2 == otherDeal.Category2 && Category3 == otherDeal.Category3 && Category4 == otherDeal.Category4 &&
+                   Seniority == otherDeal.Seniority;
         }
 
         return false;
@@ -289,6 +290,7 @@ public class MELVIFENDeal : IEntity, IEquatable<MELVIFENDeal>
                Impairment == other.Impairment &&
                AlternateId == other.AlternateId &&
                CFI == other.CFI &&
+               Seniority == other.Seniority &&
                TradingVenueMIC == other.TradingVenueMIC;
     }
 
