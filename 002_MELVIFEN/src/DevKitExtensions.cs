@@ -156,7 +156,7 @@ namespace MELVIFEN
                         case eBarrierType.DownAndIn:
                             return eBarrierType.DownInAndUpOut;
                         case eBarrierType.DownAndOut:
-                            return eBarrierType.DownAndOut;
+                            return eBarrierType.DoubleAndOut;
                     }
                     break;
                 case eBarrierType.DownAndIn:
