@@ -134,6 +134,9 @@ public static class Extensions_
 
     public static T? Deserialize<T>(this string str)
     {
+        if (str.Length == 0)
+            return default;
+
         // Unrecognised text is assumed to be Base64 deflate output and is decompressed, then
         // detected again; text that is neither throws from FromBase64String.
         if (TryGetSerializationType(str) is not eSerialization st)
@@ -148,9 +151,8 @@ public static class Extensions_
             {
                 var xml = XElement.Parse(str);
 
-                // An XML root with no child elements is taken to wrap compressed text, so an empty
-                // array written as XML is also sent to UnCompress.
-                if (xml.Elements().None())
+                // An XML root with text but no child elements is taken to wrap compressed text.
+                if (xml.Elements().None() && xml.Value.Length != 0)
                 {
                     return UnCompress(xml.Value).Deserialize<T>();
                 }
