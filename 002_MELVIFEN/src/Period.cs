@@ -604,7 +604,7 @@ public sealed class Period :
     {
         // Reads through the shared cache and copies the fields into this instance. The
         // parameterless constructor exists only for XmlSerializer.
-        var p = Parse(reader.ReadString());
+        var p = Parse(reader.ReadElementContentAsString());
         Nb = p.Nb; Multiplier = p.Multiplier;
     }
 
