@@ -371,6 +371,7 @@ namespace MELVIFEN
                 {
                     startList.RemoveAt(0);
                     endList.RemoveAt(0);
+                    list.RemoveAt(0);
                     if (Stub.IsStart())
                         Stub = eStub.FullCoupon;
                     if (startList.Count > 0)

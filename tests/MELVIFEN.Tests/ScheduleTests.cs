@@ -47,5 +47,12 @@ public class ScheduleTests
         Assert.Equal(2, longEnd.Periods.Length);
         Assert.Equal(new DateTime(2024, 7, 15), longEnd.Periods[0].End);
         Assert.Equal(new DateTime(2025, 2, 20), longEnd.Periods[1].End);
+
+        // without its first period, each period keeps its own rolls
+        var leg = Leg(new(2024, 1, 15), new(2025, 1, 15), "3M", eStub.ShortStart);
+        leg.ScheduleParams.Include_First_Fixing = false;
+        var later = new Schedule(leg);
+        Assert.Equal(3, later.Periods.Length);
+        Assert.Equal((new DateTime(2024, 4, 15), new DateTime(2024, 7, 15)), (later.Periods[0].Roll, later.Periods[0].NextRoll));
     }
 }
