@@ -494,7 +494,14 @@ namespace MELVIFEN
         /// A reflection bridge for callers that know the associated type only at runtime. It calls
         /// the generic overload below.
         /// </summary>
-        public CriteriaOperator IdentifyFromAssociationWithDevExpressFilter_(Type associatedType, params object[] records) => (CriteriaOperator)GetType().GetMethod(nameof(IdentifyFromAssociationWithDevExpressFilter), BindingFlags.Instance | BindingFlags.Public).MakeGenericMethod(associatedType).Invoke(this, new object[] { records });
+        public CriteriaOperator IdentifyFromAssociationWithDevExpressFilter_(Type associatedType, params object[] records) => (CriteriaOperator)GetType().GetMethod(nameof(IdentifyFromAssociationWithDevExpressFilter), BindingFlags.Instance | BindingFlags.Public).MakeGenericMethod(associatedType).Invoke(this, new object[] { ToTypedArray(associatedType, records) });
+
+        private static System.Array ToTypedArray(Type elementType, object[] items)
+        {
+            System.Array array = System.Array.CreateInstance(elementType, items.Length);
+            System.Array.Copy(items, array, items.Length);
+            return array;
+        }
 
         public CriteriaOperator IdentifyFromAssociationWithDevExpressFilter<TAssociation>(params TAssociation[] records) where TAssociation : class, new()
         {
@@ -567,10 +574,15 @@ namespace MELVIFEN
         }
 
         /// <summary>
-        /// Splits on lines that hold only GO, ignoring case, and flattens each batch to one line so
-        /// it can be run separately.
+        /// Splits on lines that hold only GO, ignoring case, and flattens each batch to one line,
+        /// outside string literals, so it can be run separately.
         /// </summary>
-        public static string[] SplitScript(string script) => Regex.Split(script, "^\\s*GO\\s*$", RegexOptions.IgnoreCase | RegexOptions.Multiline).Select(s => s.Trim().Replace(Environment.NewLine, " ")).Where(s => !string.IsNullOrEmpty(s)).ToArray();
+        public static string[] SplitScript(string script) => Regex.Split(script, "^\\s*GO\\s*$", RegexOptions.IgnoreCase | RegexOptions.Multiline).Select(s => ReplaceNewLinesOutsideLiterals(s.Trim(), " ")).Where(s => !string.IsNullOrEmpty(s)).ToArray();
+
+        private static string ReplaceNewLinesOutsideLiterals(string text, string replacement)
+        {
+            return Regex.Replace(text, "'(?:[^']|'')*'|" + Regex.Escape(Environment.NewLine), m => m.Value.StartsWith('\'') ? m.Value : replacement);
+        }
 
         private string Insert(IEnumerable<T> records, bool prefixWithUseDatabase, bool setIdentityColumn)
         {
@@ -673,7 +685,7 @@ namespace MELVIFEN
         {
             if (Provider == eDatabaseProvider.SqLite)
             {
-                script = script.Replace(Environment.NewLine, ";");
+                script = ReplaceNewLinesOutsideLiterals(script, ";");
                 script = script.Replace(@"GO;", ";");
                 script = "BEGIN;" + script + "COMMIT;";
             }
