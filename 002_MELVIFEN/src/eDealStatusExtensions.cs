@@ -16,7 +16,7 @@ namespace MELVIFEN
             => status is eDealStatus.New or eDealStatus.Live or eDealStatus.Aggregate or eDealStatus.SecurityDefinition;
 
         public static bool IsSimulation(this eDealStatus status)
-            => status is eDealStatus.New or eDealStatus.SecurityDefinition;
+            => status is eDealStatus.Simulation or eDealStatus.New or eDealStatus.SecurityDefinition;
         
         /// <summary>
         /// Simulation also matches live and security-definition deals, and Live also matches
