@@ -95,10 +95,9 @@ namespace MELVIFEN
 
             // specific case partial early termination as mandatory option
             _ancestors[(int)eDealType.Partial_Early_Termination].Add(eDealType.Callable);
-            // Added after descendants were built, so Callable becomes an ancestor of
-            // Partial_Early_Termination without the reverse link; Callable then has no descendants
-            // at all.
-            _descendants[(int)eDealType.Callable].Clear();
+            // Added after descendants were built, so the reverse link from Callable to
+            // Partial_Early_Termination is added here as well.
+            _descendants[(int)eDealType.Callable].Add(eDealType.Partial_Early_Termination);
 
             _assetClasses    = new eAssetClass[_ancestors.Length];
             _dealComplexities = new eDealComplexity[_ancestors.Length];
@@ -196,7 +195,7 @@ namespace MELVIFEN
         public static bool IsIndex(this eDealType type)
             => type switch
                {
-                   >= eDealType.Partial_Early_Termination - 1 and <= eDealType.Partial_Early_Termination + 1 => false,
+                   eDealType.Partial_Early_Termination => false,
                    eDealType.Equity_Outright or 
                        eDealType.Equity_Option or 
                        eDealType.Equity_Performance_Option or 
