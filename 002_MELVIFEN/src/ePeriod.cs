@@ -153,7 +153,7 @@ namespace MELVIFEN
                         currentDate = calendar.GetNextBusinessDay(currentDate);
                         break;
                     case ePeriodicity.Weekly:
-                        currentDate = currentDate.GetNext(DayOfWeek.Friday);
+                        currentDate = calendar.DateAdjust(currentDate.GetNext(DayOfWeek.Friday), eRoll.Preceding);
                         break;
                     case ePeriodicity.Monthly:
                         currentDate = calendar.DateAdjust(currentDate.GetLastDayOfMonth(), eRoll.Preceding);
