@@ -637,9 +637,8 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                         foreach (var gvd in cdsRows.GroupBy(r => r.ValuationDate))
                         {
                             MarketId mid = new MarketId(DefaultSet.Value, gvd.Key);
-                            // Tickers are grouped over all rows, not only this valuation date's
-                            // rows. With several dates, every date receives every date's rows.
-                            foreach (var g in cdsRows.GroupBy(r => r.CDSTicker))
+                            // Tickers are grouped over this valuation date's rows only.
+                            foreach (var g in gvd.GroupBy(r => r.CDSTicker))
                             {
                                 // Instrument type, LEI and entity name are read from the ticker's
                                 // first row only.
@@ -732,9 +731,8 @@ public sealed partial class AddMarketDataFromICEDataXViewModel
                         foreach (var gvd in sectorRows.GroupBy(r => r.ValuationDate))
                         {
                             MarketId mid = new MarketId(DefaultSet.Value, gvd.Key);
-                            // Ratings are grouped over all rows, not only those of this valuation
-                            // date.
-                            foreach (var g in sectorRows.GroupBy(r => r.Rating))
+                            // Ratings are grouped over this valuation date's rows only.
+                            foreach (var g in gvd.GroupBy(r => r.Rating))
                             {
                                 // A rating that fails to parse, or whose curve cannot be built,
                                 // falls through to the error below.

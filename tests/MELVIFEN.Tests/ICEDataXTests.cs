@@ -1,3 +1,4 @@
+using System.Globalization;
 using MELVIFEN.ViewModels;
 
 namespace MELVIFEN.Tests;
@@ -40,5 +41,38 @@ public class ICEDataXTests
         Assert.Equal([0.031, 0.0325], rows.Select(r => r.Field<double>("Rate")), (a, b) => Math.Abs(a - b) < 1e-12);
         var definitions = Env.DataService.QueryMarketData(mid, MarketDataId.YieldCurveDefinitions, eMarketDataInheritance.None);
         Assert.Equal("Table;YieldCurveDefinitions|Name;Type;Ccy;Index;Index2;Discount;Instrument|EURIBOR3M;Yield_Curve;EUR;EURIBOR3M;;ESTR;MM", definitions.Data);
+    }
+
+    /// <summary>
+    /// A rating curve quoted on two valuation dates is saved in each date's market with that date's quote.
+    /// </summary>
+    [Fact]
+    public void Each_valuation_date_of_an_ICE_DataX_file_takes_its_own_quotes()
+    {
+        var main = DealViewModelTests.Start();
+        DateTime[] dates = [DateTime.Today.AddDays(-2), DateTime.Today.AddDays(-1)];
+        var path = Path.Combine(Path.GetTempPath(), $"icedatax-{Guid.NewGuid():N}.csv");
+        File.WriteAllLines(path, [
+            "DataType,ValuationDate,Rating,Sector,Region,Tenor,QuoteSpreadMid",
+            $"CD_CURVESECTOR,{dates[0].ToString("d/M/yyyy", CultureInfo.InvariantCulture)},AA,All,ALL,5,100",
+            $"CD_CURVESECTOR,{dates[1].ToString("d/M/yyyy", CultureInfo.InvariantCulture)},AA,All,ALL,5,120"]);
+        var vm = new AddMarketDataFromICEDataXViewModel(new ContributionViewModel(main));
+        vm.Files.Value = path;
+        try
+        {
+            vm.RunCommand.ExecuteSync();
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+        vm.SaveCommand.ExecuteSync();
+
+        Assert.Equal([0.01, 0.012], dates.Select(date =>
+        {
+            var mid = new MarketId(vm.DefaultSet.Value, date);
+            var curve = new RawMarketData(mid, Env.DataService.QueryMarketData(mid, new MarketDataId(eMarketDataType.Credit_Curve, "AA"), eMarketDataInheritance.None));
+            return curve.Data.Tables.First().Rows.Single().Field<double>("Rate");
+        }), (a, b) => Math.Abs(a - b) < 1e-12);
     }
 }
