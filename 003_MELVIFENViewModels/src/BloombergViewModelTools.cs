@@ -255,9 +255,9 @@ public static class BloombergViewModelTools
                     // Each new coupon row closes the previous leg on its own start date. If the
                     // previous leg is a FlooredCap that AddCapFloor cloned from the leg before it,
                     // that base leg is closed on the same date.
-                    dvm.Legs[index - 1].ScheduleParams.End_Date.Value = start_date;
-                    if (dvm.Legs[index - 1].Type_ == eType.FlooredCap)
-                        dvm.Legs[index - 2].ScheduleParams.End_Date.Value = start_date;
+                    dvm.Legs[dvm.Legs.Count - 2].ScheduleParams.End_Date.Value = start_date;
+                    if (dvm.Legs[dvm.Legs.Count - 2].Type_ == eType.FlooredCap)
+                        dvm.Legs[dvm.Legs.Count - 3].ScheduleParams.End_Date.Value = start_date;
                 }
 
                 leg.ScheduleParams.Basis.Value = BloombergTools.GetBasis(fields[2]);
@@ -275,7 +275,7 @@ public static class BloombergViewModelTools
                 {
                     cap = c.ToDecimal() * 0.01m;
                 }
-                AddCapFloor(leg, cap, floor);
+                AddCapFloor(leg, floor, cap);
                 ++index;
             }
         }
@@ -384,7 +384,7 @@ public static class BloombergViewModelTools
                 // This advances j to the first date not before the roll date and then steps back
                 // to the last date before it. j is not reset between notionals, so the loop relies
                 // on NotionalCollection being in date order.
-                while (j < dates.Count - 1 && dates[j] < nvm.RollDate)
+                while (j < dates.Count && dates[j] < nvm.RollDate)
                 {
                     ++j;
                 }
@@ -461,9 +461,9 @@ public static class BloombergViewModelTools
         if (payoff.EndsWith("Fixed", StringComparison.OrdinalIgnoreCase))
         {
             lvm.SubType.Value = eSubType.Fixed;
-            // For a payoff such as "5.25 Fixed", the first token becomes the strike exactly as
-            // written.
-            lvm.Strike.Value = payoff.Split(' ')[0].ConvertToDecimal(CultureInfo.InvariantCulture);
+            // For a payoff such as "5.25 Fixed", the first token is in percent, so the strike
+            // becomes 0.0525.
+            lvm.Strike.Value = payoff.Split(' ')[0].ConvertToDecimal(CultureInfo.InvariantCulture) * 0.01m;
         }
         else
         {
