@@ -94,7 +94,7 @@ namespace MELVIFEN.ViewModels
         }
 
         [Column(IsBrowsable = false)]
-        public eFeedError ErrorType => (!string.IsNullOrEmpty(Error) ? eFeedError.AnyError : eFeedError.None) | GetFeeds().Select(f => f.ErrorType).Aggregate((a, b) => a | b);
+        public eFeedError ErrorType => (!string.IsNullOrEmpty(Error) ? eFeedError.AnyError : eFeedError.None) | GetFeeds().Select(f => f.ErrorType).Aggregate(eFeedError.None, (a, b) => a | b);
 
         
 
@@ -110,7 +110,7 @@ namespace MELVIFEN.ViewModels
         }
         protected virtual void Dispose(bool disposing)
         {
-            foreach (var feed in GetFeeds()) feed.Dispose();
+            if (disposing) foreach (var feed in GetFeeds()) feed.Dispose();
         }
         ~GenericContribItem() => Dispose(false); 
         #endregion
