@@ -529,10 +529,11 @@ namespace MELVIFEN.ViewModels
             catch (Exception ex)
             {
                 MELVIFENTrace.Write(ex);
-                // The exception message is stored under "Unknown" but Error is not set here. dvm
-                // is returned as it stood when the exception was thrown, so it may be a partly
-                // built deal or null.
+                // The exception message is stored under "Unknown" and in Error, and any partly
+                // built deal is discarded so that null is returned.
                 _errorMessages["Unknown"] = ex.GetMessage();
+                Error = ex.GetMessage();
+                dvm = null;
             }
             return dvm;
         }
