@@ -126,7 +126,7 @@ public sealed class HJMAssetSmileCalibrationViewModel : MDAnalysisViewModelHJM, 
     public override double CalculateForward(DateTime date, string column, Market market, PricingParams pricingParams, object tableParam) {
         var expiryDate = date;
         var param = PreCalculateRowFromDate(expiryDate, market);
-        return this.CalculateCell(OutputType.Value, column, param);
+        return CalculateCell(OutputType.Value, column, param);
     }
 
     public double CalculateCell(HJMAssetSmileCalibrationViewModel.eOutputType measure, object row, string column, Market market, PricingParams pricingParams, object param) =>
