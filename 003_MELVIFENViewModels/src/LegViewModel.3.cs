@@ -111,7 +111,7 @@ namespace MELVIFEN.ViewModels
                             : [ru.Ccy.Name],
                         _ when Underlying.Und is InflationIndex ii => [ii.Ccy.Name],
                         _ when SubType_ is eSubType.MMF_ => [Currency.EUR.Name],
-                        _ when Underlying.Und is FX fx => fx.Deliverability == eDeliverability.Deliverable ? new Currency[] { fx.FOR, fx.DOM }.Where(c => c.Deliverability == eDeliverability.NonDeliverable).Select(c => c.Name).ToFrozenOrderedSet() :
+                        _ when Underlying.Und is FX fx => fx.Deliverability == eDeliverability.NonDeliverable ? new Currency[] { fx.FOR, fx.DOM }.Where(c => c.Deliverability == eDeliverability.Deliverable).Select(c => c.Name).ToFrozenOrderedSet() :
                                                                  fx.HasVolatility is false ? [fx.DOM.Name] : Currency.All.Where(fx.IsValidQuantoCurrency).Select(c => c.Name).ToFrozenOrderedSet(),
                         _ when Underlying.Und is SpreadUnderlying spread => Currency.All.Where(c => spread.Und1.Ccy.IsValidQuantoCurrency(c) && spread.Und2.Ccy.IsValidQuantoCurrency(c)).Select(c => c.Name).ToFrozenOrderedSet(),
                         _ when Underlying.Und is FXSpread fxSpread => Currency.All.Where(c => fxSpread.fx1.IsValidQuantoCurrency(c) && fxSpread.fx2.IsValidQuantoCurrency(c)).Select(c => c.Name).ToFrozenOrderedSet(),
@@ -133,7 +133,6 @@ namespace MELVIFEN.ViewModels
                               : Family_ is eFamily.QuantoFXIR or eFamily.QuantoIR && Notional_Exchange_ != eNotionalExchange.None ? Currency.AllNames
                               : this == (DealRef as NDSwapViewModel)?.RefLeg || this == (DealRef as NDXccySwapViewModel)?.RefLeg ? Currency.All.Where(c => c.Deliverability == eDeliverability.Deliverable && c.HasCurve).Select(c => c.Name).ToFrozenOrderedSet()
                               : Family_ == eFamily.Future ? (SubType_ != eSubType.Zc ? [Underlying.Und.GetCurrency().Name] : Currency.All.Where(c => c.Deliverability == eDeliverability.Deliverable && c.HasCurve).Select(c => c.Name).ToFrozenOrderedSet())
-                              : Family_ == eFamily.XCCS ? Equity.AllNames
                               : Currency.AllDeliverableNames,
             _ => null
         };

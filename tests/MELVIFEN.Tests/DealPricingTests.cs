@@ -72,6 +72,8 @@ public class DealPricingTests
         var fx = DealViewModel.Create(eDealType.Fx_Outright, main);
         var leg = Assert.Single(fx.Legs);
         Assert.Equal(("EURUSD", "USD", 10000000m), (leg.Underlying_, leg.Notional_CCY_, leg.Notional_));
+        // a deliverable pair is paid in either of its currencies
+        Assert.Equal(["EUR", "USD"], leg.Pay_CCY.EligibleItems!);
         leg.End_Date.SetValue(Today.AddYears(1));
         leg.Strike.SetValue(1.2m);
         fx.CalculateCommand.ExecuteSync();
