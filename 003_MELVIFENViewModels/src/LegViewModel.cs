@@ -1216,11 +1216,11 @@ namespace MELVIFEN.ViewModels
                                     {
                                         Copy(property, this, denominator);
                                     }
-                                    // This block sets numerator again and never changes
-                                    // denominator, so denominator keeps this leg's copied values.
+                                    // The denominator keeps this leg's copied type and only has
+                                    // its start date moved.
                                     numerator.Type.SetValue(eType.OIS);
-                                    numerator.Start_Date.SetValue(Date.Max(today.AddDays(1), numerator.Start_Date.Date));
-                                    numerator.ApplyDefaults();
+                                    denominator.Start_Date.SetValue(Date.Max(today.AddDays(1), denominator.Start_Date.Date));
+                                    denominator.ApplyDefaults();
                                 }
                                 else
                                     denominator = ((CDSViewModelBase)DealRef).Legs[1];
