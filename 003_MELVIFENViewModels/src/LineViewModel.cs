@@ -57,6 +57,7 @@ public abstract class LineViewModel : DockableViewModel {
             MarketName = new BindableObject<string>(() => "Base", () => ((MarketDataAnalysisViewModel)chart.Parent).AdditionalMarkets.Items.Select(s => s.Name).Prepend("Base").ToFrozenOrderedSet(), refreshOnLoad: false) {
                 Value = value
             };
+            SetCalculationOrderAndFinalAction([MarketName, SubtractBase], Refresh);
         } else
             MarketName.Refresh(true);
     }
