@@ -21,6 +21,8 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 		SetUsedEquitiesInFilterCommand = CreateCommand( SetUsedEquitiesInFilter );
 	}
 
+	private HashSet<string>? _usedNames;
+
 	[Property( TitleWidth = 40 )]
 	public FilterViewModel<Equity> Filter { get; }
 
@@ -46,6 +48,7 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 	protected override void Run()
 	{
 		Items.Clear();
+		_usedNames = null;
 		CriteriaOperator? filter = null;
 
 		// The pattern "*" matches every name, so no criteria is built and existing fixings load
@@ -64,7 +67,8 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 
 		// The name pattern is applied again in memory because the filter passed in may be an
 		// unrelated criteria, such as the name list built from the current market.
-		var equities = Filter.ApplyFilter( Equity.All ).Where( eq => eq.Name.VbLike( NameLike.Value! ) ).ToArray();
+		var equities = Filter.ApplyFilter( Equity.All ).Where( eq => eq.Name.VbLike( NameLike.Value! ) )
+			.Where( eq => _usedNames == null || _usedNames.Contains( eq.Name ) ).ToArray();
 		Progress = CreateProgress( equities.Length );
 
 		var missingItems = new List<Item>();
@@ -145,6 +149,7 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 			.Where( id => id.Type == eMarketDataType.Equity )
 			.Select( id => id.Name )
 			.ToArray();
-		Run( new InOperator( "Name", names ) );
+		_usedNames = names.ToHashSet();
+		Run( new InOperator( Col_Security, names ) );
 	}
 }

@@ -180,6 +180,15 @@ public class MarketDataScreensTests
         vm.Filter.Criteria = new BinaryOperator(nameof(Equity.Name), "BETA US");
         vm.RunCommand.ExecuteSync();
         Assert.Equal(6, vm.Items.Count);
+
+        // only the equities of the current market, ACME US, with its fixings read
+        Env.DataService.SaveData([new MELVIFENMarketData { Set_ = "ROOT", Date = new DateTime(2026, 3, 9), Type = eMarketDataType.Equity, Name = "ACME US", CCY = "USD", Data = "Table;Spot|Equity;Spot|ACME US;10" }]);
+        main.MarketDef.Set.Value = Env.DataService.GetAllData<MELVIFENMarketDataSet>().Single(s => s.Set_ == "ROOT");
+        main.MarketDef.PricingDate.Value = new Tenor(new DateTime(2026, 3, 9));
+        vm.Filter.Criteria = null;
+        vm.SetUsedEquitiesInFilterCommand.ExecuteSync();
+        Assert.Null(vm.SetUsedEquitiesInFilterCommand.Error);
+        Assert.Equal(["ACME US 2026-03-05"], vm.Items.Select(i => $"{i.Security} {i.Date:yyyy-MM-dd}"));
     }
 
     [Fact]
