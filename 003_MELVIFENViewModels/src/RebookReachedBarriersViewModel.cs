@@ -229,7 +229,7 @@ namespace MELVIFEN.ViewModels
                 // Legs are removed from the highest index down, so each removal leaves the indexes
                 // still to be removed unchanged. Ascending order would shift later legs left and
                 // remove the wrong ones.
-                foreach (var idx in toRemoveLegs.OrderDescending())
+                foreach (var idx in toRemoveLegs.Distinct().OrderDescending())
                 {
                     dvm.Legs.RemoveAt(idx);
                 }
