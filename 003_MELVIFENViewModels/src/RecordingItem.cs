@@ -68,9 +68,9 @@ namespace MELVIFEN.ViewModels
             }
             if (type.IsPrimitive || type == typeof(string))
             {
-                // Primitives and string are lowered to match keyword spelling, e.g. "Int32"
-                // becomes "int32" and "String" becomes "string".
-                return type.Name.ToLowerInvariant();
+                // String is written as its keyword; primitives use their full name, e.g. "Int32"
+                // becomes "System.Int32".
+                return type == typeof(string) ? "string" : type.FullName;
             }
             return type.Name;
         }
@@ -344,8 +344,8 @@ namespace MELVIFEN.ViewModels
             }
             if (Value is string str2)
             {
-                // The string is quoted as is, without escaping inner quotes or backslashes.
-                return "\"" + str2 + "\"";
+                // The string is quoted with backslashes doubled, without escaping inner quotes.
+                return "\"" + str2.Replace("\\", "\\\\") + "\"";
             }
             if (Value is double dbl)
             {
