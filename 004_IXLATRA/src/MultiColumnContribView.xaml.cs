@@ -64,14 +64,14 @@ namespace IXLATRA
         }
 
         /// <summary>
-        /// RowHandle is used directly as the index into Items_, so the two must line up. e.IsValid
+        /// The edited row's own data item is updated, whatever its position in Items_. e.IsValid
         /// is never set, so every edit is accepted.
         /// </summary>
         void Tenor_Validate(object sender, GridCellValidationEventArgs e)
         {
             try
             {
-                ((MELVIFEN.ViewModels.MatrixContribItem)((MELVIFEN.ViewModels.IMatrixContribViewModel)DataContext).Items_[e.RowHandle]).Tenor = (string)e.Value;
+                ((MELVIFEN.ViewModels.MatrixContribItem)e.Row).Tenor = (string)e.Value;
             }
             catch (Exception ex)
             {
@@ -86,7 +86,7 @@ namespace IXLATRA
         {
             try
             {
-                ((MELVIFEN.ViewModels.MatrixContribItem)((MELVIFEN.ViewModels.IMatrixContribViewModel)DataContext).Items_[e.RowHandle]).Stickiness = (double)e.Value;
+                ((MELVIFEN.ViewModels.MatrixContribItem)e.Row).Stickiness = (double)e.Value;
             }
             catch (Exception ex)
             {
@@ -101,7 +101,7 @@ namespace IXLATRA
         {
             try
             {
-                ((MELVIFEN.ViewModels.MatrixContribItem)((MELVIFEN.ViewModels.IMatrixContribViewModel)DataContext).Items_[e.RowHandle]).Spread = (decimal)e.Value;
+                ((MELVIFEN.ViewModels.MatrixContribItem)e.Row).Spread = (decimal)e.Value;
             }
             catch (Exception ex)
             {
