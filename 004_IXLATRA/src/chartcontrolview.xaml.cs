@@ -199,6 +199,11 @@ namespace IXLATRA
         {
             try
             {
+                if (e.OldValue is ChartViewModel<DateTime> oldDateModel)
+                    Detach(oldDateModel);
+                else if (e.OldValue is ChartViewModel<double> oldDoubleModel)
+                    Detach(oldDoubleModel);
+
                 // Only a ChartViewModel<DateTime> is expected here; any other type throws, which
                 // is traced.
                 Build((ChartViewModel<DateTime>)DataContext);
@@ -207,6 +212,13 @@ namespace IXLATRA
             {
                 MELVIFENTrace.Write(ex);
             }
+        }
+
+        private void Detach<X>(ChartViewModel<X> vm) where X : struct
+        {
+            vm.Items.CollectionChanged -= Lines_CollectionChanged;
+            vm.ViewRefreshed -= ViewRefreshed;
+            _chart.Series.Clear();
         }
 
         private readonly XYDiagram2D _chart;
