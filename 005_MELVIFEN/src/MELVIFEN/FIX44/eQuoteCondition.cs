@@ -40,9 +40,9 @@ public enum eQuoteCondition
     AutomaticExecution = -129,
     AutomaticExecutionETH = -130,
     /// <summary>
-    /// This value sits far outside the run around it. Compare by exact value only.
+    /// This value follows the run around it. Compare by exact value only.
     /// </summary>
-    FastMarketETH = -1129,
+    FastMarketETH = -131,
     InactiveETH = -132,
     Rotation = -133,
     RotationETH = -134,
