@@ -180,7 +180,9 @@ namespace MELVIFEN
                 switch (period)
                 {
                     case ePeriodicity.Weekly:
-                        currentDate = currentDate.AddDays(7.0);
+                        // GetNext takes the Friday strictly after: six days on stays before the
+                        // next Friday, also from a Friday moved back to a business day.
+                        currentDate = currentDate.AddDays(6.0);
                         break;
                     case ePeriodicity.Monthly:
                         // Steps from the adjusted date, and the next month-end lookup takes it

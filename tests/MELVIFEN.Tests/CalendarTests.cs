@@ -52,6 +52,10 @@ public class CalendarTests
         Assert.Equal(
             [new(2024, 12, 24), new(2024, 12, 27), new(2024, 12, 30)],
             ePeriodicity.Daily.GetEndOfPeriodDates(new(2024, 12, 24), new(2024, 12, 30), target).ToArray());
+        // one Friday a week, Good Friday moved back to the Thursday
+        Assert.Equal(
+            [new(2024, 3, 22), new(2024, 3, 28), new(2024, 4, 5), new(2024, 4, 12)],
+            ePeriodicity.Weekly.GetEndOfPeriodDates(new(2024, 3, 18), new(2024, 4, 12), target).ToArray());
     }
 
     [Fact]
