@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The admin screens of the entities (issue 16), headless, on the local store.
+/// The admin screens of the entities, headless, on the local store.
 /// </summary>
 [Collection(nameof(Env))]
 public class AdminAndFlatFileTests

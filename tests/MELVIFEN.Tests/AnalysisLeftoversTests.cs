@@ -5,7 +5,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The analysis screens of the last files brought into the build (issues 14 and 15): a portfolio line of a chart and
+/// The analysis screens of the last files brought into the build: a portfolio line of a chart and
 /// the IR vol smoothing score of the swaption straddle grid, on data saved in the local store.
 /// </summary>
 [Collection(nameof(Env))]

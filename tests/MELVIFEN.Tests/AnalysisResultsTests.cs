@@ -6,7 +6,7 @@ using static MELVIFEN.Tests.CalibrationScreensTests;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The analysis and market data screens giving the results worked out by hand on good input (issue 26), on data saved
+/// The analysis and market data screens giving the results worked out by hand on good input, on data saved
 /// in the local store.
 /// </summary>
 [Collection(nameof(Env))]

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The calibration screens and market data tools (issue 16), headless, on the local store.
+/// The calibration screens and market data tools, headless, on the local store.
 /// </summary>
 [Collection(nameof(Env))]
 public class CalibrationScreensTests

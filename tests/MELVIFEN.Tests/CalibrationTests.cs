@@ -1,7 +1,7 @@
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The fit that the calibration screens run (issue 16).
+/// The fit that the calibration screens run.
 /// </summary>
 public class CalibrationTests
 {

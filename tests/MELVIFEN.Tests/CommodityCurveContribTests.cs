@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The commodity curve's contribution screen (issue 16), headless, on the local store, with the exchange's SPAN
+/// The commodity curve's contribution screen, headless, on the local store, with the exchange's SPAN
 /// settlement file written by the test.
 /// </summary>
 [Collection(nameof(Env))]

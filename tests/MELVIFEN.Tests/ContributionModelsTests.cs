@@ -5,7 +5,7 @@ using static MELVIFEN.Tests.ContributionScreensTests;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The credit curve, matrix and dashboard screens of the contribution window (issue 16), headless, on the local store.
+/// The credit curve, matrix and dashboard screens of the contribution window, headless, on the local store.
 /// </summary>
 [Collection(nameof(Env))]
 public class ContributionModelsTests

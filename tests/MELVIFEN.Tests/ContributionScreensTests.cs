@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The contribution screens (issue 16), headless, on the local store.
+/// The contribution screens, headless, on the local store.
 /// </summary>
 [Collection(nameof(Env))]
 public class ContributionScreensTests

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// What the contribution views ask of their view models (issue 16), headless, in DealViewModelTests' local store.
+/// What the contribution views ask of their view models, headless, in DealViewModelTests' local store.
 /// </summary>
 [Collection("DataProvider")]
 public class ContributionViewsTests

@@ -6,7 +6,7 @@ using static MELVIFEN.Tests.ContributionScreensTests;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The contribution window's screens (issues 31, 35), headless on the local store: a market data's screen chosen from the
+/// The contribution window's screens, headless on the local store: a market data's screen chosen from the
 /// window's list for a market data of its market, opened on that market, saved with the window and read back with its
 /// rows; the empty screens not offered.
 /// </summary>

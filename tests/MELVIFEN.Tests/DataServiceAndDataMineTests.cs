@@ -9,7 +9,7 @@ namespace MELVIFEN.Tests;
 
 /// <summary>
 /// The data service through the server stand-in and the local store, and the SPAN settlement file downloaded
-/// from the CME DataMine stand-in (issue 24).
+/// from the CME DataMine stand-in.
 /// </summary>
 [Collection(nameof(Env))]
 public class DataServiceAndDataMineTests(DataServerFixture server) : IClassFixture<DataServerFixture>

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// Deals booked new, saved, imported and rebooked (issue 25), headless, in DealViewModelTests' local store (which
+/// Deals booked new, saved, imported and rebooked, headless, in DealViewModelTests' local store (which
 /// holds no BRL).
 /// </summary>
 [Collection("DataProvider")]

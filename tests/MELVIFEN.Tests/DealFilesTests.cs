@@ -5,7 +5,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// Deal screens that read deals in bulk (issue 13), headless, on the deal tests' local store: deals read from a ledger
+/// Deal screens that read deals in bulk, headless, on the deal tests' local store: deals read from a ledger
 /// file, deals whose barrier is reached rebooked.
 /// </summary>
 [Collection("DataProvider")]

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// Deals read from a flat file (issue 13), headless, on the deal tests' local store.
+/// Deals read from a flat file, headless, on the deal tests' local store.
 /// </summary>
 [Collection("DataProvider")]
 public class DealFlatFileLoaderTests

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// A multi-leg deal's notionals by roll date (issue 13), headless, in DealViewModelTests' local store.
+/// A multi-leg deal's notionals by roll date, headless, in DealViewModelTests' local store.
 /// </summary>
 [Collection("DataProvider")]
 public class DealMultiLegTests

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// Deals that priced wrong (issue 29), headless, as New deal creates them in the local store of the deal tests: a
+/// Deals that priced wrong, headless, as New deal creates them in the local store of the deal tests: a
 /// CDS on its credit curve, an FX outright on its notional in the pair's second currency.
 /// </summary>
 [Collection("DataProvider")]

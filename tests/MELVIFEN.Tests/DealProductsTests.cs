@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The product deal screens written beside DealViewModel (issue 13), headless, in DealViewModelTests' local store.
+/// The product deal screens written beside DealViewModel, headless, in DealViewModelTests' local store.
 /// </summary>
 [Collection("DataProvider")]
 public class DealProductsTests

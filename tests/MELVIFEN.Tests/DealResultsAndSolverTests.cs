@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// A deal screen's results, its solver, its fees and its main leg (issue 29), headless, in DealViewModelTests' local
+/// A deal screen's results, its solver, its fees and its main leg, headless, in DealViewModelTests' local
 /// store.
 /// </summary>
 [Collection("DataProvider")]

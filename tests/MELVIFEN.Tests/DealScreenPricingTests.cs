@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The deal screens' terms and prices (issue 41): an asset autocallable's main leg, an FRA, an FX swap and a repo
+/// The deal screens' terms and prices: an asset autocallable's main leg, an FRA, an FX swap and a repo
 /// priced from the fields their screens show, headless, in DealViewModelTests' local store.
 /// </summary>
 [Collection("DataProvider")]

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The deal types that DealView shows through a product view model of another type's name (issue 13), headless,
+/// The deal types that DealView shows through a product view model of another type's name, headless,
 /// in DealViewModelTests' local store.
 /// </summary>
 [Collection("DataProvider")]

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The deal screens (issue 13), headless: deals built from their type's defaults, changed, saved, loaded back and
+/// The deal screens, headless: deals built from their type's defaults, changed, saved, loaded back and
 /// priced, in a local store holding the euro's static data and a market of the day.
 /// </summary>
 [Collection("DataProvider")]

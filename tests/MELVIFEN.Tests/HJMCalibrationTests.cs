@@ -5,7 +5,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The HJM calibration grids (issue 15): the model calibrated to the market's at-the-money volatilities of the
+/// The HJM calibration grids: the model calibrated to the market's at-the-money volatilities of the
 /// grid's expiries, compared with the market, on data saved in the local store.
 /// </summary>
 [Collection(nameof(Env))]

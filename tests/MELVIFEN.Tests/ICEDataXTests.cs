@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// Market data loaded from an ICE DataX file (issue 16), headless, on the local store.
+/// Market data loaded from an ICE DataX file, headless, on the local store.
 /// </summary>
 [Collection(nameof(Env))]
 public class ICEDataXTests

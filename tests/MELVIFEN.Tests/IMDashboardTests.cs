@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The initial margin screens (issue 14), headless: swaps saved in the local store of the deal tests, priced through
+/// The initial margin screens, headless: swaps saved in the local store of the deal tests, priced through
 /// the pricing stand-in in the market of the default set today and under a scenario moving its curves.
 /// </summary>
 [Collection(nameof(Env))]

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The load deal window's job (issue 12): a saved deal read back by its alternate id, in a version or its last one.
+/// The load deal window's job: a saved deal read back by its alternate id, in a version or its last one.
 /// </summary>
 [Collection("DataProvider")]
 public class LoadDealTests

@@ -5,7 +5,7 @@ using static MELVIFEN.Tests.PortfolioViewModelsTests;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// Macros (issue 30): the Macros menu's Record macro switches CodeRecording on and off, and the views report to it
+/// Macros: the Macros menu's Record macro switches CodeRecording on and off, and the views report to it
 /// what the user does; each test makes the recorder calls that the views' code-behind makes.
 /// </summary>
 [Collection(nameof(Env))]

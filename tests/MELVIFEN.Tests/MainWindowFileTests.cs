@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The main window's file (issues 40, 46): its deal screens saved with their deals, or an unsaved one with its terms, and
+/// The main window's file: its deal screens saved with their deals, or an unsaved one with its terms, and
 /// read back in order, with its macros.
 /// </summary>
 [Collection("DataProvider")]

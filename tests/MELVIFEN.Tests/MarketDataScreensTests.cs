@@ -6,7 +6,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The market data and admin screens (issue 16), headless, on the local store.
+/// The market data and admin screens, headless, on the local store.
 /// </summary>
 [Collection(nameof(Env))]
 public class MarketDataScreensTests

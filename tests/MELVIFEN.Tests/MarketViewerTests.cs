@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The market data viewer's jobs (issue 12), headless on the local store: the market data explorer and the static
+/// The market data viewer's jobs, headless on the local store: the market data explorer and the static
 /// data screens, each opening a screen in the viewer.
 /// </summary>
 [Collection(nameof(Env))]

@@ -5,7 +5,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The portfolio screens that price (issue 14), headless: deals saved in the local store of the deal tests, priced
+/// The portfolio screens that price, headless: deals saved in the local store of the deal tests, priced
 /// through the pricing stand-in in the market of the default set today.
 /// </summary>
 [Collection("DataProvider")]

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The portfolio screens computed on the risk screen's results or on the deals' payments (issue 14), headless: a swap
+/// The portfolio screens computed on the risk screen's results or on the deals' payments, headless: a swap
 /// saved in the local store of the deal tests, priced through the pricing stand-in in the market of the default set today.
 /// </summary>
 [Collection(nameof(Env))]

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The portfolio and job screens (issue 14), headless, over the local store or the server stand-in
+/// The portfolio and job screens, headless, over the local store or the server stand-in
 /// (which the user's settings point at). They set the program-wide Env.DataService, so they run
 /// one at a time.
 /// </summary>

@@ -5,7 +5,7 @@ using static MELVIFEN.Tests.PortfolioViewModelsTests;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The portfolio window's screens (issue 14), headless, over the local store.
+/// The portfolio window's screens, headless, over the local store.
 /// </summary>
 [Collection(nameof(Env))]
 public class PortfolioWindowTests

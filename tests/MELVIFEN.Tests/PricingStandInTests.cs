@@ -5,7 +5,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// Each leg priced as its product by the pricing stand-in, or refused (issue 42), headless, as New deal creates them
+/// Each leg priced as its product by the pricing stand-in, or refused, headless, as New deal creates them
 /// in the local store of the deal tests.
 /// </summary>
 [Collection("DataProvider")]

@@ -6,7 +6,7 @@ using static MELVIFEN.Tests.CalibrationScreensTests;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The screens' joins of issue 43: calibrations that keep the rest of their market data, the SABR screens' quotes and
+/// The screens' joins: calibrations that keep the rest of their market data, the SABR screens' quotes and
 /// the main view model's refresh of the markets, headless, on the local store.
 /// </summary>
 [Collection(nameof(Env))]

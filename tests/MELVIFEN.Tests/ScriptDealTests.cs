@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// A script deal (issue 13), headless, in DealViewModelTests' local store.
+/// A script deal, headless, in DealViewModelTests' local store.
 /// </summary>
 [Collection("DataProvider")]
 public class ScriptDealTests

@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The seasonality contribution and the repository close screens (issue 16), headless, on the local store.
+/// The seasonality contribution and the repository close screens, headless, on the local store.
 /// </summary>
 [Collection(nameof(Env))]
 public class SeasonalityAndSdrTests

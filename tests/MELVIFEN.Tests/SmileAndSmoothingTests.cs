@@ -5,7 +5,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The smile chart's lines and the smoothing scores (issue 15), on market data saved in the local store.
+/// The smile chart's lines and the smoothing scores, on market data saved in the local store.
 /// </summary>
 [Collection(nameof(Env))]
 public class SmileAndSmoothingTests

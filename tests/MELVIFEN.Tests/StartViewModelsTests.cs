@@ -14,7 +14,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The start's view models (issue 12), as MainWindow creates and calls them. They read the
+/// The start's view models, as MainWindow creates and calls them. They read the
 /// program-wide Env.DataService and UserViewModel.Instance.
 /// </summary>
 public class StartViewModelsTests

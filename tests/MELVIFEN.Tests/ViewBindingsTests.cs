@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// What the views bind on the view models (issue 22): a read-only field, a list edited as text, the deal's save
+/// What the views bind on the view models: a read-only field, a list edited as text, the deal's save
 /// and the administration window's message listener.
 /// </summary>
 [Collection("DataProvider")]

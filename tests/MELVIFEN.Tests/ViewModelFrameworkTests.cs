@@ -3,7 +3,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The view-model framework as the first commit's view models use it (issue 10).
+/// The view-model framework as the first commit's view models use it.
 /// </summary>
 public class ViewModelFrameworkTests
 {

@@ -5,7 +5,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The historical forward chart of an analysis window saved and read back (issue 39), headless on the local store.
+/// The historical forward chart of an analysis window saved and read back, headless on the local store.
 /// </summary>
 [Collection(nameof(Env))]
 public class WindowConfigTests

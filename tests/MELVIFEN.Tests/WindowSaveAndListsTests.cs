@@ -6,7 +6,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// A saved analysis window, a list read again and the deals the local store hands out (issue 31), headless on the
+/// A saved analysis window, a list read again and the deals the local store hands out, headless on the
 /// local store.
 /// </summary>
 [Collection(nameof(Env))]

@@ -5,7 +5,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The screens of a window (issue 23), headless on the local store: chosen from the window's list, saved with the
+/// The screens of a window, headless on the local store: chosen from the window's list, saved with the
 /// window and read back; a grid's scores chosen from its list; a commodity curve started where the market has none.
 /// </summary>
 [Collection(nameof(Env))]
