@@ -85,7 +85,7 @@ public static class Extensions_
                 var xml = new XElement("ArrayOf" + typeof(T).Name);
                 // Shared across all elements so an object seen twice in the array is written once
                 // and referenced by id afterwards.
-                var iDbject2id = new Dictionary<object, int>();
+                var references = new Dictionary<object, int>();
                 var id = 0;
 
                 foreach (T e in obj)
@@ -93,7 +93,7 @@ public static class Extensions_
                     if (e is IEntity ie)
                     {
                         if (isReference)
-                            xml.Add(ie.SerializeXMLNoDataContract(typeof(T).Name, iDbject2id, ref id));
+                            xml.Add(ie.SerializeXMLNoDataContract(typeof(T).Name, references, ref id));
                         else
                             xml.Add(ie.SerializeXMLNoDataContractNoReference(typeof(T).Name));
                     }
@@ -187,15 +187,15 @@ public static class Extensions_
             // Strips the trailing "[]" from the array type name, for example "Ns.Quote[]" becomes
             // "Ns.Quote"; only single-dimension arrays fit this.
             var undTypeName = name[..^2];
-            var typeOfTServ = Type.GetType(undTypeName);
+            var elementType = Type.GetType(undTypeName);
 
             // Type.GetType only looks in the calling and core assemblies, so every loaded assembly
             // is searched; First throws if the element type is not loaded.
-            typeOfTServ ??= AppDomain.CurrentDomain.GetAssemblies()
+            elementType ??= AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(s => s.GetTypes())
                 .First(t => t.FullName == undTypeName);
 
-            type = typeOfTServ;
+            type = elementType;
 
             var method = typeof(Extensions_).GetMethod(
                 name: "DeserializeArray",
@@ -242,10 +242,10 @@ public static class Extensions_
                 // first argument and is already created by the constructor; items are added to the
                 // existing instance, not set.
                 type = pa.PropertyType.GetGenericArguments()[0];
-                var toservico = pa.GetObject.Invoke(res);
+                var collection = pa.GetObject.Invoke(res);
                 var gmethod = method.MakeGenericMethod(type);
 
-                gmethod.Invoke(null, new[] { toservico, xmlp, references });
+                gmethod.Invoke(null, new[] { collection, xmlp, references });
             }
             else
             {
