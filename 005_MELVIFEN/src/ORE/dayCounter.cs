@@ -68,8 +68,8 @@ namespace ORE
         ACTACT,
 
         /// <summary>
-        /// "ACT/ACT.ISDA" appears here and again on ACTACTISDA1; XmlSerializer requires distinct
-        /// enum texts, so a serializer for this type can fail to build.
+        /// "ACT/ACT.ISDA" appears here and again on ACTACTISDA1; XmlSerializer writes either member
+        /// as that text and reads it back as this one, the first.
         /// </summary>
         [System.Xml.Serialization.XmlEnumAttribute("ACT/ACT.ISDA")]
         ACTACTISDA,
