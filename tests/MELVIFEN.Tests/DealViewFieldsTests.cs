@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// A new deal's screen is active, so it shows its Main tab, and the names that its views pass to LegFactory (004, WPF,
+/// A new deal's screen is active, so it shows its Main tab, and the names that its views pass to LegFactory (IXLATRA, WPF,
 /// not loaded here) find their fields where LegFactory.GetElement looks: a name on the leg when
 /// LegViewModel.AllProperties (Period as Period_), ScheduleParamsViewModel.AllProperties or
 /// ForwardStartingParamsViewModel.AllProperties holds it or it starts with Amort or Notional_Fixing, else on the deal; a

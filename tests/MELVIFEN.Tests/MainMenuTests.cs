@@ -4,7 +4,7 @@ using MELVIFEN.ViewModels;
 namespace MELVIFEN.Tests;
 
 /// <summary>
-/// The main menu (004's MenuResources, which MainWindow shows over the main view model). Its items are WPF menu
+/// The main menu (IXLATRA's MenuResources, which MainWindow shows over the main view model). Its items are WPF menu
 /// items, which a net10.0 test cannot make, so each test makes the view-model call that its item makes.
 /// </summary>
 public class MainMenuTests
