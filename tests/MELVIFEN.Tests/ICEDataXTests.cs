@@ -9,18 +9,13 @@ namespace MELVIFEN.Tests;
 [Collection(nameof(Env))]
 public class ICEDataXTests
 {
-    [Fact]
-    public void A_yield_curve_is_loaded_from_an_ICE_DataX_file_and_saved_with_its_definition_and_an_unknown_rate_is_reported()
+    /// <summary>
+    /// The loader's screen run on a file of these lines, and its market data saved.
+    /// </summary>
+    static AddMarketDataFromICEDataXViewModel Load(MainViewModel main, params string[] lines)
     {
-        var main = DealViewModelTests.Start();
-        var date = DateTime.Today.AddDays(-1);
         var path = Path.Combine(Path.GetTempPath(), $"icedatax-{Guid.NewGuid():N}.csv");
-        File.WriteAllLines(path, [
-            "DataType,ValuationDate,Status,Currency,Index,Instrument,Maturity,Rate",
-            $"IR_YC,{date:yyyy-MM-dd},Succeeded,EUR,IBOR3M,Swap,2Y,3.25",
-            $"IR_YC,{date:yyyy-MM-dd},Succeeded,EUR,IBOR3M,Deposit,3M,3.1",
-            $"IR_YC,{date:yyyy-MM-dd},Failed,EUR,IBOR3M,Swap,5Y,9",
-            $"IR_YC,{date:yyyy-MM-dd},Succeeded,EUR,IBOR12M,Swap,2Y,3.5"]);
+        File.WriteAllLines(path, lines);
         var vm = new AddMarketDataFromICEDataXViewModel(new ContributionViewModel(main));
         vm.Files.Value = path;
         try
@@ -32,6 +27,20 @@ public class ICEDataXTests
             File.Delete(path);
         }
         vm.SaveCommand.ExecuteSync();
+        return vm;
+    }
+
+    [Fact]
+    public void A_yield_curve_is_loaded_from_an_ICE_DataX_file_and_saved_with_its_definition_and_an_unknown_rate_is_reported()
+    {
+        var main = DealViewModelTests.Start();
+        var date = DateTime.Today.AddDays(-1);
+        var vm = Load(main,
+            "DataType,ValuationDate,Status,Currency,Index,Instrument,Maturity,Rate",
+            $"IR_YC,{date:yyyy-MM-dd},Succeeded,EUR,IBOR3M,Swap,2Y,3.25",
+            $"IR_YC,{date:yyyy-MM-dd},Succeeded,EUR,IBOR3M,Deposit,3M,3.1",
+            $"IR_YC,{date:yyyy-MM-dd},Failed,EUR,IBOR3M,Swap,5Y,9",
+            $"IR_YC,{date:yyyy-MM-dd},Succeeded,EUR,IBOR12M,Swap,2Y,3.5");
 
         Assert.Contains(vm.StatusItems, s => s.Severity == eSeverity.Error && s.Message == "Rate underlying EURIBOR12M does not exist");
         var mid = new MarketId(vm.DefaultSet.Value, date);
@@ -51,22 +60,10 @@ public class ICEDataXTests
     {
         var main = DealViewModelTests.Start();
         DateTime[] dates = [DateTime.Today.AddDays(-2), DateTime.Today.AddDays(-1)];
-        var path = Path.Combine(Path.GetTempPath(), $"icedatax-{Guid.NewGuid():N}.csv");
-        File.WriteAllLines(path, [
+        var vm = Load(main,
             "DataType,ValuationDate,Rating,Sector,Region,Tenor,QuoteSpreadMid",
             $"CD_CURVESECTOR,{dates[0].ToString("d/M/yyyy", CultureInfo.InvariantCulture)},AA,All,ALL,5,100",
-            $"CD_CURVESECTOR,{dates[1].ToString("d/M/yyyy", CultureInfo.InvariantCulture)},AA,All,ALL,5,120"]);
-        var vm = new AddMarketDataFromICEDataXViewModel(new ContributionViewModel(main));
-        vm.Files.Value = path;
-        try
-        {
-            vm.RunCommand.ExecuteSync();
-        }
-        finally
-        {
-            File.Delete(path);
-        }
-        vm.SaveCommand.ExecuteSync();
+            $"CD_CURVESECTOR,{dates[1].ToString("d/M/yyyy", CultureInfo.InvariantCulture)},AA,All,ALL,5,120");
 
         Assert.Equal([0.01, 0.012], dates.Select(date =>
         {
