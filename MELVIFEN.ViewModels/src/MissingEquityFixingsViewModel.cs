@@ -21,8 +21,6 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 		SetUsedEquitiesInFilterCommand = CreateCommand( SetUsedEquitiesInFilter );
 	}
 
-	private HashSet<string>? _usedNames;
-
 	[Property( TitleWidth = 40 )]
 	public FilterViewModel<Equity> Filter { get; }
 
@@ -48,7 +46,6 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 	protected override void Run()
 	{
 		Items.Clear();
-		_usedNames = null;
 		CriteriaOperator? filter = null;
 
 		// The pattern "*" matches every name, so no criteria is built and existing fixings load
@@ -61,14 +58,14 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 		Run( filter );
 	}
 
-	private void Run( CriteriaOperator? filter )
+	private void Run( CriteriaOperator? filter, IReadOnlySet<string>? usedNames = null )
 	{
 		var existingFixings = LoadExistingFixings( filter );
 
 		// The name pattern is applied again in memory because the filter passed in may be an
 		// unrelated criteria, such as the name list built from the current market.
 		var equities = Filter.ApplyFilter( Equity.All ).Where( eq => eq.Name.VbLike( NameLike.Value! ) )
-			.Where( eq => _usedNames == null || _usedNames.Contains( eq.Name ) ).ToArray();
+			.Where( eq => usedNames == null || usedNames.Contains( eq.Name ) ).ToArray();
 		Progress = CreateProgress( equities.Length );
 
 		var missingItems = new List<Item>();
@@ -149,7 +146,6 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 			.Where( id => id.Type == eMarketDataType.Equity )
 			.Select( id => id.Name )
 			.ToArray();
-		_usedNames = names.ToHashSet();
-		Run( new InOperator( Col_Security, names ) );
+		Run( new InOperator( Col_Security, names ), names.ToHashSet() );
 	}
 }
