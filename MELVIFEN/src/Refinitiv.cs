@@ -175,6 +175,26 @@ namespace MELVIFEN
         private static bool _discoveryRetrying;
 
         /// <summary>
+        /// Runs the request again once, after a pause, unless it is itself such a retry; false
+        /// when it is not run.
+        /// </summary>
+        private static bool RetryOnce(ref bool retrying, Func<bool> request)
+        {
+            if (retrying)
+                return false;
+            retrying = true;
+            try
+            {
+                Thread.Sleep(_delayToTestConnection);
+                return request();
+            }
+            finally
+            {
+                retrying = false;
+            }
+        }
+
+        /// <summary>
         /// Filled by DiscoverServices. Run opens sessions in list order.
         /// </summary>
         private static readonly List<IPSettings> _hosts = [];
@@ -352,19 +372,7 @@ namespace MELVIFEN
                             MELVIFENTrace.Write("Retry the request to Refinitiv Data Platform", MELVIFEN.Data.eLogLevel.WARN);
 
                             response.Close();
-                            if (!_authRetrying)
-                            {
-                                _authRetrying = true;
-                                try
-                                {
-                                    Thread.Sleep(_delayToTestConnection);
-                                    returnValue = GetAuthenticationInfo(isRefresh);
-                                }
-                                finally
-                                {
-                                    _authRetrying = false;
-                                }
-                            }
+                            returnValue = RetryOnce(ref _authRetrying, () => GetAuthenticationInfo(isRefresh));
                             break;
                     }
 
@@ -500,19 +508,7 @@ namespace MELVIFEN
                             // Retries once, after a pause, against the default discovery URL, not
                             // the redirect target.
                             response.Close();
-                            if (!_discoveryRetrying)
-                            {
-                                _discoveryRetrying = true;
-                                try
-                                {
-                                    Thread.Sleep(_delayToTestConnection);
-                                    returnValue = DiscoverServices();
-                                }
-                                finally
-                                {
-                                    _discoveryRetrying = false;
-                                }
-                            }
+                            returnValue = RetryOnce(ref _discoveryRetrying, () => DiscoverServices());
                             break;
                     }
 
