@@ -252,10 +252,10 @@ namespace MELVIFEN.ViewModels
                 DateTime date = _parent.GetMarketDate();
                 FutureTenor promptMonth = _parent.Commodity.GetPromptContract(date);
                 ImmutableArray<eMonth> activeContracts = _parent.Commodity.Contracts.Value;
-                // One year more than requested is generated so that, after dropping contracts up
-                // to the prompt, NbYears full years remain. Example: 5 years and 4 contract months
-                // give 24 tenors, of which at most 20 are kept after the prompt.
-                FutureTenor[] curveTenors = Enumerable.Range(date.Year, NbYears + 1).SelectMany(year => activeContracts.Select(c => new FutureTenor(year, (eFutureMonth)c))).ToArray();
+                // One year more than requested is generated from the prompt's year so that, after
+                // dropping contracts up to the prompt, NbYears full years remain. Example: 5 years
+                // and 4 contract months give 24 tenors, of which at most 20 are kept after the prompt.
+                FutureTenor[] curveTenors = Enumerable.Range(promptMonth.Year, NbYears + 1).SelectMany(year => activeContracts.Select(c => new FutureTenor(year, (eFutureMonth)c))).ToArray();
                 int promptIndex = Array.IndexOf(curveTenors, promptMonth);
                 // If the prompt contract is not in the generated list, no contracts are skipped or
                 // trimmed.
