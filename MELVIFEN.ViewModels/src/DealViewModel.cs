@@ -516,10 +516,11 @@ public abstract class DealViewModel : DockableViewModel, IDealViewModel, ICalcul
     public PricingParams GetPricingParams(bool onlyPrice = false) => new() { ReportingCurrency = Main_CCY.Value };
 
     /// <summary>
-    /// The pricing parameters for one output, in a currency, valued as the rule says.
+    /// The pricing parameters for one output, in a currency, valued as the rule says; LONGEST values at the maturity given,
+    /// else at the pricing date.
     /// </summary>
     public PricingParams GetPricingParams(eOutput output, eGreekOutput greeks, ICurrency? currency = null, eValueDateRule valueDateRule = eValueDateRule.PricingDate, DateTime? maturity = null, bool discosAllowed = false) =>
-        new() { ReportingCurrency = currency as Currency ?? Main_CCY.Value, ValueDateRule = valueDateRule == eValueDateRule.LONGEST ? eValueDateRule.PricingDate : valueDateRule };
+        new() { ReportingCurrency = currency as Currency ?? Main_CCY.Value, ValueDateRule = valueDateRule != eValueDateRule.LONGEST ? valueDateRule : maturity is null ? eValueDateRule.PricingDate : eValueDateRule.Override, ValueDateOverride = maturity };
 
     /// <summary>
     /// The title of the computed underlying's result column.

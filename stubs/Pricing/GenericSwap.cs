@@ -149,11 +149,11 @@ public sealed class GenericSwap(MELVIFENLeg leg, CRZCSA? csa, Discounter discoun
     };
 
     /// <summary>
-    /// Its present value in a currency, at the market's FX spot.
+    /// Its value in a currency, at the market's FX spot, carried on its Discounter to the value date of the pricing parameters.
     /// </summary>
     public double Price(Market market, PricingParams pricingParams, Currency currency)
     {
-        var price = Price(market, pricingParams);
+        var price = Price(market, pricingParams) / Discounter.GetDiscountFactor(market, pricingParams.GetValueDate(market));
         if (Ccy is not { } ccy || ccy == currency || price == 0)
             return price;
         var fx = FX.GetInRightOrder(ccy, currency);

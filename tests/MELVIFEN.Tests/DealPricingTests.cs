@@ -50,13 +50,13 @@ public class DealPricingTests
         Assert.Equal(fee.Flows.Sum(f => 1e8 * f.Coverage * 0.0001 * Df(0.03, f.End_Date) * Df(0.02, f.Payment_Date)), Price(fee), 1e-6);
         var paid = protection.Flows.Sum(f => -1e8 * (Df(0.03, f.Start_Date) - Df(0.03, f.End_Date)) * Df(0.02, f.Payment_Date));
         Assert.Equal(0.65 * paid, Price(protection), 1e-6);
-        Assert.Equal(-(Price(fee) + Price(protection)), (double)upfront.Notional_, 1e-6);
+        Assert.Equal(-(Price(fee) + Price(protection)) / Df(0.02, upfront.End_Date.Date), (double)upfront.Notional_, 1e-6); // their value on its pay date
 
         // The recovery the screen shows is the fee leg's; the protection leg pays what it leaves, as does the upfront.
         fee.Barrier.SetValue(0.6m);
         cds.CalculateCommand.ExecuteSync();
         Assert.Equal(0.4 * paid, Price(protection), 1e-6);
-        Assert.Equal(-(Price(fee) + 0.4 * paid), (double)upfront.Notional_, 1e-6);
+        Assert.Equal(-(Price(fee) + 0.4 * paid) / Df(0.02, upfront.End_Date.Date), (double)upfront.Notional_, 1e-6);
     }
 
     [Fact]

@@ -57,7 +57,7 @@ public class PricingStandInTests
         call.Expiry_Date.SetValue(Today.AddYears(1));
         call.Strike.SetValue(1.1m);
         option.CalculateCommand.ExecuteSync();
-        Assert.InRange(option.Price!.Value, 0, 50); // its default premium, the option's price paid on its date, leaves it worth about 0
+        Assert.Equal(0, option.Price!.Value, 6); // its default premium, the option's value on the premium's date, leaves it worth 0
         premium.Notional.SetValue(-20000m);
         option.CalculateCommand.ExecuteSync();
 
