@@ -58,8 +58,7 @@ namespace MELVIFEN
             V1 += _b0 * 0.25 * (X3 - 2 * X2 + X1);
             var coeff = 0.5 * _a1 * _a1;
             V1 += coeff * 0.25 * (X5 - 2 * X4 + X3);
-            // For puts the expansion correction is doubled before the base price is added.
-            if (optionType == eOptionType.Put) V1 *= 2;
+            // The correction is the same for calls and puts (its H1 terms cancel), so put-call parity holds.
             // The base price uses vol sqrt(varT/T). For example, varT = 0.04 and T = 1 give 0.2.
             var bsVol = Function.Sqrt(_varT / this.ExpiryTime);
             var V0 = BlackScholes_Func.Price(this.Forward, strike, bsVol, this.ExpiryTime, optionType);
