@@ -53,4 +53,13 @@ public class DatabaseEntitiesTests
         Assert.Equal("Live", status.ConvertToProvider(eDealStatus.Live));
         Assert.Throws<ArgumentException>(() => status.ConvertFromProvider("Not a status"));
     }
+
+    [Fact]
+    public void The_timestamp_converter_keeps_fractional_seconds_and_the_kind()
+    {
+        var converter = new DateTimeEntityConverter();
+        var stamp = new DateTime(2026, 12, 17, 15, 30, 45, 123, DateTimeKind.Utc);
+        var loaded = (DateTime)converter.ConvertFromProvider(converter.ConvertToProvider(stamp))!;
+        Assert.Equal((stamp, DateTimeKind.Utc), (loaded, loaded.Kind));
+    }
 }

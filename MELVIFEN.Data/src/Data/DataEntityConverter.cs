@@ -15,14 +15,13 @@ namespace MELVIFEN.Data
 
 
     /// <summary>
-    /// Sortable "s" format keeps seconds but drops fractional seconds and the Kind, so round trips
-    /// lose both.
+    /// Round-trip "o" format, so fractional seconds and the Kind are kept.
     /// </summary>
     public sealed class DateTimeEntityConverter : ValueConverter<DateTime, string>
     {
         public DateTimeEntityConverter() : base(
-            d => d.ToString("s"),
-            s => DateTime.Parse(s)) { }
+            d => d.ToString("o"),
+            s => DateTime.Parse(s, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind)) { }
     }
 
 
