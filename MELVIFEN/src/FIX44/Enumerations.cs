@@ -322,16 +322,12 @@ public enum eSettlPriceType : int
 }
 
 
-/// <summary>
-/// ElectronicTradingHours and EndOfDay both equal -104, so the two compare equal, and formatting or
-/// parsing -104 can yield either name.
-/// </summary>
 public enum eSettlSessID : int
 {
     Intraday = -108,
     RegularTradingHours = -117,
     ElectronicTradingHours = -104,
-    EndOfDay = -104,
+    EndOfDay = -105,
 }
 
 
@@ -935,18 +931,13 @@ public enum eUnderlyingSettlementType : int
 }
 
 
-/// <summary>
-/// Several members share a value: OneMillionBTU, MegawattHours and MillionBarrels are all -112, and
-/// BillionCubicFeet and Barrels are both -101. These compare equal, and formatting such a value can
-/// print any of the sharing names.
-/// </summary>
 public enum eUnitOfMeasure : int
 {
     BillionCubicFeet = -101,
     OneMillionBTU = -112,
-    MegawattHours = -112,
-    MillionBarrels = -112,
-    Barrels = -101,
+    MegawattHours = -113,
+    MillionBarrels = -114,
+    Barrels = -102,
     Bushels = -278,
     Gallons = -106,
     Pounds = -137,
