@@ -19,6 +19,8 @@ public class DayCountTests
         Assert.Equal(28 / 365.0, eBasis.NL365.BasisValue(new(2024, 2, 1), new(2024, 3, 1)), 12);
         Assert.Equal(-60 / 360.0, eBasis.MM.BasisValue(end, start), 12);
         Assert.Equal(1.0, eBasis.NONE.BasisValue(start, end));
+        // ISO 20022 codes: A007 is 30E/360 (Eurobond basis), A016 30E/360 ISDA
+        Assert.Equal((eBasis._30E, eBasis._30E_ISDA), ("A007".TryParseISO(), "A016".TryParseISO()));
     }
 
     [Fact]
