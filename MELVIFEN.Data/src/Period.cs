@@ -236,7 +236,7 @@ public sealed class Period :
     }
 
     public int GetFlowCountPerYear() =>
-        this == _28D ? 13 : 12 / ToNbMonths();
+        this == _28D ? 13 : Multiplier == ePeriod.W ? 52 / Nb : 12 / ToNbMonths();
 
     public static Period Minus1D { get; } = new(-1, ePeriod.D);
     public static Period _0D { get; } = new(0, ePeriod.D);

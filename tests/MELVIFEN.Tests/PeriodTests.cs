@@ -19,6 +19,7 @@ public class PeriodTests
         Assert.True(Period.Get("40D") > Period._1M);
         Assert.True(Period._1T > Period._50Y);
         Assert.Equal(new[] { Period._1W, Period._1M, Period._1Y, Period._1T }, new[] { Period._1T, Period._1Y, Period._1W, Period._1M }.Order());
+        Assert.Equal((52, 26, 4), (Period._1W.GetFlowCountPerYear(), Period._2W.GetFlowCountPerYear(), Period._3M.GetFlowCountPerYear()));
     }
 
     [Fact]
