@@ -124,6 +124,9 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 			}
 		}
 
+		// Without the override, a close already in the target set is kept rather than overwritten.
+		if ( !OverrideExistingData.Value ) cmds.RemoveAll( md => Env.DataService.LoadFromStubs( [ md ] ).Length != 0 );
+
 		// Saving an empty list can fail; the error status is shown only when there was something
 		// to save.
 		if ( Env.DataService.SaveData( cmds ) )

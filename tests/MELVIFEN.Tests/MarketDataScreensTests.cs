@@ -189,6 +189,17 @@ public class MarketDataScreensTests
         vm.SetUsedEquitiesInFilterCommand.ExecuteSync();
         Assert.Null(vm.SetUsedEquitiesInFilterCommand.Error);
         Assert.Equal(["ACME US 2026-03-05"], vm.Items.Select(i => $"{i.Security} {i.Date:yyyy-MM-dd}"));
+
+        // its close contributed to the target set keeps the one there, unless the user overrides it
+        var close = new MELVIFENMarketData { SuperSet = vm.TargetSet.Value.SuperSet, Set_ = vm.TargetSet.Value.Set_, Date = new DateTime(2026, 3, 5), Type = eMarketDataType.Equity, Name = "ACME US", CCY = "USD", Data = "Table;Spot|Equity;Spot|ACME US;11" };
+        Env.DataService.SaveData([close]);
+        vm.Items[0].Close.Value = 12;
+        vm.Items.SetSelection(vm.Items);
+        vm.ContributeEQ_SpotCommand.ExecuteSync();
+        Assert.EndsWith(";11", Env.DataService.LoadFromStubs([close]).Single().Data);
+        vm.OverrideExistingData.Value = true;
+        vm.ContributeEQ_SpotCommand.ExecuteSync();
+        Assert.EndsWith(";12", Env.DataService.LoadFromStubs([close]).Single().Data);
     }
 
     [Fact]
