@@ -373,9 +373,8 @@ namespace MELVIFEN.ViewModels
                             }
                             if (item == nameof(Notional_CCY) && Family_ == eFamily.Equity)
                             {
-                                // Equity legs return the default equity name as the notional
-                                // currency, exactly as this code does.
-                                return UserViewModel.Instance.DefaultEquity.Value;
+                                // Equity legs take the currency of the default equity.
+                                return Equity.Get(UserViewModel.Instance.DefaultEquity.Value).Ccy.Name;
                             }
 
 

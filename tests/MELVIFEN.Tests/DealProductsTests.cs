@@ -58,7 +58,7 @@ public class DealProductsTests
         var main = PricingStandInTests.Start();
         DealPricingTests.Save(new MELVIFENMarketData { Set_ = Env.DataService.DefaultSuperSet, Date = DateTime.Today, Type = eMarketDataType.EQ_Spot, Name = "EQ", CCY = "USD", Data = "Table;Spot|Equity;Spot|ACME US;100" });
         var outright = DealViewModel.Create(eDealType.Equity_Outright, main);
-        Assert.Equal("ACME US", outright.Legs[0].Underlying_);
+        Assert.Equal(("ACME US", "USD"), (outright.Legs[0].Underlying_, outright.Legs[0].Notional_CCY_));
         PricingStandInTests.AssertPricedAsForward(outright, 1000, 90, 100);
     }
 
