@@ -511,7 +511,7 @@ namespace MELVIFEN.ViewModels {
                     row["ExerciseDates"] = ScriptedPayoff.GetAsString(callable.Exercise.ExerciseDates[i].ExerciseDate.Date);
                     row["RollDates"] = ScriptedPayoff.GetAsString(callable.Exercise.ExerciseDates[i].RollDate);
                     if (rebates) {
-                        row["Rebates"] = ScriptedPayoff.GetAsString(callable.Exercise.ExerciseDates[i].Rebate!.Value.Value);
+                        row["Rebates"] = ScriptedPayoff.GetAsString(callable.Exercise.ExerciseDates[i].Rebate.Value ?? 0m);
                         row["RebatePayDates"] = ScriptedPayoff.GetAsString(callable.Exercise.ExerciseDates[i].RebatePayDate.Date);
                     }
                     for (var j = 0; j < legs.Count; j++) {
@@ -526,8 +526,8 @@ namespace MELVIFEN.ViewModels {
                         }
                     }
                     // Despite its name this is the sum of the leg-value columns for this row, e.g.
-                    // "Leg1(row) + Leg2(row)".
-                    var settlementCcy = string.Join(" + ", suffixes.Select(x => $"Leg{x}(row)"));
+                    // "Leg1(row) + Leg2(row)", over the legs named in the exercise spec.
+                    var settlementCcy = string.Join(" + ", suffixes.Where((x, j) => spec.LegsToEnter.Contains(j) || spec.LegsToCancel.Contains(j)).Select(x => $"Leg{x}(row)"));
                     var ssum = string.Empty;
                     if (rebates) ssum = $" - {eKeyword.PV}(Rebates(row), RebatePayDates(row), '{dvm.Main_CCY.Value}', '{dvm.DiscountCurve.Value}')";
                     // Exercise pays the underlying value less the discounted rebate, floored at

@@ -28,6 +28,10 @@ public class DealProductsTests
         Assert.Null(loaded.Exercise.ExerciseDates[1].Rebate.Value);
         Assert.False(loaded.Exercise.IsRightToEnter);
         Assert.Equal([1], loaded.Exercise.ToMELVIFENExercise().LegsToCancel);
+
+        // as a script: no rebate on a date without one, and the value of the cancelled leg alone
+        var payoff = new ScriptDealViewModel(loaded).ToScriptedPayoff();
+        Assert.Equal(("0", "Expectation(Leg2(row) + UnderlyingValue(row + 1), ExerciseDates(row))"), (payoff.Rows[1]["Rebates"], payoff.Rows[1]["UnderlyingValue"]));
     }
 
     [Fact]
