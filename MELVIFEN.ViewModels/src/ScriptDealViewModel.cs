@@ -617,15 +617,15 @@ namespace MELVIFEN.ViewModels {
                         var line = " + ";
                         var legIndices = Enumerable.Range(0, legs.Count).Where(i => !couponLegIndices.Contains(i));
                         // Non-coupon legs pay only while the note is alive, i.e. not called on the
-                        // previous row.
-                        var annotation = string.Join(line, legIndices.Select(i => legs[i].SubType_ == eSubType.IRCashflow ? $"{amounts[i]}" : $"{eKeyword.Sum}({suffixes[i]})"));
+                        // previous row; cash legs are paid as the deal's cash flows, so add 0.
+                        var annotation = string.Join(line, legIndices.Select(i => legs[i].SubType_ == eSubType.IRCashflow ? "0" : $"Leg{suffixes[i]}(row)"));
                         if (index > 0) annotation = "(" + annotation + ") * IsAlive(row - 1)";
                         pvs.Add(annotation);
                     }
                     if (schedule.CouponRollDates.Contains(row) && !clause.HasTarget && !clause.InFinePayment) {
                         var line = " + ";
                         var legIndices = Enumerable.Range(0, legs.Count).Where(couponLegIndices.Contains);
-                        var annotation = string.Join(line, legIndices.Select(i => legs[i].SubType_ == eSubType.IRCashflow ? $"{amounts[i]}" : $"{eKeyword.Sum}({suffixes[i]})"));
+                        var annotation = string.Join(line, legIndices.Select(i => legs[i].SubType_ == eSubType.IRCashflow ? "0" : $"Leg{suffixes[i]}(row)"));
                         if (index > 0) annotation = "(" + annotation + ") * IsAlive(row - 1)";
                         pvs.Add(annotation);
                     }
@@ -661,7 +661,7 @@ namespace MELVIFEN.ViewModels {
                     var payDates = "PayDates" + couponNumber;
                     var targetPayCcy = "PayCcy" + couponNumber;
                     // PayCcy is added only once across all rows.
-                    if (Params.Rows.Cast<DataRow>().None(x => x[0].Equals(targetPayCcy))) Params.Rows.Add(targetPayCcy, "Und" + couponNumber + ".DOM");
+                    if (Params.Rows.Cast<DataRow>().None(x => x[0].Equals(targetPayCcy))) Params.Rows.Add(targetPayCcy, "Underlying" + couponNumber + ".DOM");
                     if ((clause.HasTarget || clause.InFinePayment) && schedule.CouponRollDates.Contains(row)) {
                         var annotation = "Coupon(row)";
                         if (clause.KnockOut != null && index > 0) annotation += " * IsAlive(row - 1)";
@@ -677,7 +677,7 @@ namespace MELVIFEN.ViewModels {
                             else if (clause.KnockOut != null) calcRow["IsAlive"] = "KONotReached(row) * (1 - TargetReached(row))";
                             else calcRow["IsAlive"] = "1 - TargetReached(row)";
                         }
-                        else calcRow["IsAlive"] = "KONotReached(row)";
+                        else calcRow["IsAlive"] = clause.KnockOut != null ? "KONotReached(row)" : "1";
                         calcRow["CumulatedCoupon"] = cumulatedCoupon;
                         if (clause.InFinePayment) {
                             // In-fine coupons are paid only in the row where the note stops
@@ -689,7 +689,8 @@ namespace MELVIFEN.ViewModels {
                         else pvs.Add($"Notional * {eKeyword.PV}(CumulatedCoupon(row), {payDates}[row], {targetPayCcy})");
                         calcRow["Exposure"] = "PV(row)";
                     }
-                    else calcRow["IsAlive"] = "KONotReached(row)";
+                    // Without a knock-out, nothing calls the note before its end.
+                    else calcRow["IsAlive"] = clause.KnockOut != null ? "KONotReached(row)" : "1";
                     if (withBonusCoupon) {
                         // The bonus coupon is paid once, in the row where the note terminates.
                         var multi = index > 0 ? $"IsAlive(row - 1) - IsAlive(row)" : "1 - IsAlive(row)";

@@ -35,4 +35,14 @@ public class ScriptDealTests
         var loaded = Assert.IsType<ScriptDealViewModel>(DealViewModel.Load(saved.DealIdSet, saved.DealId, main));
         Assert.Equal(payoff.Serialize(), loaded.ToScriptedPayoff().Serialize());
     }
+
+    [Fact]
+    public void An_autocallable_without_knock_out_as_a_script_deal_pays_each_legs_flows_of_the_row_while_alive()
+    {
+        var main = DealViewModelTests.Start();
+        var payoff = new ScriptDealViewModel(DealViewModel.Create(eDealType.AutoCallable, main)).ToScriptedPayoff();
+
+        Assert.Equal("Underlying1.DOM", payoff.GetParameter("PayCcy1"));
+        Assert.Equal(("1", "(Leg1(row) + Leg2(row)) * IsAlive(row - 1)"), (payoff.Rows[1]["IsAlive"], payoff.Rows[1]["PV"]));
+    }
 }
