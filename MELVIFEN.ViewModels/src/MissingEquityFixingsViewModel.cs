@@ -124,8 +124,13 @@ public sealed class MissingEquityFixingsViewModel : MissingSecurityFixingsViewMo
 			}
 		}
 
-		// Without the override, a close already in the target set is kept rather than overwritten.
-		if ( !OverrideExistingData.Value ) cmds.RemoveAll( md => Env.DataService.LoadFromStubs( [ md ] ).Length != 0 );
+		// Without the override, a close already in the target set is kept rather than overwritten;
+		// all the rows share the set and type, so date and name tell them apart.
+		if ( !OverrideExistingData.Value )
+		{
+			var existing = Env.DataService.LoadFromStubs( cmds.ToArray() ).Select( md => ( md.Date, md.Name ) ).ToHashSet();
+			cmds.RemoveAll( md => existing.Contains( ( md.Date, md.Name ) ) );
+		}
 
 		// Saving an empty list can fail; the error status is shown only when there was something
 		// to save.
